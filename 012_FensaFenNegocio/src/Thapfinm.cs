@@ -1,0 +1,69 @@
+namespace FensaFen.Negocio
+{
+	using System;
+
+	[Serializable]
+	public class Thapfinm
+	{
+		#region Propiedades
+		public virtual string Numcar { get; set; }
+
+		public virtual int Numper { get; set; }
+
+		public virtual int Numsec { get; set; }
+
+		public virtual string Letnif { get; set; }
+
+		public virtual string Coddni { get; set; }
+
+		public virtual string Codctr { get; set; }
+
+		public virtual string Direcc { get; set; }
+
+		public virtual string Refcat1 { get; set; }
+
+		public virtual int Refcat2 { get; set; }
+
+		public virtual string Refcat3 { get; set; }
+
+		public virtual int Refcat4 { get; set; }
+
+		public virtual int Refcat5 { get; set; }
+
+		public virtual string Fecadq { get; set; }
+
+		public virtual double Porant { get; set; }
+
+		#endregion
+		#region Metodos Generados
+		/// <summary>
+		/// The key is Numcar, Numper and Numsec. The owner identifiers, the address, the cadastral
+		/// reference, the acquisition date and Porant do not affect equality.
+		/// </summary>
+		public override bool Equals(object obj)
+		{
+			if (obj == null) return false;
+			Thapfinm t = obj as Thapfinm;
+			if (t == null) return false;
+			if (Numcar == t.Numcar && Numper == t.Numper && Numsec == t.Numsec)
+				return true;
+			return false;
+		}
+
+		/// <summary>
+		/// Numcar must be non-null. The result is 31*(31*(31 + h) + Numper) + Numsec, where h is
+		/// the Numcar hash.
+		/// </summary>
+		public override int GetHashCode()
+		{
+			int hash = 31;
+			int result = 1;
+
+			result = hash*result + Numcar.GetHashCode();
+			result = hash*result + Numper.GetHashCode();
+			result = hash*result + Numsec.GetHashCode();
+			return result;
+		}
+		#endregion
+	}
+}
