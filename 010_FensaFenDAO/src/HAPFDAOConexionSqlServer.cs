@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using FensaFen.Negocio;
+using FensaFen.Utilidades;
 using FensaFen.DAO.WCorpConexion;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF;
 using System.ServiceModel;
@@ -160,11 +161,11 @@ namespace FensaFen.DAO
             catch (Exception ex)
             {
                 throw new Exception(ex.Message + Environment.NewLine + "HAPFDAOConexionSqlServer.AnadirParametro" + "@@"
-                                                    + HAPFDAOTratamientoErrores.Error(nombreParametro) + "@"
-                                                     + HAPFDAOTratamientoErrores.Error(tipoDato.ToString()) + "@"
-                                                     + HAPFDAOTratamientoErrores.Error(valor.ToString()) + "@"
-                                                     + HAPFDAOTratamientoErrores.Error((Decimal)longitud) + "@"
-                                                     + HAPFDAOTratamientoErrores.Error(direccion.ToString()));
+                                                    + HAPFUtilTratamientoErrores.Error(nombreParametro) + "@"
+                                                     + HAPFUtilTratamientoErrores.Error(tipoDato.ToString()) + "@"
+                                                     + HAPFUtilTratamientoErrores.Error(valor.ToString()) + "@"
+                                                     + HAPFUtilTratamientoErrores.Error((Decimal)longitud) + "@"
+                                                     + HAPFUtilTratamientoErrores.Error(direccion.ToString()));
             }
         }
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using FensaFen.DAO;
-using FensaFen.Auxiliar;
+using FensaFen.Utilidades;
 using FensaFen.Negocio;
 using NHibernate;
 
@@ -30,12 +30,12 @@ namespace FensaFen.DAO
             catch (DAOException e)
             {
                 throw new Exception(e.Message + Environment.NewLine + "HAPFFechasOp.Consultar" +
-                       "@@" + HAPFDAOTratamientoErrores.Error(pImpuesto) + "@" + HAPFDAOTratamientoErrores.Error((decimal)pOrigen));
+                       "@@" + HAPFUtilTratamientoErrores.Error(pImpuesto) + "@" + HAPFUtilTratamientoErrores.Error((decimal)pOrigen));
             }
             catch (Exception e)
             {
                 throw new DAOException(e.Message + Environment.NewLine + "HAPFFechasOp.Consultar" +
-                       "@@" + HAPFDAOTratamientoErrores.Error(pImpuesto) + "@" + HAPFDAOTratamientoErrores.Error((decimal)pOrigen), e);
+                       "@@" + HAPFUtilTratamientoErrores.Error(pImpuesto) + "@" + HAPFUtilTratamientoErrores.Error((decimal)pOrigen), e);
             }
         }
 

@@ -7,7 +7,6 @@ using IBM.Data.DB2;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF;
 
-using FensaFen.Auxiliar;
 using FensaFen.Negocio;
 using HapfUtilidades;
 

@@ -130,7 +130,7 @@ namespace FensaFen.DAO
                 // The method name and the connection string are appended after "@@" so the error
                 // handler can split context from message.
                 throw new Exception(ex.Message + Environment.NewLine + "HAPFDAOConexionAccess.AbrirConexion" + "@@"
-                                                + HAPFDAOTratamientoErrores.Error(pConn.ConnectionString));
+                                                + HAPFUtilTratamientoErrores.Error(pConn.ConnectionString));
             }
         }
 

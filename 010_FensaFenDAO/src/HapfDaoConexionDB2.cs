@@ -3,6 +3,7 @@ using IBM.Data.DB2;
 using System.Configuration;
 using System.Data;
 using FensaFen.Negocio;
+using FensaFen.Utilidades;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF;
 using System.ServiceModel;
 using CanalClienteGenerico;
@@ -174,11 +175,11 @@ namespace FensaFen.DAO
                 // Each parameter field is passed through the error formatter and separated with
                 // "@", after "@@", for the error handler.
                 throw new Exception(ex.Message + Environment.NewLine + "HAPFDAOConexionDB2.AnadirParametro" + "@@"
-                                                + HAPFDAOTratamientoErrores.Error(nombreParametro) + "@"
-                                                + HAPFDAOTratamientoErrores.Error(tipoDato.ToString()) + "@"
-                                                + HAPFDAOTratamientoErrores.Error(valor.ToString()) + "@"
-                                                + HAPFDAOTratamientoErrores.Error((Decimal)longitud) + "@"
-                                                + HAPFDAOTratamientoErrores.Error(direccion.ToString()));
+                                                + HAPFUtilTratamientoErrores.Error(nombreParametro) + "@"
+                                                + HAPFUtilTratamientoErrores.Error(tipoDato.ToString()) + "@"
+                                                + HAPFUtilTratamientoErrores.Error(valor.ToString()) + "@"
+                                                + HAPFUtilTratamientoErrores.Error((Decimal)longitud) + "@"
+                                                + HAPFUtilTratamientoErrores.Error(direccion.ToString()));
             }
 
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FensaFen.Negocio;
+using FensaFen.Utilidades;
 using NHibernate.Linq;
 
 namespace FensaFen.DAO
@@ -55,20 +56,20 @@ namespace FensaFen.DAO
                 // A DAOException is turned into a plain Exception, and the DAOException's inner
                 // exception is not carried over.
                 throw new Exception(eDAO.Message + Environment.NewLine + "ThapfpfecRepository.Consultar" +
-                    "@@" + HAPFDAOTratamientoErrores.Error(pImpuesto) +
-                    "@" + HAPFDAOTratamientoErrores.Error(pOrigen) +
-                    "@" + HAPFDAOTratamientoErrores.Error(pSTCAMP) +
-                    "@" + HAPFDAOTratamientoErrores.Error(pTipoEntrada));
+                    "@@" + HAPFUtilTratamientoErrores.Error(pImpuesto) +
+                    "@" + HAPFUtilTratamientoErrores.Error(pOrigen) +
+                    "@" + HAPFUtilTratamientoErrores.Error(pSTCAMP) +
+                    "@" + HAPFUtilTratamientoErrores.Error(pTipoEntrada));
             }
             catch (Exception ex)
             {
                 // The parameters are appended after "@@" and separated by "@"; pDomiciliacion is
                 // not included.
                 throw new DAOException(ex.Message + Environment.NewLine + "ThapfpfecRepository.Consultar" +
-                    "@@" + HAPFDAOTratamientoErrores.Error(pImpuesto) +
-                    "@" + HAPFDAOTratamientoErrores.Error(pOrigen) +
-                    "@" + HAPFDAOTratamientoErrores.Error(pSTCAMP) +
-                    "@" + HAPFDAOTratamientoErrores.Error(pTipoEntrada), ex);
+                    "@@" + HAPFUtilTratamientoErrores.Error(pImpuesto) +
+                    "@" + HAPFUtilTratamientoErrores.Error(pOrigen) +
+                    "@" + HAPFUtilTratamientoErrores.Error(pSTCAMP) +
+                    "@" + HAPFUtilTratamientoErrores.Error(pTipoEntrada), ex);
             }
         }
     }
