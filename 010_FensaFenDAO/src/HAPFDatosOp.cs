@@ -23,17 +23,17 @@ namespace FensaFen.DAO
         /// </summary>
         /// <param name="hql"></param>
         /// <param name="paramValor"></param>
-        /// <param name="tipoEntrada"></param>
-        /// <param name="bd"></param>
+        /// <param name="baseDeDatos">Tipo de entrada</param>
+        /// <param name="modulo">Sesión NHibernate; por defecto la base de datos de declaraciones</param>
         /// <returns></returns>
-        public DataSet Consultar(string hql, string columnas, Dictionary<string, string> paramValor, string tipoEntrada, string bd)
+        public DataSet Consultar(string hql, string columnas, Dictionary<string, string> paramValor, string baseDeDatos, string modulo = "BdDatosRentaPatri")
         {
-            return ComunRepository.Consultar(hql, columnas, paramValor, tipoEntrada, bd);
+            return ComunRepository.Consultar(hql, columnas, paramValor, baseDeDatos, modulo);
         }
 
-        public DataSet Consultar(string pNombreTabla, string from, string campos, string where, Dictionary<string, string> paramValor, string pOrderBy, string tipoEntrada, string bd)
+        public DataSet Consultar(string pNombreTabla, string from, string campos, string where, Dictionary<string, string> paramValor, string pOrderBy = null, string baseDeDatos = "A", string modulo = "BdDatosRentaPatri")
         {
-            return ComunRepository.Consultar(pNombreTabla, from, campos, where, paramValor, pOrderBy, tipoEntrada, bd);
+            return ComunRepository.Consultar(pNombreTabla, from, campos, where, paramValor, pOrderBy, baseDeDatos, modulo);
         }
 
         /// <summary>
@@ -44,9 +44,9 @@ namespace FensaFen.DAO
             return ComunRepository.Consultar(session, pNombreTabla, from, campos, where, paramValor, pOrderBy);
         }
 
-        public Boolean Ejecutar(string hql, Dictionary<string, string> paramValor, string tipoEntrada, string bd)
+        public Boolean Ejecutar(string hql, Dictionary<string, string> paramValor, string baseDeDatos, string modulo = "BdDatosRentaPatri")
         {
-            return ComunRepository.Ejecutar(hql, paramValor, tipoEntrada, bd);
+            return ComunRepository.Ejecutar(hql, paramValor, baseDeDatos, modulo);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,6 +60,32 @@ namespace FensaFen.DAO
                 // Unlike the other repositories, this one does not wrap other errors in
                 // DAOException.
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// Graba el número de carpeta e imagen del día y puesto; SaveOrUpdate inserta o actualiza
+        /// según exista ya la fila de esa fecha y puesto.
+        /// </summary>
+        public bool ActualizarCarpetaImagen(bool pInsertar, string pFecha, int pPueTra, string pNumCarpeta, string pImagen)
+        {
+            try
+            {
+                Thapfcar thapfcar = new Thapfcar();
+                thapfcar.Fecha = pFecha;
+                thapfcar.Puesto = pPueTra;
+                thapfcar.Numcar = pNumCarpeta;
+                thapfcar.Nimagen = pImagen;
+                new Repositorio().MethodSaveOrUpdate(thapfcar, "BdDatosRentaPatri");
+                return true;
+            }
+            catch (DAOException)
+            {
+                throw;
+            }
+            catch (Exception ex)
+            {
+                throw new DAOException(ex);
             }
         }
 
