@@ -85,3 +85,23 @@ namespace FensaFen.Negocio
     public const System.Int16 Basic = 3;
 	}
 }
+
+namespace FensaFen.Negocio
+{
+	/// <summary>
+	/// Campo del diccionario de datos
+	/// </summary>
+	public static class Campo
+	{
+	/// <summary>
+	/// Tipos de campo (InforCampo.Tipo): códigos de tipo de dato OLE DB
+	/// </summary>
+	public enum Tipos : short
+	{
+		NUMERICO = 2,
+		FLOAT = 3,
+		DECIMAL = 5,
+		CARACTER = 130
+	}
+	}
+}

@@ -16,7 +16,7 @@ namespace FensaFen.Utilidades
     /// CalcularCuidadoresYParientes overwrites NUMDES with a count, so what NUMDES means depends on
     /// RELACI.
     /// </summary>
-    public class MELTATRAUtilFunCuCv
+    public class HAPFUtilFunCuCv
     {
         /// <summary>
         /// Deletes every pRelaci row whose pCampo equals the caller's numPer1. For example, with
@@ -44,7 +44,7 @@ namespace FensaFen.Utilidades
                 {
                     xSeguir = false;
                     Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                    xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                    xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                     foreach (Dictionary<string, Object> xReg0FA in xReg)
                     {
                         if (Convert.ToString(xReg0FA["RELACI"]) == pRelaci && Convert.ToInt16(xReg0FA[pCampo]) == xEstado.numPer1)
@@ -52,7 +52,7 @@ namespace FensaFen.Utilidades
                             // The deletion targets the matched row's own NUMPER, not the caller's
                             // numPer1.
                             pEstado.numPer1 = Convert.ToInt16(xReg0FA["NUMPER"]);
-                            MELTATRAUtilDiccionario.BorrarRegistros(pParametrosGenerales, pEstado, pTabla0FA);
+                            HAPFUtilDiccionario.BorrarRegistros(pParametrosGenerales, pEstado, pTabla0FA);
                             xSeguir = true;
                         }
                     }
@@ -63,10 +63,10 @@ namespace FensaFen.Utilidades
             {
                 // Keeps the failure's message and appends the method name and every argument,
                 // separated by "@@" and "@".
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.BorrarRegistroCuidadorConvividor@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pRelaci) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pCampo) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.BorrarRegistroCuidadorConvividor@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pRelaci) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pCampo) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -83,7 +83,7 @@ namespace FensaFen.Utilidades
         /// carer NumPer of 0 leaves the row unlinked until AsociarNumPerDelCuidadorConvividor
         /// matches it by DNI.
         /// </summary>
-        public static Boolean GenerarRegistroFA(Generales pParametrosGenerales, Estado pEstado, Collection<Dictionary<string, object>[]> pTabla0FA, String pTipper, MELTATRADatosContriFA pDatosCuidador, MELTATRADatosContriFA pDatosPersonaCuidada, String pRelaci, String pPredec, ref Collection<Dictionary<string, object>> pTablaActual)
+        public static Boolean GenerarRegistroFA(Generales pParametrosGenerales, Estado pEstado, Collection<Dictionary<string, object>[]> pTabla0FA, String pTipper, HAPFDatosContriFA pDatosCuidador, HAPFDatosContriFA pDatosPersonaCuidada, String pRelaci, String pPredec, ref Collection<Dictionary<string, object>> pTablaActual)
         {
             Boolean xIR = false;
             Estado xEstado = new Estado();
@@ -94,38 +94,38 @@ namespace FensaFen.Utilidades
                 pEstado.nomTabla = "THAPF0FA";
                 // The working copy is rebuilt from the last level before the row is added, and it
                 // is written back only at the end.
-                MELTATRAUtilDiccionario.VolcarATablaActual(pParametrosGenerales, MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA), pEstado, ref pTablaActual);
-                MELTATRAUtilFunciones.CrearRegistros(pParametrosGenerales, pTabla0FA, pEstado, (pTablaActual.Count + 1), ref pTablaActual);
+                HAPFUtilDiccionario.VolcarATablaActual(pParametrosGenerales, HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA), pEstado, ref pTablaActual);
+                HAPFUtilFunciones.CrearRegistros(pParametrosGenerales, pTabla0FA, pEstado, (pTablaActual.Count + 1), ref pTablaActual);
                 Int16 xNumper = NumperLibreFA(pTabla0FA);
                 // Every field below is set on the row just appended, which is the last one in
                 // pTablaActual.
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "NUMPER", Convert.ToString(xNumper));
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "TIPPER", pTipper);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "LETNIF", pDatosCuidador.LetNif);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "CODDNI", pDatosCuidador.CodDni);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "CODCTR", pDatosCuidador.CodCtr);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "NUMDES", Convert.ToString(pDatosCuidador.NumPer));
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "NUMPER", Convert.ToString(xNumper));
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "TIPPER", pTipper);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "LETNIF", pDatosCuidador.LetNif);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "CODDNI", pDatosCuidador.CodDni);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "CODCTR", pDatosCuidador.CodCtr);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "NUMDES", Convert.ToString(pDatosCuidador.NumPer));
 
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "LETNIFP", pDatosPersonaCuidada.LetNif);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "CODDNIP", pDatosPersonaCuidada.CodDni);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "CODCTRP", pDatosPersonaCuidada.CodCtr);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "ANUALI", Convert.ToString(pDatosPersonaCuidada.NumPer));
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "LETNIFP", pDatosPersonaCuidada.LetNif);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "CODDNIP", pDatosPersonaCuidada.CodDni);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "CODCTRP", pDatosPersonaCuidada.CodCtr);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "ANUALI", Convert.ToString(pDatosPersonaCuidada.NumPer));
 
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "RELACI", pRelaci);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "APENOM", pDatosCuidador.ApeNom);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "PREDEC", pPredec);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "RELACI", pRelaci);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "APENOM", pDatosCuidador.ApeNom);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, pTablaActual[pTablaActual.Count - 1], "PREDEC", pPredec);
                 // Replaces the last level with the working copy, new row included.
-                int xNivel = MELTATRAUtilDiccionario.ObtenerUltimoNivel(pTabla0FA);
+                int xNivel = HAPFUtilDiccionario.ObtenerUltimoNivel(pTabla0FA);
                 pTabla0FA[xNivel] = pTablaActual.ToArray();
                 xIR = true;
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.GenerarRegistroFA@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTipper) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pDatosCuidador) + "@"+ MELTATRAUtilTratamientoErrores.Error(pDatosPersonaCuidada) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pRelaci) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.GenerarRegistroFA@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTipper) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pDatosCuidador) + "@"+ HAPFUtilTratamientoErrores.Error(pDatosPersonaCuidada) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pRelaci) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -162,7 +162,7 @@ namespace FensaFen.Utilidades
                     xNumpers[xIndice] = "";
                 }
                 Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 foreach (Dictionary<string, Object> xReg0FA in xReg)
                 {
                     xNumpers[Convert.ToInt16(xReg0FA["NUMPER"]) - 1] = "X";
@@ -180,8 +180,8 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.NumperLibreFA@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pMayorDe));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.NumperLibreFA@@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pMayorDe));
             }
             return xIR;
         }
@@ -202,23 +202,23 @@ namespace FensaFen.Utilidades
                 Int16 xNumper = NumperLibreFA(pTabla0FA);
                 pEstado.BorrarEstado();
                 pEstado.nomTabla = "THAPF0FA";
-                MELTATRAUtilDiccionario.VolcarATablaActual(pParametrosGenerales, MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA), pEstado, ref pTablaActual);
+                HAPFUtilDiccionario.VolcarATablaActual(pParametrosGenerales, HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA), pEstado, ref pTablaActual);
                 Dictionary<string, Object> xReg0FA = new Dictionary<string, Object>();
                 xReg0FA = pTablaActual[pTablaActual.Count - 1];
-                MELTATRAUtilDiccionario.CopiarRegistroTabla(pReg0FA, ref xReg0FA);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "NUMPER", Convert.ToString(xNumper));        
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "RELACI", pRelaci);
+                HAPFUtilDiccionario.CopiarRegistroTabla(pReg0FA, ref xReg0FA);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "NUMPER", Convert.ToString(xNumper));        
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "RELACI", pRelaci);
                 pTablaActual.Add(xReg0FA);
-                int xNivel = MELTATRAUtilDiccionario.ObtenerUltimoNivel(pTabla0FA);
+                int xNivel = HAPFUtilDiccionario.ObtenerUltimoNivel(pTabla0FA);
                 pTabla0FA[xNivel] = pTablaActual.ToArray();
                 xIR = true;
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.GenerarRegistroFADesdeOtro@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pReg0FA) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pRelaci) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.GenerarRegistroFADesdeOtro@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pReg0FA) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pRelaci) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -242,25 +242,25 @@ namespace FensaFen.Utilidades
                 Int16 xNumper = NumperLibreFA(pTabla0FA);
                 pEstado.BorrarEstado();
                 pEstado.nomTabla = "THAPF0FA";
-                MELTATRAUtilDiccionario.VolcarATablaActual(pParametrosGenerales, MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA), pEstado, ref pTablaActual);
+                HAPFUtilDiccionario.VolcarATablaActual(pParametrosGenerales, HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA), pEstado, ref pTablaActual);
                 Dictionary<string, Object> xReg0FA = new Dictionary<string, Object>();
                 xReg0FA = pTablaActual[pTablaActual.Count - 1];
-                MELTATRAUtilDiccionario.CopiarRegistroTabla(pReg0FA, ref xReg0FA);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "NUMPER", Convert.ToString(xNumper));
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "RELACI", pRelaci);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "PREDEC", pParentesco);
+                HAPFUtilDiccionario.CopiarRegistroTabla(pReg0FA, ref xReg0FA);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "NUMPER", Convert.ToString(xNumper));
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "RELACI", pRelaci);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "PREDEC", pParentesco);
                 pTablaActual.Add(xReg0FA);
-                int xNivel = MELTATRAUtilDiccionario.ObtenerUltimoNivel(pTabla0FA);
+                int xNivel = HAPFUtilDiccionario.ObtenerUltimoNivel(pTabla0FA);
                 pTabla0FA[xNivel] = pTablaActual.ToArray();
                 xIR = true;
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.GenerarRegistroFADesdeOtro@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pReg0FA) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pRelaci) + "@" + MELTATRAUtilTratamientoErrores.Error(pParentesco) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.GenerarRegistroFADesdeOtro@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pReg0FA) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pRelaci) + "@" + HAPFUtilTratamientoErrores.Error(pParentesco) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -288,14 +288,14 @@ namespace FensaFen.Utilidades
                 // work from it.
                 pEstado.numPer1 = xEstado.numPer1;
                 Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                xReg = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                xReg = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
                 if (xReg.Length != 0)
                 {
                     foreach (Dictionary<string, Object> xReg0FA in xReg)
                     {
                         if (Convert.ToInt16(xReg0FA["NUMPER"]) == pEstado.numPer1)
                         {
-                            xIR = MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, pCampo, pEstado, ref pTablaActual);
+                            xIR = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, pCampo, pEstado, ref pTablaActual);
                             break;
                         }
                     }
@@ -303,10 +303,10 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.DevuelveValorFaPorNumper@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pCampo) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.DevuelveValorFaPorNumper@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pCampo) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -321,13 +321,13 @@ namespace FensaFen.Utilidades
         /// the first match wins. Returns an empty dictionary, not null, when nothing matches, so
         /// callers test Count.
         /// </summary>
-        public static Dictionary<string, Object> DevuelveReg0FaPorDni(Collection<Dictionary<string, object>[]> pTabla0FA, MELTATRADatosContriFA datosPersonales)
+        public static Dictionary<string, Object> DevuelveReg0FaPorDni(Collection<Dictionary<string, object>[]> pTabla0FA, HAPFDatosContriFA datosPersonales)
         {
             Dictionary<string, Object> xIR = new Dictionary<string, Object>();
             try
             {
                 Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 foreach (Dictionary<string, Object> xReg0FA in xReg)
                 {
                     if (Convert.ToString(xReg0FA["RELACI"]) != "CU" &&
@@ -343,8 +343,8 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.DevuelveNumperFaDni@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(datosPersonales));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.DevuelveNumperFaDni@@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(datosPersonales));
             }
             return xIR;
         }
@@ -375,7 +375,7 @@ namespace FensaFen.Utilidades
                 else
                 {
                     Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                    xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                    xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                     foreach (Dictionary<string, Object> xReg0FA in xReg)
                     {
                         if ((Convert.ToString(xReg0FA["RELACI"]) == "A" ||
@@ -396,10 +396,10 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.BorrarCuidadoresConvividores@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pSoloVerificar) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.BorrarCuidadoresConvividores@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pSoloVerificar) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -437,10 +437,10 @@ namespace FensaFen.Utilidades
                     // In 2011, A, C and M2 members with RENUN "S" lose their carers. D members
                     // lose theirs when RECANU is not "S" or the civil status is neither "L" nor
                     // "D"; this rule has no RENUN check.
-                    if (MELTATRADeclaraciones.AnnyoActual == 2011)
+                    if (HAPFDeclaraciones.AnnyoActual == 2011)
                     {
                         Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                        xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                        xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                         foreach (Dictionary<string, Object> xReg0FA in xReg)
                         {
                             if ((Convert.ToString(xReg0FA["RELACI"]) == "A" || Convert.ToString(xReg0FA["RELACI"]) == "C" || Convert.ToString(xReg0FA["RELACI"]) == "M2") && Convert.ToString(xReg0FA["RENUN"]) == "S")
@@ -463,10 +463,10 @@ namespace FensaFen.Utilidades
                             }
                         }
                     }
-                    else if (MELTATRADeclaraciones.AnnyoActual >= 2012 && MELTATRADeclaraciones.AnnyoActual < 2014)
+                    else if (HAPFDeclaraciones.AnnyoActual >= 2012 && HAPFDeclaraciones.AnnyoActual < 2014)
                     {
                         Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                        xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                        xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                         foreach (Dictionary<string, Object> xReg0FA in xReg)
                         {
                             if ((Convert.ToString(xReg0FA["RELACI"]) == "A" || Convert.ToString(xReg0FA["RELACI"]) == "M2") && Convert.ToString(xReg0FA["RENUN"]) == "S")
@@ -498,10 +498,10 @@ namespace FensaFen.Utilidades
                             }
                         }
                     }
-                    else if (MELTATRADeclaraciones.AnnyoActual >= 2014)
+                    else if (HAPFDeclaraciones.AnnyoActual >= 2014)
                     {
                         Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                        xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                        xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                         foreach (Dictionary<string, Object> xReg0FA in xReg)
                         {
                             if ((Convert.ToString(xReg0FA["RELACI"]) == "A" || Convert.ToString(xReg0FA["RELACI"]) == "HA" || Convert.ToString(xReg0FA["RELACI"]) == "D" || Convert.ToString(xReg0FA["RELACI"]) == "C" || Convert.ToString(xReg0FA["RELACI"]) == "HD" || Convert.ToString(xReg0FA["RELACI"]) == "HC") && Convert.ToString(xReg0FA["RENUN"]) == "S")
@@ -519,10 +519,10 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.BorrarCuidadoresConvividores@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pSoloVerificar) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pEstadoCivil) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.BorrarCuidadoresConvividores@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pSoloVerificar) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pEstadoCivil) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -538,7 +538,7 @@ namespace FensaFen.Utilidades
         /// "7" and RELACI "CU". PREDEC is "C" when DE and CO care for each other and "P" for the
         /// other generated carers. Copied cohabitants get "H" or an empty PREDEC.
         /// </summary>
-        private static Boolean GenerarCuidadoresConvividores(Generales pParametrosGenerales, Estado pEstado, Collection<Dictionary<string, object>[]> pTabla0FA, MELTATRADatosContriFA pDatosDE, MELTATRADatosContriFA pDatosCO, String pEstadoCivil, ref Collection<Dictionary<string, object>> pTablaActual)
+        private static Boolean GenerarCuidadoresConvividores(Generales pParametrosGenerales, Estado pEstado, Collection<Dictionary<string, object>[]> pTabla0FA, HAPFDatosContriFA pDatosDE, HAPFDatosContriFA pDatosCO, String pEstadoCivil, ref Collection<Dictionary<string, object>> pTablaActual)
         {
             Boolean xIR = false;
             Estado xEstado = new Estado();
@@ -547,12 +547,12 @@ namespace FensaFen.Utilidades
             {
                 // Both holders are reused for every member, and all their fields are set again
                 // before each use.
-                MELTATRADatosContriFA xDatosCU = new MELTATRADatosContriFA();
-                MELTATRADatosContriFA xDatosDC = new MELTATRADatosContriFA();
+                HAPFDatosContriFA xDatosCU = new HAPFDatosContriFA();
+                HAPFDatosContriFA xDatosDC = new HAPFDatosContriFA();
                 pEstado.BorrarEstado();
                 pEstado.nomTabla = "THAPF0FA";
                 Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 // foreach keeps walking the array taken before the loop. Reassigning xReg inside
                 // only changes what the inner loops read, so rows created during the loop are not
                 // visited here.
@@ -564,7 +564,7 @@ namespace FensaFen.Utilidades
                         {
                             Boolean xEncontrado = false;
                             xReg = new Dictionary<string, Object>[0];
-                            xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                            xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                             foreach (Dictionary<string, Object> xRegCu in xReg)
                             {
                                 if (Convert.ToString(xRegCu["RELACI"]) == "CU")
@@ -630,7 +630,7 @@ namespace FensaFen.Utilidades
                                         GenerarRegistroFA(pParametrosGenerales, pEstado, pTabla0FA, "7", pDatosCO, xDatosCU, "CU", "P", ref pTablaActual);
                                         // For C and HC, the second carer from the P fields is
                                         // added only from 2012.
-                                        if (MELTATRADeclaraciones.AnnyoActual >= 2012)
+                                        if (HAPFDeclaraciones.AnnyoActual >= 2012)
                                         {
                                             if (Convert.ToString(xRegPa2["CAMCIV"]) == "S")
                                             {
@@ -650,7 +650,7 @@ namespace FensaFen.Utilidades
                                     case "AC":
                                     case "OT":
                                         xReg = new Dictionary<string, Object>[0];
-                                        xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                                        xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                                         foreach (Dictionary<string, Object> xRegCv in xReg)
                                         {
                                             if (Convert.ToInt32(xRegCv["ANUALI"]) == Convert.ToInt32(xRegPa2["NUMPER"]) && (Convert.ToString(xRegCv["RELACI"]) == "CV"))
@@ -665,7 +665,7 @@ namespace FensaFen.Utilidades
                                                     pEstado.numPer1 = Convert.ToInt16(xRegCv["NUMDES"]);
                                                     if (pEstado.numPer1 != 0)
                                                     {
-                                                        Dictionary<string, object> xRegP = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                                                        Dictionary<string, object> xRegP = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
                                                         if (Convert.ToString(xRegP["RELACI"]) == "DE" || Convert.ToString(xRegP["RELACI"]) == "CO") xParentesco = "H";
                                                     }
                                                     GenerarRegistroFADesdeOtro(pParametrosGenerales, pEstado, pTabla0FA, xRegCv, "CU", xParentesco, ref pTablaActual);
@@ -692,9 +692,9 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.GenerarCuidadoresConvividores@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.GenerarCuidadoresConvividores@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -718,11 +718,11 @@ namespace FensaFen.Utilidades
             try
             {
                 Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 foreach (Dictionary<string, Object> xReg0FA in xReg)
                 {
                     Dictionary<string, Object>[] xRegdet = new Dictionary<string, Object>[0];
-                    xRegdet = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                    xRegdet = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                     foreach (Dictionary<string, Object> xRegdet0FA in xRegdet)
                     {
                         if (Convert.ToDouble(xRegdet0FA["ANUALI"]) == Convert.ToDouble(xReg0FA["NUMPER"]) && (Convert.ToString(xRegdet0FA["RELACI"]) == "CU" || Convert.ToString(xRegdet0FA["RELACI"]) == "CV"))
@@ -732,13 +732,13 @@ namespace FensaFen.Utilidades
                                 pEstado.BorrarEstado();
                                 pEstado.nomTabla = "THAPF0FA";
                                 pEstado.numPer1 = Convert.ToInt16(xRegdet0FA["NUMDES"]);
-                                String xFechaFallecimiento = MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FECFAL", pEstado, ref pTablaActual);
+                                String xFechaFallecimiento = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FECFAL", pEstado, ref pTablaActual);
                                 if (!String.IsNullOrEmpty(xFechaFallecimiento) && Convert.ToDateTime(xFechaFallecimiento, System.Globalization.CultureInfo.CurrentCulture) != DateTime.MinValue)
                                 {
                                     if (Convert.ToDateTime(xFechaFallecimiento) < Convert.ToDateTime(xReg0FA["FECNAC"]))
                                     {
                                         pEstado.numPer1 = Convert.ToInt16(xRegdet0FA["NUMPER"]);
-                                        MELTATRAUtilDiccionario.BorrarRegistros(pParametrosGenerales, pEstado, pTabla0FA);
+                                        HAPFUtilDiccionario.BorrarRegistros(pParametrosGenerales, pEstado, pTabla0FA);
                                         // After a deletion, the whole check starts again on the
                                         // table as it now stands. Each nested call either deletes
                                         // a row and recurses or ends, so the depth is bounded by
@@ -755,9 +755,9 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.VerificarCuidadoresConvividoresFallecidos@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.VerificarCuidadoresConvividoresFallecidos@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -779,39 +779,39 @@ namespace FensaFen.Utilidades
             pEstado.CopiarEstado(xEstado);
             try
             {
-                MELTATRADatosContriFA xDatosPersonales = new MELTATRADatosContriFA();
+                HAPFDatosContriFA xDatosPersonales = new HAPFDatosContriFA();
                 Dictionary<string, Object> xReg0FA = new Dictionary<string, Object>();
                 pEstado.BorrarEstado();
                 pEstado.nomTabla = "THAPF0FA";
                 Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 foreach (Dictionary<string, Object> xRegPa2 in xReg)
                 {
                     if ((Convert.ToString(xRegPa2["RELACI"]) == "CU" || Convert.ToString(xRegPa2["RELACI"]) == "CV") &&
                         Convert.ToInt16(xRegPa2["NUMDES"]) != 0)
                     {
                         pEstado.numPer1 = Convert.ToInt16(xRegPa2["NUMDES"]);
-                        xDatosPersonales.LetNif = MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "LETNIF", pEstado, ref pTablaActual);
-                        xDatosPersonales.CodDni = MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "CODDNI", pEstado, ref pTablaActual);
-                        xDatosPersonales.CodCtr = MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "CODCTR", pEstado, ref pTablaActual);
+                        xDatosPersonales.LetNif = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "LETNIF", pEstado, ref pTablaActual);
+                        xDatosPersonales.CodDni = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "CODDNI", pEstado, ref pTablaActual);
+                        xDatosPersonales.CodCtr = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "CODCTR", pEstado, ref pTablaActual);
                         xDatosPersonales.NumPer = pEstado.numPer1;
                         // numPer1 moves from the carer's row to the CU/CV row itself before
                         // fetching the row to edit.
                         pEstado.numPer1 = Convert.ToInt16(xRegPa2["NUMPER"]);
                         xReg0FA = new Dictionary<string, Object>();
-                        xReg0FA = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "LETNIF", xDatosPersonales.LetNif);
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "CODDNI", xDatosPersonales.CodDni);
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "CODCTR", xDatosPersonales.CodCtr);
+                        xReg0FA = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "LETNIF", xDatosPersonales.LetNif);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "CODDNI", xDatosPersonales.CodDni);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, xReg0FA, "CODCTR", xDatosPersonales.CodCtr);
                     }
                 }
                 xIR = true;
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.VerificarDnisCuidadoresConvividores@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.VerificarDnisCuidadoresConvividores@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -833,12 +833,12 @@ namespace FensaFen.Utilidades
             pEstado.CopiarEstado(xEstado);
             try
             {
-                MELTATRADatosContriFA xDatosPersonales = new MELTATRADatosContriFA();
+                HAPFDatosContriFA xDatosPersonales = new HAPFDatosContriFA();
                 Dictionary<string, Object> xReg0FA = new Dictionary<string, Object>();
                 pEstado.BorrarEstado();
                 pEstado.nomTabla = "THAPF0FA";
                 Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 foreach (Dictionary<string, Object> xRegPa2 in xReg)
                 {
                     if (Convert.ToString(xRegPa2["RELACI"]) == "CU" || Convert.ToString(xRegPa2["RELACI"]) == "CV")
@@ -850,18 +850,18 @@ namespace FensaFen.Utilidades
                         xDatosPersonales.NumPer = pEstado.numPer1;
                         pEstado.numPer1 = Convert.ToInt16(xRegPa2["NUMPER"]);
                         xReg0FA = new Dictionary<string, Object>();
-                        xReg0FA = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA, "LETNIFP", xDatosPersonales.LetNif);
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA, "CODDNIP", xDatosPersonales.CodDni);
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA, "CODCTRP", xDatosPersonales.CodCtr);
+                        xReg0FA = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA, "LETNIFP", xDatosPersonales.LetNif);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA, "CODDNIP", xDatosPersonales.CodDni);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA, "CODCTRP", xDatosPersonales.CodCtr);
                     }
                 }
                 xIR = true;
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.VerificarDnisDiscapacitadosEnCuidadoresConvividores@@" + MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" + MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.VerificarDnisDiscapacitadosEnCuidadoresConvividores@@" + HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pEstado) + "@" + HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -884,10 +884,10 @@ namespace FensaFen.Utilidades
             pEstado.CopiarEstado(xEstado);
             try
             {
-                MELTATRADatosContriFA xDatos = new MELTATRADatosContriFA();
+                HAPFDatosContriFA xDatos = new HAPFDatosContriFA();
                 Dictionary<string, Object> xReg0FA = new Dictionary<string, Object>();
                 Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 foreach (Dictionary<string, Object> xRegPa2 in xReg)
                 {
                     if ((Convert.ToString(xRegPa2["RELACI"]) == "CU" || Convert.ToString(xRegPa2["RELACI"]) == "CV") &&
@@ -905,8 +905,8 @@ namespace FensaFen.Utilidades
                             pEstado.nomTabla = "THAPF0FA";
                             pEstado.numPer1 = Convert.ToInt16(xRegPa2["NUMPER"]);
                             xReg0FA = new Dictionary<string, Object>();
-                            xReg0FA = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
-                            MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA, "NUMDES", Convert.ToString(xDatos.NumPer));
+                            xReg0FA = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                            HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA, "NUMDES", Convert.ToString(xDatos.NumPer));
                         }
                     }
                 }
@@ -914,9 +914,9 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.AsociarNumPerDelCuidadorConvividor@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.AsociarNumPerDelCuidadorConvividor@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -939,7 +939,7 @@ namespace FensaFen.Utilidades
             try
             {
                 String xRelaci = String.Empty;
-                String xFecha = MELTATRADeclaraciones.FechaMinima.ToString("dd-MM-yyyy");
+                String xFecha = HAPFDeclaraciones.FechaMinima.ToString("dd-MM-yyyy");
                 Decimal xAnuali;
                 xAnuali = 0;
                 // NUMPER 1 and 2 are the rows read as DE and CO data by
@@ -947,7 +947,7 @@ namespace FensaFen.Utilidades
                 if (Convert.ToInt16(pRegCU["NUMDES"]) == 1 || Convert.ToInt16(pRegCU["NUMDES"]) == 2)
                 {
                     Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                    xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                    xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                     foreach (Dictionary<string, Object> xReg0FA in xReg)
                     {
                         // Takes the first non-CU/CV row whose NUMPER is the carer row's ANUALI,
@@ -975,13 +975,13 @@ namespace FensaFen.Utilidades
                         case "M1":
                             // End of the tax year in "dd-MM-yyyy", the same format as xFecha. With
                             // AnnyoActual 2013 this is "31-12-2013".
-                            String xFechaMax = "31-12-" + MELTATRADeclaraciones.AnnyoActual;
+                            String xFechaMax = "31-12-" + HAPFDeclaraciones.AnnyoActual;
                             // The carer is kept in two cases: an AC or M1 person aged 65 or more
                             // by that date (per CalculaEdad), or a person whose ANUALI equals the
                             // value parsed from "0.01" under the current culture. Otherwise the
                             // carer is kept only if it also has a CV row for the same person with
                             // the same NUMDES.
-                            if (!((xRelaci == "AC" || xRelaci == "M1") && MELTATRAUtilFunciones.CalculaEdad(xFecha, xFechaMax) >= 65) && xAnuali != Convert.ToDecimal("0.01", CultureInfo.CurrentCulture))
+                            if (!((xRelaci == "AC" || xRelaci == "M1") && HAPFUtilFunciones.CalculaEdad(xFecha, xFechaMax) >= 65) && xAnuali != Convert.ToDecimal("0.01", CultureInfo.CurrentCulture))
                             {
                                 xIR = false;
 
@@ -1000,8 +1000,8 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.ValidarCuidadoresNoParientes@@" + MELTATRAUtilTratamientoErrores.Error(pRegCU) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.ValidarCuidadoresNoParientes@@" + HAPFUtilTratamientoErrores.Error(pRegCU) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA));
             }
             return xIR;
         }
@@ -1020,7 +1020,7 @@ namespace FensaFen.Utilidades
             try
             {
                 Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 foreach (Dictionary<string, Object> xRegCu in xReg)
                 {
                     if (Convert.ToString(xRegCu["RELACI"]) == "CU")
@@ -1029,7 +1029,7 @@ namespace FensaFen.Utilidades
                         {
                             pEstado.nomTabla = "THAPF0FA";
                             pEstado.numPer1 = Convert.ToInt16(xRegCu["NUMPER"]);
-                            MELTATRAUtilDiccionario.BorrarRegistros(pParametrosGenerales, pEstado, pTabla0FA);
+                            HAPFUtilDiccionario.BorrarRegistros(pParametrosGenerales, pEstado, pTabla0FA);
                             pEstado.BorrarEstado();
                         }
                     }
@@ -1038,9 +1038,9 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.ValidarCuidadoresNoValidos@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.ValidarCuidadoresNoValidos@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -1064,9 +1064,9 @@ namespace FensaFen.Utilidades
             try
             {
                 Dictionary<string, Object>[] xReg;
-                MELTATRADatosContriFA xDatosPersonales = new MELTATRADatosContriFA();
+                HAPFDatosContriFA xDatosPersonales = new HAPFDatosContriFA();
                 Dictionary<string, Object>[] xReg0FA = new Dictionary<string, Object>[0];
-                xReg0FA = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg0FA = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 foreach (Dictionary<string, Object> xRegPa in xReg0FA)
                 {
                     if (Convert.ToString(xRegPa["RELACI"]) != "CU" && Convert.ToString(xRegPa["RELACI"]) != "CV")
@@ -1074,7 +1074,7 @@ namespace FensaFen.Utilidades
                         Int16 xCuidadores = 0;
                         Int16 xRealCuidados = 0;
                         xReg = new Dictionary<string, Object>[0];
-                        xReg = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                        xReg = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                         foreach (Dictionary<string, Object> xRegCuCv in xReg)
                         {
                             if (Convert.ToString(xRegCuCv["RELACI"]) == "CU" && Convert.ToInt16(xRegCuCv["ANUALI"]) == Convert.ToInt16(xRegPa["NUMPER"]))
@@ -1089,18 +1089,18 @@ namespace FensaFen.Utilidades
                         pEstado.nomTabla = "THAPF0FA";
                         pEstado.numPer1 = Convert.ToInt16(xRegPa["NUMPER"]);
                         Dictionary<string, Object> xReg0FA2 = new Dictionary<string, Object>();
-                        xReg0FA2 = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "STATUS2", Convert.ToString(xCuidadores));
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "NUMDES", Convert.ToString(xRealCuidados));
+                        xReg0FA2 = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "STATUS2", Convert.ToString(xCuidadores));
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "NUMDES", Convert.ToString(xRealCuidados));
                     }
                 }
                 xIR = true;
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.CalcularCuidadoresYParientes@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.CalcularCuidadoresYParientes@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -1124,9 +1124,9 @@ namespace FensaFen.Utilidades
             pEstado.CopiarEstado(xEstado);
             try
             {
-                MELTATRADatosContriFA xDatosPersonales = new MELTATRADatosContriFA();
+                HAPFDatosContriFA xDatosPersonales = new HAPFDatosContriFA();
                 Dictionary<string, Object>[] xReg0FA = new Dictionary<string, Object>[0];
-                xReg0FA = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                xReg0FA = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                 foreach (Dictionary<string, Object> xReg0FA2 in xReg0FA)
                 {
                     if (Convert.ToString(xReg0FA2["RELACI"]) == "CU" && Convert.ToString(xReg0FA2["PREDEC"]) == String.Empty && Convert.ToInt16(xReg0FA2["NUMDES"]) != 0)
@@ -1137,24 +1137,24 @@ namespace FensaFen.Utilidades
                         // codes are trimmed before matching.
                         pEstado.numPer1 = Convert.ToInt16(xReg0FA2["ANUALI"]);
                         Dictionary<string, Object> xReg0FaPersonaCuidada = new Dictionary<string, Object>();
-                        xReg0FaPersonaCuidada = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                        xReg0FaPersonaCuidada = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
                         pEstado.numPer1 = Convert.ToInt16(xReg0FA2["NUMDES"]);
                         Dictionary<string, Object> xReg0FaCuidador = new Dictionary<string, Object>();
-                        xReg0FaCuidador = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                        xReg0FaCuidador = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
 
                         if (Convert.ToString(xReg0FaPersonaCuidada["RELACI"]).Trim() == "DE")
                         {
                             switch (Convert.ToString(xReg0FaCuidador["RELACI"]).Trim())
                             {
                                 case "CO":
-                                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "C");
+                                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "C");
                                     break;
                                 case "A":
                                 case "D":
                                 case "HA":
                                 case "HD":
                                 case "XD":
-                                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "H");
+                                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "H");
                                     break;
                             }
                         }
@@ -1163,14 +1163,14 @@ namespace FensaFen.Utilidades
                             switch (Convert.ToString(xReg0FaCuidador["RELACI"]).Trim())
                             {
                                 case "DE":
-                                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "C");
+                                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "C");
                                     break;
                                 case "A":
                                 case "C":
                                 case "HA":
                                 case "HC":
                                 case "XC":
-                                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "H");
+                                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "H");
                                     break;
                             }
                         }
@@ -1180,7 +1180,7 @@ namespace FensaFen.Utilidades
                             {
                                 case "DE":
                                 case "CO":
-                                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "P");
+                                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "P");
                                     break;
                             }
                         }
@@ -1189,7 +1189,7 @@ namespace FensaFen.Utilidades
                             switch (Convert.ToString(xReg0FaCuidador["RELACI"]).Trim())
                             {
                                 case "DE":
-                                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "P");
+                                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "P");
                                     break;
                             }
                         }
@@ -1198,7 +1198,7 @@ namespace FensaFen.Utilidades
                             switch (Convert.ToString(xReg0FaCuidador["RELACI"]).Trim())
                             {
                                 case "CO":
-                                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "P");
+                                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "P");
                                     break;
                             }
                         }
@@ -1208,7 +1208,7 @@ namespace FensaFen.Utilidades
                             {
                                 case "DE":
                                 case "CO":
-                                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "H");
+                                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0FA", xReg0FA2, "PREDEC", "H");
                                     break;
                             }
                         }
@@ -1218,9 +1218,9 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.IndicarParentescoCuidadores@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.IndicarParentescoCuidadores@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -1248,7 +1248,7 @@ namespace FensaFen.Utilidades
                 {
                     Dictionary<string, Object>[] xReg;
                     Dictionary<string, Object>[] xReg0FA = new Dictionary<string, Object>[0];
-                    xReg0FA = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0FA);
+                    xReg0FA = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0FA);
                     foreach (Dictionary<string, Object> xReg0FA2 in xReg0FA)
                     {
                         if (pSoloVerificar == Convert.ToInt16(xReg0FA2["NUMPER"]))
@@ -1256,7 +1256,7 @@ namespace FensaFen.Utilidades
                             Int16 xCuidadores = 0;
                             Int16 xRealCuidados = 0;
                             xReg = new Dictionary<string, Object>[0];
-                            xReg = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                            xReg = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
                             foreach (Dictionary<string, Object> xRegTS in xReg)
                             {
                                 if (Convert.ToString(xRegTS["RELACI"]) == "CU" && Convert.ToInt16(xRegTS["ANUALI"]) == Convert.ToInt16(xReg0FA2["NUMPER"]))
@@ -1265,7 +1265,7 @@ namespace FensaFen.Utilidades
                                 }
                             }
                             xReg = new Dictionary<string, Object>[0];
-                            int xNivel = MELTATRAUtilDiccionario.ObtenerUltimoNivel(pTabla0FA);
+                            int xNivel = HAPFUtilDiccionario.ObtenerUltimoNivel(pTabla0FA);
                             // xNivel - 1 is the level below the last one; its rows are the
                             // reference for the count.
                             xReg = pTabla0FA[xNivel - 1];
@@ -1285,7 +1285,7 @@ namespace FensaFen.Utilidades
                     if (xIR)
                     {
                         pError.Codigo = 431;
-                        MELTATRAUtilFunciones.TratamientoErrores(pError, pAvisos, pParametrosGenerales.Recursos);
+                        HAPFUtilFunciones.TratamientoErrores(pError, pAvisos, pParametrosGenerales.Recursos);
                         // Returning from inside try still runs the finally block, so the state is
                         // restored.
                         return xIR;
@@ -1295,9 +1295,9 @@ namespace FensaFen.Utilidades
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.ValidarCuidadoresRenuncian@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.ValidarCuidadoresRenuncian@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual));
             }
             finally
             {
@@ -1318,8 +1318,8 @@ namespace FensaFen.Utilidades
             pCarpeta.estado.CopiarEstado(xEstado);
             try
             {
-                MELTATRADatosContriFA xDatosDE = new MELTATRADatosContriFA();
-                MELTATRADatosContriFA xDatosCO = new MELTATRADatosContriFA();
+                HAPFDatosContriFA xDatosDE = new HAPFDatosContriFA();
+                HAPFDatosContriFA xDatosCO = new HAPFDatosContriFA();
                 string xEstadoCivil = "";
                 if (!pParametrosGenerales.ESConsulta)
                 {
@@ -1331,7 +1331,7 @@ namespace FensaFen.Utilidades
                     // not met.
                     pCarpeta.estado.numPer1 = 1;
                     Dictionary<string, Object>[] xReg = new Dictionary<string, Object>[0];
-                    xReg = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
+                    xReg = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
                     foreach (Dictionary<string, Object> xRegDE in xReg)
                     {
                         xDatosDE.LetNif = Convert.ToString(xRegDE["LETNIF"]);
@@ -1343,7 +1343,7 @@ namespace FensaFen.Utilidades
                     }
                     pCarpeta.estado.numPer1 = 2;
                     xReg = new Dictionary<string, Object>[0];
-                    xReg = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);                    
+                    xReg = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);                    
                     foreach (Dictionary<string, Object> xRegCO in xReg)
                     {
                         xDatosCO.LetNif = Convert.ToString(xRegCO["LETNIF"]);
@@ -1356,9 +1356,9 @@ namespace FensaFen.Utilidades
                     pCarpeta.estado.BorrarEstado();
                     // The steps below act on the last level, and ValidarCuidadoresRenuncian
                     // compares against the level below it.
-                    MELTATRAUtilFunciones.GenerarNivel(true, pCarpeta);
+                    HAPFUtilFunciones.GenerarNivel(true, pCarpeta);
                     // Before 2011, carer removal ignores the civil status.
-                    if (MELTATRADeclaraciones.AnnyoActual < 2011)
+                    if (HAPFDeclaraciones.AnnyoActual < 2011)
                     {
                         BorrarCuidadoresConvividores(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapf0FA, pSoloVerificar, ref  pTablaActual);
                     }
@@ -1378,7 +1378,7 @@ namespace FensaFen.Utilidades
                     ValidarCuidadoresNoValidos(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapf0FA, ref pTablaActual);
                     CalcularCuidadoresYParientes(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapf0FA, ref pTablaActual);
                     // Kinship is filled only from 2011.
-                    if (MELTATRADeclaraciones.AnnyoActual >= 2011)
+                    if (HAPFDeclaraciones.AnnyoActual >= 2011)
                     {
                         IndicarParentescoCuidadores(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapf0FA, ref pTablaActual);
                     }
@@ -1386,20 +1386,20 @@ namespace FensaFen.Utilidades
 
                     if (pSoloVerificar != 0)
                     {
-                        MELTATRAUtilFunciones.CopiarBorrarUltimoNivel(pCarpeta, false);
+                        HAPFUtilFunciones.CopiarBorrarUltimoNivel(pCarpeta, false);
                     }
                     else
                     {
-                        MELTATRAUtilFunciones.CopiarBorrarUltimoNivel(pCarpeta, true);
+                        HAPFUtilFunciones.CopiarBorrarUltimoNivel(pCarpeta, true);
                     }
                 }
             }
             catch (Exception xexc)
             {
-                throw new Exception(xexc.Message + Environment.NewLine + "MELTATRAUtilFunCuCv.TratamientoCuidadoresConvividores@@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pCarpeta) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pSoloVerificar) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual) + "@" +
-                                        MELTATRAUtilTratamientoErrores.Error(pError) + "@" + MELTATRAUtilTratamientoErrores.Error(pAvisos));
+                throw new Exception(xexc.Message + Environment.NewLine + "HAPFUtilFunCuCv.TratamientoCuidadoresConvividores@@" +
+                                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pCarpeta) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pSoloVerificar) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual) + "@" +
+                                        HAPFUtilTratamientoErrores.Error(pError) + "@" + HAPFUtilTratamientoErrores.Error(pAvisos));
             }
             finally
             {
