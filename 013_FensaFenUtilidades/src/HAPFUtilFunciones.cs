@@ -23,7 +23,7 @@ namespace FensaFen.Utilidades
         /// </summary>
         /// <param name="pstrPath">Path a comprobar.</param>
         /// <returns>cadena con el promer parámetro con el delimitador final de directorios.</returns>
-        public static string AddPathDelimiter(string pstrPath)
+        public static string AddPathDelimiter(this string pstrPath)
         {
             // Appends the platform directory separator when it is missing. An empty or blank path
             // returns "" and a null path throws. For a path with no surrounding spaces, the last
@@ -826,7 +826,7 @@ namespace FensaFen.Utilidades
             }
         }
 
-        public static string AjustarD(string cadena, Int16 longitud, string caracter)
+        public static string AjustarD(this string cadena, Int16 longitud, string caracter)
         {
             try
             {
@@ -2000,7 +2000,7 @@ namespace FensaFen.Utilidades
             return esNumerico;
         }
 
-        public static double Val(object valor)
+        public static double Val(this object valor)
         {
             double vaFunction = 0;
             // Every "." is removed before parsing with the current culture. Under the cultures
@@ -2527,7 +2527,7 @@ namespace FensaFen.Utilidades
         /// </summary>
         /// <param name="pCampo"></param>
         /// <returns>string</returns>
-        public static string TratamientoCamposTextoInsert(string pCampo)
+        public static string TratamientoCamposTextoInsert(this string pCampo)
         {
             try
             {
