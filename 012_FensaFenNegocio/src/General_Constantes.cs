@@ -105,3 +105,22 @@ namespace FensaFen.Negocio
 	}
 	}
 }
+
+namespace FensaFen.Negocio
+{
+	/// <summary>
+	/// Constantes comunes
+	/// </summary>
+	public static class HAPFConstantesComun
+	{
+	/// <summary>
+	/// Opción de precreación (Hapf00Declaraciones.OpcionPrecreacion): 0 y 2 precrean viviendas, 1 préstamos
+	/// </summary>
+	public enum EnumOpcionPrecreacion : short
+	{
+		PrecreacionBI = 0,
+		PrecreacionPrestamoInteres = 1,
+		PrecreacionPrestamo = 2
+	}
+	}
+}

@@ -27,5 +27,21 @@ namespace FensaFen.Negocio
 		public virtual  string Tipo { get; set; }
 		
 		public Constantes(){}
+
+		/// <summary>
+		/// Screen code a screen leaves in Hapf00Declaraciones.Duplicar before the duplicate screen opens
+		/// </summary>
+		public static class Duplicar
+		{
+			public const short DUPLICAR_D1000_VIVIENDA = 500;
+		}
+
+		/// <summary>
+		/// Screen codes for CargarMarco
+		/// </summary>
+		public enum FormulariosDeclaracion
+		{
+			RESUMEN = 1
+		}
 	}
 }

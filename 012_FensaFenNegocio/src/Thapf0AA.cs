@@ -15,6 +15,11 @@ namespace FensaFen.Negocio
 
     {
         /// <summary>
+        /// Column names, for code that reads the table rows as dictionaries.
+        /// </summary>
+        public const string columnaLINEA = "LINEA";
+
+        /// <summary>
         /// Win# EJERANO int
         /// </summary>
         public virtual int Ejerano

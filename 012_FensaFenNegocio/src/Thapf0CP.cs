@@ -17,6 +17,11 @@ namespace FensaFen.Negocio
 
     {
         /// <summary>
+        /// Column names, for code that reads the table rows as dictionaries.
+        /// </summary>
+        public const string columnaTIPDEC = "TIPDEC";
+
+        /// <summary>
         /// Win# NUMCAR string
         /// </summary>
         public virtual string Numcar

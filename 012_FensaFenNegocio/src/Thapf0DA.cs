@@ -10,6 +10,12 @@ namespace FensaFen.Negocio
 	public class Thapf0DA
 	{
 
+		/// <summary>
+		/// Column names, for code that reads the table rows as dictionaries.
+		/// </summary>
+		public const string columnaNOMBRE = "NOMBRE";
+		public const string columnaTIPCAM = "TIPCAM";
+
 		#region Fields
 
 		

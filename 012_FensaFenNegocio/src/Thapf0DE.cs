@@ -10,6 +10,11 @@ namespace FensaFen.Negocio
     public class Thapf0DE
     {
 
+        /// <summary>
+        /// Column names, for code that reads the table rows as dictionaries.
+        /// </summary>
+        public const string columnaTIPDEC = "TIPDEC";
+
         #region Fields
 
 

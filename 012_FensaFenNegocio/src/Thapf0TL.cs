@@ -5,6 +5,15 @@ namespace FensaFen.Negocio
 	[Serializable]
 	public class Thapf0TL
 	{
+		/// <summary>
+		/// Column names, for code that reads the table rows as dictionaries.
+		/// </summary>
+		public const string columnaCTACCC = "CTACCC";
+		public const string columnaNUMDEC = "NUMDEC";
+		public const string columnaTIPO = "TIPO";
+		public const string columnaNUMSEC = "NUMSEC";
+		public const string columnaTEXTOC = "TEXTOC";
+
 		#region Propiedades
 		/// <summary>
 		/// Corresponde con el campo NUMCAR de la tabla APF0TL

@@ -5,6 +5,23 @@ namespace FensaFen.Negocio
 	[Serializable]
 	public class Thapfinm
 	{
+		/// <summary>
+		/// Column names, for code that reads the table rows as dictionaries.
+		/// </summary>
+		public const string columnaLETNIF = "LETNIF";
+		public const string columnaCODDNI = "CODDNI";
+		public const string columnaCODCTR = "CODCTR";
+		public const string columnaDIRECC = "DIRECC";
+		public const string columnaREFCAT1 = "REFCAT1";
+		public const string columnaREFCAT2 = "REFCAT2";
+		public const string columnaREFCAT3 = "REFCAT3";
+		public const string columnaREFCAT4 = "REFCAT4";
+		public const string columnaREFCAT5 = "REFCAT5";
+		public const string columnaFECADQ = "FECADQ";
+		public const string columnaPORANT = "PORANT";
+		public const string columnaNUMPER = "NUMPER";
+		public const string columnaNUMSEC = "NUMSEC";
+
 		#region Propiedades
 		public virtual string Numcar { get; set; }
 

@@ -8,6 +8,25 @@ namespace FensaFen.Utilidades
 {
     public class HAPFUtilDiccionario
     {
+        #region Enumerados
+        /// <summary>
+        /// Relation codes of Condicion.Relacion, as HAPFUtilCalculo evaluates them.
+        /// </summary>
+        public enum EnumRelacionOperador : short
+        {
+            equal = 1
+        }
+
+        /// <summary>
+        /// TIPO of the partner rows (THAPF0AS): 1 declares the adjustment in IRPF, 2 in the base.
+        /// </summary>
+        public enum EnumCodigosReferenciasAjustes : short
+        {
+            ajusteIRPF = 1,
+            ajusteBase = 2
+        }
+        #endregion
+
         #region Metodos
         public static Dictionary<string, object>[] TablaCorrespondiente(
             Collection<Dictionary<string, object>[]> pTabla)
