@@ -93,26 +93,19 @@ namespace IBM.Data.DB2
     }
 
     /// <summary>
-    /// Forward-only reader over the result sets of a procedure call.
+    /// Forward-only reader over the result sets of a procedure call; none is ever produced here,
+    /// as no command runs.
     /// </summary>
-    public class DB2DataReader
+    public abstract class DB2DataReader
     {
-        private readonly DataTableReader lector;
+        public abstract bool HasRows { get; }
+        public abstract int FieldCount { get; }
+        public abstract object this[int pIndice] { get; }
+        public abstract object this[string pNombre] { get; }
 
-        internal DB2DataReader(DataTableReader pLector)
-        {
-            lector = pLector;
-        }
-
-        public bool HasRows { get { return lector.HasRows; } }
-        public int FieldCount { get { return lector.FieldCount; } }
-        public object this[int pIndice] { get { return lector[pIndice]; } }
-        public object this[string pNombre] { get { return lector[pNombre]; } }
-
-        public bool Read() { return lector.Read(); }
-        public bool NextResult() { return lector.NextResult(); }
-        public int GetValues(object[] pValores) { return lector.GetValues(pValores); }
-        public void Close() { lector.Close(); }
+        public abstract bool Read();
+        public abstract bool NextResult();
+        public abstract int GetValues(object[] pValores);
     }
 
     public class DB2DataAdapter
