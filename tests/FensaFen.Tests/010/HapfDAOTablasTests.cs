@@ -37,5 +37,20 @@ namespace FensaFen.Tests.DAO
             Assert.Equal(new[] { "5", "13,0" }, new[] { inbase.Tipo, inbase.ValidationText });
             Assert.Equal("2", ((InforCampo)Campos(definiciones, "THAPF0AD")["NUMPER"]).Tipo);
         }
+
+        [Fact]
+        public void GenerarDefinicionBDDatos_CadaCampoEsUnaPropiedadDeLaEntidadDeSuTablaYAlReves()
+        {
+            BasesDeDatosPrueba.Preparar();
+
+            Carpeta definiciones = HapfDAOTablas.GenerarDefinicionBDDatos("A");
+
+            foreach (string tabla in new Carpeta().Tablas().Where(t => new Carpeta().ExisteTabla(t) && t != "THAPF0P0"))
+            {
+                IEnumerable<string> propiedades = ComunRepository.ObtenerTipo(tabla).GetProperties()
+                    .Where(p => p.PropertyType.Namespace == "System").Select(p => p.Name.ToUpperInvariant());
+                Assert.Equal(propiedades.OrderBy(p => p), Campos(definiciones, tabla).Keys.OrderBy(c => c));
+            }
+        }
     }
 }
