@@ -336,6 +336,46 @@ namespace HAPF00.Negocio
         public const string estDirSimpAgricola = "6";
         public const string estDirSimpForestal = "9";
 
+        /// <summary>
+        /// Return types in the numbering of HAPFUtilFunciones.ESIndividual (1 joint, 2 individual).
+        /// </summary>
+        public enum eTipoDeclaracion
+        {
+            Fraccionamiento = 3
+        }
+
+        /// <summary>Screens that the accounting data screen goes on to (CargarMarco codes).</summary>
+        public enum PantallaPro
+        {
+            Inicio = MenuPantalla.ResumenGeneral,
+            Hapfm12008CuentasTributacion = MenuPantalla.ModalidaddeTributacion,
+            FinProceso = MenuPantalla.NuevaAbrir
+        }
+
+        /// <summary>Screens the main window loads (CargarMarco codes).</summary>
+        public enum LlamadaMenu
+        {
+            CargaPrincipal = MenuPantalla.NuevaAbrir,
+            ConsultarGenerales = MenuPantalla.AbrirValvator
+        }
+
+        /// <summary>LanzaMenu option that starts a return of each tax.</summary>
+        public enum LlamadaPantalla
+        {
+            PATRIMONIO = Hapf00Constantes.OPCION_NUEVA
+        }
+
+        public enum Fases
+        {
+            Fase0
+        }
+
+        /// <summary>THAPF0GP record types; the calculation of screen F9000 reads type 9.</summary>
+        public enum EstadoGrupo
+        {
+            Individual = 9
+        }
+
         #region Variables especificas para mejora de la declaracion preconfeccionada
         private static bool cambiosGrabados = false;
         public static bool CambiosGrabados
