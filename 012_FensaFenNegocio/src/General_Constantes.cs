@@ -85,3 +85,42 @@ namespace FensaFen.Negocio
     public const System.Int16 Basic = 3;
 	}
 }
+
+namespace FensaFen.Negocio
+{
+	/// <summary>
+	/// Campo del diccionario de datos
+	/// </summary>
+	public static class Campo
+	{
+	/// <summary>
+	/// Tipos de campo (InforCampo.Tipo): códigos de tipo de dato OLE DB
+	/// </summary>
+	public enum Tipos : short
+	{
+		NUMERICO = 2,
+		FLOAT = 3,
+		DECIMAL = 5,
+		CARACTER = 130
+	}
+	}
+}
+
+namespace FensaFen.Negocio
+{
+	/// <summary>
+	/// Constantes comunes
+	/// </summary>
+	public static class HAPFConstantesComun
+	{
+	/// <summary>
+	/// Opción de precreación (Hapf00Declaraciones.OpcionPrecreacion): 0 y 2 precrean viviendas, 1 préstamos
+	/// </summary>
+	public enum EnumOpcionPrecreacion : short
+	{
+		PrecreacionBI = 0,
+		PrecreacionPrestamoInteres = 1,
+		PrecreacionPrestamo = 2
+	}
+	}
+}
