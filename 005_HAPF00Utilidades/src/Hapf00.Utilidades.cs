@@ -863,7 +863,7 @@ namespace HAPF00.Utilidades
         /// <param name="pMensaje">Indica si muestra mensaje en la pantalla</param>
         /// <param name="pLogHost">Indica si almacena en Log del host</param>
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes")]
-        public static void TratamientoError(Exception pError, string parametros, bool pCancelar, bool pMensaje, bool pLogHost)
+        public static void TratamientoError(Exception pError, string parametros, bool pCancelar, bool pMensaje, bool pLogHost = true)
         {
             // Log en ext
             GestionarError(string.Format("{0}\t{1}",
