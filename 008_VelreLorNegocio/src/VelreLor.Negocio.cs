@@ -326,3 +326,18 @@ namespace VelreLor.Negocio {
         }
     }
 }
+namespace VelreLor.Negocio {
+    /// <summary>
+    /// Values of Estado.tipo that select the kind of row of a declaration table.
+    /// </summary>
+    public static class HAPFDeclaracionEstado {
+
+        public static class tipoCampo {
+
+            /// <summary>
+            /// THAPF0RD rows of contributions paid to a protected estate (the 2016 twin filters on 91).
+            /// </summary>
+            public const short pagado = 91;
+        }
+    }
+}
