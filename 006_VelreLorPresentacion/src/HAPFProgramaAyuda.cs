@@ -64,17 +64,17 @@ namespace VelreLor.Presentacion
             ResourceManager lRecursos = null;
             Boolean lOk = false;
 
-            HAPFUtilFunciones.CambiarIdioma(eIdioma, out lRecursos, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(eIdioma, ref lRecursos, ref lOk);
             // Recursos is set on the caller's Generales instance, so later calls on the same
             // instance also see this language. That includes wrappers that never call
             // CambiarIdioma.
             pParametrosGenerales.Recursos = lRecursos;
 
 
-            // sTablaActual, sError and sAvisos are passed as out, so the callee must assign them.
-            // Any value the caller put in them is replaced and never read.
+            // sTablaActual, sError and sAvisos are passed by ref: the callee reads the caller's
+            // instances and updates them.
             return WHAPFLogicaCalcular.GetInstance().Calculo.ESFamiliaNumerosa(pParametrosGenerales,
-            pTabla0FA, pEstado, out sTablaActual, out sError, out sAvisos);
+            pTabla0FA, pEstado, ref sTablaActual, ref sError, ref sAvisos);
         }
 //*-------------------------------Fichero B--------------------------------------------*
         public Boolean CalculaB1000(
@@ -89,11 +89,11 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             // The language must be loaded before the calculation, because the messages in pError
             // and pAvisos are built from the resources in pParametrosGenerales.
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos, ref lOk);
             pParametrosGenerales.Recursos = lRecursos;
             // pRegistro0TR is passed by value here. Only in-place changes to the dictionary reach
             // the caller, and a replacement dictionary made by the callee does not.
-            ok = WHAPFLogicaCalculoBTrabajo.GetInstance().CalculoBTrabajo.CalculaB1000(pParametrosGenerales, pRegistro0TR, out pError, out pAvisos); 
+            ok = WHAPFLogicaCalculoBTrabajo.GetInstance().CalculoBTrabajo.CalculaB1000(pParametrosGenerales, pRegistro0TR, ref pError, ref pAvisos); 
             return ok;
         }
         //*------------------------------Fichero D----------------------------------*
@@ -107,12 +107,11 @@ namespace VelreLor.Presentacion
             ResourceManager lRecursos_ = null;
             // lOk_ first holds the CambiarIdioma flag. The calculation result overwrites it, so
             // only the calculation outcome is returned.
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
-            // pError and pAvisos are passed as out: whatever the caller supplied is discarded and
-            // replaced by the callee's values.
+            // pError and pAvisos are passed by ref: the callee fills in the caller's instances.
             lOk_ = WHAPFLogicaCalculoDCapitalInmobiliario.GetInstance().CalculoDCapitalInmobiliario.CalculaD1000(pParametrosGenerales,
-                pRegistro0CI, out pError, out pAvisos);
+                pRegistro0CI, ref pError, ref pAvisos);
             return lOk_;
         }
        
@@ -128,11 +127,11 @@ namespace VelreLor.Presentacion
         {
             Boolean lOk_ = false;
             ResourceManager lRecursos_ = null;
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk_ = WHAPFLogicaCalculoDCapitalInmobiliario.GetInstance().CalculoDCapitalInmobiliario.CalculaD2000(pParametrosGenerales,
-                pRegistro0CI, out pError, out pAvisos);
+                pRegistro0CI, ref pError, ref pAvisos);
             return lOk_;
         }
         
@@ -148,11 +147,11 @@ namespace VelreLor.Presentacion
         {
             Boolean lOk_ = false;
             ResourceManager lRecursos_ = null;
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk_ = WHAPFLogicaCalculoDCapitalInmobiliario.GetInstance().CalculoDCapitalInmobiliario.CalculaD3000(pParametrosGenerales,
-                pRegistro0CI, out pError, out pAvisos);
+                pRegistro0CI, ref pError, ref pAvisos);
             return lOk_;
         }
                 
@@ -174,12 +173,12 @@ namespace VelreLor.Presentacion
             Boolean lOk_ = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
 
-            // pTablaActual is passed as out, so the callee's table always replaces the caller's.
+            // pTablaActual is passed by ref, so the callee works on the caller's table.
             lOk_ = WHAPFLogicaCalculoECapitalMobiliario.GetInstance().CalculoECapitalMobiliario.CalculaE1100(pParametrosGenerales, pTabla0CM,
-                pTabla0CI, pTabla0MO, pEstado, out pTablaActual, out  pError, out pAvisos);
+                pTabla0CI, pTabla0MO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk_;
         }
@@ -201,11 +200,11 @@ namespace VelreLor.Presentacion
             Boolean lOk_ = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk_ = WHAPFLogicaCalculoECapitalMobiliario.GetInstance().CalculoECapitalMobiliario.CalculaE1200(pParametrosGenerales, pTabla0CM,
-               pTabla0CI,pTabla0MO, pEstado, out pTablaActual, out  pError, out pAvisos);
+               pTabla0CI,pTabla0MO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk_;
         }
@@ -225,11 +224,11 @@ namespace VelreLor.Presentacion
             Boolean lOk_ = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk_ = WHAPFLogicaCalculoECapitalMobiliario.GetInstance().CalculoECapitalMobiliario.CalculaE1300(pParametrosGenerales, pTabla0CM,
-               pTabla0MO, pEstado, out pTablaActual, out  pError, out pAvisos);
+               pTabla0MO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
             return lOk_;
         }
         
@@ -248,11 +247,11 @@ namespace VelreLor.Presentacion
             Boolean lOk_ = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk_ = WHAPFLogicaCalculoECapitalMobiliario.GetInstance().CalculoECapitalMobiliario.CalculaResumenIndividualE(pParametrosGenerales, pTabla0LQ, pTabla0CM,
-               pEstado, out pTablaActual, out  pError, out pAvisos);
+               pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk_;
         }
@@ -274,11 +273,11 @@ namespace VelreLor.Presentacion
             Boolean lOk_ = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk_ = WHAPFLogicaCalculoECapitalMobiliario.GetInstance().CalculoECapitalMobiliario.CalculaResumenConjuntaE(pParametrosGenerales, pTabla0LQ,
-              pTabla0CM, pTabla0MO, pEstado, out pTablaActual, out  pError, out pAvisos);
+              pTabla0CM, pTabla0MO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk_;
         
@@ -301,11 +300,11 @@ namespace VelreLor.Presentacion
             Boolean lOk_ = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk_ = WHAPFLogicaCalculoFGananciasPerdidas.GetInstance().CalculoFGananciasPerdidas.CalculaResumenIndividualF(pParametrosGenerales, pTabla0GP,
-                pTabla0FA, pTabla0LQ, pTabla0CO, pTabla0GD, pEstado, out pTablaActual, out  pError, out pAvisos);
+                pTabla0FA, pTabla0LQ, pTabla0CO, pTabla0GD, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
             return lOk_;
         
         }
@@ -329,13 +328,13 @@ namespace VelreLor.Presentacion
             Boolean lOk_ = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
             pParametrosGenerales.Recursos = lRecursos_;
 
 
             lOk_ = WHAPFLogicaCalculoKOpcionTributariaRetenciones.GetInstance().CalculoKOpcionTribRet.CalculoOpcTributRetenciones(pParametrosGenerales,
                  pTabla0LQ, pTabla0MO, pTabla0CM, pTabla0TR, pTabla0AE, pTabla0FA,
-                    pTablaAux,pEstado,pCalculaDecEsp, out pTablaActual, out  pError, out pAvisos);
+                    pTablaAux,pEstado,pCalculaDecEsp, ref pTablaActual, ref  pError, ref pAvisos);
             return lOk_;
         }
 
@@ -358,7 +357,7 @@ namespace VelreLor.Presentacion
             // pTabla0LQ is passed by value although it is declared ref, so only in-place changes
             // to the collection reach the caller.
             lOk = WHAPFLogicaCalculoBTrabajo.GetInstance().CalculoBTrabajo.CalculaResumenConjuntaB(pParametrosGenerales, pTabla0LQ,
-             pTabla0TR, pTabla0FA, pListaContribuyentes, pEstado, out pTablaActual, out  pError, out pAvisos);
+             pTabla0TR, pTabla0FA, pListaContribuyentes, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
             return lOk;
         }
 
@@ -376,7 +375,7 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
 
             lOk = WHAPFLogicaCalculoDCapitalInmobiliario.GetInstance().CalculoDCapitalInmobiliario.CalculaResumenConjuntaD(pParametrosGenerales, pTabla0LQ,
-              pEstado, out pTablaActual, out  pError, out pAvisos);
+              pEstado, ref pTablaActual, ref  pError, ref pAvisos);
             return lOk;
         }
 
@@ -397,7 +396,7 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
 
             lOk = WHAPFLogicaCalculoBTrabajo.GetInstance().CalculoBTrabajo.CalculaResumenIndividualB(pParametrosGenerales, pTabla0LQ,
-             pTabla0TR, pTabla0FA, pTabla0MO, pEstado, out pTablaActual, out  pError, out pAvisos);
+             pTabla0TR, pTabla0FA, pTabla0MO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
             return lOk;
         }
 
@@ -416,7 +415,7 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
 
             lOk = WHAPFLogicaCalculoDCapitalInmobiliario.GetInstance().CalculoDCapitalInmobiliario.CalculaResumenIndividualD(pParametrosGenerales, pTabla0LQ, pTabla0CM,
-              pEstado, out pTablaActual, out  pError, out pAvisos);
+              pEstado, ref pTablaActual, ref  pError, ref pAvisos);
             return lOk;
         }
         
@@ -440,12 +439,12 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
 
             lOk = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.DeduccionInversionEmpNuevaCreacion(pParametrosGenerales, pTabla0LQ,
-                pTabla0RD, pTablaAux, pEstado, out pTablaActual, out  pError, out pAvisos);
+                pTabla0RD, pTablaAux, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -467,7 +466,7 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
 
             lOk = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.DeduccionInversionesOtrasActividades(pParametrosGenerales, pTabla0D2,
-                pTabla0DD, pTabla0LQ, pEstado, out pTablaActual, out  pError, out pAvisos);
+                pTabla0DD, pTabla0LQ, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -487,7 +486,7 @@ namespace VelreLor.Presentacion
             Boolean ok = false;
 
             ok = WHAPFLogicaCalculoDCapitalInmobiliario.GetInstance().CalculoDCapitalInmobiliario.CalculaD1000TablaCM(pParametrosGenerales,
-              pTabla0CM, pTabla0CI, pTabla0MO, pEstado, out pTablaActual, out  pError, out pAvisos);
+              pTabla0CM, pTabla0CI, pTabla0MO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return ok;
         }
@@ -507,7 +506,7 @@ namespace VelreLor.Presentacion
             Boolean ok = false;
 
             ok = WHAPFLogicaCalculoDCapitalInmobiliario.GetInstance().CalculoDCapitalInmobiliario.CalculaD2000TablaCM(pParametrosGenerales,
-              pTabla0CM, pTabla0CI, pTabla0MO, pEstado, out pTablaActual, out  pError, out pAvisos);
+              pTabla0CM, pTabla0CI, pTabla0MO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return ok;
         }
@@ -527,7 +526,7 @@ namespace VelreLor.Presentacion
             Boolean ok = false;
 
             ok = WHAPFLogicaCalculoDCapitalInmobiliario.GetInstance().CalculoDCapitalInmobiliario.CalculaD3000TablaCM(pParametrosGenerales,
-               pTabla0CM, pTabla0CI, pTabla0MO, pEstado, out pTablaActual, out  pError, out pAvisos);
+               pTabla0CM, pTabla0CI, pTabla0MO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return ok;
         }
@@ -545,11 +544,11 @@ namespace VelreLor.Presentacion
 
             ResourceManager lRecursos_ = null;
             Boolean lOk = false;
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
             ok = WHAPFLogicaCalculoGImputacionRentas.GetInstance().CalculoGImputacionRentas.CalculaG1000(pParametrosGenerales, pRegistro0TR,
-                out pError, out pAvisos);
+                ref pError, ref pAvisos);
 
             return ok;
         }
@@ -571,10 +570,10 @@ namespace VelreLor.Presentacion
 
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
             lOk = WHAPFLogicaCalculoGImputacionRentas.GetInstance().CalculoGImputacionRentas.CalculaResumenIndividualG(pParametrosGenerales, pTabla0LQ,
-                pTabla0IR, pEstado, out pTablaActual, out  pError, out pAvisos);
+                pTabla0IR, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -595,11 +594,11 @@ namespace VelreLor.Presentacion
             ResourceManager lRecursos_ = null;
 
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk = WHAPFLogicaCalculoGImputacionRentas.GetInstance().CalculoGImputacionRentas.CalculaResumenConjuntaG(pParametrosGenerales,
-                pTabla0LQ, pEstado, out pTablaActual, out  pError, out pAvisos);
+                pTabla0LQ, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -619,11 +618,11 @@ namespace VelreLor.Presentacion
 
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk = WHAPFLogicaCalculoHReducciones.GetInstance().CalculoHReducciones.CalculaH2100(pParametrosGenerales, subPantalla,
-                pTabla0RD, pEstado, out pTablaActual, out  pError, out pAvisos);
+                pTabla0RD, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -646,11 +645,11 @@ namespace VelreLor.Presentacion
 
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk = WHAPFLogicaCalculoHReducciones.GetInstance().CalculoHReducciones.CalculaResumenConjuntaH(pParametrosGenerales, pTabla0LQ,
-             pTabla0FA, pTablaAux, pListaContribuyentes, pEstado, out pTablaActual, out  pError, out pAvisos);
+             pTabla0FA, pTablaAux, pListaContribuyentes, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
             return lOk;
         }
         
@@ -675,11 +674,11 @@ namespace VelreLor.Presentacion
 
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk = WHAPFLogicaCalculoHReducciones.GetInstance().CalculoHReducciones.CalculaResumenIndividualH(pParametrosGenerales, pTabla0LQ,
-              pTabla0RD, pTabla0FA,pTabla0MO,pTabla0TR, pTablaAux, pListaContribuyentes, pEstado, out pTablaActual, out  pError, out pAvisos);
+              pTabla0RD, pTabla0FA,pTabla0MO,pTabla0TR, pTablaAux, pListaContribuyentes, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -697,7 +696,7 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
 
             lOk = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI1000(pParametrosGenerales, pTabla0LQ,
-              pTabla0CO, pEstado, out pTablaActual, out  pError, out pAvisos);
+              pTabla0CO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -717,12 +716,12 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
 
             lOk = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI2000(pParametrosGenerales, pTabla0LQ,
-              pTabla0CO,pTabla0FA, pEstado, out pTablaActual, out  pError, out pAvisos);
+              pTabla0CO,pTabla0FA, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -740,11 +739,11 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI3000(pParametrosGenerales, pTabla0LQ,
-             pTabla0FA, pEstado, out pTablaActual, out  pError, out pAvisos);
+             pTabla0FA, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -764,12 +763,12 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
 
             lOk = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI4000(pParametrosGenerales, pTabla0LQ,
-              pTabla0CO,pTabla0FA, pEstado, out pTablaActual, out  pError, out pAvisos);
+              pTabla0CO,pTabla0FA, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -789,12 +788,12 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
 
             lOk = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.CalculaJ1200A(pParametrosGenerales, pTabla0DD,
-               pTablaAux,pEstado, out pTablaActual, out  pError, out pAvisos);
+               pTablaAux,pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -810,22 +809,18 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
 
             lOk = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.CalculaJ1200B(pParametrosGenerales, pTabla0DD,
-              pEstado, out pTablaActual, out  pError, out pAvisos);
+              pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
 
-        /// <summary>
-        /// pTabla0DD is declared ref but passed by value, so only in-place changes reach the
-        /// caller.
-        /// </summary>
         public Boolean CalculaJ1200D(Generales pParametrosGenerales,
-            ref Collection<Dictionary<string, object>[]> pTabla0DD,
+            Collection<Dictionary<string, object>[]> pTabla0DD,
              Collection<Dictionary<string, object>[]> pTabla0LQ,
              Collection<Dictionary<string, object>[]> pTabla0MO,
              String pIdioma,
@@ -836,12 +831,12 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
 
             lOk = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.CalculaJ1200D(pParametrosGenerales, pTabla0DD,
-             pTabla0LQ, pTabla0MO, pEstado, out pTablaActual, out  pError, out pAvisos);
+             pTabla0LQ, pTabla0MO, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -857,12 +852,12 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
 
             lOk = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.CalculaJ1200E(pParametrosGenerales, pTabla0DD,
-              pTabla0RD, pEstado, out pTablaActual, out  pError, out pAvisos);
+              pTabla0RD, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -878,12 +873,12 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
            
             lOk = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.CalculaJ1211(pParametrosGenerales, pTabla0RD,
-            pTablaAUX, pEstado, out pTablaActual, out  pError, out pAvisos);
+            pTablaAUX, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -898,11 +893,11 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
             lOk = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.CalculaJ1400(pParametrosGenerales, pTabla0VD,
-            pEstado, out pTablaActual, out  pError, out pAvisos);
+            pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
         }
@@ -917,12 +912,12 @@ namespace VelreLor.Presentacion
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
 
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
 
             lOk = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.CalculaJ1410(pParametrosGenerales, pTabla0VH,
-            pEstado, out pTablaActual, out  pError, out pAvisos);
+            pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
             return lOk;
 
@@ -943,7 +938,7 @@ namespace VelreLor.Presentacion
             try
             {
                 ok = WHAPFLogicaCalculoJDeducciones.GetInstance().CalculoJDeducciones.CalculaJ1910(pParametrosGenerales, pTabla0AE,
-                  pTabla0AD, pTabla0DD,pEstado, out pTablaActual, out  pError, out pAvisos);
+                  pTabla0AD, pTabla0DD,pEstado, ref pTablaActual, ref  pError, ref pAvisos);
 
                 return ok;
             }
@@ -961,13 +956,12 @@ namespace VelreLor.Presentacion
 
 
           /// <summary>
-          /// The previous value of pParametrosCalculo is discarded: the helper assigns it through
-          /// out.
+          /// The previous value of pParametrosCalculo is discarded: the helper assigns a new one.
           /// </summary>
           public void InicializarCalculo(
               ref ParametroCalculo pParametrosCalculo)
           {
-              HAPFUtilCalculo.InicializarParametrosCalculo(out pParametrosCalculo);
+              HAPFUtilCalculo.InicializarParametrosCalculo(ref pParametrosCalculo);
           }
 
           /// <summary>
@@ -984,7 +978,7 @@ namespace VelreLor.Presentacion
           {
             Boolean lOk = false;
             ResourceManager lRecursos_ = null;
-            HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+            HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
             pParametrosGenerales.Recursos = lRecursos_;
 
             // The result comes from the general summary calculation; the language flag in lOk is
@@ -992,7 +986,7 @@ namespace VelreLor.Presentacion
             lOk = WHAPFLogicaCalculoMResumenGeneral.GetInstance().CalculoResumenGeneral.CalculaResumen(
                 pParametrosGenerales, pCarpeta,
                  pListaContribuyentes,
-                pParametrosCalculo,out pTablaActual,out  pError, out pAvisos);
+                pParametrosCalculo,ref pTablaActual,ref  pError, ref pAvisos);
               return lOk;
         }
 
@@ -1016,7 +1010,7 @@ namespace VelreLor.Presentacion
               ResourceManager lRecursos_ = null;
 
 
-              HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+              HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
               pParametrosGenerales.Recursos = lRecursos_;
 
               // The presentation name CalculaResult maps to CalcularResult in the logic layer.
@@ -1024,7 +1018,7 @@ namespace VelreLor.Presentacion
                   pParametrosGenerales, pTabla0DE,
                   pTabla0LQ, pTabla0CP, pEstado,
                   pESUnaLP,
-                  out pTablaActual, out  pError, out pAvisos);
+                  ref pTablaActual, ref  pError, ref pAvisos);
               return lOk;
           }
           
@@ -1047,14 +1041,14 @@ namespace VelreLor.Presentacion
               ResourceManager lRecursos_ = null;
 
 
-              HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk);
+              HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk);
               pParametrosGenerales.Recursos = lRecursos_;
 
               lOk = WHAPFLogicaCalculoMResumenGeneral.GetInstance().CalculoResumenGeneral.CalcularResultConj(
                   pParametrosGenerales, pTabla0DE,
                   pTabla0LQ, pTabla0CP, pEstado,
                   pESUnaLP,
-                  out pTablaActual, out  pError, out pAvisos);
+                  ref pTablaActual, ref  pError, ref pAvisos);
               return lOk;
           }
 
@@ -1072,7 +1066,7 @@ namespace VelreLor.Presentacion
               
               lOk = WHAPFLogicaCalculoMResumenGeneral.GetInstance().CalculoResumenGeneral.LlamadaCalculoResumen(
                 pParametrosGenerales, pCarpeta, pModulo, pListaContribuyentes,
-                 out pTablaActual, out pError, out pAvisos);
+                 ref pTablaActual, ref pError, ref pAvisos);
 
               return lOk;
           }
@@ -1088,7 +1082,7 @@ namespace VelreLor.Presentacion
           {
               return WHAPFLogicaCalculoMResumenGeneral.GetInstance().CalculoResumenGeneral.CalculosPrecreacionPorContribuyente(
                 pParametrosGenerales, pCarpeta,  pListaContribuyentes,
-                 out pTablaActual, out pError, out pAvisos);
+                 ref pTablaActual, ref pError, ref pAvisos);
           }
 
           /// <summary>
@@ -1102,7 +1096,7 @@ namespace VelreLor.Presentacion
           {
               return WHAPFLogicaCalculoMResumenGeneral.GetInstance().CalculoResumenGeneral.CalculosPrecreacionResumen(
                 pParametrosGenerales, pCarpeta, pListaContribuyentes,
-                out pTablaActual, out pError, out pAvisos);
+                ref pTablaActual, ref pError, ref pAvisos);
           }
 
 
@@ -1120,14 +1114,14 @@ namespace VelreLor.Presentacion
               
               lOk = WHAPFLogicaCalculoMResumenGeneral.GetInstance().CalculoResumenGeneral.CalculoRendimientos(
                 pParametrosGenerales, pCarpeta,  pListaContribuyentes,
-                 out pTablaActual, out pError, out pAvisos);
+                 ref pTablaActual, ref pError, ref pAvisos);
 
               return lOk;
           }
           
           /// <summary>
           /// Returns nothing itself. All results come back through the ref parameters, including
-          /// sESUnaLP, which the callee assigns through out.
+          /// sESUnaLP, which the callee assigns.
           /// </summary>
           public void GenerarRegistrosLQAux(Generales pParametrosGenerales, ref Carpeta eCarpeta,
                                         Boolean eOrigenUsuario,
@@ -1139,12 +1133,12 @@ namespace VelreLor.Presentacion
               ResourceManager lRecursos_ = null;
               Boolean lOk = false;
 
-              HAPFUtilFunciones.CambiarIdioma(eIdioma, out lRecursos_, out lOk);
+              HAPFUtilFunciones.CambiarIdioma(eIdioma, ref lRecursos_, ref lOk);
               pParametrosGenerales.Recursos = lRecursos_;
 
               // The call's own outcome is not returned; callers must inspect sError and sAvisos.
               WHAPFLogicaCalcular.GetInstance().Calculo.GenerarRegsLQAux(pParametrosGenerales, eCarpeta, eOrigenUsuario,
-                  eListaContribuyentes, out sTablaActual, out sESUnaLP,  out sError, out sAvisos);
+                  eListaContribuyentes, ref sTablaActual, ref sESUnaLP,  ref sError, ref sAvisos);
           }
 
           /// <summary>
@@ -1161,7 +1155,7 @@ namespace VelreLor.Presentacion
           {
               Boolean lOk = false;
               lOk = WHAPFLogicaCalculoKCuotaDiferencial.GetInstance().CalculoKCuotaDiferencial.Calcula0000B(pParametrosGenerales,
-               pEsInidividual, pEsUnaLp, pTabla0DE, pTabla0LQ, pEstado, out pTablaActual, out  pError, out pAvisos);
+               pEsInidividual, pEsUnaLp, pTabla0DE, pTabla0LQ, pEstado, ref pTablaActual, ref  pError, ref pAvisos);
               return lOk;
           }
 
@@ -1177,7 +1171,7 @@ namespace VelreLor.Presentacion
           {
               Boolean lOk = false;
               lOk = WHAPFLogicaCalculoFGananciasPerdidas.GetInstance().CalculoFGananciasPerdidas.CalculaF1000(pParametrosGenerales, pTabla0GP,
-               pTabla0FA, pEstado, pMostrarMensaje, out pTablaActual, out  pError, out pAvisos);
+               pTabla0FA, pEstado, pMostrarMensaje, ref pTablaActual, ref  pError, ref pAvisos);
               return lOk;
           }
 
@@ -1193,7 +1187,7 @@ namespace VelreLor.Presentacion
 
               ok = WHAPFLogicaCalculoFGananciasPerdidas.GetInstance().CalculoFGananciasPerdidas.CalculaF3000(pParametrosGenerales,
                   pReg0GP,  pTabla0GP, pTabla0GD, pEstado,
-                  out pTablaActual, out  pError, out pAvisos);
+                  ref pTablaActual, ref  pError, ref pAvisos);
 
               return ok;
 
@@ -1211,7 +1205,7 @@ namespace VelreLor.Presentacion
               Boolean ok = false;
 
               ok = WHAPFLogicaCalculoFGananciasPerdidas.GetInstance().CalculoFGananciasPerdidas.CalculaF4000(pParametrosGenerales,
-                  pReg0GP, pEstado,out  pError, out pAvisos);
+                  pReg0GP, pEstado,ref  pError, ref pAvisos);
               return ok;
           }
 
@@ -1223,7 +1217,7 @@ namespace VelreLor.Presentacion
               Boolean ok = false;
 
               ok = WHAPFLogicaCalculoFGananciasPerdidas.GetInstance().CalculoFGananciasPerdidas.CalculaF6000(pParametrosGenerales,
-                  pReg0GP,  out  pError, out pAvisos);
+                  pReg0GP,  ref  pError, ref pAvisos);
               return ok;
         }
 
@@ -1234,7 +1228,7 @@ namespace VelreLor.Presentacion
               Boolean ok = false;
 
               ok = WHAPFLogicaCalculoFGananciasPerdidas.GetInstance().CalculoFGananciasPerdidas.CalculaF8000(pParametrosGenerales,
-                  pReg0GP,  out  pError, out pAvisos);
+                  pReg0GP,  ref  pError, ref pAvisos);
               return ok;
           }
 
@@ -1252,10 +1246,10 @@ namespace VelreLor.Presentacion
               // from ok.
               Boolean lOk_ = false;
               ResourceManager lRecursos_ = null;
-              HAPFUtilFunciones.CambiarIdioma(pIdioma, out lRecursos_, out lOk_);
+              HAPFUtilFunciones.CambiarIdioma(pIdioma, ref lRecursos_, ref lOk_);
               pParametrosGenerales.Recursos = lRecursos_;
               ok = WHAPFLogicaCalculoFGananciasPerdidas.GetInstance().CalculoFGananciasPerdidas.CalculaF9000(pParametrosGenerales,
-                  pTabla0GP,  out  pError, out pAvisos);
+                  pTabla0GP,  ref  pError, ref pAvisos);
               return ok;
           }
 
@@ -1270,7 +1264,7 @@ namespace VelreLor.Presentacion
 
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaC1200(pParametrosGenerales,
                    pTabla0AE, pTabla0AS, pEstado,
-                  out pTablaActual, out pError, out pAvisos);
+                  ref pTablaActual, ref pError, ref pAvisos);
 
               return ok;
           }
@@ -1287,7 +1281,7 @@ namespace VelreLor.Presentacion
 
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaC1300(pParametrosGenerales,
                    pTabla0AE, pTabla0AP,  pEstado,
-                  out pTablaActual, out pError, out pAvisos);
+                  ref pTablaActual, ref pError, ref pAvisos);
 
               return ok;
           }
@@ -1302,7 +1296,7 @@ namespace VelreLor.Presentacion
 
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaC2000(pParametrosGenerales,
                    pTabla0AE, pTabla0AS, pEstado,
-                  out pTablaActual, out pError, out pAvisos);
+                  ref pTablaActual, ref pError, ref pAvisos);
 
               return ok;
           }
@@ -1316,7 +1310,7 @@ namespace VelreLor.Presentacion
 
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaC2100(pParametrosGenerales,
                   pReg0AE, pEstado,
-                  out pTablaActual, out pError, out pAvisos);
+                  ref pTablaActual, ref pError, ref pAvisos);
 
               return ok;
           }
@@ -1335,7 +1329,7 @@ namespace VelreLor.Presentacion
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaC3000(pParametrosGenerales,
                    pReg0AE, pTabla0AS, pTabla0AG,
                   pEstado,
-                  out pTablaActual, out pError, out pAvisos);
+                  ref pTablaActual, ref pError, ref pAvisos);
 
               return ok;
           }
@@ -1350,7 +1344,7 @@ namespace VelreLor.Presentacion
               Boolean ok = false;
 
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaC3100(pParametrosGenerales,
-                   pReg0AG, out pError, out pAvisos);
+                   pReg0AG, ref pError, ref pAvisos);
 
               return ok;
           }
@@ -1378,7 +1372,7 @@ namespace VelreLor.Presentacion
         
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaResumenConjuntaC1000(pParametrosGenerales,
                    pTabla0LQ,pTabla0AE, pTabla0AG, pTabla0CM, pTabla0MO,pTabla0CO, pEstado, pListaContribuyentes,
-                  out pTablaActual, out pError, out pAvisos);
+                  ref pTablaActual, ref pError, ref pAvisos);
 
               return ok;
           }
@@ -1398,7 +1392,7 @@ namespace VelreLor.Presentacion
 
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaResumenIndividualC1000(pParametrosGenerales,
                    pTabla0LQ, pTabla0AE, pTabla0AG, pTabla0CM, pTabla0CO, pEstado,
-                  out pTablaActual, out pError, out pAvisos);
+                  ref pTablaActual, ref pError, ref pAvisos);
 
               return ok;
           }
@@ -1419,7 +1413,7 @@ namespace VelreLor.Presentacion
 
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaResumenConjuntaC3100(pParametrosGenerales,
                    pTabla0LQ, pTabla0AE, pTabla0AG, pEstado, pListaContribuyentes,
-                  out pTablaActual, out pError, out pAvisos);
+                  ref pTablaActual, ref pError, ref pAvisos);
 
               return ok;
           }
@@ -1436,7 +1430,7 @@ namespace VelreLor.Presentacion
 
               ok = WHAPFLogicaCalculoCActividadesEconomicas.GetInstance().CalculoCActividadesEconomicas.CalculaResumenIndividualC3100(pParametrosGenerales,
                    pTabla0LQ, pTabla0AE, pTabla0AG,  pEstado,
-                  out pTablaActual, out pError, out pAvisos);
+                  ref pTablaActual, ref pError, ref pAvisos);
 
               return ok;
           }

@@ -31,7 +31,7 @@ namespace VelreLor.Logica {
             try {
                 Collection<AvisoError> aAvisos = new Collection<AvisoError>();
 
-                MELTATRAUtilFuncionesGenerales.LeerConfiguracionSW(eParametrosGenerales.TipoEntrada);
+                HAPFUtilFuncionesGenerales.LeerConfiguracionSW(eParametrosGenerales.TipoEntrada);
 
                 #region Determina la opción de declaración por la que entra el usuario
                 // With no DE rows the option defaults to 1. Otherwise the AUTLIQ flag of the first
@@ -58,15 +58,15 @@ namespace VelreLor.Logica {
                 ResourceManager rmTextos = null;
                 // Loads the text resources for language "C". The same ResourceManager is kept on
                 // the general parameters and passed to the contributor list built below.
-                MELTATRAUtilFunciones.CambiarIdioma("C", ref rmTextos, ref sESError);
+                HAPFUtilFunciones.CambiarIdioma("C", ref rmTextos, ref sESError);
                 eParametrosGenerales.Recursos = rmTextos;
                 // The false argument here and the true argument in the failure branch call the
                 // same initialiser with opposite modes. Keep the two calls paired.
-                MELTATRAUtilFunciones.InicializarDiccionarios(eCarpeta, false);
-                Collection<Contribuyente> sListaContribuyentes = MELTATRAUtilFunciones.GenerarListaContribuyentes(eCarpeta, sESError, rmTextos);
+                HAPFUtilFunciones.InicializarDiccionarios(eCarpeta, false);
+                Collection<Contribuyente> sListaContribuyentes = HAPFUtilFunciones.GenerarListaContribuyentes(eCarpeta, sESError, rmTextos);
                 #endregion
 
-                #region Cargar tabla MELTATRA0LQ si no existe
+                #region Cargar tabla HAPF0LQ si no existe
                 // Must run before the compensation and summary steps, because those read the LQ
                 // and AUX records this creates.
                 GenerarRegistros(eParametrosGenerales, eCarpeta, sOrigenUsuario, sListaContribuyentes, ref sTablaActual, ref sESUnaLP, ref aError, ref aAvisos);
@@ -80,7 +80,7 @@ namespace VelreLor.Logica {
                 // Sets the marital-status override for the calculation. It is undone by the
                 // matching call with false in the success branch, so any early exit between the
                 // two leaves the override in FA.
-                MELTATRAUtilFunciones.ModificarEstCivFA(eParametrosGenerales, true, eCarpeta.thapf0FA, eCarpeta.thapfAUX, eCarpeta.estado, ref sTablaActual);    
+                HAPFUtilFunciones.ModificarEstCivFA(eParametrosGenerales, true, eCarpeta.thapf0FA, eCarpeta.thapfAUX, eCarpeta.estado, ref sTablaActual);    
                 #endregion
 
                 #region Familia numerosa
@@ -88,7 +88,7 @@ namespace VelreLor.Logica {
                 // entry type "R".
                 if (eParametrosGenerales.TipoEntrada == "R") {
                     if (ESFamiliaNumerosa(eParametrosGenerales, eCarpeta.thapf0FA, eCarpeta.estado, ref sTablaActual, ref aError, ref aAvisos)) {
-                        MELTATRAUtilFunciones.MarcarFamiliaNumerosa(eParametrosGenerales, eCarpeta.thapf0FA, eCarpeta.estado, ref sTablaActual);
+                        HAPFUtilFunciones.MarcarFamiliaNumerosa(eParametrosGenerales, eCarpeta.thapf0FA, eCarpeta.estado, ref sTablaActual);
                     }    
                 }
                 #endregion
@@ -102,12 +102,12 @@ namespace VelreLor.Logica {
                 // Code 1 means no error, so nothing is stored in P0. Any other code is written to
                 // P0 before the result branch.
                 if (aError.Codigo != 1)
-                    MELTATRAUtilFuncionesGenerales.GuardarErroresTabla(aError, aAvisos, eCarpeta.estado, eParametrosGenerales, ref eCarpeta.thapf0P0);
+                    HAPFUtilFuncionesGenerales.GuardarErroresTabla(aError, aAvisos, eCarpeta.estado, eParametrosGenerales, ref eCarpeta.thapf0P0);
                 #region Recalcular liquidacion conjunta y individuales en caso de ser necesario
                 // A false result skips the rest of the pipeline. The dictionaries are
                 // reinitialised and the error is reported through the ref parameters.
                 if (!sREs) {
-                    MELTATRAUtilFunciones.InicializarDiccionarios(eCarpeta, true);
+                    HAPFUtilFunciones.InicializarDiccionarios(eCarpeta, true);
                     sNumeroErrorCalculo = aError.Codigo;
                     sDescripcionErrorCalculo = aError.Descripcion;
                 }
@@ -123,18 +123,18 @@ namespace VelreLor.Logica {
                     // every DE record.
                     InicializarValoresCPDE(eParametrosGenerales, eCarpeta.thapf0CP, eCarpeta.thapf0DE, eCarpeta.thapf0LQ, eCarpeta.thapf0AE, eCarpeta.estado, sESUnaLP, ref sTablaActual, ref aError, ref aAvisos);
                     #region Eliminar reducciones por gasto asistencial en los casos en que haya aplicado reducción por pensión compensatoria al otro conyuge para no duplicarla
-                    MELTATRAUtilFunciones.ModificarDatosReduccionesALGrabar(eParametrosGenerales, eCarpeta.estado, eCarpeta.thapf0RD, eCarpeta.thapf0CP, ref sTablaActual);
+                    HAPFUtilFunciones.ModificarDatosReduccionesALGrabar(eParametrosGenerales, eCarpeta.estado, eCarpeta.thapf0RD, eCarpeta.thapf0CP, ref sTablaActual);
                     #endregion
                     #endregion
                     #region Recuperar verdadero estado civil en la tabla FA
                     // Undoes the marital-status override applied before the calculation, now that
                     // the results are computed.
-                    MELTATRAUtilFunciones.ModificarEstCivFA(eParametrosGenerales, false, eCarpeta.thapf0FA, eCarpeta.thapfAUX, eCarpeta.estado, ref sTablaActual);
+                    HAPFUtilFunciones.ModificarEstCivFA(eParametrosGenerales, false, eCarpeta.thapf0FA, eCarpeta.thapfAUX, eCarpeta.estado, ref sTablaActual);
                     #endregion
 
                     #region Si la unidad familiar se separa durante el año a efectos de tributación hay que crear una tabla DE para el miembro no titular de la unidad familiar y rellenarla a partir de la existente para el titular
                     bool existeConyuge = false;
-                    existeConyuge = MELTATRAUtilFuncionesGenerales.ESTitularYConyuge(eParametrosGenerales, eCarpeta.thapf0FA, eCarpeta.thapf0CP, eCarpeta.estado, ref sTablaActual);
+                    existeConyuge = HAPFUtilFuncionesGenerales.ESTitularYConyuge(eParametrosGenerales, eCarpeta.thapf0FA, eCarpeta.thapf0CP, eCarpeta.estado, ref sTablaActual);
                     // The folder is split only for entry type "R" when both holder and spouse
                     // exist. Otherwise the real person type is initialised on the single folder.
                     if (existeConyuge && eParametrosGenerales.TipoEntrada == "R") {
@@ -142,7 +142,7 @@ namespace VelreLor.Logica {
 
                     }
                     else {
-                        MELTATRAUtilCalculo.InicializarTipperReal(eParametrosGenerales, eCarpeta, ref sTablaActual);
+                        HAPFUtilCalculo.InicializarTipperReal(eParametrosGenerales, eCarpeta, ref sTablaActual);
                     }
 
                     #endregion
@@ -154,7 +154,7 @@ namespace VelreLor.Logica {
                             if (sNomTabla != "THAPFCAB" && sNomTabla != "THAPF0TC" && sNomTabla != "THAPF0TD" && sNomTabla != "THAPF0AA" && sNomTabla != "THAPF0GA" && sNomTabla != "THAPF0DA" &&
                                 sNomTabla != "THAPF0AV" && sNomTabla != "THAPF0PL" && sNomTabla != "THAPF0P0") {
                                 carpeta.estado.nomTabla = sNomTabla;
-                                MELTATRAUtilFunciones.SeleccionarRegistrosTablas(eParametrosGenerales, carpeta, sESUnaLP, ref sTablaActual);
+                                HAPFUtilFunciones.SeleccionarRegistrosTablas(eParametrosGenerales, carpeta, sESUnaLP, ref sTablaActual);
                             }
                         }
                     }
@@ -164,8 +164,8 @@ namespace VelreLor.Logica {
                 return eListaCarpetas;
             }
             catch (FaultException<Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF.ValidationFault> oFaultEx) {
-                string sMensajeError = Environment.NewLine + "WHAPF2016LogicaCalcular.CalculaDeclaraciones@@" + MELTATRAUtilTratamientoErrores.Error(eCarpeta) + "@" +
-                    MELTATRAUtilTratamientoErrores.Error(sNumeroErrorCalculo) + "@" + MELTATRAUtilTratamientoErrores.Error(sDescripcionErrorCalculo);
+                string sMensajeError = Environment.NewLine + "WHAPF2016LogicaCalcular.CalculaDeclaraciones@@" + HAPFUtilTratamientoErrores.Error(eCarpeta) + "@" +
+                    HAPFUtilTratamientoErrores.Error(sNumeroErrorCalculo) + "@" + HAPFUtilTratamientoErrores.Error(sDescripcionErrorCalculo);
 
                 string msgError = string.Empty;
                 foreach (Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF.ValidationDetail oDetail in oFaultEx.Detail.Details)
@@ -174,8 +174,8 @@ namespace VelreLor.Logica {
                 throw new Exception(msgError + sMensajeError);
             }
             catch (FaultException<ExceptionFault> oFaultEx) {
-                string sMensajeError = Environment.NewLine + "WHAPF2016LogicaCalcular.CalculaDeclaraciones@@" + MELTATRAUtilTratamientoErrores.Error(eCarpeta) + "@" +
-                    MELTATRAUtilTratamientoErrores.Error(sNumeroErrorCalculo) + "@" + MELTATRAUtilTratamientoErrores.Error(sDescripcionErrorCalculo);
+                string sMensajeError = Environment.NewLine + "WHAPF2016LogicaCalcular.CalculaDeclaraciones@@" + HAPFUtilTratamientoErrores.Error(eCarpeta) + "@" +
+                    HAPFUtilTratamientoErrores.Error(sNumeroErrorCalculo) + "@" + HAPFUtilTratamientoErrores.Error(sDescripcionErrorCalculo);
 
                 throw new Exception("[" + oFaultEx.Detail.CodigoError + "] " + oFaultEx.Detail.TextoError + sMensajeError);
             }
@@ -205,7 +205,7 @@ namespace VelreLor.Logica {
                 pEstado.BorrarEstado();
 
                 Dictionary<string, object> diccDE = new Dictionary<string, object>();
-                diccDE = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0DE, pEstado, ref pTablaActual);
+                diccDE = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0DE, pEstado, ref pTablaActual);
 
                 bool esIndependienteTC = false;
                 bool esIndependienteRC = false;
@@ -225,7 +225,7 @@ namespace VelreLor.Logica {
                         pEstado.numPer1 = contribuyente.NumPer;
                         pEstado.numDec = 0;
                         Dictionary<string, object>[] teTR = new Dictionary<string, object>[0];
-                        teTR = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0TR, pEstado, ref pTablaActual);
+                        teTR = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0TR, pEstado, ref pTablaActual);
                         foreach (Dictionary<string, object> NTR in teTR) {
                             // Records whose INTMY2 equals 0,01 are left out of the sum. The
                             // literal "0,01" is parsed with the current culture, so it assumes a
@@ -244,8 +244,8 @@ namespace VelreLor.Logica {
                         // are higher.
                         if (rendDin >= pParametrosGenerales.Constantes["TOPE_CONDICION2_DECESP"])
                             tieneDE = true;
-                        if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pTablaAux, pEstado, ref pTablaActual) > 0) {
-                            if (Convert.ToDecimal(MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "RCAPGANPOS", pEstado, ref pTablaActual)) >= pParametrosGenerales.Constantes["TOPE_CONDICION1_DECESP"])
+                        if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pTablaAux, pEstado, ref pTablaActual) > 0) {
+                            if (Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "RCAPGANPOS", pEstado, ref pTablaActual)) >= pParametrosGenerales.Constantes["TOPE_CONDICION1_DECESP"])
                                 tieneDE = true;
                         }
                         // A single record with INTMY5 "0,01" is exempt from this test, even above
@@ -253,12 +253,12 @@ namespace VelreLor.Logica {
                         if (rendDin > 12000 && (numEsp02 != 1 || tipo05 != "0,01"))
                             tieneDE = true;
                         Dictionary<string, object> diccAux = new Dictionary<string, object>();
-                        diccAux = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                        diccAux = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
                         pEstado.nomTabla = "THAPF0FA";
                         if (tieneDE)
-                            MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccAux, "STATUS1", "1");
+                            HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccAux, "STATUS1", "1");
                         else
-                            MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccAux, "STATUS1", "0");
+                            HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccAux, "STATUS1", "0");
                     }
                     #endregion
                 }
@@ -276,7 +276,7 @@ namespace VelreLor.Logica {
                         pEstado.numPer1 = contribuyente.NumPer;
                         pEstado.numDec = 0;
                         Dictionary<string, object> diccAux = new Dictionary<string, object>();
-                        diccAux = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                        diccAux = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
                         // Holder (1) and spouse (2) count when REAL is not "N". Other members
                         // count only when the holder does, and the spouse does too or none has
                         // been seen. That depends on list order, holder and spouse first.
@@ -308,44 +308,44 @@ namespace VelreLor.Logica {
                         if (esIndivisa) {
                             pEstado.numDec = 0;
                             pEstado.numPer1 = contribuyente.NumPer;
-                            string preDec = Convert.ToString(MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "STATUS1", pEstado, ref pTablaActual));
+                            string preDec = Convert.ToString(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "STATUS1", pEstado, ref pTablaActual));
                             pEstado.numPer1 = 0;
                             pEstado.numDec = contribuyente.NumPer;
                             // The cursor is switched to numDec = NumPer because LQ is keyed by
                             // declaration, not person.
-                            acumulacionCuotasPositivasInd = acumulacionCuotasPositivasInd + Convert.ToDecimal(MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0LQ, "CUODIF", pEstado, ref pTablaActual));
+                            acumulacionCuotasPositivasInd = acumulacionCuotasPositivasInd + Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0LQ, "CUODIF", pEstado, ref pTablaActual));
                             if (preDec == "1")
-                                acumulacionCuotasPositivasCon = acumulacionCuotasPositivasCon + Convert.ToDecimal(MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0LQ, "CUODIF", pEstado, ref pTablaActual));
+                                acumulacionCuotasPositivasCon = acumulacionCuotasPositivasCon + Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0LQ, "CUODIF", pEstado, ref pTablaActual));
                         }
                     }
                 }
                 pEstado.BorrarEstado();
                 pEstado.nomTabla = "THAPF0CP";
                 Dictionary<string, object> diccCP = new Dictionary<string, object>();
-                diccCP = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0CP, pEstado, ref pTablaActual);
+                diccCP = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0CP, pEstado, ref pTablaActual);
                 // Joint is possible only if a joint LQ (numDec 99) exists, CP is not already "I",
                 // and the holder is independent with an independent spouse or none. `&` and `&&`
                 // are mixed here but all operands are bools.
-                if (MELTATRAUtilCalculo.ExisteConjunta(pParametrosGenerales, pTabla0LQ, pEstado, ref pTablaActual) && Convert.ToString(diccCP["TIPDEC"]) != "I" & esIndependienteTC && (esIndependienteRC || !existeConyuge)) {
+                if (HAPFUtilCalculo.ExisteConjunta(pParametrosGenerales, pTabla0LQ, pEstado, ref pTablaActual) && Convert.ToString(diccCP["TIPDEC"]) != "I" & esIndependienteTC && (esIndependienteRC || !existeConyuge)) {
                     pEstado.numPer1 = 0;
                     pEstado.numDec = 99;
-                    cuotaConjunta = Convert.ToDecimal(MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0LQ, "CUODIF", pEstado, ref pTablaActual));
+                    cuotaConjunta = Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0LQ, "CUODIF", pEstado, ref pTablaActual));
                     // Joint wins when it is no higher than both sums, or when CP already says "C".
                     // Example: joint 800 against sums 900 and 850 gives "C".
                     if (acumulacionCuotasPositivasInd >= cuotaConjunta && acumulacionCuotasPositivasCon >= cuotaConjunta || Convert.ToString(diccCP["TIPDEC"]) == "C") {
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "TIPDEC", "C");
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "TIPDEC", "C");
                     }
                     else {
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "TIPDEC", "I");
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "TIPDEC", "I");
                     }
                 }
                 else {
-                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "TIPDEC", "I");
+                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "TIPDEC", "I");
                 }
                 // With only the spouse independent, the DE record takes declaration number 2.
                 if (!esIndependienteTC & esIndependienteRC) {
                     pEstado.nomTabla = "THAPF0DE";
-                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccDE, "NUMDEC", "2");
+                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccDE, "NUMDEC", "2");
                 }
                 #endregion
             }
@@ -365,15 +365,15 @@ namespace VelreLor.Logica {
                 estadoIni.CopiarEstado(pEstado);
                 if (sMensajeError != "") {
                     sMensajeError = sMensajeError + Environment.NewLine + "WHAPF2016LogicaCalcular.SeleccionarMejorOpcionTributaria@@" +
-                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0LQ) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTablaAux) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0TR) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0CP) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pListaContribuyentes) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTablaActual);
+                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0LQ) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTablaAux) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0TR) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0CP) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pListaContribuyentes) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTablaActual);
                     throw new FaultException<ExceptionFault>(new ExceptionFault(sMensajeError, 0));
                 }
             }
@@ -394,38 +394,38 @@ namespace VelreLor.Logica {
                 pEstado.BorrarEstado();
 
                 Dictionary<string, object> diccCP = new Dictionary<string, object>();
-                diccCP = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0CP, pEstado, ref pTablaActual);
+                diccCP = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0CP, pEstado, ref pTablaActual);
 
                 #region Rellenar Cabecera
                 // Resets the cursor to the snapshot before each section. This works because every
                 // section starts from a blank state.
                 estadoIni.CopiarEstado(pEstado);
                 pEstado.nomTabla = "THAPF0CP";
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "VERSIO", "6");
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "FECPRO", DateTime.Now.ToString("yyyy-MM-dd"));
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "FINTRA", "N");
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "STATU1", "");
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "VERSIO", "6");
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "FECPRO", DateTime.Now.ToString("yyyy-MM-dd"));
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "FINTRA", "N");
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccCP, "STATU1", "");
                 #endregion
 
                 #region Rellenar Individual
                 estadoIni.CopiarEstado(pEstado);
                 Dictionary<string, object>[] diccDE = new Dictionary<string, object>[0];
-                diccDE = MELTATRAUtilDiccionario.TablaCorrespondiente(pTabla0DE);
+                diccDE = HAPFUtilDiccionario.TablaCorrespondiente(pTabla0DE);
                 pEstado.nomTabla = "THAPF0DE";
                 foreach (Dictionary<string, object> reg0DE in diccDE) {
-                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "TIPDEC", Convert.ToString(diccCP["TIPDEC"]));
+                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "TIPDEC", Convert.ToString(diccCP["TIPDEC"]));
                     Int16 subver = 0;
                     // A return of 2 means individual filing. The AE lookup is then narrowed to the
                     // person of this DE record; otherwise all AE records are read.
-                    if (MELTATRAUtilFunciones.ESIndividual(pParametrosGenerales, pTabla0CP, pEstado, ref pTablaActual) == 2)
+                    if (HAPFUtilFunciones.ESIndividual(pParametrosGenerales, pTabla0CP, pEstado, ref pTablaActual) == 2)
                         pEstado.numPer1 = Convert.ToInt16(reg0DE["NUMDEC"]);
 
                     pEstado.nomTabla = "THAPF0AE";
-                    if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pTabla0AE, pEstado, ref pTablaActual) == 0) {
+                    if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pTabla0AE, pEstado, ref pTablaActual) == 0) {
                         subver = 0;
                     }
                     else {
-                        Dictionary<string, object>[] teAE = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0AE, pEstado, ref pTablaActual);
+                        Dictionary<string, object>[] teAE = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0AE, pEstado, ref pTablaActual);
                         foreach (Dictionary<string, object> regAE in teAE) {
                             // SUBVER becomes 1 when the first AE record of type 1, 3, 5, 6 or 9
                             // has any non-zero amount or non-empty text field. COMPRA is only
@@ -460,13 +460,13 @@ namespace VelreLor.Logica {
                     }
                     pEstado.numPer1 = 0;
                     pEstado.nomTabla = "THAPF0DE";
-                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "SUBVER", Convert.ToString(subver));
-                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "MCORTO", "N");
-                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "FECPRO", DateTime.Now.ToString("yyyy-MM-dd"));
+                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "SUBVER", Convert.ToString(subver));
+                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "MCORTO", "N");
+                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "FECPRO", DateTime.Now.ToString("yyyy-MM-dd"));
 
                     // Individual returns are recalculated per declaration. The numDec is cleared
                     // afterwards so the next iteration starts unscoped.
-                    if (MELTATRAUtilFunciones.ESIndividual(pParametrosGenerales, pTabla0CP, pEstado, ref pTablaActual) == 2) {
+                    if (HAPFUtilFunciones.ESIndividual(pParametrosGenerales, pTabla0CP, pEstado, ref pTablaActual) == 2) {
                         pEstado.numDec = Convert.ToInt16(reg0DE["NUMDEC"]);
                         WHAPFLogicaCalculoMResumenGeneral.GetInstance().CalculoResumenGeneral.CalcularResult(pParametrosGenerales, pTabla0DE, pTabla0LQ, pTabla0CP, pEstado, pESUnaLP, ref pTablaActual, ref pError, ref pAvisos);
                         pEstado.numDec = 0;
@@ -476,9 +476,9 @@ namespace VelreLor.Logica {
 
                     // PAGFRA is "S" only for a positive result. Zero or a refund leaves it empty.
                     if (Convert.ToDecimal(reg0DE["RESULT"]) > 0)
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "PAGFRA", "S");
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "PAGFRA", "S");
                     else
-                        MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "PAGFRA", "");
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, reg0DE, "PAGFRA", "");
                 }
                 #endregion
             }
@@ -496,16 +496,16 @@ namespace VelreLor.Logica {
                 estadoIni.CopiarEstado(pEstado);
                 if (sMensajeError != "") {
                     sMensajeError = sMensajeError + Environment.NewLine + "WHAPF2016LogicaCalcular.InicializarValoresCPDE@@" +
-                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0CP) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0DE) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0LQ) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pESUnaLP) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTablaActual) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pError) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pAvisos);
+                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0CP) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0DE) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0LQ) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pESUnaLP) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTablaActual) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pError) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pAvisos);
                     throw new FaultException<ExceptionFault>(new ExceptionFault(sMensajeError, 0));
                 }
             }
@@ -557,7 +557,7 @@ namespace VelreLor.Logica {
                         eCarpeta.estado.nomTabla = sNomTabla;
                         Collection<Dictionary<string, object>[]> reTablaCon = eCarpeta.GetTabla(sNomTabla);
                         Collection<Dictionary<string, object>[]> reTablaConCon = eCarpetaCon.GetTabla(sNomTabla);
-                        MELTATRAUtilFuncionesGenerales.DividirRegistros(pParametrosGenerales, reTablaCon, ref reTablaConCon, eCarpeta.estado, Convert.ToInt16(2), numCarCon);
+                        HAPFUtilFuncionesGenerales.DividirRegistros(pParametrosGenerales, reTablaCon, ref reTablaConCon, eCarpeta.estado, Convert.ToInt16(2), numCarCon);
                         eCarpeta.SetTabla(sNomTabla, reTablaCon);
                         eCarpetaCon.SetTabla(sNomTabla, reTablaConCon);
                     }
@@ -580,12 +580,12 @@ namespace VelreLor.Logica {
                 eCarpeta.estado.BorrarEstado();
                 eCarpeta.estado.nomTabla = "THAPF0FA";
                 eCarpeta.estado.numPer1 = 1;
-                MELTATRAUtilFuncionesGenerales.ModificarRegistrosFA(pParametrosGenerales, eCarpeta.thapf0FA, eCarpeta.thapf0CP, eCarpeta.estado, ref pTablaActual);
+                HAPFUtilFuncionesGenerales.ModificarRegistrosFA(pParametrosGenerales, eCarpeta.thapf0FA, eCarpeta.thapf0CP, eCarpeta.estado, ref pTablaActual);
 
                 eCarpetaCon.estado.BorrarEstado();
                 eCarpetaCon.estado.nomTabla = "THAPF0FA";
                 eCarpetaCon.estado.numPer1 = 2;
-                MELTATRAUtilFuncionesGenerales.ModificarRegistrosFA(pParametrosGenerales, eCarpetaCon.thapf0FA, eCarpetaCon.thapf0CP, eCarpetaCon.estado, ref pTablaActual);
+                HAPFUtilFuncionesGenerales.ModificarRegistrosFA(pParametrosGenerales, eCarpetaCon.thapf0FA, eCarpetaCon.thapf0CP, eCarpetaCon.estado, ref pTablaActual);
                 #endregion
 
                 #region THAPF0PL
@@ -594,17 +594,17 @@ namespace VelreLor.Logica {
                 eCarpetaCon.estado.numPer1 = 2;
                 eCarpetaCon.estado.nomTabla = "THAPF0FA";
                 Dictionary<string, object> diccFA = new Dictionary<string, object>();
-                diccFA = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, eCarpetaCon.thapf0FA, eCarpetaCon.estado, ref pTablaActual);
+                diccFA = HAPFUtilDiccionario.Tabla(pParametrosGenerales, eCarpetaCon.thapf0FA, eCarpetaCon.estado, ref pTablaActual);
 
                 eCarpetaCon.estado.BorrarEstado();
                 eCarpetaCon.estado.numCar = numCarCon;
                 eCarpetaCon.estado.nomTabla = "THAPF0PL";
                 Dictionary<string, object> diccPL = new Dictionary<string, object>();
-                diccPL = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, eCarpetaCon.thapf0PL, eCarpetaCon.estado, ref pTablaActual);
+                diccPL = HAPFUtilDiccionario.Tabla(pParametrosGenerales, eCarpetaCon.thapf0PL, eCarpetaCon.estado, ref pTablaActual);
 
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, eCarpetaCon.estado.nomTabla, diccPL, "LETNIFD", Convert.ToString(diccFA["LETNIF"]));
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, eCarpetaCon.estado.nomTabla, diccPL, "CODDNID", Convert.ToString(diccFA["CODDNI"]));
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, eCarpetaCon.estado.nomTabla, diccPL, "CODCTRD", Convert.ToString(diccFA["CODCTR"]));
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, eCarpetaCon.estado.nomTabla, diccPL, "LETNIFD", Convert.ToString(diccFA["LETNIF"]));
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, eCarpetaCon.estado.nomTabla, diccPL, "CODDNID", Convert.ToString(diccFA["CODDNI"]));
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, eCarpetaCon.estado.nomTabla, diccPL, "CODCTRD", Convert.ToString(diccFA["CODCTR"]));
                 #endregion
                 // The list is replaced only on success. On a fault the caller keeps the
                 // single-folder array.
@@ -626,12 +626,12 @@ namespace VelreLor.Logica {
                 estadoIni.CopiarEstado(eCarpeta.estado);
                 if (sMensajeError != "") {
                     sMensajeError = sMensajeError + Environment.NewLine + "WHAPF2016LogicaCalcular.CrearCarpetaConyuge@@" +
-                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pESUnaLP) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTablaActual) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(MELTATRAUtilFunciones.ToCollection(pListaCarpetas)) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pError) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pAvisos);
+                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pESUnaLP) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTablaActual) + "@" +
+                        HAPFUtilTratamientoErrores.Error(HAPFUtilFunciones.ToCollection(pListaCarpetas)) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pError) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pAvisos);
                     throw new FaultException<ExceptionFault>(new ExceptionFault(sMensajeError, 0));
                 }
             }
@@ -650,15 +650,15 @@ namespace VelreLor.Logica {
 
             try {
                 Dictionary<string, object> diccDE = new Dictionary<string, object>();
-                diccDE = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pTabla0DE, pEstado, ref pTablaActual);
-                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccDE, "NIMAGE", "");
+                diccDE = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0DE, pEstado, ref pTablaActual);
+                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccDE, "NIMAGE", "");
 
                 WHAPFLogicaCalculoMResumenGeneral.GetInstance().CalculoResumenGeneral.CalcularResult(pParametrosGenerales, pTabla0DE, pTabla0LQ, pTabla0CP, pEstado, pESUnaLP, ref pTablaActual, ref pError, ref pAvisos);
 
                 if (Convert.ToDecimal(diccDE["RESULT"]) > 0)
-                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccDE, "PAGFRA", "S");
+                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccDE, "PAGFRA", "S");
                 else
-                    MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccDE, "PAGFRA", "");
+                    HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, pEstado.nomTabla, diccDE, "PAGFRA", "");
             }
             catch (FaultException<Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF.ValidationFault> oFaultEx) {
                 foreach (Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF.ValidationDetail oDetail in oFaultEx.Detail.Details)
@@ -674,15 +674,15 @@ namespace VelreLor.Logica {
                 estadoIni.CopiarEstado(pEstado);
                 if (sMensajeError != "") {
                     sMensajeError = sMensajeError + Environment.NewLine + "WHAPF2016LogicaCalcular.ModificarConyugeDE@@" +
-                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0DE) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0LQ) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTabla0CP) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pESUnaLP) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pTablaActual) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pError) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pAvisos);
+                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0DE) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0LQ) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTabla0CP) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pEstado) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pESUnaLP) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pTablaActual) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pError) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pAvisos);
                     throw new FaultException<ExceptionFault>(new ExceptionFault(sMensajeError, 0));
                 }
             }
@@ -712,9 +712,9 @@ namespace VelreLor.Logica {
                 Collection<string> registrosLQAux = new Collection<string>();
 
                 #region Borrar registros huérfanos de LQ y AUX (conceptos sin perceptores asociados)
-                if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, ref pTablaActual) > 0) {
+                if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, ref pTablaActual) > 0) {
                     Dictionary<string, object>[] teLQ;
-                    teLQ = MELTATRAUtilDiccionario.TablaCorrespondiente(pCarpeta.thapf0LQ);
+                    teLQ = HAPFUtilDiccionario.TablaCorrespondiente(pCarpeta.thapf0LQ);
                     foreach (Dictionary<string, object> nreLQ in teLQ) {
                         // Values 98 and up are not individual members. Example: LQ numDec 3 with
                         // no FA person 3 queues the key "  LQ03".
@@ -722,21 +722,21 @@ namespace VelreLor.Logica {
                             pCarpeta.estado.BorrarEstado();
                             pCarpeta.estado.numPer1 = Convert.ToInt16(nreLQ["NUMDEC"]);
                             pCarpeta.estado.nomTabla = "THAPF0FA";
-                            teFA = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
+                            teFA = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
                             if (teFA.GetLength(0) == 0) registrosLQAux.Add("  LQ" + Convert.ToInt16(nreLQ["NUMDEC"]).ToString("00"));
                         }
                     }
                 }
 
-                if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, ref pTablaActual) > 0) {
+                if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, ref pTablaActual) > 0) {
                     Dictionary<string, object>[] teAUX;
-                    teAUX = MELTATRAUtilDiccionario.TablaCorrespondiente(pCarpeta.thapfAUX);
+                    teAUX = HAPFUtilDiccionario.TablaCorrespondiente(pCarpeta.thapfAUX);
                     foreach (Dictionary<string, object> nreAUX in teAUX) {
                         if (Convert.ToInt16(nreAUX["NUMPER"]) < 98) {
                             pCarpeta.estado.BorrarEstado();
                             pCarpeta.estado.numPer1 = Convert.ToInt16(nreAUX["NUMPER"]);
                             pCarpeta.estado.nomTabla = "THAPF0FA";
-                            teFA = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
+                            teFA = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
                             if (teFA.GetLength(0) == 0) registrosLQAux.Add(" AUX" + Convert.ToInt16(nreAUX["NUMPER"]).ToString("00"));
                         }
                     }
@@ -751,12 +751,12 @@ namespace VelreLor.Logica {
                             case "LQ":
                                 pCarpeta.estado.nomTabla = "THAPF0LQ";
                                 pCarpeta.estado.numDec = Convert.ToInt16(sRegistro.Substring(4, 2));
-                                MELTATRAUtilDiccionario.BorrarRegistros(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapf0LQ);
+                                HAPFUtilDiccionario.BorrarRegistros(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapf0LQ);
                                 break;
                             case "AUX":
                                 pCarpeta.estado.nomTabla = "THAPFAUX";
                                 pCarpeta.estado.numPer1 = Convert.ToInt16(sRegistro.Substring(4, 2));
-                                MELTATRAUtilDiccionario.BorrarRegistros(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapfAUX);
+                                HAPFUtilDiccionario.BorrarRegistros(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapfAUX);
                                 break;
                         }
                     }
@@ -767,7 +767,7 @@ namespace VelreLor.Logica {
                 pCarpeta.estado.BorrarEstado();
                 pCarpeta.estado.nomTabla = "THAPF0LQ";
 
-                pTablaActual = MELTATRAUtilFunciones.ToCollection(MELTATRAUtilDiccionario.TablaCorrespondiente(pCarpeta.thapf0LQ).ToList());
+                pTablaActual = HAPFUtilFunciones.ToCollection(HAPFUtilDiccionario.TablaCorrespondiente(pCarpeta.thapf0LQ).ToList());
                 Int16 numPerTitConCar = 0;
 
                 // Creates any missing LQ per filer. numPerTitConCar counts filers, "D" members,
@@ -778,12 +778,12 @@ namespace VelreLor.Logica {
                         pCarpeta.estado.numPer1 = 0;
                         pCarpeta.estado.numDec = pListaContribuyentes[indiceCon].NumPer;
 
-                        if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, ref pTablaActual) == 0) {
+                        if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, ref pTablaActual) == 0) {
                             pCarpeta.estado.nomTabla = "THAPF0LQ";
                             // The new record is built in pTablaActual and then stored over the
                             // last level of the LQ collection.
-                            MELTATRAUtilFunciones.CrearRegistros(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, pTablaActual.Count + 1, ref pTablaActual);
-                            Int32 numReg = MELTATRAUtilDiccionario.ObtenerUltimoNivel(pCarpeta.thapf0LQ);
+                            HAPFUtilFunciones.CrearRegistros(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, pTablaActual.Count + 1, ref pTablaActual);
+                            Int32 numReg = HAPFUtilDiccionario.ObtenerUltimoNivel(pCarpeta.thapf0LQ);
                             pCarpeta.thapf0LQ[numReg] = pTablaActual.ToArray();
                         }
                     }
@@ -795,8 +795,8 @@ namespace VelreLor.Logica {
                         pCarpeta.estado.numPer1 = pListaContribuyentes[indiceCon].NumPer;
                         pCarpeta.estado.nomTabla = "THAPF0FA";
                         Dictionary<string, object> diccFA = new Dictionary<string, object>();
-                        diccFA = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
-                        if (MELTATRAUtilFunciones.CalculaEdad(Convert.ToDateTime(diccFA["FECNAC"]).ToString("dd-MM-yyyy"), "31-12-" + FensaFen.Negocio.MELTATRADeclaraciones.AnnyoActual) < 18 && diccFA["AYUDAM"].ToString() == "S") {
+                        diccFA = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
+                        if (HAPFUtilFunciones.CalculaEdad(Convert.ToDateTime(diccFA["FECNAC"]).ToString("dd-MM-yyyy"), "31-12-" + FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual) < 18 && diccFA["AYUDAM"].ToString() == "S") {
                             numPerTitConCar++;
                         }
                     }
@@ -804,15 +804,15 @@ namespace VelreLor.Logica {
 
                 pCarpeta.estado.numDec = 0;
                 pCarpeta.estado.nomTabla = "THAPFAUX";
-                pTablaActual = MELTATRAUtilFunciones.ToCollection(MELTATRAUtilDiccionario.TablaCorrespondiente(pCarpeta.thapfAUX).ToList());
+                pTablaActual = HAPFUtilFunciones.ToCollection(HAPFUtilDiccionario.TablaCorrespondiente(pCarpeta.thapfAUX).ToList());
                 for (Int16 indiceCon = 0; indiceCon < pListaContribuyentes.Count; indiceCon++) {
                     if (pListaContribuyentes[indiceCon].LiteralC != "") {
                         pCarpeta.estado.numPer1 = pListaContribuyentes[indiceCon].NumPer;
-                        if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, ref pTablaActual) == 0) {
+                        if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, ref pTablaActual) == 0) {
                             pCarpeta.estado.nomTabla = "THAPFAUX";
-                            MELTATRAUtilFunciones.CrearRegistros(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, pTablaActual.Count + 1, ref pTablaActual);
+                            HAPFUtilFunciones.CrearRegistros(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, pTablaActual.Count + 1, ref pTablaActual);
                             Int32 Nreg21;
-                            Nreg21 = MELTATRAUtilDiccionario.ObtenerUltimoNivel(pCarpeta.thapfAUX);
+                            Nreg21 = HAPFUtilDiccionario.ObtenerUltimoNivel(pCarpeta.thapfAUX);
                             pCarpeta.thapfAUX[Nreg21] = pTablaActual.ToArray();
                         }
                     }
@@ -821,20 +821,20 @@ namespace VelreLor.Logica {
 
                 #region Comprobar si existe alguna longeva
                 pCarpeta.estado.numPer1 = 0;
-                MELTATRAUtilFunciones.TratamientoESUnaLP(pParametrosGenerales, pCarpeta.thapf0DE, pCarpeta.estado, ref pTablaActual, ref pESUnaLP);
+                HAPFUtilFunciones.TratamientoESUnaLP(pParametrosGenerales, pCarpeta.thapf0DE, pCarpeta.estado, ref pTablaActual, ref pESUnaLP);
                 // Only when the run is not from the user and there is no LP. A married holder
                 // without a valid partner (CODREL 0, or no person 2) forces a single filer.
                 if (!pOrigenUsuario && pESUnaLP != "S") {
                     pCarpeta.estado.numPer1 = 1;
-                    if (MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pCarpeta.thapf0FA, "ESTCIV", pCarpeta.estado, ref pTablaActual) == "C") {
-                        if (Convert.ToInt16(MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pCarpeta.thapf0FA, "CODREL", pCarpeta.estado, ref pTablaActual)) == 0)
+                    if (HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pCarpeta.thapf0FA, "ESTCIV", pCarpeta.estado, ref pTablaActual) == "C") {
+                        if (Convert.ToInt16(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pCarpeta.thapf0FA, "CODREL", pCarpeta.estado, ref pTablaActual)) == 0)
                             numPerTitConCar = 1;
                         else {
                             pCarpeta.estado.numPer1 = 2;
-                            if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual) == 0)
+                            if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual) == 0)
                                 numPerTitConCar = 1;
                             else {
-                                if (Convert.ToInt16(MELTATRAUtilDiccionario.ValorCampo(pParametrosGenerales, pCarpeta.thapf0FA, "CODREL", pCarpeta.estado, ref pTablaActual)) == 0)
+                                if (Convert.ToInt16(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pCarpeta.thapf0FA, "CODREL", pCarpeta.estado, ref pTablaActual)) == 0)
                                     numPerTitConCar = 1;
                             }
                         }
@@ -847,7 +847,7 @@ namespace VelreLor.Logica {
                 pCarpeta.estado.BorrarEstado();
                 pCarpeta.estado.nomTabla = "THAPF0FA";
                 teFA = new Dictionary<string, object>[0];
-                teFA = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
+                teFA = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual);
                 foreach (Dictionary<string, object> regFA in teFA) {
                     // A "D", "A" or "C" member with PREDEC "S" also forces a single filer.
                     if ((Convert.ToString(regFA["RELACI"]) == "D" || Convert.ToString(regFA["RELACI"]) == "A" || Convert.ToString(regFA["RELACI"]) == "C") && Convert.ToString(regFA["PREDEC"]) == "S") {
@@ -859,28 +859,28 @@ namespace VelreLor.Logica {
                 // cleared.
                 if (numPerTitConCar == 1) {
                     pCarpeta.estado.numDec = 99;
-                    if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, ref pTablaActual) == 1) {
+                    if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, ref pTablaActual) == 1) {
                         //Borrar LQ
                         pCarpeta.estado.nomTabla = "THAPF0LQ";
                         pCarpeta.estado.numDec = 99;
-                        MELTATRAUtilDiccionario.BorrarRegistros(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapf0LQ);
+                        HAPFUtilDiccionario.BorrarRegistros(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapf0LQ);
 
                         //Borrar CP
                         pCarpeta.estado.nomTabla = "THAPF0CP";
                         pCarpeta.estado.numDec = 0;
-                        if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0CP, pCarpeta.estado, ref pTablaActual) != 0) {
+                        if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0CP, pCarpeta.estado, ref pTablaActual) != 0) {
                             Dictionary<string, object> diccCP = new Dictionary<string, object>();
-                            diccCP = MELTATRAUtilDiccionario.Tabla(pParametrosGenerales, pCarpeta.thapf0CP, pCarpeta.estado, ref pTablaActual);
+                            diccCP = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pCarpeta.thapf0CP, pCarpeta.estado, ref pTablaActual);
                             if (diccCP["TIPDEC"].ToString() == "C")
-                                MELTATRAUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0CP", diccCP, "TIPDEC", "");
+                                HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0CP", diccCP, "TIPDEC", "");
                         }
                     }
 
                     pCarpeta.estado.numDec = 0;
                     pCarpeta.estado.numPer1 = 99;
-                    if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, ref pTablaActual) == 1) {
+                    if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, ref pTablaActual) == 1) {
                         pCarpeta.estado.nomTabla = "THAPFAUX";
-                        MELTATRAUtilDiccionario.BorrarRegistros(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapfAUX);
+                        HAPFUtilDiccionario.BorrarRegistros(pParametrosGenerales, pCarpeta.estado, pCarpeta.thapfAUX);
                     }
                     pCarpeta.estado.nomTabla = "THAPF0LQ";
                     pCarpeta.estado.numDec = 0;
@@ -889,7 +889,7 @@ namespace VelreLor.Logica {
                 else {
                     pCarpeta.estado.nomTabla = "THAPF0LQ";
                     pCarpeta.estado.numDec = 99;
-                    if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, ref pTablaActual) == 1) {
+                    if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, ref pTablaActual) == 1) {
                         // When the joint LQ already exists, the summary is recalculated only for
                         // entry types other than "R" and "P".
                         if (pParametrosGenerales.TipoEntrada != "R" && pParametrosGenerales.TipoEntrada != "P") {
@@ -899,11 +899,11 @@ namespace VelreLor.Logica {
                     else {
                         #region Crear registro LQ (conjunto) si no existe
                         pTablaActual = new Collection<Dictionary<string, object>>();
-                        pTablaActual = MELTATRAUtilFunciones.ToCollection(MELTATRAUtilDiccionario.TablaCorrespondiente(pCarpeta.thapf0LQ).ToList());
+                        pTablaActual = HAPFUtilFunciones.ToCollection(HAPFUtilDiccionario.TablaCorrespondiente(pCarpeta.thapf0LQ).ToList());
                         pCarpeta.estado.numDec = 99;
                         pCarpeta.estado.nomTabla = "THAPF0LQ";
-                        MELTATRAUtilFunciones.CrearRegistros(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, pTablaActual.Count + 1, ref pTablaActual);
-                        Int32 numReg = MELTATRAUtilDiccionario.ObtenerUltimoNivel(pCarpeta.thapf0LQ);
+                        HAPFUtilFunciones.CrearRegistros(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado, pTablaActual.Count + 1, ref pTablaActual);
+                        Int32 numReg = HAPFUtilDiccionario.ObtenerUltimoNivel(pCarpeta.thapf0LQ);
                         pCarpeta.thapf0LQ[numReg] = pTablaActual.ToArray();
                         #endregion
                         #region Calcular cuotas y retenciones de rendimientos y mejoras tributarias sin generar registros TC, TD, AA, AV, GA y DA
@@ -921,13 +921,13 @@ namespace VelreLor.Logica {
                     #region Crear registro AUX (conjunto) si no existe
                     pCarpeta.estado.numDec = 0;
                     pCarpeta.estado.numPer1 = 99;
-                    if (MELTATRAUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, ref pTablaActual) == 0) {
+                    if (HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, ref pTablaActual) == 0) {
                         pTablaActual = new Collection<Dictionary<string, object>>();
-                        pTablaActual = MELTATRAUtilFunciones.ToCollection(MELTATRAUtilDiccionario.TablaCorrespondiente(pCarpeta.thapfAUX).ToList());
+                        pTablaActual = HAPFUtilFunciones.ToCollection(HAPFUtilDiccionario.TablaCorrespondiente(pCarpeta.thapfAUX).ToList());
                         pCarpeta.estado.numPer1 = 99;
                         pCarpeta.estado.nomTabla = "THAPFAUX";
-                        MELTATRAUtilFunciones.CrearRegistros(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, pTablaActual.Count + 1, ref pTablaActual);
-                        Int32 numReg = MELTATRAUtilDiccionario.ObtenerUltimoNivel(pCarpeta.thapfAUX);
+                        HAPFUtilFunciones.CrearRegistros(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado, pTablaActual.Count + 1, ref pTablaActual);
+                        Int32 numReg = HAPFUtilDiccionario.ObtenerUltimoNivel(pCarpeta.thapfAUX);
                         pCarpeta.thapfAUX[numReg] = pTablaActual.ToArray();
                         pCarpeta.estado.numPer1 = 0;
                     }
@@ -939,8 +939,8 @@ namespace VelreLor.Logica {
 
                 #region Ordenamos las tablas LQ y AUX
                 // Sorting runs last so the created and deleted records end up in key order.
-                MELTATRAUtilFunciones.OrdenarTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado);
-                MELTATRAUtilFunciones.OrdenarTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado); 
+                HAPFUtilFunciones.OrdenarTabla(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.estado);
+                HAPFUtilFunciones.OrdenarTabla(pParametrosGenerales, pCarpeta.thapfAUX, pCarpeta.estado); 
                 #endregion
             }
             catch (FaultException<Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF.ValidationFault> oFaultEx) {
@@ -955,10 +955,10 @@ namespace VelreLor.Logica {
             }
             finally {
                 if (sMensajeError != "") {
-                    sMensajeError = sMensajeError + Environment.NewLine + "WHAPF2016LogicaCalcular.GenerarRegistrosLQ_AUX@@" + MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pCarpeta) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pOrigenUsuario) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pListaContribuyentes) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual) + "@" + MELTATRAUtilTratamientoErrores.Error(pESUnaLP) + "@" + 
-                        MELTATRAUtilTratamientoErrores.Error(pError) + "@" + MELTATRAUtilTratamientoErrores.Error(pAvisos);
+                    sMensajeError = sMensajeError + Environment.NewLine + "WHAPF2016LogicaCalcular.GenerarRegistrosLQ_AUX@@" + HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pCarpeta) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pOrigenUsuario) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pListaContribuyentes) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual) + "@" + HAPFUtilTratamientoErrores.Error(pESUnaLP) + "@" + 
+                        HAPFUtilTratamientoErrores.Error(pError) + "@" + HAPFUtilTratamientoErrores.Error(pAvisos);
                     throw new FaultException<ExceptionFault>(new ExceptionFault(sMensajeError, 0));
                 }
                 // State is restored only after the fault check, so on error the carpeta keeps the
@@ -987,7 +987,7 @@ namespace VelreLor.Logica {
                 Int16 inc1P = 0;
                 // Carer and co-resident handling runs before the LQ and AUX generation, which
                 // reads its results.
-                MELTATRAUtilFunCuCv.TratamientoCuidadoresConvividores(pParametrosGenerales, pCarpeta, inc1P, ref pTablaActual, ref pError, ref pAvisos);
+                HAPFUtilFunCuCv.TratamientoCuidadoresConvividores(pParametrosGenerales, pCarpeta, inc1P, ref pTablaActual, ref pError, ref pAvisos);
                 GenerarRegistrosLQAux(pParametrosGenerales, pCarpeta, pOrigenUsuario, pListaContribuyentes, ref pTablaActual, ref pESUnaLP, ref pError, ref pAvisos);
             }
             catch (FaultException<Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF.ValidationFault> oFaultEx) {
@@ -1002,9 +1002,9 @@ namespace VelreLor.Logica {
             }
             finally {
                 if (sMensajeError != "") {
-                    sMensajeError = sMensajeError + Environment.NewLine + "WHAPF2016LogicaCalcular.GenerarRegistros@@" + MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pCarpeta) + "@" + MELTATRAUtilTratamientoErrores.Error(pOrigenUsuario) + "@" + MELTATRAUtilTratamientoErrores.Error(pListaContribuyentes) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pESUnaLP) + "@" + MELTATRAUtilTratamientoErrores.Error(pError) + "@" + MELTATRAUtilTratamientoErrores.Error(pAvisos);
+                    sMensajeError = sMensajeError + Environment.NewLine + "WHAPF2016LogicaCalcular.GenerarRegistros@@" + HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pCarpeta) + "@" + HAPFUtilTratamientoErrores.Error(pOrigenUsuario) + "@" + HAPFUtilTratamientoErrores.Error(pListaContribuyentes) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pESUnaLP) + "@" + HAPFUtilTratamientoErrores.Error(pError) + "@" + HAPFUtilTratamientoErrores.Error(pAvisos);
                     throw new FaultException<ExceptionFault>(new ExceptionFault(sMensajeError, 0));
                 }
             }
@@ -1041,9 +1041,9 @@ namespace VelreLor.Logica {
             finally {
                 if (sMensajeError != "") {
                     sMensajeError = sMensajeError + Environment.NewLine + "WHAPF2016LogicaCalcular.GenerarRegistros@@" +
-                        MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pCarpeta) + "@" + MELTATRAUtilTratamientoErrores.Error(pOrigenUsuario) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pListaContribuyentes) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pESUnaLP) + "@" + MELTATRAUtilTratamientoErrores.Error(pError) + "@" + MELTATRAUtilTratamientoErrores.Error(pAvisos);
+                        HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pCarpeta) + "@" + HAPFUtilTratamientoErrores.Error(pOrigenUsuario) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pListaContribuyentes) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pESUnaLP) + "@" + HAPFUtilTratamientoErrores.Error(pError) + "@" + HAPFUtilTratamientoErrores.Error(pAvisos);
                     throw new FaultException<ExceptionFault>(new ExceptionFault(sMensajeError, 0));
                 }
             }
@@ -1074,7 +1074,7 @@ namespace VelreLor.Logica {
                 pEstado.BorrarEstado();
                 pEstado.nomTabla = "THAPF0FA";
                 Dictionary<string, object>[] teFA = new Dictionary<string, object>[0];
-                teFA = MELTATRAUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
+                teFA = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
 
                 Int16 familiaNumerosaReal = 0;
                 foreach (Dictionary<string, object> nreFA in teFA) {
@@ -1096,7 +1096,7 @@ namespace VelreLor.Logica {
                                 // Rebuilds the birth date as dd-MM-yyyy, the format CalculaEdad is
                                 // given.
                                 fechaNac = Convert.ToDateTime(fechaNac).Day.ToString().PadLeft(2, '0') + "-" + Convert.ToDateTime(fechaNac).Month.ToString().PadLeft(2, '0') + "-" + Convert.ToDateTime(fechaNac).Year.ToString().PadLeft(4, '0');
-                                Int16 edad = FensaFen.Utilidades.MELTATRAUtilFunciones.CalculaEdad(fechaNac, ("31-12-" + FensaFen.Negocio.MELTATRADeclaraciones.AnnyoActual.ToString()));
+                                Int16 edad = FensaFen.Utilidades.HAPFUtilFunciones.CalculaEdad(fechaNac, ("31-12-" + FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual.ToString()));
                                 if (edad < 26) familiaNumerosaReal++;
                             }
                             else {
@@ -1149,8 +1149,8 @@ namespace VelreLor.Logica {
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message + Environment.NewLine + "WHAPF2016LogicaCalcular.EsFamiliaNumerosa@@" +
-                    MELTATRAUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + MELTATRAUtilTratamientoErrores.Error(pTabla0FA) + "@" + MELTATRAUtilTratamientoErrores.Error(pEstado) + "@" + MELTATRAUtilTratamientoErrores.Error(pTablaActual) + "@" +
-                    MELTATRAUtilTratamientoErrores.Error(pError) + "@" + MELTATRAUtilTratamientoErrores.Error(pAvisos));
+                    HAPFUtilTratamientoErrores.Error(pParametrosGenerales) + "@" + HAPFUtilTratamientoErrores.Error(pTabla0FA) + "@" + HAPFUtilTratamientoErrores.Error(pEstado) + "@" + HAPFUtilTratamientoErrores.Error(pTablaActual) + "@" +
+                    HAPFUtilTratamientoErrores.Error(pError) + "@" + HAPFUtilTratamientoErrores.Error(pAvisos));
             }
             finally {
                 estadoIni.CopiarEstado(pEstado);

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.ServiceModel;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF;
 using VelreLor.Negocio;
-using VelreLor.Negocio.GCM;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
 using VelreLor.Utilidades;

@@ -153,9 +153,9 @@ namespace VelreLor.Logica
                 String stTablaActual = "THAPF0LQ";
                 pEstado.numDec = 0;
 
-                // The two NUMDEC conditions, greater than 99 and less than 0, are passed to
-                // SumatorioCond together with the state whose numDec is 0, when IMPREN is totalled
-                // over 0LQ.
+                // The two NUMDEC conditions (99 greater and 0 less than NUMDEC, so the members'
+                // rows) are passed to SumatorioCond together with the state whose numDec is 0, when
+                // IMPREN is totalled over 0LQ.
                 Collection<Condicion> cCondicion = new Collection<Condicion>();
                 Condicion cRelacion = new Condicion();
                 cRelacion.Campo = "NUMDEC";

@@ -17,7 +17,7 @@ namespace VelreLor.Logica
     /// Housing deduction rules for this tax year. The only step it supplies is the combined
     /// calculation of the housing-account deduction and the purchase or renovation deduction.
     /// </summary>
-    public class WHAPF2016LogicaCalculoJDeducciones : WHAPFAbsLogicaCalculoJDeducciones
+    public partial class WHAPF2016LogicaCalculoJDeducciones : WHAPFAbsLogicaCalculoJDeducciones
     {
         #region Methods
         // INICIO DEDUCCIONES DE VIVIENDA

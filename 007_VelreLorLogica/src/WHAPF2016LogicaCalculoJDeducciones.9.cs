@@ -18,6 +18,10 @@ namespace VelreLor.Logica
     public partial class WHAPF2016LogicaCalculoJDeducciones : WHAPFAbsLogicaCalculoJDeducciones
     {
 
+        // Table names, and the field names and CONSTANTES keys of the calculations below.
+        private const string cTHAPF0DD = "THAPF0DD", cTHAPF0LQ = "THAPF0LQ", cTHAPF0TR = "THAPF0TR";
+        private const string cmADQPAR = "ADQPAR", cmAPORTA = "APORTA", cmCIEN = "CIEN", cmCREEMP = "CREEMP", cmCUOSIN = "CUOSIN", cmDEDADO = "DEDADO", cmDEDFOM = "DEDFOM", cmDEFJUR = "DEFJUR", cmDONA10 = "DONA10", cmDONATI = "DONATI", cmGANPM2 = "GANPM2", cmIMPOR12 = "IMPOR12", cmIMPOR13 = "IMPOR13", cmIMPOR4 = "IMPOR4", cmIMPSAT = "IMPSAT", cmORGPOL = "ORGPOL", cmPORCEN_CUOPOL = "PORCEN_CUOPOL", cmPORCEN_CUOSIN = "PORCEN_CUOSIN", cmPORCEN_DEDAED = "PORCEN_DEDAED", cmPORCEN_DEDAPM = "PORCEN_DEDAPM", cmPORCEN_DEDDON = "PORCEN_DEDDON", cmPORCEN_DED_BASE = "PORCEN_DED_BASE", cmPORPAR = "PORPAR", cmRENDI1 = "RENDI1", cmRESTM2 = "RESTM2";
+
         #region WHAPF2016LogicaCalculoJDeducciones
 
         /// <summary>

@@ -8,7 +8,6 @@ using FensaFen.Negocio;
 using VelreLor.Utilidades;
 using FensaFen.Utilidades;
 using System.Globalization;
-using FensaFen.Negocio.ServiceConfig;
 
 namespace VelreLor.Logica
 {

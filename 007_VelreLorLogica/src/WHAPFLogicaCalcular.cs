@@ -12,7 +12,7 @@ using FensaFen.Negocio;
 using VelreLor.Negocio;
 using VelreLor.Logica;
 // Lógicas
-using VelreLor.Logica.Negocio;
+using VelreLor.Negocio;
 
 namespace VelreLor.Logica
 {
