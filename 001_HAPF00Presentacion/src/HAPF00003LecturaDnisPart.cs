@@ -1214,7 +1214,7 @@ namespace HAPF00.Presentacion
                 {
                     // Only ConError and EsNIE are rejected here, both with message 85. Every other
                     // TipoNif result goes on to the file lookup.
-                    switch (FensaFen.Utilidades.HAPFUtilFuncionesGenerales.ValidarDniCif(txtDeclarante.Text, ref nif, ref numero, ref letra, ref naif))
+                    switch (Hapf00UtilFuncionesGenerales.ValidarDniCif(txtDeclarante.Text, ref nif, ref numero, ref letra, ref naif))
                     {
                         case (short)TipoNif.ConError:
                         case (short)TipoNif.EsNIE: Hapf00UtilFunciones.MsgError(85); // NIA/NIF incorrecto
@@ -1269,7 +1269,7 @@ namespace HAPF00.Presentacion
                 {
                     // These are the same steps as for the declarant. A failure here comes after
                     // the declarant's file may already have been copied.
-                    switch (FensaFen.Utilidades.HAPFUtilFuncionesGenerales.ValidarDniCif(txtConyuge.Text, ref nif, ref numero, ref letra, ref naif))
+                    switch (Hapf00UtilFuncionesGenerales.ValidarDniCif(txtConyuge.Text, ref nif, ref numero, ref letra, ref naif))
                     {
                         case (short)TipoNif.ConError:
                         case (short)TipoNif.EsNIE: Hapf00UtilFunciones.MsgError(85); // NIA/NIF incorrecto

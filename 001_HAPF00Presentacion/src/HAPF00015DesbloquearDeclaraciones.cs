@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using HAPF00.Datos;
 using HAPF00.Logica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;

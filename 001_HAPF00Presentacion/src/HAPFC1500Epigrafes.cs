@@ -3,7 +3,6 @@ namespace HAPF00.Presentacion
     using HAPF00;
     using HAPF00.Logica;
     using HAPF00.Negocio;
-    using HAPF00.Presentacion.Rejilla;
     using HAPF00.Utilidades;
     using FensaFen.Negocio;
     using FensaFen.Utilidades;

@@ -6,6 +6,7 @@ namespace HAPF00.Presentacion
 	using System.Globalization;
 	using System.Windows.Forms;
 	using HAPF00.Logica;
+	using FensaFen.Logica;
 	using HAPF00.Negocio;
 	using HAPF00.Utilidades;
 	using FensaFen.Negocio;

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using HAPF00.Logica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
-using HAPF00.Utilidades.IHelpers;
-using HAPF00.Utilidades.Resources;
-using HAPF00.WS.Proxy.l2_negocio.renta;
 using FensaFen.Logica;
 using FensaFen.Utilidades;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using HAPF00;
 using HAPF00.Presentacion;
 using HAPF00.Utilidades;
-using FensaFen.Logica.ComunCorp;
 using CORPImagenCcasa.Utilidades;
 using FensaFen.Utilidades;
 using HAPF00.Negocio;

@@ -12,6 +12,7 @@ using System.Resources;
 using System.Collections.ObjectModel;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
+using HAPF00.Presentacion.Autoliquidacion;
 using HAPF00.Logica;
 using FensaFen.Utilidades;
 using HAPF00.Presentacion.WHAPFI003;

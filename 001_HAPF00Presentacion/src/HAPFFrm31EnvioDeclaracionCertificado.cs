@@ -1108,7 +1108,7 @@ namespace HAPF00.Presentacion
       this.txt0Nif.Decimals = 2;
       this.txt0Nif.DecSeparator = ',';
       this.txt0Nif.Error = "";
-      this.txt0Nif.Format = FensaFen.Negocio.TBFormats.Normal;
+      this.txt0Nif.Format = HAPF00.Presentacion.TBFormats.Normal;
       this.txt0Nif.Location = new System.Drawing.Point(556, 181);
       this.txt0Nif.MaxLength = 9;
       this.txt0Nif.MoveNext = true;

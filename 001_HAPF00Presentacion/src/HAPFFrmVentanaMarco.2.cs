@@ -8,9 +8,6 @@ namespace HAPF00.Presentacion
     using System.Windows;
     using System.Windows.Forms;
     using HAPF00.Negocio;
-    using HAPF00.Negocio.Validaciones;
-    using HAPF00.Presentacion.Comun.Controles;
-    using HAPF00.Presentacion.Comun.Paginador;
     using HAPF00.Utilidades;
     using HAPF00.Logica;
     using HAPF00.Presentacion.Properties;

@@ -2,10 +2,8 @@ namespace HAPF00.Presentacion
 {
     using CORPCanalClienteGenerico;
     using HAPF00.Logica;
-    using HAPF00.Logica.MenuSP002;
     using HAPF00.Negocio;
     using HAPF00.Utilidades;
-    using FensaFen.Constantes;
     using FensaFen.Logica;
     using FensaFen.Negocio;
     using FensaFen.Utilidades;

@@ -11,7 +11,6 @@ using HAPF00.Negocio;
 using FensaFen.Negocio;
 using HAPF00.Utilidades;
 using CorpPanAccesoSede;
-using CorpPanAccesoSede.Utilidades;
 
 namespace HAPF00.Presentacion
 {

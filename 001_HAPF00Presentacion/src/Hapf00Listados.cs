@@ -1,10 +1,6 @@
 using HAPF00.Negocio;
-using HAPF00.Negocio.CabeceraProductoTarjetaDatos;
 using HAPF00.Utilidades;
-using VelreLor.Negocio.TarjetaAplicacionAdicional;
 using VelreLor.Utilidades;
-using FensaFen.Datos;
-using FensaFen.Matrices;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
 using Infragistics.Shared;

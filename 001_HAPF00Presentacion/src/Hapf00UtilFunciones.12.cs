@@ -441,7 +441,7 @@ namespace HAPF00.Presentacion
                 // The variable name is the reverse of the test: hayPagado is set true when
                 // ExistenPagadas returns false. A taxpayer with IMPOR66 > 0 then counts as pending
                 // only when ExistenPagadas is false.
-                if (!Hapf00UtilPasarela.ExistenPagadas(Hapf00Declaraciones.Carpeta00.estado.numCar))
+                if (!HAPF00UtilPasarela.ExistenPagadas(Hapf00Declaraciones.Carpeta00.estado.numCar))
                     hayPagado = true;
 
                 Dictionary<string, object>[] tablaDe = new Dictionary<string, object>[0];

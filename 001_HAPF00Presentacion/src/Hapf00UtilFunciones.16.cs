@@ -13,6 +13,7 @@ using Florentis;
 using HAPF00.Logica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
+using HAPF00.Presentacion.Autoliquidacion;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
 using Microsoft.Office.Interop.Access.Dao;

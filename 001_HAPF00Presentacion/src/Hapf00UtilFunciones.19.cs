@@ -2,12 +2,6 @@ namespace HAPF00.Presentacion
 {
     using HAPF00.Logica;
     using HAPF00.Negocio;
-    using HAPF00.Presentacion.Formularios;
-    using HAPF00.Presentacion.Formularios.Asistentes;
-    using HAPF00.Presentacion.Formularios.LaunchPad;
-    using HAPF00.Presentacion.Formularios.LaunchPad.Asistentes;
-    using HAPF00.Presentacion.Formularios.LaunchPad.Pdf;
-    using HAPF00.Presentacion.Formularios.Pdf;
     using HAPF00.Utilidades;
     using FensaFen.Negocio;
     using FensaFen.Utilidades;

@@ -13,7 +13,6 @@ namespace HAPF00.Presentacion
     using HAPF00.Utilidades;
     using FensaFen.Logica;
     using FensaFen.Negocio;
-    using FensaFen.Presentacion;
     using FensaFen.Utilidades;
     using VelreLor.Negocio;
     using Infragistics.Win;

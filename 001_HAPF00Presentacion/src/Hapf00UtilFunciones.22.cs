@@ -1050,7 +1050,7 @@ namespace HAPF00.Presentacion
                     {
                         // Splits the DNI into the parts that are compared against the single
                         // record returned.
-                        FensaFen.Logica.FensaFen.ValidarDniCif(dni, out codigoDni, out dniS, out letFiscal, out letNif);
+                        Hapf00UtilFuncionesGenerales.ValidarDniCif(dni, ref letNif, ref codigoDni, ref letFiscal, ref dniS);
 
                         switch (Hapf00Declaraciones.OpcionPrecreacion)
                         {

@@ -3,8 +3,8 @@ namespace HAPF00.Presentacion
     using HAPF00.Logica;
     using HAPF00.Negocio;
     using HAPF00.Utilidades;
+    using HAPF00.Presentacion.Autoliquidacion;
     using HAPF00.Utilidades.WHAPFI005WCF;
-    using HAPF00023.Presentacion;
     using FensaFen.Negocio;
     using FensaFen.Utilidades;
     using System;

@@ -11,7 +11,6 @@ using FensaFen.Logica;
 using VelreLor.Negocio;
 
 using CorpPanAccesoSede;
-using CanalCliente;
 using Infragistics.Win.UltraWinDataSource;
 using FensaFen.Negocio;
 using EntityCode = Infragistics.Win.UltraWinGrid.UltraGridRow;

@@ -2,14 +2,10 @@ namespace HAPF00.Presentacion
 {
     using HAPF00.Logica;
     using HAPF00.Negocio;
-    using HAPF00.Negocio.Interface.Patrimonio;
     using HAPF00.Utilidades;
     using FensaFen.Logica;
     using FensaFen.Negocio;
-    using FensaFen.Negocio.Logica;
-    using FensaFen.Negocio.Logica.Interface;
     using FensaFen.Utilidades;
-    using FensaFen.Utilidades.Excepciones;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;

@@ -1399,13 +1399,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
         }
 
@@ -1466,13 +1466,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -1534,13 +1534,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -1601,13 +1601,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -1669,13 +1669,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -1734,13 +1734,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -1793,13 +1793,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
 
         }
@@ -1849,13 +1849,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
 
         }
@@ -1910,13 +1910,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
 
         }
@@ -1971,13 +1971,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
 
         }
@@ -2032,13 +2032,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
         }
 
@@ -2102,13 +2102,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -2172,13 +2172,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -2243,13 +2243,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -2309,13 +2309,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -2374,13 +2374,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
         }
 
@@ -2439,13 +2439,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -2509,13 +2509,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
         }
 
@@ -2570,13 +2570,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
         }
 
@@ -2630,13 +2630,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
         }
 
@@ -2693,13 +2693,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
         }
 
@@ -2763,13 +2763,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {
@@ -2835,13 +2835,13 @@ namespace HAPF00.Presentacion
             {
                 throw new Exception(ex.Detail.TextoError);
             }
-            catch (HAPF00.Logica.LogicaException)
+            catch (FensaFen.Logica.LogicaException)
             {
                 throw;
             }
             catch (Exception ex)
             {
-                throw new HAPF00.Logica.LogicaException(ex);
+                throw new FensaFen.Logica.LogicaException(ex);
             }
             finally
             {

@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinGrid;
 //
 using CanalClienteGenerico;
 //
-using FensaFen.Contenedores;
 
 namespace HAPF00.Presentacion
 {

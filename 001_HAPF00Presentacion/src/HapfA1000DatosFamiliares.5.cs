@@ -2,17 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using HAPF00.Datos;
 using HAPF00.Logica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
-using FensaFen.Modelo;
-using FensaFen.Modelo.Edm;
 using FensaFen.Negocio;
 using VelreLor.Negocio;
 using Infragistics.Win.UltraWinGrid;
 using CORPImagenCcasa;
-using Utilidades;
 using HAPF00.Presentacion.Properties;
 
 namespace HAPF00.Presentacion

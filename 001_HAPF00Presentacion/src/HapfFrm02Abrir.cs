@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using HAPF00.Logica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
+using HAPF00.Presentacion.Autoliquidacion;
 using HAPF00.Utilidades.WHAPFI002WCF;
 using FensaFen.DAO;
 using FensaFen.Logica;

@@ -776,7 +776,7 @@ namespace HAPF00.Presentacion
             this.txt0BDREMOTA.Decimals = 2;
             this.txt0BDREMOTA.DecSeparator = ',';
             this.txt0BDREMOTA.Error = "";
-            this.txt0BDREMOTA.Format = HAPF00.TBFormats.Normal;
+            this.txt0BDREMOTA.Format = HAPF00.Presentacion.TBFormats.Normal;
             this.txt0BDREMOTA.Location = new System.Drawing.Point(18, 38);
             this.txt0BDREMOTA.MaxLength = 0;
             this.txt0BDREMOTA.MoveNext = true;

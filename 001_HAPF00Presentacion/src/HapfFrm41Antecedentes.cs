@@ -14,6 +14,7 @@ using CanalClienteGenerico;
 using HAPF00.Logica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
+using HAPF00.Presentacion.Autoliquidacion;
 using HAPF00.Utilidades.WHAPF005;
 using FensaFen.Logica;
 using FensaFen.Negocio;

@@ -671,7 +671,7 @@ namespace HAPF00.Presentacion
             this.txt1RDIVGE.Enabled = false;
             this.txt1RDIVGE.Error = "";
             this.txt1RDIVGE.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1RDIVGE.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1RDIVGE.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1RDIVGE.Location = new System.Drawing.Point(524, 84);
             this.txt1RDIVGE.MaxLength = 21;
             this.txt1RDIVGE.MoveNext = true;
@@ -691,7 +691,7 @@ namespace HAPF00.Presentacion
             this.txt1IDIVGE.Enabled = false;
             this.txt1IDIVGE.Error = "";
             this.txt1IDIVGE.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1IDIVGE.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1IDIVGE.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1IDIVGE.Location = new System.Drawing.Point(670, 84);
             this.txt1IDIVGE.MaxLength = 21;
             this.txt1IDIVGE.MoveNext = true;
@@ -711,7 +711,7 @@ namespace HAPF00.Presentacion
             this.txt1RINTCC.Enabled = false;
             this.txt1RINTCC.Error = "";
             this.txt1RINTCC.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1RINTCC.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1RINTCC.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1RINTCC.Location = new System.Drawing.Point(524, 145);
             this.txt1RINTCC.MaxLength = 21;
             this.txt1RINTCC.MoveNext = true;
@@ -731,7 +731,7 @@ namespace HAPF00.Presentacion
             this.txt1IINTCC.Enabled = false;
             this.txt1IINTCC.Error = "";
             this.txt1IINTCC.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1IINTCC.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1IINTCC.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1IINTCC.Location = new System.Drawing.Point(670, 145);
             this.txt1IINTCC.MaxLength = 21;
             this.txt1IINTCC.MoveNext = true;
@@ -751,7 +751,7 @@ namespace HAPF00.Presentacion
             this.txt1RINTOB.Enabled = false;
             this.txt1RINTOB.Error = "";
             this.txt1RINTOB.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1RINTOB.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1RINTOB.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1RINTOB.Location = new System.Drawing.Point(524, 206);
             this.txt1RINTOB.MaxLength = 21;
             this.txt1RINTOB.MoveNext = true;
@@ -771,7 +771,7 @@ namespace HAPF00.Presentacion
             this.txt1IINTOB.Enabled = false;
             this.txt1IINTOB.Error = "";
             this.txt1IINTOB.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1IINTOB.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1IINTOB.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1IINTOB.Location = new System.Drawing.Point(670, 206);
             this.txt1IINTOB.MaxLength = 21;
             this.txt1IINTOB.MoveNext = true;
@@ -791,7 +791,7 @@ namespace HAPF00.Presentacion
             this.txt1ROPERA.Enabled = false;
             this.txt1ROPERA.Error = "";
             this.txt1ROPERA.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1ROPERA.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1ROPERA.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1ROPERA.Location = new System.Drawing.Point(524, 267);
             this.txt1ROPERA.MaxLength = 21;
             this.txt1ROPERA.MoveNext = true;
@@ -811,7 +811,7 @@ namespace HAPF00.Presentacion
             this.txt1IOPERA.Enabled = false;
             this.txt1IOPERA.Error = "";
             this.txt1IOPERA.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1IOPERA.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1IOPERA.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1IOPERA.Location = new System.Drawing.Point(670, 267);
             this.txt1IOPERA.MaxLength = 21;
             this.txt1IOPERA.MoveNext = true;
@@ -831,7 +831,7 @@ namespace HAPF00.Presentacion
             this.txt1IRENDI.Enabled = false;
             this.txt1IRENDI.Error = "";
             this.txt1IRENDI.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1IRENDI.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1IRENDI.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1IRENDI.Location = new System.Drawing.Point(670, 328);
             this.txt1IRENDI.MaxLength = 21;
             this.txt1IRENDI.MoveNext = true;
@@ -851,7 +851,7 @@ namespace HAPF00.Presentacion
             this.txt1ROTROS.Enabled = false;
             this.txt1ROTROS.Error = "";
             this.txt1ROTROS.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1ROTROS.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1ROTROS.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1ROTROS.Location = new System.Drawing.Point(524, 389);
             this.txt1ROTROS.MaxLength = 21;
             this.txt1ROTROS.MoveNext = true;
@@ -871,7 +871,7 @@ namespace HAPF00.Presentacion
             this.txt1IOTROS.Enabled = false;
             this.txt1IOTROS.Error = "";
             this.txt1IOTROS.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1IOTROS.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1IOTROS.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1IOTROS.Location = new System.Drawing.Point(670, 389);
             this.txt1IOTROS.MaxLength = 21;
             this.txt1IOTROS.MoveNext = true;
@@ -891,7 +891,7 @@ namespace HAPF00.Presentacion
             this.txt1RDIVSO.Enabled = false;
             this.txt1RDIVSO.Error = "";
             this.txt1RDIVSO.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1RDIVSO.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1RDIVSO.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1RDIVSO.Location = new System.Drawing.Point(524, 511);
             this.txt1RDIVSO.MaxLength = 21;
             this.txt1RDIVSO.MoveNext = true;
@@ -911,7 +911,7 @@ namespace HAPF00.Presentacion
             this.txt1IDIVSO.Enabled = false;
             this.txt1IDIVSO.Error = "";
             this.txt1IDIVSO.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1IDIVSO.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1IDIVSO.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1IDIVSO.Location = new System.Drawing.Point(670, 511);
             this.txt1IDIVSO.MaxLength = 21;
             this.txt1IDIVSO.MoveNext = true;
@@ -931,7 +931,7 @@ namespace HAPF00.Presentacion
             this.txt1RRESTO.Enabled = false;
             this.txt1RRESTO.Error = "";
             this.txt1RRESTO.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1RRESTO.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1RRESTO.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1RRESTO.Location = new System.Drawing.Point(524, 572);
             this.txt1RRESTO.MaxLength = 21;
             this.txt1RRESTO.MoveNext = true;
@@ -951,7 +951,7 @@ namespace HAPF00.Presentacion
             this.txt1IRESTO.Enabled = false;
             this.txt1IRESTO.Error = "";
             this.txt1IRESTO.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1IRESTO.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1IRESTO.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1IRESTO.Location = new System.Drawing.Point(670, 572);
             this.txt1IRESTO.MaxLength = 21;
             this.txt1IRESTO.MoveNext = true;
@@ -971,7 +971,7 @@ namespace HAPF00.Presentacion
             this.txt1GRENDI.Enabled = false;
             this.txt1GRENDI.Error = "";
             this.txt1GRENDI.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1GRENDI.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1GRENDI.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1GRENDI.Location = new System.Drawing.Point(806, 450);
             this.txt1GRENDI.MaxLength = 21;
             this.txt1GRENDI.MoveNext = true;
@@ -991,7 +991,7 @@ namespace HAPF00.Presentacion
             this.txt1GOTROS.Enabled = false;
             this.txt1GOTROS.Error = "";
             this.txt1GOTROS.Font = new System.Drawing.Font("Roboto", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt1GOTROS.Format = FensaFen.Utilidades.TBFormats.Importe;
+            this.txt1GOTROS.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1GOTROS.Location = new System.Drawing.Point(806, 389);
             this.txt1GOTROS.MaxLength = 21;
             this.txt1GOTROS.MoveNext = true;

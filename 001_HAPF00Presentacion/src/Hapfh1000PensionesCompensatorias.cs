@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using HAPF00.Logica;
+using FensaFen.Logica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
 using FensaFen.Negocio;

@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
 using HAPF00.Logica;
+using FensaFen.Logica;
 using HAPF00.Negocio;
 using HAPF00.Presentacion.Properties;
 using HAPF00.Utilidades;

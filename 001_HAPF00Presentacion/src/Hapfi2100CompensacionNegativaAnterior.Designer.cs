@@ -189,7 +189,7 @@ namespace HAPF00.Presentacion
 			this.txt1BLRA99.Error = "";
 			this.txt1BLRA99.Font = new System.Drawing.Font("Roboto", 10F);
 			this.txt1BLRA99.ForeColor = System.Drawing.Color.Black;
-			this.txt1BLRA99.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt1BLRA99.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt1BLRA99.Guardar = true;
 			this.txt1BLRA99.Location = new System.Drawing.Point(287, 167);
 			this.txt1BLRA99.MaxLength = 21;
@@ -222,7 +222,7 @@ namespace HAPF00.Presentacion
 			this.txt1BLRA95.Error = "";
 			this.txt1BLRA95.Font = new System.Drawing.Font("Roboto", 10F);
 			this.txt1BLRA95.ForeColor = System.Drawing.Color.Black;
-			this.txt1BLRA95.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt1BLRA95.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt1BLRA95.Guardar = true;
 			this.txt1BLRA95.Location = new System.Drawing.Point(287, 197);
 			this.txt1BLRA95.MaxLength = 21;
@@ -255,7 +255,7 @@ namespace HAPF00.Presentacion
 			this.txt1BLRA96.Error = "";
 			this.txt1BLRA96.Font = new System.Drawing.Font("Roboto", 10F);
 			this.txt1BLRA96.ForeColor = System.Drawing.Color.Black;
-			this.txt1BLRA96.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt1BLRA96.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt1BLRA96.Guardar = true;
 			this.txt1BLRA96.Location = new System.Drawing.Point(287, 227);
 			this.txt1BLRA96.MaxLength = 21;
@@ -288,7 +288,7 @@ namespace HAPF00.Presentacion
 			this.txt1BLRA97.Error = "";
 			this.txt1BLRA97.Font = new System.Drawing.Font("Roboto", 10F);
 			this.txt1BLRA97.ForeColor = System.Drawing.Color.Black;
-			this.txt1BLRA97.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt1BLRA97.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt1BLRA97.Guardar = true;
 			this.txt1BLRA97.Location = new System.Drawing.Point(287, 257);
 			this.txt1BLRA97.MaxLength = 21;
@@ -321,7 +321,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRACO.Error = "";
 			this.txt0BLRACO.Font = new System.Drawing.Font("Roboto", 10F);
 			this.txt0BLRACO.ForeColor = System.Drawing.Color.Black;
-			this.txt0BLRACO.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRACO.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRACO.Guardar = true;
 			this.txt0BLRACO.Location = new System.Drawing.Point(287, 287);
 			this.txt0BLRACO.MaxLength = 21;
@@ -402,7 +402,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC4Index0.DecSeparator = ',';
 			this.txt0BLRC4Index0.Error = "";
 			this.txt0BLRC4Index0.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC4Index0.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC4Index0.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC4Index0.Guardar = true;
 			this.txt0BLRC4Index0.Location = new System.Drawing.Point(461, 167);
 			this.txt0BLRC4Index0.MaxLength = 21;
@@ -423,7 +423,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC3Index0.DecSeparator = ',';
 			this.txt0BLRC3Index0.Error = "";
 			this.txt0BLRC3Index0.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC3Index0.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC3Index0.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC3Index0.Guardar = true;
 			this.txt0BLRC3Index0.Location = new System.Drawing.Point(461, 197);
 			this.txt0BLRC3Index0.MaxLength = 21;
@@ -444,7 +444,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC2Index0.DecSeparator = ',';
 			this.txt0BLRC2Index0.Error = "";
 			this.txt0BLRC2Index0.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC2Index0.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC2Index0.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC2Index0.Guardar = true;
 			this.txt0BLRC2Index0.Location = new System.Drawing.Point(461, 227);
 			this.txt0BLRC2Index0.MaxLength = 21;
@@ -465,7 +465,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC1Index0.DecSeparator = ',';
 			this.txt0BLRC1Index0.Error = "";
 			this.txt0BLRC1Index0.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC1Index0.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC1Index0.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC1Index0.Guardar = true;
 			this.txt0BLRC1Index0.Location = new System.Drawing.Point(461, 257);
 			this.txt0BLRC1Index0.MaxLength = 21;
@@ -486,7 +486,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC99Index0.DecSeparator = ',';
 			this.txt0BLRC99Index0.Error = "";
 			this.txt0BLRC99Index0.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC99Index0.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC99Index0.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC99Index0.Guardar = true;
 			this.txt0BLRC99Index0.Location = new System.Drawing.Point(461, 287);
 			this.txt0BLRC99Index0.MaxLength = 21;
@@ -536,7 +536,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC4Index1.DecSeparator = ',';
 			this.txt0BLRC4Index1.Error = "";
 			this.txt0BLRC4Index1.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC4Index1.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC4Index1.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC4Index1.Guardar = true;
 			this.txt0BLRC4Index1.Location = new System.Drawing.Point(635, 167);
 			this.txt0BLRC4Index1.MaxLength = 21;
@@ -557,7 +557,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC3Index1.DecSeparator = ',';
 			this.txt0BLRC3Index1.Error = "";
 			this.txt0BLRC3Index1.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC3Index1.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC3Index1.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC3Index1.Guardar = true;
 			this.txt0BLRC3Index1.Location = new System.Drawing.Point(635, 197);
 			this.txt0BLRC3Index1.MaxLength = 21;
@@ -578,7 +578,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC2Index1.DecSeparator = ',';
 			this.txt0BLRC2Index1.Error = "";
 			this.txt0BLRC2Index1.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC2Index1.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC2Index1.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC2Index1.Guardar = true;
 			this.txt0BLRC2Index1.Location = new System.Drawing.Point(635, 227);
 			this.txt0BLRC2Index1.MaxLength = 21;
@@ -599,7 +599,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC1Index1.DecSeparator = ',';
 			this.txt0BLRC1Index1.Error = "";
 			this.txt0BLRC1Index1.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC1Index1.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC1Index1.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC1Index1.Guardar = true;
 			this.txt0BLRC1Index1.Location = new System.Drawing.Point(635, 257);
 			this.txt0BLRC1Index1.MaxLength = 21;
@@ -620,7 +620,7 @@ namespace HAPF00.Presentacion
 			this.txt0BLRC99Index1.DecSeparator = ',';
 			this.txt0BLRC99Index1.Error = "";
 			this.txt0BLRC99Index1.Font = new System.Drawing.Font("Roboto", 10F);
-			this.txt0BLRC99Index1.Format = FensaFen.Utiles.TBFormats.ImporteConSigno;
+			this.txt0BLRC99Index1.Format = HAPF00.Presentacion.TBFormats.ImporteConSigno;
 			this.txt0BLRC99Index1.Guardar = true;
 			this.txt0BLRC99Index1.Location = new System.Drawing.Point(635, 287);
 			this.txt0BLRC99Index1.MaxLength = 21;

@@ -6,10 +6,10 @@ namespace HAPF00.Presentacion
 	using System.Windows.Forms;
 
 	using HAPF00.Logica;
+	using FensaFen.Logica;
 	using HAPF00.Negocio;
 	using HAPF00.Utilidades;
 	using FensaFen.Negocio;
-	using FensaFen.Utiles;
 
 	/// <summary>
 	/// Class Hapfi2100CompensacionNegativaAnterior.

@@ -1,4 +1,5 @@
 using HAPF00.Logica;
+using FensaFen.Logica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
 using FensaFen.Negocio;

@@ -7,14 +7,11 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.ServiceModel;
 using System.Security.Principal;
-using SYTEVIA.Negocio;
-using SYTEVIA.Logica;
-using SYTEVIA.Utilidades;
-using SYTEVIA.Presentacion.Vistas;
-using SYTEVIA.Presentacion.Vistas.Inservibles;
-using SYTEVIA.Presentacion.Utilidades;
+using HAPF00.Negocio;
+using HAPF00.Logica;
+using HAPF00.Utilidades;
 
-namespace SYTEVIA.Presentacion
+namespace HAPF00.Presentacion
 {
     /// <summary>
     /// Celda del grid que contiene una condición
@@ -68,10 +65,10 @@ namespace SYTEVIA.Presentacion
         /// Obtiene el Type que representa el tipo del valor de este objeto DataGridViewCell.
         /// </summary>
         /// <value>
-        /// Por defecto "SYTEVIA.Negocio.TipoCondicionGrid"
+        /// Por defecto "HAPF00.Negocio.TipoCondicionGrid"
         /// </value>
         /// <returns>
-        /// Por defecto "SYTEVIA.Negocio.TipoCondicionGrid"
+        /// Por defecto "HAPF00.Negocio.TipoCondicionGrid"
         /// </returns>
         public override Type ValueType
         {
@@ -79,7 +76,7 @@ namespace SYTEVIA.Presentacion
             {
                 // Values assigned to the cell are expected to be TipoCondicionGrid; the grid uses
                 // this type when parsing and formatting the cell.
-                return typeof(SYTEVIA.Negocio.TipoCondicionGrid);
+                return typeof(HAPF00.Negocio.TipoCondicionGrid);
             }
         }
 

@@ -10,14 +10,11 @@ using System.ServiceModel;
 using System.Drawing;
 using System.Data;
 using System.Security.Principal;
-using SYTEVIA.Negocio;
-using SYTEVIA.Logica;
-using SYTEVIA.Utilidades;
-using SYTEVIA.Presentacion.Vistas;
-using SYTEVIA.Presentacion.Vistas.Inservibles;
-using SYTEVIA.Presentacion.Utilidades;
+using HAPF00.Negocio;
+using HAPF00.Logica;
+using HAPF00.Utilidades;
 
-namespace SYTEVIA.Presentacion
+namespace HAPF00.Presentacion
 {
     /// <summary>
     /// Combobox para poseer en el GRID editable. Se apropia de todas las propiedades

@@ -1,4 +1,4 @@
-namespace SYTEVIA.Presentacion
+namespace HAPF00.Presentacion
 {
     partial class HAPFFrm36AltaIntermedia1
     {
@@ -135,7 +135,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinDatosFiscalesEusOn
             // 
-            this.ImgSinDatosFiscalesEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.SinDatosFiscalesBigE_ON;
+            this.ImgSinDatosFiscalesEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.SinDatosFiscalesBigE_ON;
             this.ImgSinDatosFiscalesEusOn.Location = new System.Drawing.Point(12, 158);
             this.ImgSinDatosFiscalesEusOn.Name = "ImgSinDatosFiscalesEusOn";
             this.ImgSinDatosFiscalesEusOn.Size = new System.Drawing.Size(217, 67);
@@ -146,7 +146,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinDatosFiscalesEusOver
             // 
-            this.ImgSinDatosFiscalesEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.SinDatosFiscalesBigE_OVER;
+            this.ImgSinDatosFiscalesEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.SinDatosFiscalesBigE_OVER;
             this.ImgSinDatosFiscalesEusOver.Location = new System.Drawing.Point(12, 158);
             this.ImgSinDatosFiscalesEusOver.Name = "ImgSinDatosFiscalesEusOver";
             this.ImgSinDatosFiscalesEusOver.Size = new System.Drawing.Size(217, 67);
@@ -157,7 +157,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinDatosFiscalesEusOff
             // 
-            this.ImgSinDatosFiscalesEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.SinDatosFiscalesBigE_OFF;
+            this.ImgSinDatosFiscalesEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.SinDatosFiscalesBigE_OFF;
             this.ImgSinDatosFiscalesEusOff.Location = new System.Drawing.Point(12, 158);
             this.ImgSinDatosFiscalesEusOff.Name = "ImgSinDatosFiscalesEusOff";
             this.ImgSinDatosFiscalesEusOff.Size = new System.Drawing.Size(217, 67);
@@ -168,7 +168,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinDatosFiscalesCasOn
             // 
-            this.ImgSinDatosFiscalesCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.SinDatosFiscalesBigC_ON;
+            this.ImgSinDatosFiscalesCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.SinDatosFiscalesBigC_ON;
             this.ImgSinDatosFiscalesCasOn.Location = new System.Drawing.Point(12, 158);
             this.ImgSinDatosFiscalesCasOn.Name = "ImgSinDatosFiscalesCasOn";
             this.ImgSinDatosFiscalesCasOn.Size = new System.Drawing.Size(217, 67);
@@ -179,7 +179,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinDatosFiscalesCasOver
             // 
-            this.ImgSinDatosFiscalesCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.SinDatosFiscalesBigC_OVER;
+            this.ImgSinDatosFiscalesCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.SinDatosFiscalesBigC_OVER;
             this.ImgSinDatosFiscalesCasOver.Location = new System.Drawing.Point(12, 158);
             this.ImgSinDatosFiscalesCasOver.Name = "ImgSinDatosFiscalesCasOver";
             this.ImgSinDatosFiscalesCasOver.Size = new System.Drawing.Size(217, 67);
@@ -190,7 +190,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinDatosFiscalesCasOff
             // 
-            this.ImgSinDatosFiscalesCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.SinDatosFiscalesBigC_OFF;
+            this.ImgSinDatosFiscalesCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.SinDatosFiscalesBigC_OFF;
             this.ImgSinDatosFiscalesCasOff.Location = new System.Drawing.Point(12, 158);
             this.ImgSinDatosFiscalesCasOff.Name = "ImgSinDatosFiscalesCasOff";
             this.ImgSinDatosFiscalesCasOff.Size = new System.Drawing.Size(217, 67);
@@ -201,7 +201,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinInternetEusOn
             // 
-            this.ImgSinInternetEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoBigE_ON;
+            this.ImgSinInternetEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoBigE_ON;
             this.ImgSinInternetEusOn.Location = new System.Drawing.Point(12, 231);
             this.ImgSinInternetEusOn.Name = "ImgSinInternetEusOn";
             this.ImgSinInternetEusOn.Size = new System.Drawing.Size(217, 67);
@@ -212,7 +212,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinInternetEusOver
             // 
-            this.ImgSinInternetEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoBigE_OVER;
+            this.ImgSinInternetEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoBigE_OVER;
             this.ImgSinInternetEusOver.Location = new System.Drawing.Point(12, 231);
             this.ImgSinInternetEusOver.Name = "ImgSinInternetEusOver";
             this.ImgSinInternetEusOver.Size = new System.Drawing.Size(217, 67);
@@ -223,7 +223,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinInternetEusOff
             // 
-            this.ImgSinInternetEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoBigE_OFF;
+            this.ImgSinInternetEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoBigE_OFF;
             this.ImgSinInternetEusOff.Location = new System.Drawing.Point(12, 231);
             this.ImgSinInternetEusOff.Name = "ImgSinInternetEusOff";
             this.ImgSinInternetEusOff.Size = new System.Drawing.Size(217, 67);
@@ -234,7 +234,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgConInternetEusOn
             // 
-            this.ImgConInternetEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoBigE_ON;
+            this.ImgConInternetEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoBigE_ON;
             this.ImgConInternetEusOn.Location = new System.Drawing.Point(12, 304);
             this.ImgConInternetEusOn.Name = "ImgConInternetEusOn";
             this.ImgConInternetEusOn.Size = new System.Drawing.Size(217, 67);
@@ -245,7 +245,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgConInternetEusOver
             // 
-            this.ImgConInternetEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoBigE_OVER;
+            this.ImgConInternetEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoBigE_OVER;
             this.ImgConInternetEusOver.Location = new System.Drawing.Point(12, 304);
             this.ImgConInternetEusOver.Name = "ImgConInternetEusOver";
             this.ImgConInternetEusOver.Size = new System.Drawing.Size(217, 67);
@@ -256,7 +256,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgConInternetEusOff
             // 
-            this.ImgConInternetEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoBigE_OFF;
+            this.ImgConInternetEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoBigE_OFF;
             this.ImgConInternetEusOff.Location = new System.Drawing.Point(12, 304);
             this.ImgConInternetEusOff.Name = "ImgConInternetEusOff";
             this.ImgConInternetEusOff.Size = new System.Drawing.Size(217, 67);
@@ -280,7 +280,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinInternetCasOn
             // 
-            this.ImgSinInternetCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoBigC_ON;
+            this.ImgSinInternetCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoBigC_ON;
             this.ImgSinInternetCasOn.Location = new System.Drawing.Point(12, 231);
             this.ImgSinInternetCasOn.Name = "ImgSinInternetCasOn";
             this.ImgSinInternetCasOn.Size = new System.Drawing.Size(217, 67);
@@ -291,7 +291,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgConInternetCasOn
             // 
-            this.ImgConInternetCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoBigC_ON;
+            this.ImgConInternetCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoBigC_ON;
             this.ImgConInternetCasOn.Location = new System.Drawing.Point(12, 304);
             this.ImgConInternetCasOn.Name = "ImgConInternetCasOn";
             this.ImgConInternetCasOn.Size = new System.Drawing.Size(217, 67);
@@ -302,7 +302,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinInternetCasOver
             // 
-            this.ImgSinInternetCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoBigC_OVER;
+            this.ImgSinInternetCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoBigC_OVER;
             this.ImgSinInternetCasOver.Location = new System.Drawing.Point(12, 231);
             this.ImgSinInternetCasOver.Name = "ImgSinInternetCasOver";
             this.ImgSinInternetCasOver.Size = new System.Drawing.Size(217, 67);
@@ -313,7 +313,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgConInternetCasOver
             // 
-            this.ImgConInternetCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoBigC_OVER;
+            this.ImgConInternetCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoBigC_OVER;
             this.ImgConInternetCasOver.Location = new System.Drawing.Point(12, 304);
             this.ImgConInternetCasOver.Name = "ImgConInternetCasOver";
             this.ImgConInternetCasOver.Size = new System.Drawing.Size(217, 67);
@@ -324,7 +324,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgSinInternetCasOff
             // 
-            this.ImgSinInternetCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoBigC_OFF;
+            this.ImgSinInternetCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoBigC_OFF;
             this.ImgSinInternetCasOff.Location = new System.Drawing.Point(12, 231);
             this.ImgSinInternetCasOff.Name = "ImgSinInternetCasOff";
             this.ImgSinInternetCasOff.Size = new System.Drawing.Size(217, 67);
@@ -335,7 +335,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgConInternetCasOff
             // 
-            this.ImgConInternetCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoBigC_OFF;
+            this.ImgConInternetCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoBigC_OFF;
             this.ImgConInternetCasOff.Location = new System.Drawing.Point(12, 304);
             this.ImgConInternetCasOff.Name = "ImgConInternetCasOff";
             this.ImgConInternetCasOff.Size = new System.Drawing.Size(217, 67);
@@ -398,7 +398,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgVerMasCasOff
             // 
-            this.ImgVerMasCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.VerMasC_OFF;
+            this.ImgVerMasCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.VerMasC_OFF;
             this.ImgVerMasCasOff.Location = new System.Drawing.Point(12, 408);
             this.ImgVerMasCasOff.Name = "ImgVerMasCasOff";
             this.ImgVerMasCasOff.Size = new System.Drawing.Size(84, 25);
@@ -409,7 +409,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgVerMasCasOver
             // 
-            this.ImgVerMasCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.VerMasC_OVER;
+            this.ImgVerMasCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.VerMasC_OVER;
             this.ImgVerMasCasOver.Location = new System.Drawing.Point(12, 408);
             this.ImgVerMasCasOver.Name = "ImgVerMasCasOver";
             this.ImgVerMasCasOver.Size = new System.Drawing.Size(84, 25);
@@ -420,7 +420,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgVerMasCasOn
             // 
-            this.ImgVerMasCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.VerMasC_ON;
+            this.ImgVerMasCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.VerMasC_ON;
             this.ImgVerMasCasOn.Location = new System.Drawing.Point(12, 408);
             this.ImgVerMasCasOn.Name = "ImgVerMasCasOn";
             this.ImgVerMasCasOn.Size = new System.Drawing.Size(84, 25);
@@ -431,7 +431,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgVerMasEusOff
             // 
-            this.ImgVerMasEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.VerMasE_OFF;
+            this.ImgVerMasEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.VerMasE_OFF;
             this.ImgVerMasEusOff.Location = new System.Drawing.Point(12, 408);
             this.ImgVerMasEusOff.Name = "ImgVerMasEusOff";
             this.ImgVerMasEusOff.Size = new System.Drawing.Size(84, 25);
@@ -442,7 +442,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgVerMasEusOver
             // 
-            this.ImgVerMasEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.VerMasE_OVER;
+            this.ImgVerMasEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.VerMasE_OVER;
             this.ImgVerMasEusOver.Location = new System.Drawing.Point(12, 408);
             this.ImgVerMasEusOver.Name = "ImgVerMasEusOver";
             this.ImgVerMasEusOver.Size = new System.Drawing.Size(84, 25);
@@ -453,7 +453,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgVerMasEusOn
             // 
-            this.ImgVerMasEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.VerMasE_ON;
+            this.ImgVerMasEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.VerMasE_ON;
             this.ImgVerMasEusOn.Location = new System.Drawing.Point(12, 408);
             this.ImgVerMasEusOn.Name = "ImgVerMasEusOn";
             this.ImgVerMasEusOn.Size = new System.Drawing.Size(84, 25);
@@ -521,7 +521,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgAyudaEusOn
             // 
-            this.ImgAyudaEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.Ayuda_blanco_peqE_ON;
+            this.ImgAyudaEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.Ayuda_blanco_peqE_ON;
             this.ImgAyudaEusOn.Location = new System.Drawing.Point(12, 377);
             this.ImgAyudaEusOn.Name = "ImgAyudaEusOn";
             this.ImgAyudaEusOn.Size = new System.Drawing.Size(84, 25);
@@ -532,7 +532,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgAyudaEusOver
             // 
-            this.ImgAyudaEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.Ayuda_blanco_peqE_OVER;
+            this.ImgAyudaEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.Ayuda_blanco_peqE_OVER;
             this.ImgAyudaEusOver.Location = new System.Drawing.Point(12, 377);
             this.ImgAyudaEusOver.Name = "ImgAyudaEusOver";
             this.ImgAyudaEusOver.Size = new System.Drawing.Size(84, 25);
@@ -543,7 +543,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgAyudaEusOff
             // 
-            this.ImgAyudaEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.Ayuda_blanco_peqE_OFF;
+            this.ImgAyudaEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.Ayuda_blanco_peqE_OFF;
             this.ImgAyudaEusOff.Location = new System.Drawing.Point(12, 377);
             this.ImgAyudaEusOff.Name = "ImgAyudaEusOff";
             this.ImgAyudaEusOff.Size = new System.Drawing.Size(84, 25);
@@ -554,7 +554,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgAyudaCasOn
             // 
-            this.ImgAyudaCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.Ayuda_blanco_peqC_ON;
+            this.ImgAyudaCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.Ayuda_blanco_peqC_ON;
             this.ImgAyudaCasOn.Location = new System.Drawing.Point(12, 377);
             this.ImgAyudaCasOn.Name = "ImgAyudaCasOn";
             this.ImgAyudaCasOn.Size = new System.Drawing.Size(84, 25);
@@ -565,7 +565,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgAyudaCasOver
             // 
-            this.ImgAyudaCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.Ayuda_blanco_peqC_OVER;
+            this.ImgAyudaCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.Ayuda_blanco_peqC_OVER;
             this.ImgAyudaCasOver.Location = new System.Drawing.Point(12, 377);
             this.ImgAyudaCasOver.Name = "ImgAyudaCasOver";
             this.ImgAyudaCasOver.Size = new System.Drawing.Size(84, 25);
@@ -576,7 +576,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgAyudaCasOff
             // 
-            this.ImgAyudaCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.Ayuda_blanco_peqC_OFF;
+            this.ImgAyudaCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.Ayuda_blanco_peqC_OFF;
             this.ImgAyudaCasOff.Location = new System.Drawing.Point(12, 377);
             this.ImgAyudaCasOff.Name = "ImgAyudaCasOff";
             this.ImgAyudaCasOff.Size = new System.Drawing.Size(84, 25);
@@ -613,7 +613,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgCertificadoEusOn
             // 
-            this.ImgCertificadoEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.CertificadoBigE_ON;
+            this.ImgCertificadoEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.CertificadoBigE_ON;
             this.ImgCertificadoEusOn.Location = new System.Drawing.Point(12, 85);
             this.ImgCertificadoEusOn.Name = "ImgCertificadoEusOn";
             this.ImgCertificadoEusOn.Size = new System.Drawing.Size(250, 67);
@@ -624,7 +624,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgCertificadoEusOver
             // 
-            this.ImgCertificadoEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.CertificadoBigE_OVER;
+            this.ImgCertificadoEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.CertificadoBigE_OVER;
             this.ImgCertificadoEusOver.Location = new System.Drawing.Point(12, 85);
             this.ImgCertificadoEusOver.Name = "ImgCertificadoEusOver";
             this.ImgCertificadoEusOver.Size = new System.Drawing.Size(250, 67);
@@ -635,7 +635,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgCertificadoEusOff
             // 
-            this.ImgCertificadoEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.CertificadoBigE_OFF;
+            this.ImgCertificadoEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.CertificadoBigE_OFF;
             this.ImgCertificadoEusOff.Location = new System.Drawing.Point(12, 85);
             this.ImgCertificadoEusOff.Name = "ImgCertificadoEusOff";
             this.ImgCertificadoEusOff.Size = new System.Drawing.Size(250, 67);
@@ -646,7 +646,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgCertificadoCasOn
             // 
-            this.ImgCertificadoCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.CertificadoBigC_ON;
+            this.ImgCertificadoCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.CertificadoBigC_ON;
             this.ImgCertificadoCasOn.Location = new System.Drawing.Point(12, 85);
             this.ImgCertificadoCasOn.Name = "ImgCertificadoCasOn";
             this.ImgCertificadoCasOn.Size = new System.Drawing.Size(250, 67);
@@ -657,7 +657,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgCertificadoCasOver
             // 
-            this.ImgCertificadoCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.CertificadoBigC_OVER;
+            this.ImgCertificadoCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.CertificadoBigC_OVER;
             this.ImgCertificadoCasOver.Location = new System.Drawing.Point(12, 85);
             this.ImgCertificadoCasOver.Name = "ImgCertificadoCasOver";
             this.ImgCertificadoCasOver.Size = new System.Drawing.Size(250, 67);
@@ -668,7 +668,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgCertificadoCasOff
             // 
-            this.ImgCertificadoCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.CertificadoBigC_OFF;
+            this.ImgCertificadoCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.CertificadoBigC_OFF;
             this.ImgCertificadoCasOff.Location = new System.Drawing.Point(12, 85);
             this.ImgCertificadoCasOff.Name = "ImgCertificadoCasOff";
             this.ImgCertificadoCasOff.Size = new System.Drawing.Size(250, 67);
@@ -679,7 +679,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgClavesEusOn
             // 
-            this.ImgClavesEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.ClavesDDBigE_ON;
+            this.ImgClavesEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.ClavesDDBigE_ON;
             this.ImgClavesEusOn.Location = new System.Drawing.Point(12, 12);
             this.ImgClavesEusOn.Name = "ImgClavesEusOn";
             this.ImgClavesEusOn.Size = new System.Drawing.Size(250, 67);
@@ -690,7 +690,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgClavesEusOver
             // 
-            this.ImgClavesEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.ClavesDDBigE_OVER;
+            this.ImgClavesEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.ClavesDDBigE_OVER;
             this.ImgClavesEusOver.Location = new System.Drawing.Point(12, 12);
             this.ImgClavesEusOver.Name = "ImgClavesEusOver";
             this.ImgClavesEusOver.Size = new System.Drawing.Size(250, 67);
@@ -701,7 +701,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgClavesEusOff
             // 
-            this.ImgClavesEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.ClavesDDBigE_OFF;
+            this.ImgClavesEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.ClavesDDBigE_OFF;
             this.ImgClavesEusOff.Location = new System.Drawing.Point(12, 12);
             this.ImgClavesEusOff.Name = "ImgClavesEusOff";
             this.ImgClavesEusOff.Size = new System.Drawing.Size(250, 67);
@@ -712,7 +712,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgClavesCasOn
             // 
-            this.ImgClavesCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.ClavesDDBigC_ON;
+            this.ImgClavesCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.ClavesDDBigC_ON;
             this.ImgClavesCasOn.Location = new System.Drawing.Point(12, 12);
             this.ImgClavesCasOn.Name = "ImgClavesCasOn";
             this.ImgClavesCasOn.Size = new System.Drawing.Size(250, 67);
@@ -723,7 +723,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgClavesCasOver
             // 
-            this.ImgClavesCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.ClavesDDBigC_OVER;
+            this.ImgClavesCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.ClavesDDBigC_OVER;
             this.ImgClavesCasOver.Location = new System.Drawing.Point(12, 12);
             this.ImgClavesCasOver.Name = "ImgClavesCasOver";
             this.ImgClavesCasOver.Size = new System.Drawing.Size(250, 67);
@@ -734,7 +734,7 @@ namespace SYTEVIA.Presentacion
             // 
             // ImgClavesCasOff
             // 
-            this.ImgClavesCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.ClavesDDBigC_OFF;
+            this.ImgClavesCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.ClavesDDBigC_OFF;
             this.ImgClavesCasOff.Location = new System.Drawing.Point(12, 12);
             this.ImgClavesCasOff.Name = "ImgClavesCasOff";
             this.ImgClavesCasOff.Size = new System.Drawing.Size(250, 67);

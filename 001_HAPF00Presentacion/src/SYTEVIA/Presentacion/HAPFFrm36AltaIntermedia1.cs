@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using SYTEVIA.Utilidades;
-using SYTEVIA.Logica;
-using SYTEVIA.Negocio;
+using HAPF00.Utilidades;
+using HAPF00.Logica;
+using HAPF00.Negocio;
 
-namespace SYTEVIA.Presentacion
+namespace HAPF00.Presentacion
 {
     /// <summary>
     /// Descripción breve de HapfFrm36_AltaIntermedia1.
@@ -109,7 +109,7 @@ namespace SYTEVIA.Presentacion
                 FormLlamante.ActivarMenuDatosDeclarante(false);
 
                 //Imagen de fondo
-                Hapf00UtilFunciones.CargarFondo(this, SYTEVIA.Presentacion.Properties.Resources.FondoBase1024);
+                Hapf00UtilFunciones.CargarFondo(this, HAPF00.Presentacion.Properties.Resources.FondoBase1024);
                 // Double buffering reduces flicker when the stretched background and the
                 // transparent labels repaint.
                 DoubleBuffered = true;

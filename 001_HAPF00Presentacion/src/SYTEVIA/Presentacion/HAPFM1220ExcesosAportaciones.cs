@@ -3,11 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using SYTEVIA.Logica;
-using SYTEVIA.Negocio;
-using SYTEVIA.Utilidades;
+using HAPF00.Logica;
+using HAPF00.Negocio;
+using HAPF00.Utilidades;
 
-namespace SYTEVIA.Presentacion
+namespace HAPF00.Presentacion
 {
     /// <summary>
     /// HapfM1220ExcesosAportaciones:    Muestra la ventana de Excesos de Aportaciones
@@ -398,7 +398,7 @@ namespace SYTEVIA.Presentacion
             {
                 // Errors other than PresentacionException are reported here with the method name
                 // appended, and are not rethrown.
-                SYTEVIA.Utilidades.HAPF00UtilErrores.TratamientoError(f.Message + Environment.NewLine + "HapfM1220ExcesosAportaciones.BtnVolverClick", false, true);
+                HAPF00.Utilidades.HAPF00UtilErrores.TratamientoError(f.Message + Environment.NewLine + "HapfM1220ExcesosAportaciones.BtnVolverClick", false, true);
             }
         }
         #endregion
@@ -426,10 +426,10 @@ namespace SYTEVIA.Presentacion
             components = new System.ComponentModel.Container();
             this.panel1 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.msg0ExcAportacion = new SYTEVIA.Presentacion.SortedDataGridView();
-            this.msg0ExcAportacionLiterales = new SYTEVIA.Presentacion.SortedDataGridView();
-            this.btnVolver = new SYTEVIA.Presentacion.BotonConFormato();
-            this.epResultadoError = new SYTEVIA.Presentacion.ErrorProviderConFormato(this.components);
+            this.msg0ExcAportacion = new HAPF00.Presentacion.SortedDataGridView();
+            this.msg0ExcAportacionLiterales = new HAPF00.Presentacion.SortedDataGridView();
+            this.btnVolver = new HAPF00.Presentacion.BotonConFormato();
+            this.epResultadoError = new HAPF00.Presentacion.ErrorProviderConFormato(this.components);
             this.panel1.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.msg0ExcAportacion)).BeginInit();
@@ -490,13 +490,13 @@ namespace SYTEVIA.Presentacion
             this.btnVolver.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnVolver.Euskera = "&Itzuli";
             this.btnVolver.Font = new System.Drawing.Font("Roboto", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnVolver.Image = global::SYTEVIA.Presentacion.Properties.Resources.ico_Volver;
+            this.btnVolver.Image = global::HAPF00.Presentacion.Properties.Resources.ico_Volver;
             this.btnVolver.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnVolver.Location = new System.Drawing.Point(374, 268);
             this.btnVolver.Name = "btnVolver";
             this.btnVolver.Size = new System.Drawing.Size(135, 40);
             this.btnVolver.TabIndex = 32;
-            this.btnVolver.Tamanio = SYTEVIA.Presentacion.BotonConFormato.TipoTamanio.NormalR;
+            this.btnVolver.Tamanio = HAPF00.Presentacion.BotonConFormato.TipoTamanio.NormalR;
             this.btnVolver.Text = "&Volver";
             this.btnVolver.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnVolver.UseVisualStyleBackColor = true;

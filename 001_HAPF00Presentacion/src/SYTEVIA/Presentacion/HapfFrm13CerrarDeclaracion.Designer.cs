@@ -1,4 +1,4 @@
-namespace SYTEVIA.Presentacion
+namespace HAPF00.Presentacion
 {
 	partial class HapfFrm13CerrarDeclaracion
 	{
@@ -29,20 +29,20 @@ namespace SYTEVIA.Presentacion
 		private void InitializeComponent()
 		{
 			this.pnlSuperior = new System.Windows.Forms.Panel();
-			this.lblUrl = new SYTEVIA.Presentacion.LabelConFormato();
-			this.txt0Cancelar = new SYTEVIA.Presentacion.TextBoxConFormato();
-			this.btnBotoneraIndex3 = new SYTEVIA.Presentacion.BotonConFormato();
-			this.btnBotoneraIndex2 = new SYTEVIA.Presentacion.BotonConFormato();
-			this.btnBotoneraIndex1 = new SYTEVIA.Presentacion.BotonConFormato();
-			this.btnBotoneraIndex0 = new SYTEVIA.Presentacion.BotonConFormato();
-			this.rad0Euskera = new SYTEVIA.Presentacion.RadioButtonConFormato();
-			this.rad0Castellano = new SYTEVIA.Presentacion.RadioButtonConFormato();
-			this.lblAnular = new SYTEVIA.Presentacion.LabelConFormato();
-			this.lblBorrador = new SYTEVIA.Presentacion.LabelConFormato();
-			this.lblInternet = new SYTEVIA.Presentacion.LabelConFormato();
-			this.lblListar = new SYTEVIA.Presentacion.LabelConFormato();
+			this.lblUrl = new HAPF00.Presentacion.LabelConFormato();
+			this.txt0Cancelar = new HAPF00.Presentacion.TextBoxConFormato();
+			this.btnBotoneraIndex3 = new HAPF00.Presentacion.BotonConFormato();
+			this.btnBotoneraIndex2 = new HAPF00.Presentacion.BotonConFormato();
+			this.btnBotoneraIndex1 = new HAPF00.Presentacion.BotonConFormato();
+			this.btnBotoneraIndex0 = new HAPF00.Presentacion.BotonConFormato();
+			this.rad0Euskera = new HAPF00.Presentacion.RadioButtonConFormato();
+			this.rad0Castellano = new HAPF00.Presentacion.RadioButtonConFormato();
+			this.lblAnular = new HAPF00.Presentacion.LabelConFormato();
+			this.lblBorrador = new HAPF00.Presentacion.LabelConFormato();
+			this.lblInternet = new HAPF00.Presentacion.LabelConFormato();
+			this.lblListar = new HAPF00.Presentacion.LabelConFormato();
 			this.pnlBotonera = new System.Windows.Forms.Panel();
-			this.btnGuardarCancelar = new SYTEVIA.Presentacion.BotonConFormato();
+			this.btnGuardarCancelar = new HAPF00.Presentacion.BotonConFormato();
 			this.pnlSuperior.SuspendLayout();
 			this.pnlBotonera.SuspendLayout();
 			this.SuspendLayout();
@@ -90,7 +90,7 @@ namespace SYTEVIA.Presentacion
 			this.txt0Cancelar.Decimals = 2;
 			this.txt0Cancelar.DecSeparator = global::System.Convert.ToChar(",");
 			this.txt0Cancelar.Error = "";
-			this.txt0Cancelar.Format = SYTEVIA.Presentacion.TBFormats.Normal;
+			this.txt0Cancelar.Format = HAPF00.Presentacion.TBFormats.Normal;
 			this.txt0Cancelar.Location = new System.Drawing.Point(423, 149);
 			this.txt0Cancelar.MoveNext = true;
 			this.txt0Cancelar.Name = "txt0Cancelar";
@@ -105,12 +105,12 @@ namespace SYTEVIA.Presentacion
 			this.btnBotoneraIndex3.AutoTeclaRapida = true;
 			this.btnBotoneraIndex3.Euskera = "";
 			this.btnBotoneraIndex3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnBotoneraIndex3.Image = global::SYTEVIA.Presentacion.Properties.Resources.cancelar;
+			this.btnBotoneraIndex3.Image = global::HAPF00.Presentacion.Properties.Resources.cancelar;
 			this.btnBotoneraIndex3.Location = new System.Drawing.Point(134, 208);
 			this.btnBotoneraIndex3.Name = "btnBotoneraIndex3";
 			this.btnBotoneraIndex3.Size = new System.Drawing.Size(55, 55);
 			this.btnBotoneraIndex3.TabIndex = 8;
-			this.btnBotoneraIndex3.Tamanio = SYTEVIA.Presentacion.BotonConFormato.TipoTamanio.BotonImagen;
+			this.btnBotoneraIndex3.Tamanio = HAPF00.Presentacion.BotonConFormato.TipoTamanio.BotonImagen;
 			this.btnBotoneraIndex3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnBotoneraIndex3.UseVisualStyleBackColor = true;
 			this.btnBotoneraIndex3.Click += new System.EventHandler(this.BtnBotoneraClick);
@@ -120,12 +120,12 @@ namespace SYTEVIA.Presentacion
 			this.btnBotoneraIndex2.AutoTeclaRapida = true;
 			this.btnBotoneraIndex2.Euskera = "";
 			this.btnBotoneraIndex2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnBotoneraIndex2.Image = global::SYTEVIA.Presentacion.Properties.Resources.Guardar;
+			this.btnBotoneraIndex2.Image = global::HAPF00.Presentacion.Properties.Resources.Guardar;
 			this.btnBotoneraIndex2.Location = new System.Drawing.Point(134, 149);
 			this.btnBotoneraIndex2.Name = "btnBotoneraIndex2";
 			this.btnBotoneraIndex2.Size = new System.Drawing.Size(55, 55);
 			this.btnBotoneraIndex2.TabIndex = 6;
-			this.btnBotoneraIndex2.Tamanio = SYTEVIA.Presentacion.BotonConFormato.TipoTamanio.BotonImagen;
+			this.btnBotoneraIndex2.Tamanio = HAPF00.Presentacion.BotonConFormato.TipoTamanio.BotonImagen;
 			this.btnBotoneraIndex2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnBotoneraIndex2.UseVisualStyleBackColor = true;
 			this.btnBotoneraIndex2.Click += new System.EventHandler(this.BtnBotoneraClick);
@@ -135,12 +135,12 @@ namespace SYTEVIA.Presentacion
 			this.btnBotoneraIndex1.AutoTeclaRapida = true;
 			this.btnBotoneraIndex1.Euskera = "";
 			this.btnBotoneraIndex1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnBotoneraIndex1.Image = global::SYTEVIA.Presentacion.Properties.Resources.Internet;
+			this.btnBotoneraIndex1.Image = global::HAPF00.Presentacion.Properties.Resources.Internet;
 			this.btnBotoneraIndex1.Location = new System.Drawing.Point(134, 89);
 			this.btnBotoneraIndex1.Name = "btnBotoneraIndex1";
 			this.btnBotoneraIndex1.Size = new System.Drawing.Size(55, 55);
 			this.btnBotoneraIndex1.TabIndex = 4;
-			this.btnBotoneraIndex1.Tamanio = SYTEVIA.Presentacion.BotonConFormato.TipoTamanio.BotonImagen;
+			this.btnBotoneraIndex1.Tamanio = HAPF00.Presentacion.BotonConFormato.TipoTamanio.BotonImagen;
 			this.btnBotoneraIndex1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnBotoneraIndex1.UseVisualStyleBackColor = true;
 			this.btnBotoneraIndex1.Click += new System.EventHandler(this.BtnBotoneraClick);
@@ -150,12 +150,12 @@ namespace SYTEVIA.Presentacion
 			this.btnBotoneraIndex0.AutoTeclaRapida = true;
 			this.btnBotoneraIndex0.Euskera = "";
 			this.btnBotoneraIndex0.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnBotoneraIndex0.Image = global::SYTEVIA.Presentacion.Properties.Resources.Imprimir;
+			this.btnBotoneraIndex0.Image = global::HAPF00.Presentacion.Properties.Resources.Imprimir;
 			this.btnBotoneraIndex0.Location = new System.Drawing.Point(134, 28);
 			this.btnBotoneraIndex0.Name = "btnBotoneraIndex0";
 			this.btnBotoneraIndex0.Size = new System.Drawing.Size(55, 55);
 			this.btnBotoneraIndex0.TabIndex = 0;
-			this.btnBotoneraIndex0.Tamanio = SYTEVIA.Presentacion.BotonConFormato.TipoTamanio.BotonImagen;
+			this.btnBotoneraIndex0.Tamanio = HAPF00.Presentacion.BotonConFormato.TipoTamanio.BotonImagen;
 			this.btnBotoneraIndex0.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnBotoneraIndex0.UseVisualStyleBackColor = true;
 			this.btnBotoneraIndex0.Click += new System.EventHandler(this.BtnBotoneraClick);
@@ -238,13 +238,13 @@ namespace SYTEVIA.Presentacion
 			this.btnGuardarCancelar.AutoTeclaRapida = true;
 			this.btnGuardarCancelar.Euskera = "&Kantzelatu";
 			this.btnGuardarCancelar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnGuardarCancelar.Image = global::SYTEVIA.Presentacion.Properties.Resources.cancelar;
+			this.btnGuardarCancelar.Image = global::HAPF00.Presentacion.Properties.Resources.cancelar;
 			this.btnGuardarCancelar.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnGuardarCancelar.Location = new System.Drawing.Point(240, 4);
 			this.btnGuardarCancelar.Name = "btnGuardarCancelar";
 			this.btnGuardarCancelar.Size = new System.Drawing.Size(103, 36);
 			this.btnGuardarCancelar.TabIndex = 0;
-			this.btnGuardarCancelar.Tamanio = SYTEVIA.Presentacion.BotonConFormato.TipoTamanio.Normal;
+			this.btnGuardarCancelar.Tamanio = HAPF00.Presentacion.BotonConFormato.TipoTamanio.Normal;
 			this.btnGuardarCancelar.Text = "&Cancelar";
 			this.btnGuardarCancelar.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnGuardarCancelar.UseVisualStyleBackColor = true;

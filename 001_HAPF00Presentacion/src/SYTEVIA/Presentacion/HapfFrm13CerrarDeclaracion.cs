@@ -9,15 +9,15 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
-using SYTEVIA.Logica;
+using HAPF00.Logica;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
 
-using SYTEVIA.Negocio;
+using HAPF00.Negocio;
 
 #endregion
 
-namespace SYTEVIA.Presentacion
+namespace HAPF00.Presentacion
 {
 	/// <summary>
 	/// Cerrar Declaración de Patrimonio

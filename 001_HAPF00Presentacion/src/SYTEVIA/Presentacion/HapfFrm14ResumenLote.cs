@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using SYTEVIA.Logica;
-using SYTEVIA.Negocio;
+using HAPF00.Logica;
+using HAPF00.Negocio;
 using System.IO;
-using SYTEVIA.Presentacion.Properties;
-using SYTEVIA.Utilidades;
+using HAPF00.Presentacion.Properties;
+using HAPF00.Utilidades;
 
 
-namespace SYTEVIA.Presentacion
+namespace HAPF00.Presentacion
 {
     /// <summary>
     /// Summary screen for one declaration. It shows the ID, name and result, and the user either
@@ -319,7 +319,7 @@ namespace SYTEVIA.Presentacion
                 // swap does not stop the screen.
                 RellenarImagenBoton(2, index, false); //Ponerlo en modo Over
             }
-            catch (Exception ex) { SYTEVIA.Utilidades.HAPF00UtilErrores.TratamientoError(ex); }
+            catch (Exception ex) { HAPF00.Utilidades.HAPF00UtilErrores.TratamientoError(ex); }
         }
 
         private void ImgInternetMouseDown(object sender, MouseEventArgs e)
@@ -332,7 +332,7 @@ namespace SYTEVIA.Presentacion
                 Hapf00UtilFunciones.ObtenerNombreIndex(((PictureBox)sender).Name, ref nombreOriginal, ref index);
                 RellenarImagenBoton(3, index, false); //Ponerlo en modo On
             }
-            catch (Exception ex) { SYTEVIA.Utilidades.HAPF00UtilErrores.TratamientoError(ex); }
+            catch (Exception ex) { HAPF00.Utilidades.HAPF00UtilErrores.TratamientoError(ex); }
         }
 
         private void ImgInternetMouseUp(object sender, MouseEventArgs e)
@@ -389,15 +389,15 @@ namespace SYTEVIA.Presentacion
         private void InitializeComponent()
         {
             this.panel1 = new System.Windows.Forms.Panel();
-            this.txt0Fichero = new SYTEVIA.Presentacion.TextBoxConFormato();
+            this.txt0Fichero = new HAPF00.Presentacion.TextBoxConFormato();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.lblApellidosNombre = new SYTEVIA.Presentacion.LabelConFormato();
-            this.txt0Nombre = new SYTEVIA.Presentacion.TextBoxConFormato();
-            this.txt1IMPOR66 = new SYTEVIA.Presentacion.TextBoxConFormato();
-            this.txt0DNI = new SYTEVIA.Presentacion.TextBoxConFormato();
-            this.lblResult = new SYTEVIA.Presentacion.LabelConFormato();
-            this.lblDNI = new SYTEVIA.Presentacion.LabelConFormato();
-            this.lblMensaje = new SYTEVIA.Presentacion.LabelConFormato();
+            this.lblApellidosNombre = new HAPF00.Presentacion.LabelConFormato();
+            this.txt0Nombre = new HAPF00.Presentacion.TextBoxConFormato();
+            this.txt1IMPOR66 = new HAPF00.Presentacion.TextBoxConFormato();
+            this.txt0DNI = new HAPF00.Presentacion.TextBoxConFormato();
+            this.lblResult = new HAPF00.Presentacion.LabelConFormato();
+            this.lblDNI = new HAPF00.Presentacion.LabelConFormato();
+            this.lblMensaje = new HAPF00.Presentacion.LabelConFormato();
             this.panel4 = new System.Windows.Forms.Panel();
             this.imgSiConectadoEusOff = new System.Windows.Forms.PictureBox();
             this.imgNoConectadoCasOff = new System.Windows.Forms.PictureBox();
@@ -489,7 +489,7 @@ namespace SYTEVIA.Presentacion
             this.txt0Fichero.DecSeparator = ',';
             this.txt0Fichero.Error = "";
             this.txt0Fichero.ForeColor = System.Drawing.Color.Blue;
-            this.txt0Fichero.Format = SYTEVIA.Presentacion.TBFormats.Normal;
+            this.txt0Fichero.Format = HAPF00.Presentacion.TBFormats.Normal;
             this.txt0Fichero.Location = new System.Drawing.Point(560, 3);
             this.txt0Fichero.MaxLength = 19;
             this.txt0Fichero.MoveNext = true;
@@ -535,7 +535,7 @@ namespace SYTEVIA.Presentacion
             this.txt0Nombre.DecSeparator = ',';
             this.txt0Nombre.Error = "";
             this.txt0Nombre.ForeColor = System.Drawing.Color.Blue;
-            this.txt0Nombre.Format = SYTEVIA.Presentacion.TBFormats.Normal;
+            this.txt0Nombre.Format = HAPF00.Presentacion.TBFormats.Normal;
             this.txt0Nombre.Location = new System.Drawing.Point(145, 101);
             this.txt0Nombre.MaxLength = 19;
             this.txt0Nombre.MoveNext = true;
@@ -554,7 +554,7 @@ namespace SYTEVIA.Presentacion
             this.txt1IMPOR66.DecSeparator = ',';
             this.txt1IMPOR66.Error = "";
             this.txt1IMPOR66.ForeColor = System.Drawing.Color.Blue;
-            this.txt1IMPOR66.Format = SYTEVIA.Presentacion.TBFormats.Importe;
+            this.txt1IMPOR66.Format = HAPF00.Presentacion.TBFormats.Importe;
             this.txt1IMPOR66.Location = new System.Drawing.Point(145, 156);
             this.txt1IMPOR66.MaxLength = 15;
             this.txt1IMPOR66.MoveNext = true;
@@ -574,7 +574,7 @@ namespace SYTEVIA.Presentacion
             this.txt0DNI.DecSeparator = ',';
             this.txt0DNI.Error = "";
             this.txt0DNI.ForeColor = System.Drawing.Color.Blue;
-            this.txt0DNI.Format = SYTEVIA.Presentacion.TBFormats.Normal;
+            this.txt0DNI.Format = HAPF00.Presentacion.TBFormats.Normal;
             this.txt0DNI.Location = new System.Drawing.Point(145, 47);
             this.txt0DNI.MaxLength = 9;
             this.txt0DNI.MoveNext = true;
@@ -631,7 +631,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiConectadoEusOff
             // 
-            this.imgSiConectadoEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoE_OFF;
+            this.imgSiConectadoEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoE_OFF;
             this.imgSiConectadoEusOff.Location = new System.Drawing.Point(284, 157);
             this.imgSiConectadoEusOff.Name = "imgSiConectadoEusOff";
             this.imgSiConectadoEusOff.Size = new System.Drawing.Size(140, 37);
@@ -641,7 +641,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgNoConectadoCasOff
             // 
-            this.imgNoConectadoCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoC_OFF;
+            this.imgNoConectadoCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoC_OFF;
             this.imgNoConectadoCasOff.Location = new System.Drawing.Point(141, 28);
             this.imgNoConectadoCasOff.Name = "imgNoConectadoCasOff";
             this.imgNoConectadoCasOff.Size = new System.Drawing.Size(137, 37);
@@ -651,7 +651,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiConectadoCasOff
             // 
-            this.imgSiConectadoCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoC_OFF;
+            this.imgSiConectadoCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoC_OFF;
             this.imgSiConectadoCasOff.Location = new System.Drawing.Point(284, 28);
             this.imgSiConectadoCasOff.Name = "imgSiConectadoCasOff";
             this.imgSiConectadoCasOff.Size = new System.Drawing.Size(140, 37);
@@ -661,7 +661,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgVolverCasOff
             // 
-            this.imgVolverCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.VolverC_OFF;
+            this.imgVolverCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.VolverC_OFF;
             this.imgVolverCasOff.Location = new System.Drawing.Point(18, 28);
             this.imgVolverCasOff.Name = "imgVolverCasOff";
             this.imgVolverCasOff.Size = new System.Drawing.Size(117, 37);
@@ -671,7 +671,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiConectadoCasOver
             // 
-            this.imgSiConectadoCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoC_OVER;
+            this.imgSiConectadoCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoC_OVER;
             this.imgSiConectadoCasOver.Location = new System.Drawing.Point(284, 114);
             this.imgSiConectadoCasOver.Name = "imgSiConectadoCasOver";
             this.imgSiConectadoCasOver.Size = new System.Drawing.Size(140, 37);
@@ -681,7 +681,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiConectadoCasOn
             // 
-            this.imgSiConectadoCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoC_ON;
+            this.imgSiConectadoCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoC_ON;
             this.imgSiConectadoCasOn.Location = new System.Drawing.Point(284, 71);
             this.imgSiConectadoCasOn.Name = "imgSiConectadoCasOn";
             this.imgSiConectadoCasOn.Size = new System.Drawing.Size(140, 37);
@@ -691,7 +691,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgNoConectadoEusOff
             // 
-            this.imgNoConectadoEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoE_OFF;
+            this.imgNoConectadoEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoE_OFF;
             this.imgNoConectadoEusOff.Location = new System.Drawing.Point(141, 157);
             this.imgNoConectadoEusOff.Name = "imgNoConectadoEusOff";
             this.imgNoConectadoEusOff.Size = new System.Drawing.Size(137, 37);
@@ -701,7 +701,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiConectadoEusOn
             // 
-            this.imgSiConectadoEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoE_ON;
+            this.imgSiConectadoEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoE_ON;
             this.imgSiConectadoEusOn.Location = new System.Drawing.Point(284, 200);
             this.imgSiConectadoEusOn.Name = "imgSiConectadoEusOn";
             this.imgSiConectadoEusOn.Size = new System.Drawing.Size(140, 37);
@@ -711,7 +711,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiConectadoEusOver
             // 
-            this.imgSiConectadoEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoE_OVER;
+            this.imgSiConectadoEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoE_OVER;
             this.imgSiConectadoEusOver.Location = new System.Drawing.Point(284, 243);
             this.imgSiConectadoEusOver.Name = "imgSiConectadoEusOver";
             this.imgSiConectadoEusOver.Size = new System.Drawing.Size(140, 37);
@@ -721,7 +721,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgVolverCasOver
             // 
-            this.imgVolverCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.VolverC_OVER;
+            this.imgVolverCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.VolverC_OVER;
             this.imgVolverCasOver.Location = new System.Drawing.Point(18, 114);
             this.imgVolverCasOver.Name = "imgVolverCasOver";
             this.imgVolverCasOver.Size = new System.Drawing.Size(117, 37);
@@ -731,7 +731,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgNoConectadoEusOver
             // 
-            this.imgNoConectadoEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoE_OVER;
+            this.imgNoConectadoEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoE_OVER;
             this.imgNoConectadoEusOver.Location = new System.Drawing.Point(141, 243);
             this.imgNoConectadoEusOver.Name = "imgNoConectadoEusOver";
             this.imgNoConectadoEusOver.Size = new System.Drawing.Size(137, 37);
@@ -741,7 +741,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgVolverEusOff
             // 
-            this.imgVolverEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.VolverE_OFF;
+            this.imgVolverEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.VolverE_OFF;
             this.imgVolverEusOff.Location = new System.Drawing.Point(18, 157);
             this.imgVolverEusOff.Name = "imgVolverEusOff";
             this.imgVolverEusOff.Size = new System.Drawing.Size(117, 37);
@@ -751,7 +751,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgNoConectadoEusOn
             // 
-            this.imgNoConectadoEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoE_ON;
+            this.imgNoConectadoEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoE_ON;
             this.imgNoConectadoEusOn.Location = new System.Drawing.Point(141, 200);
             this.imgNoConectadoEusOn.Name = "imgNoConectadoEusOn";
             this.imgNoConectadoEusOn.Size = new System.Drawing.Size(137, 37);
@@ -761,7 +761,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgVolverEusOn
             // 
-            this.imgVolverEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.VolverE_ON;
+            this.imgVolverEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.VolverE_ON;
             this.imgVolverEusOn.Location = new System.Drawing.Point(18, 200);
             this.imgVolverEusOn.Name = "imgVolverEusOn";
             this.imgVolverEusOn.Size = new System.Drawing.Size(117, 37);
@@ -771,7 +771,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgVolverCasOn
             // 
-            this.imgVolverCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.VolverC_ON;
+            this.imgVolverCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.VolverC_ON;
             this.imgVolverCasOn.Location = new System.Drawing.Point(18, 71);
             this.imgVolverCasOn.Name = "imgVolverCasOn";
             this.imgVolverCasOn.Size = new System.Drawing.Size(117, 37);
@@ -781,7 +781,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgNoConectadoCasOver
             // 
-            this.imgNoConectadoCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoC_OVER;
+            this.imgNoConectadoCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoC_OVER;
             this.imgNoConectadoCasOver.Location = new System.Drawing.Point(141, 114);
             this.imgNoConectadoCasOver.Name = "imgNoConectadoCasOver";
             this.imgNoConectadoCasOver.Size = new System.Drawing.Size(137, 37);
@@ -791,7 +791,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgVolverEusOver
             // 
-            this.imgVolverEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.VolverE_OVER;
+            this.imgVolverEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.VolverE_OVER;
             this.imgVolverEusOver.Location = new System.Drawing.Point(18, 243);
             this.imgVolverEusOver.Name = "imgVolverEusOver";
             this.imgVolverEusOver.Size = new System.Drawing.Size(117, 37);
@@ -801,7 +801,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgNoConectadoCasOn
             // 
-            this.imgNoConectadoCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoC_ON;
+            this.imgNoConectadoCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoC_ON;
             this.imgNoConectadoCasOn.Location = new System.Drawing.Point(141, 71);
             this.imgNoConectadoCasOn.Name = "imgNoConectadoCasOn";
             this.imgNoConectadoCasOn.Size = new System.Drawing.Size(137, 37);
@@ -811,7 +811,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgInternetIndex1
             // 
-            this.imgInternetIndex1.Image = global::SYTEVIA.Presentacion.Properties.Resources.NOConectadoE_OFF;
+            this.imgInternetIndex1.Image = global::HAPF00.Presentacion.Properties.Resources.NOConectadoE_OFF;
             this.imgInternetIndex1.Location = new System.Drawing.Point(429, 6);
             this.imgInternetIndex1.Name = "imgInternetIndex1";
             this.imgInternetIndex1.Size = new System.Drawing.Size(134, 32);
@@ -825,7 +825,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgInternetIndex0
             // 
-            this.imgInternetIndex0.Image = global::SYTEVIA.Presentacion.Properties.Resources.SIConectadoC_OFF;
+            this.imgInternetIndex0.Image = global::HAPF00.Presentacion.Properties.Resources.SIConectadoC_OFF;
             this.imgInternetIndex0.Location = new System.Drawing.Point(583, 6);
             this.imgInternetIndex0.Name = "imgInternetIndex0";
             this.imgInternetIndex0.Size = new System.Drawing.Size(134, 32);
@@ -839,7 +839,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgInternetIndex2
             // 
-            this.imgInternetIndex2.Image = global::SYTEVIA.Presentacion.Properties.Resources.VolverC_OFF;
+            this.imgInternetIndex2.Image = global::HAPF00.Presentacion.Properties.Resources.VolverC_OFF;
             this.imgInternetIndex2.Location = new System.Drawing.Point(187, 6);
             this.imgInternetIndex2.Name = "imgInternetIndex2";
             this.imgInternetIndex2.Size = new System.Drawing.Size(113, 31);
@@ -854,7 +854,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiguienteBlancoEusOff
             // 
-            this.imgSiguienteBlancoEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.Siguiente_blancoE_OFF;
+            this.imgSiguienteBlancoEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.Siguiente_blancoE_OFF;
             this.imgSiguienteBlancoEusOff.Location = new System.Drawing.Point(580, 157);
             this.imgSiguienteBlancoEusOff.Name = "imgSiguienteBlancoEusOff";
             this.imgSiguienteBlancoEusOff.Size = new System.Drawing.Size(140, 37);
@@ -864,7 +864,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiguienteBlancoCasOff
             // 
-            this.imgSiguienteBlancoCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.Siguiente_blancoC_OFF;
+            this.imgSiguienteBlancoCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.Siguiente_blancoC_OFF;
             this.imgSiguienteBlancoCasOff.Location = new System.Drawing.Point(580, 28);
             this.imgSiguienteBlancoCasOff.Name = "imgSiguienteBlancoCasOff";
             this.imgSiguienteBlancoCasOff.Size = new System.Drawing.Size(140, 37);
@@ -874,7 +874,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiguienteBlancoCasOver
             // 
-            this.imgSiguienteBlancoCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.Siguiente_blancoC_OVER;
+            this.imgSiguienteBlancoCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.Siguiente_blancoC_OVER;
             this.imgSiguienteBlancoCasOver.Location = new System.Drawing.Point(580, 114);
             this.imgSiguienteBlancoCasOver.Name = "imgSiguienteBlancoCasOver";
             this.imgSiguienteBlancoCasOver.Size = new System.Drawing.Size(140, 37);
@@ -884,7 +884,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiguienteBlancoCasOn
             // 
-            this.imgSiguienteBlancoCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.Siguiente_blancoC_ON;
+            this.imgSiguienteBlancoCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.Siguiente_blancoC_ON;
             this.imgSiguienteBlancoCasOn.Location = new System.Drawing.Point(580, 71);
             this.imgSiguienteBlancoCasOn.Name = "imgSiguienteBlancoCasOn";
             this.imgSiguienteBlancoCasOn.Size = new System.Drawing.Size(140, 37);
@@ -894,7 +894,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiguienteBlancoEusOn
             // 
-            this.imgSiguienteBlancoEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.Siguiente_blancoE_ON;
+            this.imgSiguienteBlancoEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.Siguiente_blancoE_ON;
             this.imgSiguienteBlancoEusOn.Location = new System.Drawing.Point(580, 200);
             this.imgSiguienteBlancoEusOn.Name = "imgSiguienteBlancoEusOn";
             this.imgSiguienteBlancoEusOn.Size = new System.Drawing.Size(140, 37);
@@ -904,7 +904,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgSiguienteBlancoEusOver
             // 
-            this.imgSiguienteBlancoEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.Siguiente_blancoE_OVER;
+            this.imgSiguienteBlancoEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.Siguiente_blancoE_OVER;
             this.imgSiguienteBlancoEusOver.Location = new System.Drawing.Point(580, 243);
             this.imgSiguienteBlancoEusOver.Name = "imgSiguienteBlancoEusOver";
             this.imgSiguienteBlancoEusOver.Size = new System.Drawing.Size(140, 37);
@@ -914,7 +914,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgAnteriorBlancoEusOff
             // 
-            this.imgAnteriorBlancoEusOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.Anterior_blancoE_OFF;
+            this.imgAnteriorBlancoEusOff.Image = global::HAPF00.Presentacion.Properties.Resources.Anterior_blancoE_OFF;
             this.imgAnteriorBlancoEusOff.Location = new System.Drawing.Point(430, 157);
             this.imgAnteriorBlancoEusOff.Name = "imgAnteriorBlancoEusOff";
             this.imgAnteriorBlancoEusOff.Size = new System.Drawing.Size(140, 37);
@@ -924,7 +924,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgAnteriorBlancoCasOff
             // 
-            this.imgAnteriorBlancoCasOff.Image = global::SYTEVIA.Presentacion.Properties.Resources.Anterior_blancoC_OFF;
+            this.imgAnteriorBlancoCasOff.Image = global::HAPF00.Presentacion.Properties.Resources.Anterior_blancoC_OFF;
             this.imgAnteriorBlancoCasOff.Location = new System.Drawing.Point(430, 28);
             this.imgAnteriorBlancoCasOff.Name = "imgAnteriorBlancoCasOff";
             this.imgAnteriorBlancoCasOff.Size = new System.Drawing.Size(140, 37);
@@ -934,7 +934,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgAnteriorBlancoCasOver
             // 
-            this.imgAnteriorBlancoCasOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.Anterior_blancoC_OVER;
+            this.imgAnteriorBlancoCasOver.Image = global::HAPF00.Presentacion.Properties.Resources.Anterior_blancoC_OVER;
             this.imgAnteriorBlancoCasOver.Location = new System.Drawing.Point(430, 114);
             this.imgAnteriorBlancoCasOver.Name = "imgAnteriorBlancoCasOver";
             this.imgAnteriorBlancoCasOver.Size = new System.Drawing.Size(140, 37);
@@ -944,7 +944,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgAnteriorBlancoCasOn
             // 
-            this.imgAnteriorBlancoCasOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.Anterior_blancoC_ON;
+            this.imgAnteriorBlancoCasOn.Image = global::HAPF00.Presentacion.Properties.Resources.Anterior_blancoC_ON;
             this.imgAnteriorBlancoCasOn.Location = new System.Drawing.Point(430, 71);
             this.imgAnteriorBlancoCasOn.Name = "imgAnteriorBlancoCasOn";
             this.imgAnteriorBlancoCasOn.Size = new System.Drawing.Size(140, 37);
@@ -954,7 +954,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgAnteriorBlancoEusOn
             // 
-            this.imgAnteriorBlancoEusOn.Image = global::SYTEVIA.Presentacion.Properties.Resources.Anterior_blancoE_ON;
+            this.imgAnteriorBlancoEusOn.Image = global::HAPF00.Presentacion.Properties.Resources.Anterior_blancoE_ON;
             this.imgAnteriorBlancoEusOn.Location = new System.Drawing.Point(430, 200);
             this.imgAnteriorBlancoEusOn.Name = "imgAnteriorBlancoEusOn";
             this.imgAnteriorBlancoEusOn.Size = new System.Drawing.Size(140, 37);
@@ -964,7 +964,7 @@ namespace SYTEVIA.Presentacion
             // 
             // imgAnteriorBlancoEusOver
             // 
-            this.imgAnteriorBlancoEusOver.Image = global::SYTEVIA.Presentacion.Properties.Resources.Anterior_blancoE_OVER;
+            this.imgAnteriorBlancoEusOver.Image = global::HAPF00.Presentacion.Properties.Resources.Anterior_blancoE_OVER;
             this.imgAnteriorBlancoEusOver.Location = new System.Drawing.Point(430, 243);
             this.imgAnteriorBlancoEusOver.Name = "imgAnteriorBlancoEusOver";
             this.imgAnteriorBlancoEusOver.Size = new System.Drawing.Size(140, 37);
