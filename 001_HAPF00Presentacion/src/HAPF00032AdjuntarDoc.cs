@@ -699,9 +699,9 @@ namespace HAPF00.Presentacion
                                 this.declarantes.ToArray(),
                                 nombreFichero,
                                 fileContent,
-                                out vnRetCode,
-                                out vnRetErr,
-                                out vnRetDat);
+                                ref vnRetCode,
+                                ref vnRetErr,
+                                ref vnRetDat);
                         }
                         catch (Exception exc)
                         {
@@ -853,10 +853,10 @@ namespace HAPF00.Presentacion
                                nifRepre1,
                                nifRepre2,
                                this.declarantes.ToArray(),
-                               out vnRetCode,
-                               out vnRetErr,
-                               out vnRetDat,
-                               out PDF);
+                               ref vnRetCode,
+                               ref vnRetErr,
+                               ref vnRetDat,
+                               ref PDF);
                     }
                     catch (Exception exc)
                     {
@@ -1021,9 +1021,9 @@ namespace HAPF00.Presentacion
                                 nifRepre1,
                                 nifRepre2,
                                 this.declarantes.ToArray(),
-                                out vnRetCode,
-                                out vnRetErr,
-                                out vnRetDat);
+                                ref vnRetCode,
+                                ref vnRetErr,
+                                ref vnRetDat);
                         }
                         catch (Exception exc)
                         {
@@ -1167,9 +1167,9 @@ namespace HAPF00.Presentacion
                                   nifRepre1,
                                   nifRepre2,
                                   this.declarantes.ToArray(),
-                                  out vnRetCode,
-                                  out vnRetErr,
-                                  out vnRetDat);
+                                  ref vnRetCode,
+                                  ref vnRetErr,
+                                  ref vnRetDat);
                         }
                         catch (Exception exc)
                         {

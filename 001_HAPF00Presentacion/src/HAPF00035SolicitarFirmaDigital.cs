@@ -279,7 +279,7 @@ namespace HAPF00.Presentacion
             System.Text.StringBuilder headerst = new System.Text.StringBuilder(String.Empty);
             string strWho, strWhy, strWhat;
             String lit_IZE = Hapf00Puente.ObtenerLiteral("lisFirmas_t23");
-            String anno = Hapf00Declaraciones.AnnyoActual.ToString(CultureInfo.CurrentCulture);
+            String anno = FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual.ToString(CultureInfo.CurrentCulture);
             // Keeps the last two digits of the year, for example 2013 gives "13".
             anno = anno.Substring(anno.Length - 2);
             String lit_RD = Hapf00Puente.ObtenerLiteral("lisFirmas_Dev");

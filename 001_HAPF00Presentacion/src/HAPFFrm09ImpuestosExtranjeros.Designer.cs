@@ -7,8 +7,6 @@ using CORPImagenCcasa.Utilidades;
 using FensaFen.Utilidades;
 using HAPF00.Negocio;
 using HAPF00.Logica;
-using CORPCanalClienteGenerico.ConsultasInternet;
-using CORPCanalClienteGenerico.Utilidades;
 
 namespace HAPF00.Presentacion
 {
@@ -115,7 +113,7 @@ namespace HAPF00.Presentacion
 				string strError = "";
 				int intRetorno = 0;
 				VelreLor.Presentacion.HAPFPatrimonio objPatrimonio = new VelreLor.Presentacion.HAPFPatrimonio();
-				objPatrimonio.CalculaPatrimonio(Hapf00Declaraciones.ParametrosGenerales,Hapf00Declaraciones.Carpeta00,Hapf00Declaraciones.Cuotas,ref Hapf00Declaraciones.TablaActual,out intRetorno,out strError);
+				objPatrimonio.CalculaPatrimonio(Hapf00Declaraciones.ParametrosGenerales,Hapf00Declaraciones.Carpeta00,Hapf00Declaraciones.Cuotas,ref Hapf00Declaraciones.TablaActual,ref intRetorno,ref strError);
 				if (intRetorno != 0) Hapf00UtilFunciones.MsgError(intRetorno);
 			} catch(Exception ex) {
 				HAPF00UtilErrores.TratamientoError(ex);

@@ -874,7 +874,7 @@ namespace HAPF00.Presentacion
 
                  // The query with 0001-01-01 is used only to read the period start date V000FECINI
                  // from its first row.
-                 DataTable tbl = l.XHAPF033("1", HAPFDeclaraciones.AnnyoActual.ToString(CultureInfo.CurrentCulture), "FECDEV", "0001-01-01", out hayError, out err);
+                 DataTable tbl = l.XHAPF033("1", HAPFDeclaraciones.AnnyoActual.ToString(CultureInfo.CurrentCulture), "FECDEV", "0001-01-01", ref hayError, ref err);
                  if (hayError)
                    throw new PresentacionException(err);
 
@@ -891,7 +891,7 @@ namespace HAPF00.Presentacion
                 // comparison below is by date only.
                 string strFechaActual = DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.CurrentCulture);
 
-                tbl = l.XHAPF033("1", HAPFDeclaraciones.AnnyoActual.ToString(CultureInfo.CurrentCulture), "FECDEV", strFechaActual, out hayError, out err);
+                tbl = l.XHAPF033("1", HAPFDeclaraciones.AnnyoActual.ToString(CultureInfo.CurrentCulture), "FECDEV", strFechaActual, ref hayError, ref err);
                 if (hayError)
                     throw new PresentacionException(err);
 
@@ -1000,7 +1000,7 @@ namespace HAPF00.Presentacion
                     advertencias = new Collection<AvisoError>();
 
                     //Realizamos el cálculo
-                    Hapf00Puente.Calcula0000B(out error, out advertencias);
+                    Hapf00Puente.Calcula0000B(ref error, ref advertencias);
 
                     // An error stops here. Warnings are shown only when there is no error, and
                     // they do not stop the reload.

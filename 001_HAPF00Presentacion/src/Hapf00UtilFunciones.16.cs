@@ -181,7 +181,7 @@ namespace HAPF00.Presentacion
                             String codDni = String.Empty;
                             String codCtrl = String.Empty;
 
-                            HAPFUtilFunciones.DividirDni(contribuyente.Dni, out letraNif, out codDni, out codCtrl);
+                            HAPFUtilFunciones.DividirDni(contribuyente.Dni, ref letraNif, ref codDni, ref codCtrl);
 
                             String formatearDni = Hapf00Funciones.ArreglarDniAlHost(codDni, 8, "THAPF0FA", "CODDNI", letraNif, "LETNIF");
 

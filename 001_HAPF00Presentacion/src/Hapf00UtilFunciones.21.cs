@@ -20,7 +20,6 @@ namespace HAPF00.Presentacion
     using Microsoft.Office.Interop.Access.Dao;
     using Excepciones = CORPImagenCcasa.Utilidades.Excepciones;
     using Negocio = CORPImagenCcasa.Utilidades.Negocio;
-    using LogHAPEvent = HAPF00.Utilidades.LogHAPEvent;
 
 /// <summary>
 /// Clase HAPF00UtilFunciones

@@ -25,10 +25,6 @@ namespace HAPF00.Presentacion
     {
         #region Propiedades
 
-        /// <summary>
-        /// Obtiene un objeto para mostrar mensajes dentro de otras ventanas cuando no se está en contexto Windows.
-        /// </summary>
-        public static VentanaErrorNoWindows VentanaErrorNoWindows { get; }
 
         #endregion
 

@@ -180,7 +180,7 @@ namespace HAPF00.Presentacion
                         string apellido1 = string.Empty;
                         string apellido2 = string.Empty;
 
-                        HAPFUtilFunciones.SepararNombreApellidos(contribuyente.ApeNom, out nombre, out apellido1, out apellido2);
+                        HAPFUtilFunciones.SepararNombreApellidos(contribuyente.ApeNom, ref nombre, ref apellido1, ref apellido2);
 
                         if (apellido2 == ",")
                             apellido2 = string.Empty;
@@ -334,7 +334,7 @@ namespace HAPF00.Presentacion
                     string apellido1 = string.Empty;
                     string apellido2 = string.Empty;
 
-                    HAPFUtilFunciones.SepararNombreApellidos(contribuyente.ApeNom, out nombre, out apellido1, out apellido2);
+                    HAPFUtilFunciones.SepararNombreApellidos(contribuyente.ApeNom, ref nombre, ref apellido1, ref apellido2);
 
                     if (apellido2 == ",")
                     {

@@ -9,7 +9,6 @@ using FensaFen.Logica;
 using FensaFen.Utilidades;
 using HAPF00.Utilidades;
  
-using BotonesBarraHerramientas = HAPF00.Utilidades.cBarraHerramientas.Botoneslh;
 
 #endregion
 

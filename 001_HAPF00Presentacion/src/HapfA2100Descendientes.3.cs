@@ -334,7 +334,7 @@ namespace HAPF00.Presentacion
                 datosDeclarante.CodDni = DevuelveValorFaPorNumPer(NUMPER_DECLARANTE, "CODDNI");
                 datosDeclarante.CodCtr = DevuelveValorFaPorNumPer(NUMPER_DECLARANTE, "CODCTR");
                 datosDeclarante.ApeNom = DevuelveValorFaPorNumPer(NUMPER_DECLARANTE, "APENOM");
-                HAPFUtilFunciones.SepararNombreApellidos(datosDeclarante.ApeNom, out nombre, out apellido1, out apellido2);
+                HAPFUtilFunciones.SepararNombreApellidos(datosDeclarante.ApeNom, ref nombre, ref apellido1, ref apellido2);
                 datos1 = Hapf00Puente.ObtenerLiteral("cboCon_t1") + " - " + HAPFUtilFunciones.ComponerDni(datosDeclarante.LetNif, datosDeclarante.CodDni, datosDeclarante.CodCtr) + " - " + apellido2 + " " + nombre + " " + apellido1;
                 if (string.IsNullOrEmpty(txt1FECNAC.Text))
                 {
@@ -360,7 +360,7 @@ namespace HAPF00.Presentacion
                     datosConyuge.CodDni = DevuelveValorFaPorNumPer(2, "CODDNI");
                     datosConyuge.CodCtr = DevuelveValorFaPorNumPer(2, "CODCTR");
                     datosConyuge.ApeNom = DevuelveValorFaPorNumPer(2, "APENOM");
-                    HAPFUtilFunciones.SepararNombreApellidos(datosConyuge.ApeNom, out nombre, out apellido1, out apellido2);
+                    HAPFUtilFunciones.SepararNombreApellidos(datosConyuge.ApeNom, ref nombre, ref apellido1, ref apellido2);
                     datos2 = Hapf00Puente.ObtenerLiteral("cboCon_t2") + " - " + HAPFUtilFunciones.ComponerDni(datosConyuge.LetNif, datosConyuge.CodDni, datosConyuge.CodCtr) + " - " + apellido2 + " " + nombre + " " + apellido1;
                     if (string.IsNullOrEmpty(txt1FECNAC.Text) || Convert.ToDateTime(txt1FECNAC.Text, CultureInfo.CurrentCulture) == DateTime.MinValue)
                     {

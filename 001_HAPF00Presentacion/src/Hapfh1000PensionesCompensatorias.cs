@@ -136,8 +136,8 @@ namespace HAPF00.Presentacion
 
                 //Llamar al metodo que realiza el calculo
                 resultado = Hapf00Puente.CalculaResumenIndividualH(
-                            out avisoError,
-                            out coleccionErrores);
+                            ref avisoError,
+                            ref coleccionErrores);
 
                 // A single error code takes precedence. The collected errors are shown only when
                 // that code is 0. The calculation result is returned whatever messages were shown.

@@ -196,7 +196,7 @@ namespace HAPF00.Presentacion
                 AvisoError avisoError = new AvisoError();
                 Collection<AvisoError> avisosErrorAdvertencias = new Collection<AvisoError>();
 
-                resultado = Hapf00Puente.CalculaResumenIndividualH(out avisoError, out avisosErrorAdvertencias);
+                resultado = Hapf00Puente.CalculaResumenIndividualH(ref avisoError, ref avisosErrorAdvertencias);
 
                 // Comprobamos si se ha producido un error durante la generación del resumen.
                 if (avisoError.Codigo != 0)

@@ -174,7 +174,7 @@ namespace HAPF00.Presentacion
 			{
 				AvisoError error = new AvisoError();
 				Collection<AvisoError> avisos = new Collection<AvisoError>();
-				bool resul = Hapf00Puente.CalculaI2000(out error, out avisos);
+				bool resul = Hapf00Puente.CalculaI2000(ref error, ref avisos);
 
 				// An error code takes precedence, and warnings are shown only when there is none.
 				// The calculation result is returned either way.
@@ -222,7 +222,7 @@ namespace HAPF00.Presentacion
 				Hapf00Declaraciones.ParametroCalculo.InicioCalculoResumen = 7;
 				AvisoError error = new AvisoError();
 				Collection<AvisoError> avisos = new Collection<AvisoError>();
-                bool resul = Hapf00Puente.CalculaResumen(Hapf00Declaraciones.ParametroCalculo, out error, out avisos);
+                bool resul = Hapf00Puente.CalculaResumen(Hapf00Declaraciones.ParametroCalculo, ref error, ref avisos);
 
 				if (error.Codigo != 0)
 				{
@@ -259,7 +259,7 @@ namespace HAPF00.Presentacion
 				Hapf00Declaraciones.ParametroCalculo.InicioCalculoResumen = 7;
 				AvisoError error = new AvisoError();
 				Collection<AvisoError> avisos = new Collection<AvisoError>();
-                bool resul = Hapf00Puente.CalculaResumen(Hapf00Declaraciones.ParametroCalculo, out error, out avisos);
+                bool resul = Hapf00Puente.CalculaResumen(Hapf00Declaraciones.ParametroCalculo, ref error, ref avisos);
 
 				if (error.Codigo != 0)
 				{

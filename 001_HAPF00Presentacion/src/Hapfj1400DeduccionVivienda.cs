@@ -700,7 +700,6 @@ namespace HAPF00.Presentacion
         private TabControlPaneles tabControlPaneles;
         private BotonConFormato btn0ResumenDeducciones;
         private LabelConFormato lblTituloVentana1;
-        private System.ComponentModel.IContainer components = null;
 		#endregion
 
 	}

@@ -676,7 +676,7 @@ namespace HAPF00.Presentacion
                             string nombre = string.Empty;
                             string apellido1 = string.Empty;
                             string apellido2 = string.Empty;
-                            HAPFUtilFunciones.SepararNombreApellidos(objeto.ApeNom, out apellido1, out apellido2, out nombre);
+                            HAPFUtilFunciones.SepararNombreApellidos(objeto.ApeNom, ref apellido1, ref apellido2, ref nombre);
                             lblDeclarante.Text = objeto.Dni + " - " + nombre + " " + apellido1 + " " + apellido2;
                             break;
                         }
@@ -689,7 +689,7 @@ namespace HAPF00.Presentacion
                         string nombre = string.Empty;
                         string apellido1 = string.Empty;
                         string apellido2 = string.Empty;
-                        HAPFUtilFunciones.SepararNombreApellidos(objeto.ApeNom, out apellido1, out apellido2, out nombre);
+                        HAPFUtilFunciones.SepararNombreApellidos(objeto.ApeNom, ref apellido1, ref apellido2, ref nombre);
                         lblDeclarante.Text = objeto.Dni + " - " + nombre + " " + apellido1 + " " + apellido2;
                         break;
                     }
@@ -728,7 +728,7 @@ namespace HAPF00.Presentacion
                 HAPF00.Logica.HAPF00LogicaDB2 logica = new Logica.HAPF00LogicaDB2();
 
                 string pMensajeError = "";
-                Collection<HAPF00.Negocio.HAPF00NegocioXhapf007> textos = logica.Xhapf007("A", out pMensajeError);
+                Collection<HAPF00.Negocio.HAPF00NegocioXhapf007> textos = logica.Xhapf007("A", ref pMensajeError);
 
                 int pos = 0;
                 string texto = string.Empty;

@@ -1,5 +1,6 @@
 using System;
 using HAPF00.Utilidades;
+using FensaFen.Utilidades;
 
 namespace HAPF00.Presentacion
 {
