@@ -10,7 +10,7 @@ using FensaFen.Utilidades;
 
     #endregion
 
-namespace App.DAO
+namespace HAPF00.DAO
     {
     /// <summary>
     /// Clase AntecedentsDao

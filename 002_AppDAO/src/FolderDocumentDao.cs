@@ -17,7 +17,7 @@ using HAPF00.Utilidades;
 
 #endregion
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>
     /// Clase FolderDocumentDao

@@ -13,7 +13,7 @@ using FensaFen.DAO;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>
     /// Loads a case folder through the XHFPT008 stored procedure. OpenReader hands the raw reader

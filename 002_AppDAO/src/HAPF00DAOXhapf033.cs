@@ -11,7 +11,7 @@ using IBM.Data.DB2;
 using HAPF00.Negocio;
 using FensaFen.DAO;
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>Esta clase permite invocar al procedimiento XHAPF033 de AS400.</summary>
     public class HAPF00DAOXhapf033

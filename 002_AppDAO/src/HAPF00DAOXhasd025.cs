@@ -10,7 +10,7 @@ using FensaFen.DAO;
 using FensaFen.Utilidades;
 using HAPF00.Utilidades;
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>
     /// Implementación DAO XHASD025.

@@ -10,7 +10,7 @@ using IBM.Data.DB2;
 using HAPF00.Negocio;
 using FensaFen.DAO;
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>Esta clase permite invocar al procedimiento XHAPF041 de AS400.</summary>
     public class Hapf00DaoXhapf041

@@ -11,7 +11,7 @@ using HAPF00.Negocio;
 using HAPF00.Utilidades;
 using FensaFen.DAO;
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>Esta clase permite invocar al procedimiento XHAPF042 de AS400.</summary>
     public class Hapf00DaoXhapf042

@@ -12,7 +12,7 @@ using HAPF00.Negocio;
 using FensaFen.DAO;
 using FensaFen.Utilidades;
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>Esta clase permite invocar al procedimiento XHAPF055 de AS400.</summary>
     public class Hapf00DaoXhapf055

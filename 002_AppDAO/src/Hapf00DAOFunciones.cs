@@ -11,7 +11,7 @@ using FensaFen.Utilidades;
 
 #endregion
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>
     /// Funciones sobre BBDD_01

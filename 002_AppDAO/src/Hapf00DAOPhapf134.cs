@@ -14,7 +14,7 @@ using HAPF00.Utilidades;
 
 #endregion
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>
     /// Clase Hapf00DAOPhapf134

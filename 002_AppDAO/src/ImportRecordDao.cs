@@ -5,12 +5,12 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.ServiceModel;
 using IBM.Data.DB2;
-using SYTEVIA.Negocio;
+using HAPF00.Negocio;
 using FensaFen.DAO;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
-using SYTEVIA.Utilidades;
-namespace App.DAO
+using HAPF00.Utilidades;
+namespace HAPF00.DAO
 {
 #pragma warning disable 1591
 

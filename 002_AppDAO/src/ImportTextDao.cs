@@ -5,13 +5,13 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.ServiceModel;
 using IBM.Data.DB2;
-using SYTEVIA.Negocio;
+using HAPF00.Negocio;
 using FensaFen.DAO;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
-using SYTEVIA.Utilidades;
+using HAPF00.Utilidades;
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
 #pragma warning disable 1591
 

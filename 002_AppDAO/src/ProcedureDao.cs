@@ -1,4 +1,4 @@
-namespace App.DAO
+namespace HAPF00.DAO
 {
     using System;
     using System.Data;

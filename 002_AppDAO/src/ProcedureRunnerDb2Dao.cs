@@ -10,7 +10,7 @@ using IBM.Data.DB2;
 
 #endregion
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
     /// <summary>
     /// Clase ProcedureRunnerDb2Dao

@@ -1,4 +1,4 @@
-namespace App.DAO
+namespace HAPF00.DAO
 {
     using System;
     using System.Collections.ObjectModel;
@@ -6,7 +6,7 @@ namespace App.DAO
     using System.Data.Common;
     using System.Globalization;
     using FensaFen.Utilidades;
-    using SYTEVIA.Negocio;
+    using HAPF00.Negocio;
     using IBM.Data.DB2;
 
     /// <summary>
@@ -25,12 +25,12 @@ namespace App.DAO
         /// <param name="pTipoEntrada">string: Tipo de entrada</param>
         /// <param name="pTextoError">string: Referencia, descripción del error</param>
         /// <returns>Coleccion Totales</returns>
-        public static Collection<MELTATRA00NegocioXhfpt007> GetRecords(string pOpcion, short pEjercicio, string pLetNif, string pCodDni, string pCodCtr, string pTipoEntrada, ref string pTextoError)
+        public static Collection<HAPF00NegocioXhfpt007> GetRecords(string pOpcion, short pEjercicio, string pLetNif, string pCodDni, string pCodCtr, string pTipoEntrada, ref string pTextoError)
         {
             // Returns the rows found, or null on any failure. pTextoError is never written. Errors
             // are logged in the finally block instead.
-            Collection<MELTATRA00NegocioXhfpt007> lNegocio = new Collection<MELTATRA00NegocioXhfpt007>();
-            FensaFen.DAO.MeltatraDaoConexionDB2 oConexionDB2 = new FensaFen.DAO.MeltatraDaoConexionDB2();
+            Collection<HAPF00NegocioXhfpt007> lNegocio = new Collection<HAPF00NegocioXhfpt007>();
+            FensaFen.DAO.HapfDaoConexionDB2 oConexionDB2 = new FensaFen.DAO.HapfDaoConexionDB2();
             string lNPS = "XHFPT007";
             string lErrorMessages = string.Empty;
             DB2DataReader lDr = null;
@@ -61,7 +61,7 @@ namespace App.DAO
 
                 //// DB2.
                 //// @EPROCODDNI CHAR(8)
-                oCommandDB2.Parameters.Add(oConexionDB2.AnadirParametro("@EPROCODDNI", DB2Type.Char, (pLetNif != "0" ? MELTATRAUtilFunciones.AjustarD(pCodDni, 8, "0") : pCodDni), 8, ParameterDirection.Input));
+                oCommandDB2.Parameters.Add(oConexionDB2.AnadirParametro("@EPROCODDNI", DB2Type.Char, (pLetNif != "0" ? HAPFUtilFunciones.AjustarD(pCodDni, 8, "0") : pCodDni), 8, ParameterDirection.Input));
 
                 //// DB2.
                 //// @EPROCODCTR CHAR(1)
@@ -126,7 +126,7 @@ namespace App.DAO
                         object[] lCampos = new object[lDr.FieldCount];
                         lDr.GetValues(lCampos);
 
-                        MELTATRA00NegocioXhfpt007 lXhfpt007 = new MELTATRA00NegocioXhfpt007
+                        HAPF00NegocioXhfpt007 lXhfpt007 = new HAPF00NegocioXhfpt007
                         {
                             Dni = (lCampos[3].ToString() == "0" ? string.Empty : lCampos[3].ToString()) + 
                             lCampos[4].ToString() + lCampos[5].ToString(),
@@ -170,12 +170,12 @@ namespace App.DAO
                 // procedure. pOpcion and pTipoEntrada are left out.
                 if (lErrorMessages.Length != 0)
                 {
-                    lErrorMessages = lErrorMessages + System.Environment.NewLine + "Meltatra00DAOXhfpt007.XHFPT007@@" +
-                        MELTATRAUtilTratamientoErrores.Error(pEjercicio) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pLetNif) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pCodDni) + "@" +
-                        MELTATRAUtilTratamientoErrores.Error(pCodCtr);
-                    SYTEVIA.Utilidades.MELTATRA00UtilErrores.TratamientoError(lErrorMessages, false, true);
+                    lErrorMessages = lErrorMessages + System.Environment.NewLine + "Hapf00DAOXhfpt007.XHFPT007@@" +
+                        HAPFUtilTratamientoErrores.Error(pEjercicio) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pLetNif) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pCodDni) + "@" +
+                        HAPFUtilTratamientoErrores.Error(pCodCtr);
+                    HAPF00.Utilidades.HAPF00UtilErrores.TratamientoError(lErrorMessages, false, true);
                 }
             }
         }

@@ -4,14 +4,14 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.ServiceModel;
 using IBM.Data.DB2;
-using SYTEVIA.Negocio;
+using HAPF00.Negocio;
 using FensaFen.DAO;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
-using SYTEVIA.Utilidades;
+using HAPF00.Utilidades;
 using DB2Type = IBM.Data.DB2.DB2Type;
 
-namespace App.DAO
+namespace HAPF00.DAO
 {
 #pragma warning disable 1591
 

@@ -2,6 +2,7 @@ using HAPF00.DAO;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
 using FensaFen.DAO;
+using FensaFen.Logica;
 using FensaFen.Utilidades;
 using System;
 using System.Collections.ObjectModel;
@@ -131,7 +132,7 @@ namespace HAPF00.Logica
             // XHASD022ExeNQ.
             try
             {
-                HAPF00DAOXhasd022 daoXhasd022 = new HAPF00DAOXhasd022();
+                ImportRecordDao daoXhasd022 = new ImportRecordDao();
                 Collection<HAPF00NegocioXhasd022> colTablaXhasd022 = daoXhasd022.XHASD022(pOpcion, pCodImp, pNumEnl, pTipDat, pCodDat, pNumSec, pNumCla, ref pTextoError);
                 return colTablaXhasd022;
             }
@@ -163,10 +164,10 @@ namespace HAPF00.Logica
                 // This method opens the connection with "S", not the "A" used by most methods in
                 // this class.
                 objConexion.AbrirConexion("S");
-                HAPF00DAOXhasd022 daoXhasd022 = new HAPF00DAOXhasd022();
+                ImportRecordDao daoXhasd022 = new ImportRecordDao();
                 // This call returns nothing. The outcome reaches the caller only through
                 // pTextoError as the DAO leaves it.
-                daoXhasd022.XHASD022ExeNQ(objConexion, pOpcion, pCodImp, pNumEnl, pTipDat, pCodDat, pNumSec, pNumCla, ref pTextoError);
+                daoXhasd022.ApplyInTransaction(objConexion, pOpcion, pCodImp, pNumEnl, pTipDat, pCodDat, pNumSec, pNumCla, ref pTextoError);
             }
             catch (Exception ex)
             {
@@ -198,7 +199,7 @@ namespace HAPF00.Logica
             // There is no connection handling in this layer for this query.
             try
             {
-                HAPF00DAOXhasd023 daoXhasd023 = new HAPF00DAOXhasd023();
+                ImportTextDao daoXhasd023 = new ImportTextDao();
                 Collection<HAPF00NegocioXhasd023> colTablaXhasd023 = daoXhasd023.XHASD023(pOpcion, pCodImp, pTipDat, pCodDat, ref pTextoError);
                 return colTablaXhasd023;
             }
@@ -382,7 +383,7 @@ namespace HAPF00.Logica
                 // This empty collection is discarded when the DAO result is assigned.
                 Collection<HAPF00NegocioXhfpt007> colSalida = new Collection<HAPF00NegocioXhfpt007>();
                 // This is a static DAO call. pTextoError may be filled by the DAO.
-                colSalida = Hapf00DAOXhfpt007.XHFPT007(pOpcion, pEjercicio, pLetNif, pCodDni, pCodCtr, pTipoEntrada, ref pTextoError);
+                colSalida = RecordDataAccess.GetRecords(pOpcion, pEjercicio, pLetNif, pCodDni, pCodCtr, pTipoEntrada, ref pTextoError);
                 return colSalida;
             }
             catch (Exception ex)
@@ -411,9 +412,9 @@ namespace HAPF00.Logica
             // reference, so the DAO's writes reach the caller.
             try
             {
-                Hapf00DAOXhfpt008 daoXhfpt008 = new Hapf00DAOXhfpt008();
+                FolderLoadDao daoXhfpt008 = new FolderLoadDao();
 
-                return daoXhfpt008.XHFPT008(pNumCar, pOpcion, pTipoEntrada, ref numenel, ref pResto, ref pTextoError);
+                return daoXhfpt008.LoadFolder(pNumCar, pOpcion, pTipoEntrada, ref numenel, ref pResto, ref pTextoError);
             }
             catch (Exception ex)
             {
@@ -443,7 +444,7 @@ namespace HAPF00.Logica
                 // The connection is opened with "A".
                 objConexion.AbrirConexion("A");
 
-                Hapf00DAOXhfpt009 daoXhfpt009 = new Hapf00DAOXhfpt009();
+                ProcedureDao daoXhfpt009 = new ProcedureDao();
 
                 // The outcome is reported through pSalida, pTextoError and pError, which the DAO
                 // writes by reference. The method itself returns nothing.
@@ -577,11 +578,11 @@ namespace HAPF00.Logica
             {
                 objConexion.AbrirConexion("A");
 
-                Hapf00DaoXhapf071 xhapf071 = new Hapf00DaoXhapf071();
+                ProcedureRunnerDb2Dao xhapf071 = new ProcedureRunnerDb2Dao();
 
                 // The return happens inside the try block, and the finally block still runs before
                 // the caller continues.
-                return xhapf071.Xhapf071(objConexion, pOpcion, pEjercicio, pNifs, pUsuario, pSalida);
+                return xhapf071.ExecuteOptionProcedure(objConexion, pOpcion, pEjercicio, pNifs, pUsuario, pSalida);
 
             }
             catch (LogicaException ex)
@@ -618,7 +619,7 @@ namespace HAPF00.Logica
             {
                 objConexion.AbrirConexion("A");
 
-                Hapf00DaoXhapf002 xhapf002 = new Hapf00DaoXhapf002();
+                AntecedentsDao xhapf002 = new AntecedentsDao();
 
                 // This entry point always passes false for bBaja. Only callers that reach the DAO
                 // directly can pass true.
@@ -626,7 +627,7 @@ namespace HAPF00.Logica
 
                 // pSalida carries the SQL error details back to the caller. The bool carries the
                 // overall result.
-                return xhapf002.Xhapf002(objConexion, pEntrada, bBaja, pUsuarioRed, pSalida);
+                return xhapf002.SubmitAntecedents(objConexion, pEntrada, bBaja, pUsuarioRed, pSalida);
 
             }
             catch (LogicaException ex)
@@ -660,7 +661,7 @@ namespace HAPF00.Logica
             // This is a static DAO call with no connection opened in this layer.
             try
             {
-                Collection<HAPF00NegocioXhapf007> colHapf007 = Hapf00DAOXhapf007.Xhapf007(pTipoEntrada, ref pTextoError);
+                Collection<HAPF00NegocioXhapf007> colHapf007 = ReasonsDao.GetReasonTexts(pTipoEntrada, ref pTextoError);
 
                 return colHapf007;
             }
@@ -735,7 +736,7 @@ namespace HAPF00.Logica
             {
                 // The connection is opened with "A".
                 objConexion.AbrirConexion("A");
-                Hapf00DaoXhapf063 daoXhapf063 = new Hapf00DaoXhapf063();
+                SignatureDao daoXhapf063 = new SignatureDao();
                 return daoXhapf063.Xhapf063(objConexion, opcion, numCar, numPer, fecFirm, strWhat, strWho, strWhy, textFirm, datfirm, imgFirm, docAdju);
             }
             catch (LogicaException ex)
@@ -763,10 +764,10 @@ namespace HAPF00.Logica
         /// <param name="carpeta">Número de carpeta del trabajador a consultar</param>
         /// <param name="numDec">Número de declaración que queremos consultar</param>
         /// <returns>Devuelve el estado de la carpeta así como a que paso del proceso le corresponde</returns>
-        public int Xhapf008(string carpeta, int numDec, ref int status, ref string contenido)
+        public int Xhapf008(string carpeta, int numDec, out int status, out string contenido)
         {
             HapfDaoConexionDB2 objConexion = new HapfDaoConexionDB2();
-            // The ref outputs are reset before any DB work. If opening the connection or the DAO
+            // The out values are set before any DB work. If opening the connection or the DAO
             // call throws, the caller sees 0 and an empty string instead of its own earlier
             // values.
             status = 0;
@@ -775,10 +776,10 @@ namespace HAPF00.Logica
             {
                 objConexion.AbrirConexion("A");
 
-                HAPF00DAOXhapf008 daoXhapf008 = new HAPF00DAOXhapf008();
+                FolderDocumentDao daoXhapf008 = new FolderDocumentDao();
 
                 // The int result and the two ref outputs all come from the DAO.
-                return daoXhapf008.Xhapf008(objConexion, carpeta, numDec, ref status, ref contenido);
+                return daoXhapf008.GetDocumentText(objConexion, carpeta, numDec, ref status, ref contenido);
             }
             catch (LogicaException ex)
             {

@@ -2,6 +2,7 @@ using HAPF00.DAO;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
 using FensaFen.DAO;
+using FensaFen.Logica;
 using FensaFen.Utilidades;
 using System;
 using System.Collections.ObjectModel;

@@ -252,14 +252,14 @@ namespace HAPF00.Logica
         /// <param name="status">El estado devuelto</param>
         /// <param name="contenido">El contenido devuelto</param>
         /// <returns>El resultado de la llamada</returns>
-        public static int LlamarXhapf008(string carpeta, int numDec, ref int status, ref string contenido)
+        public static int LlamarXhapf008(string carpeta, int numDec, out int status, out string contenido)
         {
 
             HAPF00LogicaDB2 hapf00LogicaDB2 = new HAPF00LogicaDB2();
 
             try
             {
-                return hapf00LogicaDB2.Xhapf008(carpeta, numDec, ref status, ref contenido);
+                return hapf00LogicaDB2.Xhapf008(carpeta, numDec, out status, out contenido);
             }
             catch (LogicaException)
             { throw; }
@@ -3083,7 +3083,7 @@ namespace HAPF00.Logica
         /// <param name="pExpresionTextoC">La expresión a comparar con TEXTOC</param>
         /// <param name="pExpresionTextoE">La expresión a comparar con TEXTOE</param>
         /// <returns>Devuelve true si lo encuentra, false si no</returns>
-        public static bool ExisteRegistro0TL(Int16 pTipo, Predicate<string> pExpresionTextoC, Predicate<string> pExpresionTextoE)
+        public static bool ExisteRegistro0TL(Int16 pTipo, Predicate<string> pExpresionTextoC, Predicate<string> pExpresionTextoE = null)
         {
             bool valida = false;
             

@@ -5,6 +5,7 @@ namespace HAPF00.Logica {
 	using VelreLor.Negocio;
 	using VelreLor.Utilidades;
 	using FensaFen.Negocio;
+	using FensaFen.Logica;
 	using FensaFen.Utilidades;
 	using System;
 	using System.Collections.Generic;

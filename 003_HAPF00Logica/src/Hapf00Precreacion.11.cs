@@ -6,6 +6,7 @@ using HAPF00.Negocio;
 using HAPF00.Utilidades;
 using VelreLor.Utilidades;
 using FensaFen.Negocio;
+using FensaFen.Logica;
 
 namespace HAPF00.Logica
 {
@@ -99,31 +100,31 @@ namespace HAPF00.Logica
                                 // entity, percentage and element type 3 are all equal; any
                                 // difference creates a new element.
                                 lCondicion.Campo = "NUMPER";
-                                lCondicion.Relacion = (int)TipoRelacion.Igual;
+                                lCondicion.Relacion = (int)Relacion.Igual;
                                 lCondicion.Valor = Convert.ToString(Hapf00Declaraciones.Carpeta00.estado.numPer1, CultureInfo.CurrentCulture);
                                 lCondiciones.Add(lCondicion);
 
                                 lCondicion = new Condicion();
                                 lCondicion.Campo = "TIPO";
-                                lCondicion.Relacion = (int)TipoRelacion.Igual;
+                                lCondicion.Relacion = (int)Relacion.Igual;
                                 lCondicion.Valor = Convert.ToString(Hapf00Declaraciones.Carpeta00.estado.tipo, CultureInfo.CurrentCulture);
                                 lCondiciones.Add(lCondicion);
 
                                 lCondicion = new Condicion();
                                 lCondicion.Campo = "IDENTI";
-                                lCondicion.Relacion = (int)TipoRelacion.Igual;
+                                lCondicion.Relacion = (int)Relacion.Igual;
                                 lCondicion.Valor = Convert.ToString(lFila["ENTDEC"], CultureInfo.CurrentCulture);
                                 lCondiciones.Add(lCondicion);
 
                                 lCondicion = new Condicion();
                                 lCondicion.Campo = "PORCEN";
-                                lCondicion.Relacion = (int)TipoRelacion.Igual;
+                                lCondicion.Relacion = (int)Relacion.Igual;
                                 lCondicion.Valor = Convert.ToString(lFila["PORPAR"], CultureInfo.CurrentCulture);
                                 lCondiciones.Add(lCondicion);
 
                                 lCondicion = new Condicion();
                                 lCondicion.Campo = "TIPELE";
-                                lCondicion.Relacion = (int)TipoRelacion.Igual;
+                                lCondicion.Relacion = (int)Relacion.Igual;
                                 // Element type 3 is written both here as a match condition and on
                                 // insert below, so the two literals must be kept equal or repeat
                                 // runs will duplicate records.

@@ -3,6 +3,7 @@ namespace HAPF00.Logica
     using HAPF00.Negocio;
     using HAPF00.Utilidades;
     using FensaFen.Negocio;
+    using FensaFen.Logica;
     using FensaFen.Utilidades;
     using System;
     using System.Collections.Generic;
@@ -59,7 +60,7 @@ namespace HAPF00.Logica
                     // Only data lines whose CTACCC field is "*" produce a refund-account record.
                     // num counts just those lines, so their sequence numbers run from 1 with no
                     // gaps.
-                    if (Convert.ToString(aDatos[HAPF00.Negocio.Thapf0TL.columnaCTACCC], CultureInfo.CurrentCulture) == "*")
+                    if (Convert.ToString(aDatos[FensaFen.Negocio.Thapf0TL.columnaCTACCC], CultureInfo.CurrentCulture) == "*")
                     {
                         Hapf00Declaraciones.Carpeta00.estado.nomTabla = Hapf00Constantes.CtesTablas.NombreTablas.THAPF0TL;
                         Hapf00Declaraciones.Carpeta00.estado.numDec = contri.NumPer;
@@ -74,16 +75,16 @@ namespace HAPF00.Logica
                         temp = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0TL);
 
                         //  Numero de declaracion 
-                        Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0TL, temp, HAPF00.Negocio.Thapf0TL.columnaNUMDEC, Convert.ToString(contri.NumPer, CultureInfo.CurrentCulture));
+                        Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0TL, temp, FensaFen.Negocio.Thapf0TL.columnaNUMDEC, Convert.ToString(contri.NumPer, CultureInfo.CurrentCulture));
 
                         //  Tipo de registro
-                        Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0TL, temp, HAPF00.Negocio.Thapf0TL.columnaTIPO, Convert.ToString((short)Hapf00Constantes.CtesTablas.TipoRegistroTLs.VALUE__26, CultureInfo.CurrentCulture));
+                        Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0TL, temp, FensaFen.Negocio.Thapf0TL.columnaTIPO, Convert.ToString((short)Hapf00Constantes.CtesTablas.TipoRegistroTLs.VALUE__26, CultureInfo.CurrentCulture));
 
                         //  Numero secuencial del registro del T130
-                        Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0TL, temp, HAPF00.Negocio.Thapf0TL.columnaNUMSEC, Convert.ToString(num + 1, CultureInfo.CurrentCulture));
+                        Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0TL, temp, FensaFen.Negocio.Thapf0TL.columnaNUMSEC, Convert.ToString(num + 1, CultureInfo.CurrentCulture));
 
                         //  Cuenta		
-                        Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0TL, temp, HAPF00.Negocio.Thapf0TL.columnaTEXTOC, Convert.ToString(aDatos["CUENTA"], CultureInfo.CurrentCulture));
+                        Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0TL, temp, FensaFen.Negocio.Thapf0TL.columnaTEXTOC, Convert.ToString(aDatos["CUENTA"], CultureInfo.CurrentCulture));
 
                         num++;
                     }
@@ -152,41 +153,41 @@ namespace HAPF00.Logica
                             temp = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapfINM);
 
                             //  Numero de declaracion 
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaNUMPER, Convert.ToString(aContri.NumPer, CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaNUMPER, Convert.ToString(aContri.NumPer, CultureInfo.CurrentCulture));
 
                             //  Numero secuencial del registro del T520
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaNUMSEC, Convert.ToString(num + 1, CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaNUMSEC, Convert.ToString(num + 1, CultureInfo.CurrentCulture));
 
                             //  Aplicable                               
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaLETNIF, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaLETNIF], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaLETNIF, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaLETNIF], CultureInfo.CurrentCulture));
                             // Each field is copied from the data line by its column name. If the
                             // line had fewer fields than the definitions, the indexer throws, and
                             // the error is rethrown as a LogicaException.
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaCODDNI, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaCODDNI], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaCODDNI, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaCODDNI], CultureInfo.CurrentCulture));
 
                             //  Clave de tributacion conjunta (AT521)
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaCODCTR, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaCODCTR], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaCODCTR, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaCODCTR], CultureInfo.CurrentCulture));
 
                             //  Direccion		                                                        
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaDIRECC, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaDIRECC], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaDIRECC, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaDIRECC], CultureInfo.CurrentCulture));
 
                             //  Referencia catastral                                 
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaREFCAT1, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaREFCAT1], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaREFCAT1, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaREFCAT1], CultureInfo.CurrentCulture));
 
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaREFCAT2, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaREFCAT2], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaREFCAT2, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaREFCAT2], CultureInfo.CurrentCulture));
 
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaREFCAT3, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaREFCAT3], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaREFCAT3, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaREFCAT3], CultureInfo.CurrentCulture));
 
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaREFCAT4, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaREFCAT4], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaREFCAT4, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaREFCAT4], CultureInfo.CurrentCulture));
 
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaREFCAT5, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaREFCAT5], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaREFCAT5, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaREFCAT5], CultureInfo.CurrentCulture));
 
                             
                             //  Fecha de adquisicion                                  
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaFECADQ, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaFECADQ], CultureInfo.CurrentCulture));
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaFECADQ, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaFECADQ], CultureInfo.CurrentCulture));
                             
                             //  Porcentaje Ant
-                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, HAPF00.Negocio.Thapfinm.columnaPORANT, Convert.ToString(aDatos[HAPF00.Negocio.Thapfinm.columnaPORANT], CultureInfo.CurrentCulture));                                
+                            Hapf00Precreacion.ModificarCampoPrecrea(Hapf00Constantes.CtesTablas.NombreTablas.THAPFINM, temp, FensaFen.Negocio.Thapfinm.columnaPORANT, Convert.ToString(aDatos[FensaFen.Negocio.Thapfinm.columnaPORANT], CultureInfo.CurrentCulture));                                
 
                             num++;
                         }
@@ -234,7 +235,7 @@ namespace HAPF00.Logica
                         {
                             // The field is set to an empty string, not removed, for every selected
                             // header row.
-                            Hapf00Puente.ModificarCampo(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0CP, aDato, HAPF00.Negocio.Thapf0CP.columnaTIPDEC, string.Empty);
+                            Hapf00Puente.ModificarCampo(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0CP, aDato, FensaFen.Negocio.Thapf0CP.columnaTIPDEC, string.Empty);
                         }
                     }
 
@@ -246,7 +247,7 @@ namespace HAPF00.Logica
 
                         foreach (var aDato in taCol2)
                         {
-                            Hapf00Puente.ModificarCampo(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0DE, aDato, HAPF00.Negocio.Thapf0DE.columnaTIPDEC, string.Empty);
+                            Hapf00Puente.ModificarCampo(Hapf00Constantes.CtesTablas.NombreTablas.THAPF0DE, aDato, FensaFen.Negocio.Thapf0DE.columnaTIPDEC, string.Empty);
                         }
                     }
                 }
@@ -367,20 +368,20 @@ namespace HAPF00.Logica
                     comRel.Add("CODIMP", codigos[0]);
                 }
 
-                DataSet DSColumnasDa = FensaFen.Logica.HAPFopLocator.GetInstance().DatosDAO.Consultar(sql, columnasDA, comRel, "A", Hapf00UtilBD.BDDATOSRENTAPATRI);
+                DataSet DSColumnasDa = FensaFen.Logica.HAPFopLocator.GetInstance().DatosDAO.Consultar(sql, columnasDA, comRel, "A", BaseDatosHibernate.BDDatos);
 
                 if (DSColumnasDa != null && DSColumnasDa.Tables.Count != 0 && DSColumnasDa.Tables[0].Rows.Count != 0)
                 {
                     foreach (System.Data.DataRow row in DSColumnasDa.Tables[0].Rows)
                     {
-                        if (row[HAPF00.Negocio.Thapf0DA.columnaNOMBRE] != null)
+                        if (row[FensaFen.Negocio.Thapf0DA.columnaNOMBRE] != null)
                         {
-                            if (!string.IsNullOrEmpty(Convert.ToString(row[HAPF00.Negocio.Thapf0DA.columnaNOMBRE], CultureInfo.CurrentCulture).Trim()))
+                            if (!string.IsNullOrEmpty(Convert.ToString(row[FensaFen.Negocio.Thapf0DA.columnaNOMBRE], CultureInfo.CurrentCulture).Trim()))
                             {
                                 nCuenta++;
                                 string[] cta = new string[2];
-                                cta[0] = Convert.ToString(row[HAPF00.Negocio.Thapf0DA.columnaNOMBRE], CultureInfo.CurrentCulture).Trim();
-                                cta[1] = Convert.ToString(row[HAPF00.Negocio.Thapf0DA.columnaTIPCAM], CultureInfo.CurrentCulture).Trim();
+                                cta[0] = Convert.ToString(row[FensaFen.Negocio.Thapf0DA.columnaNOMBRE], CultureInfo.CurrentCulture).Trim();
+                                cta[1] = Convert.ToString(row[FensaFen.Negocio.Thapf0DA.columnaTIPCAM], CultureInfo.CurrentCulture).Trim();
                                 cuentas.Add(cta);
                             }
                         }
@@ -433,7 +434,7 @@ namespace HAPF00.Logica
                     comRel.Add("NUMSEC", pNumSec);
                 }
                 
-                DataSet DS = FensaFen.Logica.HAPFopLocator.GetInstance().DatosDAO.Consultar(sql, columnasDA, comRel, "A", Hapf00UtilBD.BDDATOSRENTAPATRI);
+                DataSet DS = FensaFen.Logica.HAPFopLocator.GetInstance().DatosDAO.Consultar(sql, columnasDA, comRel, "A", BaseDatosHibernate.BDDatos);
 
                 // No matching data lines is not an error. The method returns with pCol empty, and
                 // the callers then create no records.
@@ -449,7 +450,7 @@ namespace HAPF00.Logica
                     charsep[0] = '@';//Cambiamos el separador de las lineas
                     // Control characters such as padding low values are replaced with spaces, not
                     // removed. This keeps field positions intact before the split on '@'.
-                    string lineaorigen = EliminarLowValues(Convert.ToString(row[HAPF00.Negocio.Thapf0AA.columnaLINEA], CultureInfo.CurrentCulture));
+                    string lineaorigen = EliminarLowValues(Convert.ToString(row[FensaFen.Negocio.Thapf0AA.columnaLINEA], CultureInfo.CurrentCulture));
                     string[] valores = lineaorigen.Split(charsep);//Separamos los campo de la linea con el caracter @
                     Dictionary<string, object> dicValores = new Dictionary<string, object>();
                     // Field i of a data line maps to the i-th non-blank definition name, in Numsec

@@ -5,6 +5,7 @@ using System.Globalization;
 using HAPF00.DAO;
 using HAPF00.Utilidades;
 using FensaFen.Negocio;
+using FensaFen.Logica;
 using FensaFen.Utilidades;
 using HAPF00.Negocio;
 

@@ -7,6 +7,7 @@ namespace HAPF00.Logica
     using System.Globalization;
     using HAPF00.Negocio;
     using FensaFen.Negocio;
+    using FensaFen.Logica;
     using FensaFen.Utilidades;
     using VelreLor.Utilidades;
     using HAPF00.Utilidades;

@@ -4,6 +4,7 @@ namespace HAPF00.Logica
     using HAPF00.Utilidades;
     using VelreLor.Utilidades;
     using FensaFen.Negocio;
+    using FensaFen.Logica;
     using FensaFen.Utilidades;
     using System;
     using System.Collections.Generic;

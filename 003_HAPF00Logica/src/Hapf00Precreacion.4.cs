@@ -3,6 +3,7 @@ using HAPF00.Utilidades;
 using VelreLor.Negocio;
 using VelreLor.Utilidades;
 using FensaFen.Negocio;
+using FensaFen.Logica;
 using FensaFen.Utilidades;
 using System;
 using System.Collections.Generic;

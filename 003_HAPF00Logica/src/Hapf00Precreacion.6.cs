@@ -2,12 +2,11 @@ using System;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Globalization;
-using HAPF00.BALogicaBasica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
 using VelreLor.Utilidades;
 using FensaFen.Negocio;
-using HAPF00.AccesoDatos;
+using FensaFen.Logica;
 using FensaFen.DAO;
 
 namespace HAPF00.Logica

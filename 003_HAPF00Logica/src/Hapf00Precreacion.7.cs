@@ -9,6 +9,7 @@ using HAPF00.Utilidades;
 using VelreLor;
 using VelreLor.Negocio;
 using FensaFen.Negocio;
+using FensaFen.Logica;
 using FensaFen.Utilidades;
 
 namespace HAPF00.Logica

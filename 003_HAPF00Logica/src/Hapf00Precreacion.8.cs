@@ -7,6 +7,7 @@ namespace HAPF00.Logica
     using HAPF00.Negocio;
     using HAPF00.Utilidades;
     using FensaFen.Negocio;
+    using FensaFen.Logica;
 
     /// <summary>
     /// Clase que recoge los metodos de precreacion de campos de las Cartas

@@ -7,6 +7,7 @@ using HAPF00.Utilidades;
 using VelreLor.Negocio;
 using VelreLor.Utilidades;
 using FensaFen.Negocio;
+using FensaFen.Logica;
 
 namespace HAPF00.Logica
 {

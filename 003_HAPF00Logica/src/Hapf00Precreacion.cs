@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using HAPF00.Negocio;
 using FensaFen.Negocio;
+using FensaFen.Logica;
 using FensaFen.Utilidades;
 using VelreLor.Utilidades;
 using HAPF00.Utilidades;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 using FensaFen.Utilidades;
+using FensaFen.Logica;
 using FensaFen.Negocio;
 using FensaFen.DAO;
 
@@ -1431,7 +1432,7 @@ namespace HAPF00.Logica
             }
         }
 
-        public static bool GenerarRegistroFA(string pTipPer, HAPFDatosContriFA pDatosCuidador, HAPFDatosContriFA pDatosPersonaCuidada, string pRelaci, string pPredec)
+        public static bool GenerarRegistroFA(string pTipPer, HAPFDatosContriFA pDatosCuidador, HAPFDatosContriFA pDatosPersonaCuidada, string pRelaci, string pPredec = "")
         {
             try
             {
@@ -1742,6 +1743,14 @@ namespace HAPF00.Logica
             // regeneration.
             HAPFUtilFunciones.GenerarNivel(true, Hapf00Declaraciones.Carpeta00);
             VolcarATablaActual((Dictionary<string, object>[])HAPFUtilDiccionario.TablaCorrespondiente((Collection<Dictionary<string, object>[]>)Hapf00Declaraciones.Carpeta00.GetTabla(Hapf00Declaraciones.Carpeta00.estado.nomTabla)));
+        }
+
+        /// <summary>
+        /// Deja en el log una excepción que el llamante vuelve a lanzar, sin mensaje en pantalla.
+        /// </summary>
+        public static void Excepcion(Exception pExcepcion)
+        {
+            HAPF00UtilErrores.TratamientoError(pExcepcion, string.Empty, false, false, false);
         }
 
         #endregion
