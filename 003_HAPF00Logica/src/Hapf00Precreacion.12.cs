@@ -46,7 +46,7 @@ namespace HAPF00.Logica
                 /////////////////////////////////////////////////////////////////////////////////////
                 // CUENTA DE DEVOLUCION -> APARTADO E -> TIPO DE REGISTRO 130 (THAPF0TL)
                 /////////////////////////////////////////////////////////////////////////////////////
-                int vcRet = Hapf00UtilFuncionesGenerales.ValidarDniCif(contri.Dni, out letra, out dni, out letra1, out dni1);
+                int vcRet = Hapf00UtilFuncionesGenerales.ValidarDniCif(contri.Dni, ref letra, ref dni, ref letra1, ref dni1);
                 // The account is looked up by the taxpayer's document letter and number as split
                 // by ValidarDniCif. The return code of ValidarDniCif is not checked.
                 RellenarColeccion("130", colCuentasDomic, letra, dni, false);
@@ -133,7 +133,7 @@ namespace HAPF00.Logica
                     // others are skipped entirely.
                     if (!string.IsNullOrEmpty(aContri.LiteralC))
                     {
-                        int vcRet = Hapf00UtilFuncionesGenerales.ValidarDniCif(aContri.Dni, out letra, out dni, out letra1, out dni1);
+                        int vcRet = Hapf00UtilFuncionesGenerales.ValidarDniCif(aContri.Dni, ref letra, ref dni, ref letra1, ref dni1);
                         // Each taxpayer gets a fresh lookup, because RellenarColeccion clears the
                         // collection. The sequence below restarts at 1 for each taxpayer.
                         RellenarColeccion(Hapf00Constantes.CtesTablas.CodigoImpuestoTLs.VALUE__520, colPrecrearT520, letra, dni, false);
