@@ -6,6 +6,6 @@ namespace HAPF00.Presentacion
     public enum Marco : short
     {
         /// <summary>Resumen general de la declaración de Renta.</summary>
-        Renta = 1
+        Renta = HAPF00.Negocio.MenuPantalla.ResumenGeneral
     }
 }

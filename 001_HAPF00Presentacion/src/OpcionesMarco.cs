@@ -1,32 +1,34 @@
 namespace HAPF00.Presentacion
 {
+    using HAPF00.Negocio;
+
     /// <summary>
     /// Códigos de pantalla de <see cref="Hapf00UtilFunciones.CargarMarco"/> que usa el marco
     /// (nodos del menú lateral) y opciones de declaración del menú de Renta.
     /// </summary>
     public enum OpcionesMarco : short
     {
-        ResumenGeneral = 1,
-        DatosPersonales = 2,
-        RendimientoTrabajo = 3,
-        ActividadEconomica = 4,
-        CapitalInmobiliario = 5,
-        CapitalMobiliario = 6,
-        Gancias = 7,
-        ImputacionRentas = 8,
-        Reducciones = 9,
-        CuotaIntegra = 10,
-        Deducciones = 11,
-        CuotaDiferencial = 12,
-        SistemaReduccionAseguradoras = 13,
-        TipoTributacion = 14,
-        DatosContables = 15,
-        Liquidacion = 16,
-        Observaciones = 17,
-        DeclaracionFueraPlazo = 23,
-        RentasExentasComprobacion = 31,
-        ResumenOpcionValvator = 32755,
-        ResumenGeneralAbrir = 32766,
+        ResumenGeneral = MenuPantalla.ResumenGeneral,
+        DatosPersonales = MenuPantalla.DatosFamiliares,
+        RendimientoTrabajo = MenuPantalla.Trabajo,
+        ActividadEconomica = MenuPantalla.ActividadesEconomicas,
+        CapitalInmobiliario = MenuPantalla.CapitalInMobiliario,
+        CapitalMobiliario = MenuPantalla.CapitalMobiliario,
+        Gancias = MenuPantalla.GananciaPerdidas,
+        ImputacionRentas = MenuPantalla.ImputacionRentas,
+        Reducciones = MenuPantalla.Reducciones,
+        CuotaIntegra = MenuPantalla.CuotaIntegra,
+        Deducciones = MenuPantalla.Deducciones,
+        CuotaDiferencial = MenuPantalla.CuotaDiferencial,
+        SistemaReduccionAseguradoras = MenuPantalla.OpcionTributaria,
+        TipoTributacion = MenuPantalla.ModalidaddeTributacion,
+        DatosContables = MenuPantalla.DatosContables,
+        DeclaracionFueraPlazo = MenuPantalla.FueradePlazo,
+        Observaciones = MenuPantalla.Observaciones,
+        Liquidacion = MenuPantalla.LiquidacionProvisional,
+        RentasExentasComprobacion = MenuPantalla.RentasExentas,
+        ResumenOpcionValvator = MenuPantalla.AbrirValvator,
+        ResumenGeneralAbrir = MenuPantalla.Abrir,
 
         /// <summary>Opción de menú "Eliminar" (LanzaMenuRenta 2): abre la lista de declaraciones para borrar.</summary>
         AltaContribuyente = 2,

@@ -6,6 +6,6 @@ namespace HAPF00.Presentacion
     public enum Pantalla : short
     {
         /// <summary>Pantalla de inicio (nueva/abrir).</summary>
-        FormularioAuto = 32767
+        FormularioAuto = HAPF00.Negocio.MenuPantalla.NuevaAbrir
     }
 }

@@ -1,0 +1,264 @@
+namespace HAPF00.Presentacion
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.Drawing;
+    using System.Globalization;
+    using System.Linq;
+    using System.Text;
+    using System.Windows.Forms;
+    using HAPF00.Logica;
+    using HAPF00.Negocio;
+    using HAPF00.Utilidades;
+    using FensaFen.Negocio;
+
+    public static partial class Hapf00UtilFunciones
+    {
+        /// <summary>
+        /// Grupos de pantalla de detalle de los bienes de Patrimonio que devuelve TipoPantalla.
+        /// </summary>
+        public enum TipoPantallaSeleccion
+        {
+            Urbana = 1,
+            Rustica = 2,
+            Fideicomiso = 3,
+            AclaracionObras = 4,
+            AclaracionPolizaVida = 5,
+            UrbanaComplementaria = 7
+        }
+
+        /// <summary>
+        /// Tipos de texto de THFPT0TL.
+        /// </summary>
+        public enum TiposTexto
+        {
+            /// <summary>Clave del bien elegido en la selección de detalle.</summary>
+            ClaveBien = 40
+        }
+
+        /// <summary>
+        /// Modo con el que se abre la lectura de DNIs de un particular (HAPF00003LecturaDnisPart):
+        /// son los valores de ModoObtencionAntecedentes (sin conexión se leen los ficheros).
+        /// </summary>
+        public enum EPestana : short
+        {
+            CertificadoDigital = (short)ModoObtencionAntecedentes.Certificado,
+            Claves = (short)ModoObtencionAntecedentes.UsuarioClave,
+            JuegoBarcos = (short)ModoObtencionAntecedentes.Ambos,
+            Credenciales = (short)ModoObtencionAntecedentes.Ficheros
+        }
+
+        /// <summary>
+        /// Indica si las rejillas de declaraciones se muestran con el estilo de los puestos de la
+        /// Hacienda Foral (origen VALVATOR).
+        /// </summary>
+        public static bool EstiloDalvelia()
+        {
+            return Hapf00Declaraciones.OrigenValvator;
+        }
+
+        /// <summary>
+        /// Crea en el control de pestañas una pestaña por contribuyente de la declaración (los que
+        /// tienen literal), con el número de persona como nombre.
+        /// </summary>
+        /// <param name="pForm">Pantalla que contiene las pestañas.</param>
+        /// <param name="pTab">Pestañas de contribuyentes.</param>
+        /// <param name="pSoloPerceptor">Solo el declarante (perceptor de la renta).</param>
+        /// <param name="pConjunta">Sin uso: ninguna pantalla pide la pestaña de la conjunta.</param>
+        public static void RellenarTabDeclarantes(Control pForm, ITabControlContribuyentes pTab, bool pSoloPerceptor = false, bool pConjunta = false)
+        {
+            bool rellenando = RellenandoTabs;
+            RellenandoTabs = true;
+            try
+            {
+                TabControl tabs = pTab.Tabs;
+                tabs.TabPages.Clear();
+                foreach (Contribuyente contribuyente in Hapf00Declaraciones.ListaContribuyentes)
+                {
+                    if (string.IsNullOrEmpty(contribuyente.LiteralC))
+                        continue;
+                    TabPage pagina = new TabPage(Hapf00Declaraciones.ESEuskera ? contribuyente.LiteralE : contribuyente.LiteralC);
+                    pagina.Name = contribuyente.NumPer.ToString(CultureInfo.InvariantCulture);
+                    pagina.BackColor = Color.White;
+                    pagina.AutoScroll = pTab.PaginasConAutoScroll;
+                    tabs.TabPages.Add(pagina);
+                    if (pSoloPerceptor)
+                        break;
+                }
+
+                // El panel de datos pasa a la pestaña del contribuyente activo, o a la primera.
+                if (tabs.TabPages.Count > 0)
+                {
+                    TabPage activa = tabs.TabPages[Hapf00Declaraciones.NumPerActivo.ToString(CultureInfo.InvariantCulture)] ?? tabs.TabPages[0];
+                    tabs.SelectedTab = activa;
+                    activa.Controls.Add(pTab.PanelDatos);
+                }
+            }
+            finally
+            {
+                RellenandoTabs = rellenando;
+            }
+        }
+
+        /// <summary>
+        /// Cambia de contribuyente en una pantalla con pestañas: guarda los datos del contribuyente
+        /// actual y carga los del contribuyente <paramref name="pNumPer"/>.
+        /// </summary>
+        /// <returns>False si los datos actuales no se pueden guardar (la pestaña no cambia).</returns>
+        public static bool PosicionarTab(Control pForm, TabControl pTab, string pCampo, short pNumPer, ErrorProviderConFormato pError, bool pSinGestionAutomatica)
+        {
+            try
+            {
+                if (!pSinGestionAutomatica)
+                {
+                    bool guardado = pForm is PantallaMarco
+                        ? Hapf00UtilPuente.GuardarCancelarRenta((PantallaMarco)pForm, pCampo ?? string.Empty, false, pError)
+                        : Hapf00UtilPuente.GuardarCancelarRenta((Form)pForm, pCampo ?? string.Empty, false, pError);
+                    if (!guardado)
+                        return false;
+                }
+
+                Hapf00Declaraciones.NumPerActivo = pNumPer;
+                Hapf00Declaraciones.Carpeta00.estado.numPer1 = pNumPer;
+
+                if (!pSinGestionAutomatica)
+                {
+                    if (pForm is PantallaMarco)
+                        CargarPantalla((PantallaMarco)pForm, false);
+                    else
+                        CargarPantalla((Form)pForm, false);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                HAPF00UtilErrores.TratamientoError(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Guarda en la colección el valor de cada control de datos de la pantalla, para saber
+        /// después (CompararColecciones) si el usuario ha cambiado algo.
+        /// </summary>
+        public static void RellenarColeccion(Control pForm, Collection<Dictionary<string, object>> pColeccion)
+        {
+            Collection<Control> controles = pForm is PantallaMarco ? ((PantallaMarco)pForm).Controles : ((FormBase)pForm).Controles;
+            foreach (Control control in controles)
+            {
+                if (!CampoDETabla(control))
+                    continue;
+                pColeccion.Add(new Dictionary<string, object> { { "NOMBRE", control.Name }, { "VALOR", ValorControl(control) } });
+            }
+        }
+
+        /// <summary>
+        /// Indica si las dos colecciones de valores de pantalla son iguales.
+        /// </summary>
+        public static bool CompararColecciones(Collection<Dictionary<string, object>> pIniciales, Collection<Dictionary<string, object>> pFinales)
+        {
+            if (pIniciales == null || pFinales == null || pIniciales.Count != pFinales.Count)
+                return false;
+            for (int i = 0; i < pIniciales.Count; i++)
+            {
+                if (!Equals(pIniciales[i]["NOMBRE"], pFinales[i]["NOMBRE"]) || !Equals(pIniciales[i]["VALOR"], pFinales[i]["VALOR"]))
+                    return false;
+            }
+            return true;
+        }
+
+        private static string ValorControl(Control pControl)
+        {
+            if (pControl is CheckBox)
+                return ((CheckBox)pControl).Checked ? "S" : "N";
+            if (pControl is RadioButton)
+                return ((RadioButton)pControl).Checked ? "S" : "N";
+            if (pControl is DataGridView)
+            {
+                StringBuilder valores = new StringBuilder();
+                foreach (DataGridViewRow fila in ((DataGridView)pControl).Rows)
+                    foreach (DataGridViewCell celda in fila.Cells)
+                        valores.Append(Convert.ToString(celda.Value, CultureInfo.InvariantCulture)).Append('\u001f');
+                return valores.ToString();
+            }
+            return pControl.Text;
+        }
+
+        /// <summary>
+        /// Pone en gris oscuro (solo lectura) la celda de la columna <paramref name="pColumna"/> de
+        /// la fila <paramref name="pFila"/>.
+        /// </summary>
+        public static void HacerGrisOscuroFilaGrid(DataGridView pGrid, int pFila, int pColumna)
+        {
+            DataGridViewCell celda = pGrid.Rows[pFila].Cells[pColumna];
+            celda.ReadOnly = true;
+            celda.Style.BackColor = Color.DarkGray;
+            celda.Style.SelectionBackColor = Color.DarkGray;
+        }
+
+        /// <summary>
+        /// Pone en gris las filas de totales (las que no abren pantalla) de una rejilla de resumen.
+        /// </summary>
+        public static void HacerGrisFilasGrid(DataGridView pGrid)
+        {
+            HacerGrisFilasGrid(pGrid, false);
+        }
+
+        /// <summary>
+        /// Pone en gris las filas de totales de una rejilla de resumen: las que no tienen botón (o
+        /// todas, con <paramref name="pSinBoton"/>).
+        /// </summary>
+        public static void HacerGrisFilasGrid(DataGridView pGrid, bool pSinBoton)
+        {
+            foreach (DataGridViewRow fila in pGrid.Rows)
+            {
+                bool tieneBoton = fila.Cells.Cast<DataGridViewCell>().Any(c => c is DataGridViewButtonCell && c.Value != null && c.Value.ToString().Length > 0);
+                if (pSinBoton || !tieneBoton)
+                {
+                    fila.ReadOnly = true;
+                    fila.DefaultCellStyle.BackColor = Color.LightGray;
+                    fila.DefaultCellStyle.SelectionBackColor = Color.LightGray;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Registros de la rejilla de acciones (ganancias de acciones y otros valores, THAPF0GP
+        /// tipo 3) del contribuyente activo.
+        /// </summary>
+        private static Collection<Dictionary<string, object>> ObtenerDatosGridAcciones()
+        {
+            Collection<Dictionary<string, object>> datos = new Collection<Dictionary<string, object>>();
+            Estado estado = new Estado();
+            Collection<Dictionary<string, object>> aux = Hapf00Declaraciones.TablaActual;
+            Hapf00Declaraciones.Carpeta00.estado.CopiarEstado(estado);
+            try
+            {
+                Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+                Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0GP";
+                Hapf00Declaraciones.Carpeta00.estado.numPer1 = estado.numPer1;
+                Hapf00Declaraciones.Carpeta00.estado.tipo = 3;
+                foreach (Dictionary<string, object> registro in Hapf00Puente.TablaSelect(Hapf00Declaraciones.Carpeta00.thapf0GP))
+                    datos.Add(registro);
+            }
+            finally
+            {
+                estado.CopiarEstado(Hapf00Declaraciones.Carpeta00.estado);
+                Hapf00Declaraciones.TablaActual = aux;
+            }
+            return datos;
+        }
+
+        /// <summary>
+        /// La declaración no se ha guardado porque la carpeta tiene niveles abiertos: se anota en el
+        /// fichero de errores y el volcado devuelve 0.
+        /// </summary>
+        private static void MostrarMensajeError(Dictionary<string, object> pRegistroDE, ref short pCodigoRetorno)
+        {
+            pCodigoRetorno = 0;
+            HAPF00UtilErrores.TratamientoError("No se ha guardado la declaración " + Convert.ToString(pRegistroDE["NUMCAR"], CultureInfo.InvariantCulture)
+                + ": hay niveles abiertos en la carpeta." + Environment.NewLine + "Hapf00UtilFunciones.VolcarDiccionariosATablasRenta", false, false);
+        }
+    }
+}
