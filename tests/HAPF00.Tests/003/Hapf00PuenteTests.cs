@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using FensaFen.DAO;
+using FensaFen.Negocio;
+using FensaFen.Utilidades;
+using HAPF00.Logica;
+using HAPF00.Negocio;
+using HAPF00.Tests.DAO;
+using VelreLor.Negocio;
+using Xunit;
+
+namespace HAPF00.Tests.Logica
+{
+    /// <summary>
+    /// The screens write a return through the bridge: a record of the open folder at the cursor, its fields, and the
+    /// calculation of its section, which writes the derived fields back into the same record.
+    /// </summary>
+    [Collection(BasesDeDatosHapf00.Coleccion)]
+    public class Hapf00PuenteTests
+    {
+        [Fact]
+        public void RendimientosDelTrabajo_SeGrabanEnLaCarpetaYSeCalculan()
+        {
+            BasesDeDatosHapf00.Preparar();
+            Hapf00Declaraciones.ParametrosGenerales.DefCarpeta = HapfDAOTablas.GenerarDefinicionBDDatos("A");
+            Hapf00Declaraciones.ParametrosGenerales.Constantes = new Dictionary<string, decimal> { { "CIEN", 100 }, { "POR_RETRA", 50 }, { "TOPE_SEGSOC", 100 } };
+            Hapf00Declaraciones.Carpeta00 = new Carpeta(true);
+            HAPFUtilFunciones.InicializarDiccionarios(Hapf00Declaraciones.Carpeta00, true);
+            Hapf00Declaraciones.Carpeta00.estado.numCar = "20170001170601009";
+            Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0TR";
+            Hapf00Declaraciones.Carpeta00.estado.numPer1 = 1;
+            Hapf00Declaraciones.Carpeta00.estado.numSec = 1;
+
+            Dictionary<string, object> trabajo = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0TR);
+            Hapf00Puente.ModificarCampo("THAPF0TR", trabajo, "RINDIN", "20000");
+            Hapf00Puente.ModificarCampo("THAPF0TR", trabajo, "RETDIN", "2000");
+            Hapf00Puente.ModificarCampo("THAPF0TR", trabajo, "VALORA", "1000");
+            Hapf00Puente.ModificarCampo("THAPF0TR", trabajo, "RETESP", "200");
+            Hapf00Puente.ModificarCampo("THAPF0TR", trabajo, "EPSEMP", "300");
+            Hapf00Puente.ModificarCampo("THAPF0TR", trabajo, "SEGEMP", "50");
+            AvisoError error = new AvisoError();
+            Collection<AvisoError> avisos = new Collection<AvisoError>();
+
+            Assert.True(Hapf00Puente.CalculaB1000(ref error, ref avisos));
+
+            Dictionary<string, object> calculado = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0TR);
+            Assert.Equal(new[] { "1200", "350" }, new[] { calculado["RINESP"].ToString(), calculado["RINMPS"].ToString() });
+        }
+    }
+}
