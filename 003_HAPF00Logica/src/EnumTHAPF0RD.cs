@@ -12,9 +12,9 @@ namespace HAPF00.Logica
         public const short PlanPPrecC00 = 6;
         /// <summary>Planes de pensiones de personas con discapacidad (DIS)</summary>
         public const short PlanPPPersDis = 3;
-        /// <summary>Otros sistemas de previsión social (OTR)</summary>
+        /// <summary>Aportaciones a favor de otras personas (OTR)</summary>
         public const short PlanPPrecOtr = 2;
-        /// <summary>Seguros de dependencia del ejercicio (SDE)</summary>
+        /// <summary>Aportaciones SDE del ejercicio</summary>
         public const short PlaPenEmpSDeEJ = 7;
     }
 }
