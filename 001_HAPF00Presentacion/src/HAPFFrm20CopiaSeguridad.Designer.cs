@@ -1,0 +1,23 @@
+namespace HAPF00.Presentacion
+{
+    partial class HAPFFrm20CopiaSeguridad
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.Name = "HAPFFrm20CopiaSeguridad";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace HAPF00.Presentacion
+{
+    partial class HapfFrm06Detalle
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.Name = "HapfFrm06Detalle";
+            this.ResumeLayout(false);
+        }
+    }
+}
