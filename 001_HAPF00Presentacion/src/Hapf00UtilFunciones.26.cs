@@ -3,8 +3,8 @@ namespace HAPF00.Presentacion
     using HAPF00.Logica;
     using HAPF00.Negocio;
     using HAPF00.Utilidades;
+    using HAPF00.Presentacion.Autoliquidacion;
     using HAPF00.Utilidades.WHAPFI005WCF;
-    using HAPF00023.Presentacion;
     using FensaFen.Negocio;
     using FensaFen.Utilidades;
     using System;
@@ -25,10 +25,6 @@ namespace HAPF00.Presentacion
     {
         #region Propiedades
 
-        /// <summary>
-        /// Obtiene un objeto para mostrar mensajes dentro de otras ventanas cuando no se está en contexto Windows.
-        /// </summary>
-        public static VentanaErrorNoWindows VentanaErrorNoWindows { get; }
 
         #endregion
 
