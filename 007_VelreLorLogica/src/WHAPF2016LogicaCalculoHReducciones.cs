@@ -164,28 +164,28 @@ namespace VelreLor.Logica {
                 pEstado.nomTabla = "THAPFAUX";
                 // Each _CON sum is copied unchanged to the joint field without the suffix. The
                 // locals are reused below for REDTRI and TOTRED.
-                penCom = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "PENCOM_CON", ref pTablaActual);
+                penCom = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "PENCOMCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("PENCOM", penCom, pParametrosGenerales, nLQ, eLQ);
 
-                penComA = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "PENCOMA_CON", ref pTablaActual);
+                penComA = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "PENCOMACON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("PENCOMA", penComA, pParametrosGenerales, nLQ, eLQ);
 
-                spsDis = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSDIS_CON", ref pTablaActual);
+                spsDis = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSDISCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSDIS", spsDis, pParametrosGenerales, nLQ, eLQ);
 
-                spsEmp = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSEMP_CON", ref pTablaActual);
+                spsEmp = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSEMPCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSEMP", spsEmp, pParametrosGenerales, nLQ, eLQ);
 
-                spsApo = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSAPO_CON", ref pTablaActual);
+                spsApo = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSAPOCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSAPO", spsApo, pParametrosGenerales, nLQ, eLQ);
 
-                spsCon = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSCON_CON", ref pTablaActual);
+                spsCon = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSCONCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSCON", spsCon, pParametrosGenerales, nLQ, eLQ);
 
-                spsOtr = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSOTR_CON", ref pTablaActual);
+                spsOtr = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SPSOTRCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSOTR", spsOtr, pParametrosGenerales, nLQ, eLQ);
 
-                sdeOtr = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SDEOTR_CON", ref pTablaActual);
+                sdeOtr = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, condiciones, pTablaAux, pEstado, "SDEOTRCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SDEOTR", sdeOtr, pParametrosGenerales, nLQ, eLQ);
 
                 // With no positive joint taxable base there is nothing left to reduce, so REDTRI
@@ -692,14 +692,14 @@ namespace VelreLor.Logica {
                     else {
                         eDatos = dAux;
                         nTabla = "THAPFAUX";
-                        HAPFUtilCalculo.Calcula("PENCOM_CON", penCom, pParametrosGenerales, nTabla, eDatos);
-                        HAPFUtilCalculo.Calcula("PENCOMA_CON", penComA, pParametrosGenerales, nTabla, eDatos);
-                        HAPFUtilCalculo.Calcula("SPSDIS_CON", spsDis, pParametrosGenerales, nTabla, eDatos);
-                        HAPFUtilCalculo.Calcula("SPSEMP_CON", spsEmp, pParametrosGenerales, nTabla, eDatos);
-                        HAPFUtilCalculo.Calcula("SPSAPO_CON", spsApo, pParametrosGenerales, nTabla, eDatos);
-                        HAPFUtilCalculo.Calcula("SPSCON_CON", spsCon, pParametrosGenerales, nTabla, eDatos);
-                        HAPFUtilCalculo.Calcula("SPSOTR_CON", spsOtr, pParametrosGenerales, nTabla, eDatos);
-                        HAPFUtilCalculo.Calcula("SDEOTR_CON", sdeOtr, pParametrosGenerales, nTabla, eDatos);
+                        HAPFUtilCalculo.Calcula("PENCOMCON", penCom, pParametrosGenerales, nTabla, eDatos);
+                        HAPFUtilCalculo.Calcula("PENCOMACON", penComA, pParametrosGenerales, nTabla, eDatos);
+                        HAPFUtilCalculo.Calcula("SPSDISCON", spsDis, pParametrosGenerales, nTabla, eDatos);
+                        HAPFUtilCalculo.Calcula("SPSEMPCON", spsEmp, pParametrosGenerales, nTabla, eDatos);
+                        HAPFUtilCalculo.Calcula("SPSAPOCON", spsApo, pParametrosGenerales, nTabla, eDatos);
+                        HAPFUtilCalculo.Calcula("SPSCONCON", spsCon, pParametrosGenerales, nTabla, eDatos);
+                        HAPFUtilCalculo.Calcula("SPSOTRCON", spsOtr, pParametrosGenerales, nTabla, eDatos);
+                        HAPFUtilCalculo.Calcula("SDEOTRCON", sdeOtr, pParametrosGenerales, nTabla, eDatos);
                     }
 
 

@@ -352,13 +352,13 @@ namespace VelreLor.Logica
                         // The rent comes from the auxiliary table with the current pEstado. The
                         // cap is applied after the percentage. For example, 8000 at a rate of 0.25
                         // with a cap of 1500 gives 1500, not 2000.
-                        lImporteDeduccion = Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTE_ALQUILER", pEstado, ref pTablaActual)) * pParametrosGenerales.Constantes["PORCEN_DEDALQ_25"];
+                        lImporteDeduccion = Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTEALQUILER", pEstado, ref pTablaActual)) * pParametrosGenerales.Constantes["PORCEN_DEDALQ_25"];
                         if (lImporteDeduccion > pParametrosGenerales.Constantes["TOPE_DEDALQ_25"])
                             lImporteDeduccion = pParametrosGenerales.Constantes["TOPE_DEDALQ_25"];
                     }
                     else
                     {
-                        lImporteDeduccion = Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTE_ALQUILER", pEstado, ref pTablaActual)) * pParametrosGenerales.Constantes["PORCEN_DEDALQ_20"];
+                        lImporteDeduccion = Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTEALQUILER", pEstado, ref pTablaActual)) * pParametrosGenerales.Constantes["PORCEN_DEDALQ_20"];
                         if (lImporteDeduccion > pParametrosGenerales.Constantes["TOPE_DEDALQ_20"])
                             lImporteDeduccion = pParametrosGenerales.Constantes["TOPE_DEDALQ_20"];
                     }
@@ -398,8 +398,8 @@ namespace VelreLor.Logica
                     lCondicion2.Valor = "0";
                     lCondiciones.Add(lCondicion2);
                     
-                    HAPFUtilCalculo.Calcula("IMPORTE_ALQUILER",
-                        HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, lCondiciones, pTablaAux, pEstado, "IMPORTE_ALQUILER", ref pTablaActual), pParametrosGenerales, "THAPFAUX", lTablaAUX);
+                    HAPFUtilCalculo.Calcula("IMPORTEALQUILER",
+                        HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, lCondiciones, pTablaAux, pEstado, "IMPORTEALQUILER", ref pTablaActual), pParametrosGenerales, "THAPFAUX", lTablaAUX);
                     
                     pEstado.BorrarEstado();
                     pEstado.nomTabla = "THAPF0LQ";
@@ -462,7 +462,7 @@ namespace VelreLor.Logica
                     pEstado.nomTabla = "THAPFAUX";
                     pEstado.numPer1 = 99;
 
-                    lImporteAlquilerTotal = Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTE_ALQUILER", pEstado, ref pTablaActual));
+                    lImporteAlquilerTotal = Convert.ToDecimal(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTEALQUILER", pEstado, ref pTablaActual));
 
                     // A product exactly equal to the cap takes the else branch. That writes the
                     // cap, which is the same value.

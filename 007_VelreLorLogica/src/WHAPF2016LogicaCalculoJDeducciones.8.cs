@@ -103,11 +103,11 @@ namespace VelreLor.Logica
                         // comparison uses >=, so the cap itself is written.
                         if (Convert.ToDecimal(dRegistro0DD["DEDTRA"]) * decPorcentaje >= decTope)
                         {
-                            HAPFUtilCalculo.Calcula("ADQPAR_PREVIA", decTope.ToString(CultureInfo.CurrentCulture), pParametrosGenerales, "THAPFAUX", dRegistrosAux);
+                            HAPFUtilCalculo.Calcula("ADQPARPREVIA", decTope.ToString(CultureInfo.CurrentCulture), pParametrosGenerales, "THAPFAUX", dRegistrosAux);
                         }
                         else
                         {
-                            HAPFUtilCalculo.Calcula("ADQPAR_PREVIA", Convert.ToDecimal(dRegistro0DD["DEDTRA"]) * decPorcentaje, pParametrosGenerales, "THAPFAUX", dRegistrosAux);
+                            HAPFUtilCalculo.Calcula("ADQPARPREVIA", Convert.ToDecimal(dRegistro0DD["DEDTRA"]) * decPorcentaje, pParametrosGenerales, "THAPFAUX", dRegistrosAux);
                         }
                     }
                     else
@@ -118,11 +118,11 @@ namespace VelreLor.Logica
 
                         pEstado.nomTabla = "THAPFAUX";
                         dRegistrosAux = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTablaAUX, pEstado, ref pTablaActual);
-                        // Joint return: the per-person ADQPAR_PREVIA values already stored in AUX
+                        // Joint return: the per-person ADQPARPREVIA values already stored in AUX
                         // are added together. The total overwrites the record being read, so it
                         // must be computed before that record is capped below.
-                        decimal decSumatorio = HAPFUtilCalculo.Sumatorio(pTablaAUX, pEstado, "ADQPAR_PREVIA", pParametrosGenerales, ref pTablaActual);
-                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", dRegistrosAux, "ADQPAR_PREVIA", decSumatorio.ToString(CultureInfo.CurrentCulture));
+                        decimal decSumatorio = HAPFUtilCalculo.Sumatorio(pTablaAUX, pEstado, "ADQPARPREVIA", pParametrosGenerales, ref pTablaActual);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", dRegistrosAux, "ADQPARPREVIA", decSumatorio.ToString(CultureInfo.CurrentCulture));
 
                         //NO es Declaración Conjunta
                         pEstado.nomTabla = "THAPF0DD";
@@ -170,9 +170,9 @@ namespace VelreLor.Logica
 
                         // Only a joint total above the cap is rewritten. A total that is equal to
                         // or below the cap is left as summed.
-                        if (Convert.ToDecimal(dRegistrosAux["ADQPAR_PREVIA"].ToString()) > decTope) 
+                        if (Convert.ToDecimal(dRegistrosAux["ADQPARPREVIA"].ToString()) > decTope) 
                         {
-                            HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", dRegistrosAux, "ADQPAR_PREVIA", decTope.ToString(CultureInfo.CurrentCulture));
+                            HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", dRegistrosAux, "ADQPARPREVIA", decTope.ToString(CultureInfo.CurrentCulture));
                         }
                     }
 
@@ -213,13 +213,13 @@ namespace VelreLor.Logica
                     {
                         HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0LQ", dRegistro0LQ, "ADQPAR", "0");
                     }
-                    else if (Convert.ToDecimal(dRegistrosAux["ADQPAR_PREVIA"].ToString()) > decCalculo)
+                    else if (Convert.ToDecimal(dRegistrosAux["ADQPARPREVIA"].ToString()) > decCalculo)
                     {
                         HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0LQ", dRegistro0LQ, "ADQPAR", decCalculo.ToString(CultureInfo.CurrentCulture));
                     }
                     else 
                     {
-                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0LQ", dRegistro0LQ, "ADQPAR", dRegistrosAux["ADQPAR_PREVIA"].ToString());
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0LQ", dRegistro0LQ, "ADQPAR", dRegistrosAux["ADQPARPREVIA"].ToString());
                     }
                 }
                 else

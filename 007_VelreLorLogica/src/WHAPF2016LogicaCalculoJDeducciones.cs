@@ -212,10 +212,10 @@ namespace VelreLor.Logica
                         campos0AUX;
                     string nomTabla = "THAPFAUX";
 
-                    // IMPORTE_ALQUILER is written to the AUX record as IMPAL1 + IMPAL2. Example:
+                    // IMPORTEALQUILER is written to the AUX record as IMPAL1 + IMPAL2. Example:
                     // 300 and 200 give 500.
                     HAPFUtilCalculo.Calcula
-                        ("IMPORTE_ALQUILER", (
+                        ("IMPORTEALQUILER", (
                         Convert.ToDecimal(campos0DD["IMPAL1"]) +
                         Convert.ToDecimal(campos0DD["IMPAL2"]))
                         , pParametrosGenerales,

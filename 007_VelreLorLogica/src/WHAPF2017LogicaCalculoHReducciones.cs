@@ -154,21 +154,21 @@ namespace VelreLor.Logica
                 wCondition2.Valor = "0";
                 wConditions.Add(wCondition2);
                 pEstado.nomTabla = "THAPFAUX";
-                wrkPENCOM = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "PENCOM_CON", ref pTablaActual);
+                wrkPENCOM = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "PENCOMCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("PENCOM", wrkPENCOM, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                wrkPENCOMA = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "PENCOMA_CON", ref pTablaActual);
+                wrkPENCOMA = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "PENCOMACON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("PENCOMA", wrkPENCOMA, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                wrkSPSDIS = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSDIS_CON", ref pTablaActual);
+                wrkSPSDIS = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSDISCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSDIS", wrkSPSDIS, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                wrkSPSEMP = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSEMP_CON", ref pTablaActual);
+                wrkSPSEMP = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSEMPCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSEMP", wrkSPSEMP, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                wrkSPSAPO = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSAPO_CON", ref pTablaActual);
+                wrkSPSAPO = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSAPOCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSAPO", wrkSPSAPO, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                wrkSPSCON = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSCON_CON", ref pTablaActual);
+                wrkSPSCON = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSCONCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSCON", wrkSPSCON, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                wrkSPSOTR = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSOTR_CON", ref pTablaActual);
+                wrkSPSOTR = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SPSOTRCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SPSOTR", wrkSPSOTR, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                wrkSDEOTR = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SDEOTR_CON", ref pTablaActual);
+                wrkSDEOTR = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wConditions, pTablaAux, pEstado, "SDEOTRCON", ref pTablaActual);
                 HAPFUtilCalculo.Calcula("SDEOTR", wrkSDEOTR, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
 
                 // A base of zero or less gives REDTRI 0. Otherwise REDTRI is the married or
@@ -590,7 +590,7 @@ namespace VelreLor.Logica
                     }
                     else
                     {
-                        wVALOR = Convert.ToDecimal(dicAuxLQ["SPSOTR_CON"], System.Globalization.CultureInfo.CurrentCulture);
+                        wVALOR = Convert.ToDecimal(dicAuxLQ["SPSOTRCON"], System.Globalization.CultureInfo.CurrentCulture);
                     }
 
                     wrkPENCOM = 0;
@@ -720,14 +720,14 @@ namespace VelreLor.Logica
                     {
                         wDic0LQ = dicAuxLQ;
                         wNomTablaLQ = "THAPFAUX";
-                        HAPFUtilCalculo.Calcula("PENCOM_CON", wrkPENCOM, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                        HAPFUtilCalculo.Calcula("PENCOMA_CON", wrkPENCOMA, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                        HAPFUtilCalculo.Calcula("SPSDIS_CON", wrkSPSDIS, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                        HAPFUtilCalculo.Calcula("SPSEMP_CON", wrkSPSEMP, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                        HAPFUtilCalculo.Calcula("SPSAPO_CON", wrkSPSAPO, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                        HAPFUtilCalculo.Calcula("SPSCON_CON", wrkSPSCON, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                        HAPFUtilCalculo.Calcula("SPSOTR_CON", wrkSPSOTR, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
-                        HAPFUtilCalculo.Calcula("SDEOTR_CON", wrkSDEOTR, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
+                        HAPFUtilCalculo.Calcula("PENCOMCON", wrkPENCOM, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
+                        HAPFUtilCalculo.Calcula("PENCOMACON", wrkPENCOMA, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
+                        HAPFUtilCalculo.Calcula("SPSDISCON", wrkSPSDIS, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
+                        HAPFUtilCalculo.Calcula("SPSEMPCON", wrkSPSEMP, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
+                        HAPFUtilCalculo.Calcula("SPSAPOCON", wrkSPSAPO, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
+                        HAPFUtilCalculo.Calcula("SPSCONCON", wrkSPSCON, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
+                        HAPFUtilCalculo.Calcula("SPSOTRCON", wrkSPSOTR, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
+                        HAPFUtilCalculo.Calcula("SDEOTRCON", wrkSDEOTR, pParametrosGenerales, wNomTablaLQ, wDic0LQ);
                     }
 
                     Dictionary<string, object> wDic0RD = new Dictionary<string, object>();

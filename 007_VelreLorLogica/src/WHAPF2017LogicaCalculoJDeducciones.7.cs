@@ -135,7 +135,7 @@ namespace VelreLor.Logica
 
                         // The percentage is stored so that the carry-forward step can turn unused
                         // quota back into contribution amounts.
-                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPAR_PORCEN", wLimite.ToString());
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPARPORCEN", wLimite.ToString());
 
                         // Type 9 and type 19 contributions are added together and capped as one
                         // amount.
@@ -143,18 +143,18 @@ namespace VelreLor.Logica
                         wAportaSPAS = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wCondiciones19, pTabla0RD, pEstado, "APORTA", ref pTablaActual);
                         wTotalCuota = (wAportaSPAG + wAportaSPAS) * wLimite;
 
-                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPAR_SIN_LIMITAR", wTotalCuota.ToString());
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPARSINLIMITAR", wTotalCuota.ToString());
 
                         // The deduction is the contributions times the percentage, up to the
                         // yearly limit. With APORTA 10000 + 5000, a percentage of 0.2 and a limit
-                        // of 2000, ADQPAR_PREVIA is 2000, while ADQPAR_SIN_LIMITAR keeps 3000.
+                        // of 2000, ADQPARPREVIA is 2000, while ADQPARSINLIMITAR keeps 3000.
                         if ((wAportaSPAG + wAportaSPAS) * wLimite >= wLimiteGenerico)
                         {
-                            HAPFUtilCalculo.Calcula("ADQPAR_PREVIA", wLimiteGenerico.ToString(), pParametrosGenerales, "THAPFAUX", wTablaAUX);
+                            HAPFUtilCalculo.Calcula("ADQPARPREVIA", wLimiteGenerico.ToString(), pParametrosGenerales, "THAPFAUX", wTablaAUX);
                         }
                         else
                         {
-                            HAPFUtilCalculo.Calcula("ADQPAR_PREVIA", (wAportaSPAG + wAportaSPAS) * wLimite, pParametrosGenerales, "THAPFAUX", wTablaAUX);
+                            HAPFUtilCalculo.Calcula("ADQPARPREVIA", (wAportaSPAG + wAportaSPAS) * wLimite, pParametrosGenerales, "THAPFAUX", wTablaAUX);
                         }
 
                     }
@@ -172,11 +172,11 @@ namespace VelreLor.Logica
                         // records, which are selected by NUMPER other than 99. This assumes the
                         // per-person records were already calculated by earlier calls to this
                         // method.
-                        wTotalCuota = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wCondicionesAUX, pTablaAUX, pEstado, "ADQPAR_SIN_LIMITAR", ref pTablaActual);
-                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPAR_SIN_LIMITAR", wTotalCuota.ToString());
+                        wTotalCuota = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wCondicionesAUX, pTablaAUX, pEstado, "ADQPARSINLIMITAR", ref pTablaActual);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPARSINLIMITAR", wTotalCuota.ToString());
 
-                        wTotalCuota = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wCondicionesAUX, pTablaAUX, pEstado, "ADQPAR_PREVIA", ref pTablaActual);
-                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPAR_PREVIA", wTotalCuota.ToString());
+                        wTotalCuota = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wCondicionesAUX, pTablaAUX, pEstado, "ADQPARPREVIA", ref pTablaActual);
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPARPREVIA", wTotalCuota.ToString());
 
                         pEstado.nomTabla = "THAPF0DD";
                         Dictionary<string, object>[] wTabla0DD = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0DD, pEstado, ref pTablaActual);
@@ -196,11 +196,11 @@ namespace VelreLor.Logica
                             wLimiteGenerico = pParametrosGenerales.Constantes["TOPE_DEDTRA_ANUAL_MUJER"];
                         else
                             wLimiteGenerico = pParametrosGenerales.Constantes["TOPE_DEDTRA_ANUAL_VARON"];
-                        // The joint ADQPAR_PREVIA is the sum of the members' already capped
+                        // The joint ADQPARPREVIA is the sum of the members' already capped
                         // amounts, so it is capped again with the single yearly limit of the
                         // return.
-                        if (Convert.ToDecimal(wTablaAUX["ADQPAR_PREVIA"].ToString()) > wLimiteGenerico)
-                            HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPAR_PREVIA", wLimiteGenerico.ToString());
+                        if (Convert.ToDecimal(wTablaAUX["ADQPARPREVIA"].ToString()) > wLimiteGenerico)
+                            HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPFAUX", wTablaAUX, "ADQPARPREVIA", wLimiteGenerico.ToString());
                     }
 
                     // The person being processed is restored before the liquidation cap and the
@@ -208,7 +208,7 @@ namespace VelreLor.Logica
                     pEstado.numPer1 = wEstadoInicial.numPer1;
                     /* 
                      * ADQPAR = Mínimo entre: 
-                     *           ADQPAR_PREVIA y 
+                     *           ADQPARPREVIA y 
                      *           CUOTOT menos: ATRCAP, DEDADO, DEDALI, DEDALQ, DEDASC, DEDDIS, DEDDON, DEDM65, DEDPPR,
                      *                       DEDVIV, DESCEN, DOBLII, FINADQ, TRAFII, TRAFIS, CREEMP, IMPOR13, IMPOR14,
                      *                       IMPOR3, INVADQ, CUOSIN.
@@ -239,10 +239,10 @@ namespace VelreLor.Logica
 
                     if (wTotalCuota <= 0)
                         HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0LQ", wTabla0LQ, "ADQPAR", "0");
-                    else if (Convert.ToDecimal(wTablaAUX["ADQPAR_PREVIA"].ToString()) > wTotalCuota)
+                    else if (Convert.ToDecimal(wTablaAUX["ADQPARPREVIA"].ToString()) > wTotalCuota)
                         HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0LQ", wTabla0LQ, "ADQPAR", wTotalCuota.ToString());
                     else
-                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0LQ", wTabla0LQ, "ADQPAR", wTablaAUX["ADQPAR_PREVIA"].ToString());
+                        HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0LQ", wTabla0LQ, "ADQPAR", wTablaAUX["ADQPARPREVIA"].ToString());
 
                     // A single declarant keeps the unused amount in one type 39 record. A joint
                     // return splits it into per-member type 49 records.
@@ -292,20 +292,20 @@ namespace VelreLor.Logica
                             Dictionary<string, object> wTabla0RD39 = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0RD, pEstado, ref pTablaActual);
 
                             // Stores in the type 39 record the contribution not yet used:
-                            // (ADQPAR_SIN_LIMITAR - ADQPAR) / ADQPAR_PORCEN. With SIN_LIMITAR
+                            // (ADQPARSINLIMITAR - ADQPAR) / ADQPARPORCEN. With SIN_LIMITAR
                             // 3000, ADQPAR 2000 and PORCEN 0.2 this gives 5000. The division
-                            // relies on ADQPAR_PORCEN having been written at line 126 for this
+                            // relies on ADQPARPORCEN having been written at line 126 for this
                             // person.
                             HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0RD", wTabla0RD39, "APORTA",
-                                (Convert.ToString((Convert.ToDecimal(wTablaAUX["ADQPAR_SIN_LIMITAR"], CultureInfo.CurrentCulture) - Convert.ToDecimal(wTabla0LQ["ADQPAR"], CultureInfo.CurrentCulture)) /
-                                Convert.ToDecimal(wTablaAUX["ADQPAR_PORCEN"], CultureInfo.CurrentCulture), CultureInfo.CurrentCulture)));
+                                (Convert.ToString((Convert.ToDecimal(wTablaAUX["ADQPARSINLIMITAR"], CultureInfo.CurrentCulture) - Convert.ToDecimal(wTabla0LQ["ADQPAR"], CultureInfo.CurrentCulture)) /
+                                Convert.ToDecimal(wTablaAUX["ADQPARPORCEN"], CultureInfo.CurrentCulture), CultureInfo.CurrentCulture)));
                         }
                     }
                     else
                     {
                         // The unused joint quota is the uncapped joint amount minus the ADQPAR
                         // finally allowed.
-                        wTotalCuota = Convert.ToDecimal(wTablaAUX["ADQPAR_SIN_LIMITAR"], CultureInfo.CurrentCulture) - Convert.ToDecimal(wTabla0LQ["ADQPAR"], CultureInfo.CurrentCulture);
+                        wTotalCuota = Convert.ToDecimal(wTablaAUX["ADQPARSINLIMITAR"], CultureInfo.CurrentCulture) - Convert.ToDecimal(wTabla0LQ["ADQPAR"], CultureInfo.CurrentCulture);
                         // Every auxiliary record is visited, which includes the NUMPER 99 joint
                         // record itself.
                         Dictionary<string, object>[] wTablaAUXs = HAPFUtilDiccionario.TablaCorrespondiente(pTablaAUX);
@@ -317,32 +317,32 @@ namespace VelreLor.Logica
                             pEstado.tipo = 49;
                             Dictionary<string, object> wTabla0RD = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0RD, pEstado, ref pTablaActual);
                             // A member with no uncapped deduction has no type 49 record to keep.
-                            if (Convert.ToDecimal(Item["ADQPAR_SIN_LIMITAR"], CultureInfo.CurrentCulture) == 0)
+                            if (Convert.ToDecimal(Item["ADQPARSINLIMITAR"], CultureInfo.CurrentCulture) == 0)
                             {
                                 HAPFUtilDiccionario.BorrarRegistros(pParametrosGenerales, pEstado, pTabla0RD);
                             }
                             else
                             {
-                                // When this member's ADQPAR_SIN_LIMITAR equals the joint total,
+                                // When this member's ADQPARSINLIMITAR equals the joint total,
                                 // the whole unused quota belongs to them. It is converted back to
                                 // a contribution by dividing by their percentage. With 1000 left
                                 // and PORCEN 0.2 this gives 5000.
-                                if (Convert.ToDecimal(Item["ADQPAR_SIN_LIMITAR"], CultureInfo.CurrentCulture) == Convert.ToDecimal(wTablaAUX["ADQPAR_SIN_LIMITAR"], CultureInfo.CurrentCulture) && Convert.ToDecimal(Item["ADQPAR_PORCEN"], CultureInfo.CurrentCulture) > 0)
+                                if (Convert.ToDecimal(Item["ADQPARSINLIMITAR"], CultureInfo.CurrentCulture) == Convert.ToDecimal(wTablaAUX["ADQPARSINLIMITAR"], CultureInfo.CurrentCulture) && Convert.ToDecimal(Item["ADQPARPORCEN"], CultureInfo.CurrentCulture) > 0)
                                 {
                                     HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0RD", wTabla0RD, "APORTA",
-                                    (Convert.ToString(wTotalCuota / Convert.ToDecimal(Item["ADQPAR_PORCEN"], CultureInfo.CurrentCulture), CultureInfo.CurrentCulture)));
+                                    (Convert.ToString(wTotalCuota / Convert.ToDecimal(Item["ADQPARPORCEN"], CultureInfo.CurrentCulture), CultureInfo.CurrentCulture)));
                                 }
                                 else
                                 {
-                                    if (Convert.ToDecimal(wTablaAUX["ADQPAR_SIN_LIMITAR"], CultureInfo.CurrentCulture) != 0 && Convert.ToDecimal(Item["ADQPAR_PORCEN"], CultureInfo.CurrentCulture) > 0)
+                                    if (Convert.ToDecimal(wTablaAUX["ADQPARSINLIMITAR"], CultureInfo.CurrentCulture) != 0 && Convert.ToDecimal(Item["ADQPARPORCEN"], CultureInfo.CurrentCulture) > 0)
                                     {
                                         // Otherwise each member receives the share of the unused
                                         // quota that matches their part of the joint
-                                        // ADQPAR_SIN_LIMITAR. For example, 1000 left, a member
+                                        // ADQPARSINLIMITAR. For example, 1000 left, a member
                                         // with 1800 of 3000, and PORCEN 0.2 gives 1000 * 0.6 / 0.2
                                         // = 3000. The checks above keep both divisors non-zero.
                                         HAPFUtilFunciones.ModificarCampo(pParametrosGenerales, "THAPF0RD", wTabla0RD, "APORTA",
-                                        (Convert.ToString(wTotalCuota * (Convert.ToDecimal(Item["ADQPAR_SIN_LIMITAR"], CultureInfo.CurrentCulture) / Convert.ToDecimal(wTablaAUX["ADQPAR_SIN_LIMITAR"], CultureInfo.CurrentCulture)) / Convert.ToDecimal(Item["ADQPAR_PORCEN"], CultureInfo.CurrentCulture))));
+                                        (Convert.ToString(wTotalCuota * (Convert.ToDecimal(Item["ADQPARSINLIMITAR"], CultureInfo.CurrentCulture) / Convert.ToDecimal(wTablaAUX["ADQPARSINLIMITAR"], CultureInfo.CurrentCulture)) / Convert.ToDecimal(Item["ADQPARPORCEN"], CultureInfo.CurrentCulture))));
                                     }
                                     else
                                     {

@@ -174,9 +174,9 @@ namespace VelreLor.Logica
 
                     const string nomTablaDestino = "THAPFAUX";
 
-                    // The two declared rental amounts are added and stored as IMPORTE_ALQUILER in
+                    // The two declared rental amounts are added and stored as IMPORTEALQUILER in
                     // the AUX record.
-                    HAPFUtilCalculo.Calcula("IMPORTE_ALQUILER",
+                    HAPFUtilCalculo.Calcula("IMPORTEALQUILER",
                                             (Convert.ToDecimal(wRegistro0DD["IMPAL1"]) +
                                              Convert.ToDecimal(wRegistro0DD["IMPAL2"])),
                                             pParametrosGenerales,

@@ -471,13 +471,13 @@ namespace VelreLor.Logica
                     // lower pair applies. Each result is capped on its own.
                     if (vEdad == "S" || FensaFen.Utilidades.HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FAMNUM", pEstado, ref pTablaActual) == "S")
                     {
-                        vBaseTotal = Convert.ToDecimal(FensaFen.Utilidades.HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTE_ALQUILER", pEstado, ref pTablaActual)) * pParametrosGenerales.Constantes["PORCEN_DEDALQ_25"];
+                        vBaseTotal = Convert.ToDecimal(FensaFen.Utilidades.HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTEALQUILER", pEstado, ref pTablaActual)) * pParametrosGenerales.Constantes["PORCEN_DEDALQ_25"];
                         if (vBaseTotal > pParametrosGenerales.Constantes["TOPE_DEDALQ_25"])
                             vBaseTotal = pParametrosGenerales.Constantes["TOPE_DEDALQ_25"];
                     }
                     else
                     {
-                        vBaseTotal = Convert.ToDecimal(FensaFen.Utilidades.HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTE_ALQUILER", pEstado, ref pTablaActual)) * pParametrosGenerales.Constantes["PORCEN_DEDALQ_20"];
+                        vBaseTotal = Convert.ToDecimal(FensaFen.Utilidades.HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTEALQUILER", pEstado, ref pTablaActual)) * pParametrosGenerales.Constantes["PORCEN_DEDALQ_20"];
                         if (vBaseTotal > pParametrosGenerales.Constantes["TOPE_DEDALQ_20"])
                             vBaseTotal = pParametrosGenerales.Constantes["TOPE_DEDALQ_20"];
                     }
@@ -513,9 +513,9 @@ namespace VelreLor.Logica
                     vCondicion2.Relacion = 4;
                     vCondicion2.Valor = "0";
                     vListaCondicion.Add(vCondicion2);
-                    // This must run before the read of IMPORTE_ALQUILER from row 99 further down;
+                    // This must run before the read of IMPORTEALQUILER from row 99 further down;
                     // otherwise a stale or empty total would be used.
-                    VelreLor.Utilidades.HAPFUtilCalculo.Calcula("IMPORTE_ALQUILER", VelreLor.Utilidades.HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, vListaCondicion, pTablaAux, pEstado, "IMPORTE_ALQUILER", ref pTablaActual), pParametrosGenerales, "THAPFAUX", vTablaTmp);
+                    VelreLor.Utilidades.HAPFUtilCalculo.Calcula("IMPORTEALQUILER", VelreLor.Utilidades.HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, vListaCondicion, pTablaAux, pEstado, "IMPORTEALQUILER", ref pTablaActual), pParametrosGenerales, "THAPFAUX", vTablaTmp);
 
                     pEstado.BorrarEstado();
                     pEstado.nomTabla = "THAPF0LQ";
@@ -576,7 +576,7 @@ namespace VelreLor.Logica
                     }
                     pEstado.nomTabla = "THAPFAUX";
                     pEstado.numPer1 = 99;
-                    vSumaAlquiler = Convert.ToDecimal(FensaFen.Utilidades.HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTE_ALQUILER", pEstado, ref pTablaActual));
+                    vSumaAlquiler = Convert.ToDecimal(FensaFen.Utilidades.HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTablaAux, "IMPORTEALQUILER", pEstado, ref pTablaActual));
                     // The comparison is strict, so a product exactly equal to the limit writes
                     // vLimite, which is the same value. With a sum of 10000 and a rate of 0.2, the
                     // result is 2000 unless the cap is lower.
