@@ -77,8 +77,8 @@ namespace VelreLor.Logica
     /// <summary>TIPEST of THAPF0AE rows counted for the patronage deduction (the 2016 twin filters on 6).</summary>
     public enum ETipoEstado : short { Proporcional = 6 }
 
-    /// <summary>Messages for THAPF0AD percentages out of range (the 2017 twin gives 8592 for the same fields).</summary>
-    public enum ErroresGenericos : short { GFTIPOActiviEI = 8592, TIPOREducidoEI = 8592 }
+    /// <summary>Messages for THAPF0AD rates: GFTIPO not one of the allowed rates, INTIPO not below 100%.</summary>
+    public enum ErroresGenericos : short { GFTIPOActiviEI = 557, TIPOREducidoEI = 558 }
 
     /// <summary>TIPO of THAPF0IR rows: 1 imputed income, 2 international fiscal transparency.</summary>
     public enum TipoDeclaracion : short { NORMAL = 1, COMPLEMENTARIA_NN = 2 }
