@@ -13,7 +13,6 @@ namespace HAPF00.Presentacion
     using HAPF00.Utilidades;
     using FensaFen.Logica;
     using FensaFen.Negocio;
-    using FensaFen.Presentacion;
     using FensaFen.Utilidades;
     using VelreLor.Negocio;
     using Infragistics.Win;
@@ -21,7 +20,6 @@ namespace HAPF00.Presentacion
     using Microsoft.Office.Interop.Access.Dao;
     using Excepciones = CORPImagenCcasa.Utilidades.Excepciones;
     using Negocio = CORPImagenCcasa.Utilidades.Negocio;
-    using LogHAPEvent = HAPF00.Utilidades.LogHAPEvent;
 
 /// <summary>
 /// Clase HAPF00UtilFunciones

@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
 using HAPF00.Logica;
+using FensaFen.Logica;
 using HAPF00.Negocio;
 using HAPF00.Presentacion.Properties;
 using HAPF00.Utilidades;
@@ -195,7 +196,7 @@ namespace HAPF00.Presentacion
                 AvisoError avisoError = new AvisoError();
                 Collection<AvisoError> avisosErrorAdvertencias = new Collection<AvisoError>();
 
-                resultado = Hapf00Puente.CalculaResumenIndividualH(out avisoError, out avisosErrorAdvertencias);
+                resultado = Hapf00Puente.CalculaResumenIndividualH(ref avisoError, ref avisosErrorAdvertencias);
 
                 // Comprobamos si se ha producido un error durante la generación del resumen.
                 if (avisoError.Codigo != 0)
