@@ -1,0 +1,30 @@
+namespace HAPF00.Presentacion
+{
+    partial class HapfD2000ArrendamientoRestoInmuebles
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.SuspendLayout();
+            // 
+            // HapfD2000ArrendamientoRestoInmuebles
+            // 
+            this.BackColor = System.Drawing.Color.White;
+            this.Name = "HapfD2000ArrendamientoRestoInmuebles";
+            this.Size = new System.Drawing.Size(984, 730);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+using HAPF00.Logica;
+using HAPF00.Negocio;
+using HAPF00.Utilidades;
+using FensaFen.Negocio;
+using FensaFen.Utilidades;
+
+namespace HAPF00.Presentacion
+{
+    public partial class Hapfc2000DatosEconomicos : UserControl
+    {
+        private HAPFFrmVentanaMarco FormLlamante;
+
+        public Hapfc2000DatosEconomicos()
+        {
+            InitializeComponent();
+        }
+
+        public void EstablecerFormLlamante(HAPFFrmVentanaMarco pFormLlamante)
+        {
+            FormLlamante = pFormLlamante;
+        }
+
+        public void InicializarCamposPantalla(string pTipEst, string pActivi)
+        {
+        }
+    }
+}

@@ -1,0 +1,30 @@
+namespace HAPF00.Presentacion
+{
+    partial class Hapff7110PerdidaEjerciciosAntComp
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.SuspendLayout();
+            // 
+            // Hapff7110PerdidaEjerciciosAntComp
+            // 
+            this.BackColor = System.Drawing.Color.White;
+            this.Name = "Hapff7110PerdidaEjerciciosAntComp";
+            this.Size = new System.Drawing.Size(984, 730);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
