@@ -41,6 +41,8 @@ namespace HAPF00.Presentacion
             try
             {
                 Hapf00UtilFunciones.CargarPantalla(this, true);
+                // Same title as the detail screen of the other asset types.
+                this.Text = Hapf00Puente.ObtenerLiteral("HAPFFRM07");
                 Hapf00UtilFunciones.Inicializar(this);
                 PreparaPantalla();
                 if (Hapf00Declaraciones.ParametrosGenerales.ESConsulta) btnGuardarCancelarIndex1.Focus();
