@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using FensaFen.Negocio;
+using VelreLor.Logica;
+using Xunit;
+
+namespace VelreLor.Tests
+{
+    /// <summary>
+    /// Rules of the 2017 engine that the general summary rests on, with the shipped constants: the work income
+    /// bonus and the scale, the deductions that read rows by type, and the joint summary of imputed income.
+    /// </summary>
+    public class ReglasCalculoTests
+    {
+        // Bonus 4650 tapered by 0.22 per euro above 7500: 4650 - 4500 x 0.22 = 3660; 8340 x 0.23 = 1918.20 - 1390.
+        // Bonus larger than the net income: cut to it, nothing left to tax, no reduction of a zero base.
+        // Net 10000 - 4100 = 5900: 5900 x 0.23 = 1357 is below the 1390 reduction, so the tax is 0, not negative.
+        [Theory]
+        [InlineData("12000", 3660, 8340, 528.20)]
+        [InlineData("4000", 4000, 0, 0)]
+        [InlineData("10000", 4100, 5900, 0)]
+        public void CalculaResumen_BonificacionDelTrabajoYEscala(string pIngresos, decimal pBonificacion, decimal pNeto, decimal pCuota)
+        {
+            DeclaracionPrueba declaracion = new DeclaracionPrueba();
+            declaracion.DeclaranteConTrabajo(pIngresos, "0", "0");
+
+            Dictionary<string, object> liquidacion = declaracion.CalculaResumen();
+
+            Assert.Equal(new[] { pBonificacion, pNeto, pCuota },
+                new[] { Convert.ToDecimal(liquidacion["BONIF"]), Convert.ToDecimal(liquidacion["NETTRA"]), Convert.ToDecimal(liquidacion["CUOIGE"]) });
+        }
+
+        [Fact]
+        public void CalculaResumen_AlquilerPatrimonioProtegidoYDonativos_SeDeducenDeLaCuota()
+        {
+            DeclaracionPrueba declaracion = new DeclaracionPrueba();
+            declaracion.DeclaranteConTrabajo("30000", "1900", "5000");
+            declaracion.Registro("THAPF0DD", e => e.numPer1 = 1, "IMPAL1", "6000");
+            declaracion.Registro("THAPF0RD", e => { e.numPer1 = 1; e.tipo = 91; e.numEle = 1; }, "APORTA", "2000");
+            declaracion.Registro("THAPF0RD", e => { e.numPer1 = 1; e.tipo = 92; e.numEle = 1; }, "APORTA", "5000");
+
+            Dictionary<string, object> liquidacion = declaracion.CalculaResumen();
+
+            // Rent 6000 x 0.20 = 1200 (under the 1600 limit). Each RD row counts in its own deduction only: the
+            // type 91 contribution to a protected estate 2000 x 0.30 = 600, the type 92 donation 5000 x 0.30 = 1500
+            // (within 0.30 of the base 25100). The tax of 4860.50 less the three.
+            Assert.Equal(new[] { 1200m, 600m, 1500m, 1560.50m },
+                new[] { Convert.ToDecimal(liquidacion["DEDALQ"]), Convert.ToDecimal(liquidacion["DEDPPR"]), Convert.ToDecimal(liquidacion["DEDDON"]), Convert.ToDecimal(liquidacion["CUOLIQ"]) });
+        }
+
+        [Fact]
+        public void CalculaResumenConjuntaG_2016_SumaLasRentasImputadasDeLosMiembros()
+        {
+            DeclaracionPrueba declaracion = new DeclaracionPrueba();
+            declaracion.Registro("THAPF0LQ", e => e.numDec = 1, "IMPREN", "100");
+            declaracion.Registro("THAPF0LQ", e => e.numDec = 2, "IMPREN", "250");
+            Dictionary<string, object> conjunta = declaracion.Registro("THAPF0LQ", e => e.numDec = 99, "IMPREN", "7");
+            AvisoError error = new AvisoError();
+            Collection<AvisoError> avisos = new Collection<AvisoError>();
+
+            Assert.True(new WHAPF2016LogicaCalculoGImputacionRentas().CalculaResumenConjuntaG(DeclaracionPrueba.ParametrosGenerales,
+                declaracion.Carpeta.thapf0LQ, declaracion.Carpeta.estado, ref declaracion.TablaActual, ref error, ref avisos));
+
+            Assert.Equal(350m, Convert.ToDecimal(conjunta["IMPREN"]));
+        }
+    }
+}
