@@ -41,9 +41,12 @@ namespace VelreLor.Tests
         public readonly Carpeta Carpeta = new Carpeta(true);
         public Collection<Dictionary<string, object>> TablaActual = new Collection<Dictionary<string, object>>();
 
+        /// <summary>A new folder as the program's InicializarCarpeta opens it: one empty level in each table but five.</summary>
         public DeclaracionPrueba()
         {
-            HAPFUtilFunciones.InicializarDiccionarios(Carpeta, true);
+            foreach (string tabla in Carpeta.Tablas())
+                if (tabla != "THAPF0AA" && tabla != "THAPF0AV" && tabla != "THAPF0DA" && tabla != "THAPF0GA" && tabla != "THAPFCAB")
+                    Carpeta.SetTabla(tabla, new Collection<Dictionary<string, object>[]> { new Dictionary<string, object>[0] });
             Carpeta.estado.numCar = "20170001170601001";
         }
 
