@@ -53,13 +53,13 @@ namespace Florentis
     /// <summary>The capture dialog of the pad.</summary>
     public interface DynamicCapture
     {
-        DynamicCaptureResult Capture(SigCtl sigCtl, string who, string why, object what, object key);
+        DynamicCaptureResult Capture(SigCtl sigCtl, string who, string why, string what, object key);
     }
 
     public class DynamicCaptureClass : DynamicCapture
     {
         /// <summary>There is no signature pad here: the capture ends at once with DynCaptNoHardware101.</summary>
-        public DynamicCaptureResult Capture(SigCtl sigCtl, string who, string why, object what, object key)
+        public DynamicCaptureResult Capture(SigCtl sigCtl, string who, string why, string what, object key)
         {
             return DynamicCaptureResult.DynCaptNoHardware101;
         }
