@@ -1,0 +1,146 @@
+namespace HAPF00.Presentacion
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using HAPF00.Logica;
+    using HAPF00.Negocio;
+    using HAPF00.Utilidades;
+    using FensaFen.Utilidades;
+
+    /// <summary>
+    /// Resumen general de la declaración de Renta (M1000): el tipo de declaración (conjunta o
+    /// individual), la rejilla de importes por contribuyente (la añade cada versión de la pantalla
+    /// en pnlResumen) y el botón de cerrar la declaración.
+    /// </summary>
+    public class Hapfm1000ResumenGeneral : PantallaMarco
+    {
+        protected Panel pnlCabecera;
+        protected Panel pnlResumen;
+        protected RadioButton opt0TipDecIndex0;
+        protected RadioButton opt0TipDecIndex1;
+        protected Button btn0CerrarDeclaracion;
+
+        public Hapfm1000ResumenGeneral()
+        {
+            this.InicializarComponentesResumen();
+            this.Load += this.Hapfm1000ResumenGeneralLoad;
+        }
+
+        private void InicializarComponentesResumen()
+        {
+            this.pnlCabecera = new Panel();
+            this.pnlResumen = new Panel();
+            this.opt0TipDecIndex0 = new RadioButton();
+            this.opt0TipDecIndex1 = new RadioButton();
+            this.btn0CerrarDeclaracion = new Button();
+            this.SuspendLayout();
+
+            this.opt0TipDecIndex0.AutoCheck = false;
+            this.opt0TipDecIndex0.AutoSize = true;
+            this.opt0TipDecIndex0.Location = new Point(12, 10);
+            this.opt0TipDecIndex0.Name = "opt0TipDecIndex0";
+            this.opt0TipDecIndex0.Click += this.Opt0TipDecClick;
+            this.opt0TipDecIndex1.AutoCheck = false;
+            this.opt0TipDecIndex1.AutoSize = true;
+            this.opt0TipDecIndex1.Location = new Point(200, 10);
+            this.opt0TipDecIndex1.Name = "opt0TipDecIndex1";
+            this.opt0TipDecIndex1.Click += this.Opt0TipDecClick;
+            this.btn0CerrarDeclaracion.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btn0CerrarDeclaracion.Location = new Point(800, 6);
+            this.btn0CerrarDeclaracion.Name = "btn0CerrarDeclaracion";
+            this.btn0CerrarDeclaracion.Size = new Size(180, 28);
+            this.btn0CerrarDeclaracion.Click += this.Btn0CerrarDeclaracionClick;
+
+            this.pnlCabecera.BackColor = Color.White;
+            this.pnlCabecera.Dock = DockStyle.Top;
+            this.pnlCabecera.Height = 40;
+            this.pnlCabecera.Name = "pnlCabecera";
+            this.pnlCabecera.Controls.Add(this.opt0TipDecIndex0);
+            this.pnlCabecera.Controls.Add(this.opt0TipDecIndex1);
+            this.pnlCabecera.Controls.Add(this.btn0CerrarDeclaracion);
+            this.pnlResumen.BackColor = Color.White;
+            this.pnlResumen.Dock = DockStyle.Fill;
+            this.pnlResumen.Name = "pnlResumen";
+
+            this.Controls.Add(this.pnlResumen);
+            this.Controls.Add(this.pnlCabecera);
+            this.BackColor = Color.White;
+            this.Size = new Size(1008, 642);
+            this.ResumeLayout(false);
+        }
+
+        private void Hapfm1000ResumenGeneralLoad(object sender, EventArgs e)
+        {
+            try
+            {
+                this.HAPFM1000ResumenGeneralLoading();
+                this.PreparandoPantalla();
+                Hapf00UtilFunciones.Inicializar(this);
+            }
+            catch (Exception ex)
+            {
+                HAPF00UtilErrores.TratamientoError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Apunta el estado de la carpeta a la liquidación (THAPF0LQ), de la que se leen los importes.
+        /// </summary>
+        protected virtual void HAPFM1000ResumenGeneralLoading()
+        {
+            Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+            Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0LQ";
+            this.opt0TipDecIndex0.Text = Hapf00Puente.ObtenerLiteral("Eti_Conjunta");
+            this.opt0TipDecIndex1.Text = Hapf00Puente.ObtenerLiteral("Eti_Individual");
+            this.btn0CerrarDeclaracion.Text = Hapf00Puente.ObtenerLiteral("btnCerrarDeclaracion");
+        }
+
+        /// <summary>
+        /// Marca el tipo de declaración, pone las cabeceras de los contribuyentes y carga los importes.
+        /// </summary>
+        protected virtual void PreparandoPantalla()
+        {
+            int tipDec = Hapf00Puente.ESIndividual();
+            bool existeConjunta = Hapf00Puente.ExisteConjunta();
+            this.opt0TipDecIndex0.Visible = existeConjunta;
+            this.opt0TipDecIndex0.Checked = tipDec == 1;
+            this.opt0TipDecIndex1.Checked = tipDec != 1;
+            this.btn0CerrarDeclaracion.Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
+            this.RellenarLiteralesDeclarantes(tipDec, existeConjunta, HAPFUtilFunciones.NumeroContribuyentes(Hapf00Declaraciones.ListaContribuyentes));
+            Hapf00UtilFunciones.CargarPantalla(this, false);
+        }
+
+        /// <summary>
+        /// Cabeceras de las columnas de cada contribuyente; cada versión de la pantalla las pone en
+        /// su rejilla.
+        /// </summary>
+        protected virtual void RellenarLiteralesDeclarantes(int pTipDec, bool pExisteConjunta, int pNumContribuyentes)
+        {
+        }
+
+        /// <summary>
+        /// El tipo de declaración se cambia en la pantalla de modalidad de tributación.
+        /// </summary>
+        private void Opt0TipDecClick(object sender, EventArgs e)
+        {
+            if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+                Hapf00UtilFunciones.CargarMarco(this.FormLlamante, MenuPantalla.ModalidaddeTributacion);
+        }
+
+        /// <summary>
+        /// Cierra la declaración para presentarla; fuera de plazo, como declaración extemporánea.
+        /// </summary>
+        public void Btn0CerrarDeclaracionClick(object sender, EventArgs e)
+        {
+            try
+            {
+                Hapf00UtilFunciones.FinalizarDeclaracionRenta(Hapf00Funciones.FueraDePlazo() ? 1 : 0, this.FormLlamante);
+            }
+            catch (Exception ex)
+            {
+                HAPF00UtilErrores.TratamientoError(ex);
+            }
+        }
+    }
+}
