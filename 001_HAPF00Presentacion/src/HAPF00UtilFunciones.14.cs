@@ -18,10 +18,8 @@ namespace HAPF00.Presentacion
     using System.Text;
     using System.Windows.Forms;
     using System.Linq;
-    using CORPImagenCcasa.Utilidades.CORPWinStatusLog;
     using System.Globalization;
     using VelreLor.Negocio;
-    using CORPImagenCcasa.Elementos;
     
     /// <summary>
     /// Clase de Utilidades Funciones en capa Presentación

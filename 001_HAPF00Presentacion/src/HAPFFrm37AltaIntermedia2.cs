@@ -1258,7 +1258,7 @@ namespace HAPF00.Presentacion
             // txt0NifTitular
             // 
             this.txt0NifTitular.BackColor = System.Drawing.SystemColors.Window;
-            this.txt0NifTitular.Decimals = ((uint)(2u));
+            this.txt0NifTitular.Decimals = ((byte)(2));
             this.txt0NifTitular.DecSeparator = ',';
             this.txt0NifTitular.Error = "";
             this.txt0NifTitular.Format = HAPF00.Presentacion.TBFormats.Normal;
@@ -1276,7 +1276,7 @@ namespace HAPF00.Presentacion
             // txt0NifAutorizado
             // 
             this.txt0NifAutorizado.BackColor = System.Drawing.SystemColors.Window;
-            this.txt0NifAutorizado.Decimals = ((uint)(2u));
+            this.txt0NifAutorizado.Decimals = ((byte)(2));
             this.txt0NifAutorizado.DecSeparator = ',';
             this.txt0NifAutorizado.Error = "";
             this.txt0NifAutorizado.Format = HAPF00.Presentacion.TBFormats.Normal;

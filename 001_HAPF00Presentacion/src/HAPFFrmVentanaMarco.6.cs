@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinToolbars;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 

@@ -289,7 +289,7 @@ namespace HAPF00.Presentacion
                 BotonConFormato btnPulsado = sender as BotonConFormato;
 
                 // Index 0 is Siguiente and 1 is Anterior, taken from the button name.
-                Hapf00UtilFunciones.ObtenerNombreIndex(btnPulsado.Name, out nombre, out index);
+                Hapf00UtilFunciones.ObtenerNombreIndex(btnPulsado.Name, ref nombre, ref index);
 
                 System.Windows.Forms.Form frmContenedor = this.Parent as System.Windows.Forms.Form;
 

@@ -154,7 +154,7 @@ namespace HAPF00.Presentacion {
             // If the query fails, every Tag stays 0 and DistribuirControles hides all rows, so
             // Validar will then reject the confirm.
             if (Hapf00Funciones.ObtenerQueDatosSePuedenPrecrear(stringUsuario, letNif, codDni, codCtr, colocacion)) {
-                Collection<string> lista = colocacion.DatosResultado;
+                Collection<string> lista = (Collection<string>)colocacion.DatosResultado;
 
                 foreach (string dato in lista) {
                     // Several codes light the same row, and "026" lights rows 1 and 2. Repeated

@@ -3,7 +3,6 @@ using HAPF00.Utilidades;
 using VelreLor.Utilidades;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
-using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
 using System;
 using System.Collections.Generic;

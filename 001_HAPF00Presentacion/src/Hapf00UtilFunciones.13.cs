@@ -409,7 +409,7 @@ namespace HAPF00.Presentacion
                 DataSet pRsTabla = null;
 
                 // THFPT0DE
-                DataSet pRsTablaApe = HAPFopLocator.GetInstance().DatosDAO.Consultar(pEntNombre, pEntrada, pCampos, pCondicion, claveDatosEstilo, pRsTabla, "A", "BdDatosRentaPatri");
+                DataSet pRsTablaApe = HAPFopLocator.GetInstance().DatosDAO.Consultar(pEntNombre, pEntrada, pCampos, pCondicion, claveDatosEstilo, null, "A", "BdDatosRentaPatri");
                 // If earlier data exists, the user is asked first. Answering No returns with
                 // importado and all the ref outputs unchanged.
                 if (pRsTablaApe != null && pRsTablaApe.Tables.Count != 0 && pRsTablaApe.Tables[0].Rows.Count != 0)
@@ -468,7 +468,7 @@ namespace HAPF00.Presentacion
 
                         // The asset, securities and text queries run inside the row loop. Each
                         // further row would run them again and append the same records again.
-                        DataSet pRstablaApeBi = HAPFopLocator.GetInstance().DatosDAO.Consultar(pEntNombre, pEntrada, pCampos, pCondicion, claveDatosEstilo, pRsTabla, "A", "BdDatosRentaPatri");
+                        DataSet pRstablaApeBi = HAPFopLocator.GetInstance().DatosDAO.Consultar(pEntNombre, pEntrada, pCampos, pCondicion, claveDatosEstilo, null, "A", "BdDatosRentaPatri");
                         if (pRstablaApeBi != null && pRstablaApeBi.Tables.Count > 0 && pRstablaApeBi.Tables[0].Rows.Count > 0)
                         {
                             foreach (DataRow pFilaBi in pRstablaApeBi.Tables[0].Rows)
@@ -492,7 +492,7 @@ namespace HAPF00.Presentacion
                         pEntNombre = "Thfptwva";
                         pEntrada = "FROM Thfptwva thfptwva";
                         pCondicion = " WHERE thfptwva.Letnif= :LETNIF AND thfptwva.Coddni= :CODDNI AND thfptwva.Codctr= :CODCTR";
-                        DataSet pRstablaApeVa = HAPFopLocator.GetInstance().DatosDAO.Consultar(pEntNombre, pEntrada, pCampos, pCondicion, claveDatosEstilo, pRsTabla, "A", "BdDatosRentaPatri");
+                        DataSet pRstablaApeVa = HAPFopLocator.GetInstance().DatosDAO.Consultar(pEntNombre, pEntrada, pCampos, pCondicion, claveDatosEstilo, null, "A", "BdDatosRentaPatri");
                         if (pRstablaApeVa != null && pRstablaApeVa.Tables.Count > 0 && pRstablaApeVa.Tables[0].Rows.Count > 0)
                         {
                             foreach (DataRow pFilaVa in pRstablaApeVa.Tables[0].Rows)
@@ -517,7 +517,7 @@ namespace HAPF00.Presentacion
                         pEntNombre = "Thfptwtl";
                         pEntrada = "FROM Thfptwtl thfptwtl";
                         pCondicion = " WHERE thfptwtl.Letnif= :LETNIF AND thfptwtl.Coddni= :CODDNI AND thfptwtl.Codctr= :CODCTR";
-                        DataSet pRstablaApeTl = HAPFopLocator.GetInstance().DatosDAO.Consultar(pEntNombre, pEntrada, pCampos, pCondicion, claveDatosEstilo, pRsTabla, "A", "BdDatosRentaPatri");
+                        DataSet pRstablaApeTl = HAPFopLocator.GetInstance().DatosDAO.Consultar(pEntNombre, pEntrada, pCampos, pCondicion, claveDatosEstilo, null, "A", "BdDatosRentaPatri");
                         if (pRstablaApeTl != null && pRstablaApeTl.Tables.Count > 0 && pRstablaApeTl.Tables[0].Rows.Count > 0)
                         {
                             foreach (DataRow pFilaTl in pRstablaApeTl.Tables[0].Rows)

@@ -138,7 +138,7 @@ namespace HAPF00.Presentacion
                 String mensajeError = String.Empty;
                 Byte[] pdf = null;
 
-                ObtenerListadoWS(origen, idioma, vista, bytesCarpeta, firmas, numPers, real, docAdju, out codError, out mensajeError, out pdf);
+                ObtenerListadoWS(origen, idioma, vista, bytesCarpeta, firmas, numPers, real, docAdju, ref codError, ref mensajeError, ref pdf);
 
                 // The PDF is written only when bytes came back and the service reported error code
                 // 0; any other result goes to the error branch below.

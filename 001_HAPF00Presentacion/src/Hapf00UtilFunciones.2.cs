@@ -23,7 +23,7 @@ namespace HAPF00.Presentacion
         /// <param name="pForm">Pantalla a rellenar</param>
         /// <param name="pCrearNivel">Si es cierto genera los niveles de este programa.</param>
         /// <returns>Devuelve si existe informacion para el usuario/empresa y la pantalla en curso</returns>
-        public static bool CargarPantalla(Form pForm, bool pCrearNivel)
+        public static bool CargarPantalla(Form pForm, bool pCrearNivel = false)
         {
             bool bRetorno = false;
             int iCampo = 0;

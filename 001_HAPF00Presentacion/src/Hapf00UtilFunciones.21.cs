@@ -18,8 +18,6 @@ namespace HAPF00.Presentacion
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
     using Microsoft.Office.Interop.Access.Dao;
-    using Excepciones = CORPImagenCcasa.Utilidades.Excepciones;
-    using Negocio = CORPImagenCcasa.Utilidades.Negocio;
 
 /// <summary>
 /// Clase HAPF00UtilFunciones

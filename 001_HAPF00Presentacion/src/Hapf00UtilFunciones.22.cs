@@ -1050,7 +1050,7 @@ namespace HAPF00.Presentacion
                     {
                         // Splits the DNI into the parts that are compared against the single
                         // record returned.
-                        Hapf00UtilFuncionesGenerales.ValidarDniCif(dni, ref letNif, ref codigoDni, ref letFiscal, ref dniS);
+                        HAPF00.Utilidades.Hapf00UtilFuncionesGenerales.ValidarDniCif(dni, ref letNif, ref codigoDni, ref letFiscal, ref dniS);
 
                         switch (Hapf00Declaraciones.OpcionPrecreacion)
                         {

@@ -12,6 +12,8 @@ namespace HAPF00.Presentacion
     using HAPF00.Negocio;
     using HAPF00.Utilidades;
     using FensaFen.Negocio;
+    using FensaFen.Utilidades;
+    using Infragistics.Win.UltraWinGrid;
 
     public static partial class Hapf00UtilFunciones
     {
@@ -198,27 +200,39 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// Pone en gris las filas de totales (las que no abren pantalla) de una rejilla de resumen.
+        /// Pone en gris (solo lectura) las celdas de importes de una rejilla de resumen: las filas
+        /// de datos (desde la 2; la 0 es la cabecera y la 1 guarda el NUMPER de cada columna) de
+        /// todas las columnas de importes.
         /// </summary>
         public static void HacerGrisFilasGrid(DataGridView pGrid)
         {
-            HacerGrisFilasGrid(pGrid, false);
+            HacerGrisFilasGrid(pGrid, null);
         }
 
         /// <summary>
-        /// Pone en gris las filas de totales de una rejilla de resumen: las que no tienen botón (o
-        /// todas, con <paramref name="pSinBoton"/>).
+        /// Pone en gris (solo lectura) las celdas de importes de las columnas cuyo NUMPER (fila 1)
+        /// está en <paramref name="pSinBoton"/>, las que no tienen botón para abrir su pantalla; sin
+        /// lista, las de todas las columnas de importes.
         /// </summary>
-        public static void HacerGrisFilasGrid(DataGridView pGrid, bool pSinBoton)
+        public static void HacerGrisFilasGrid(DataGridView pGrid, Collection<short> pSinBoton)
         {
-            foreach (DataGridViewRow fila in pGrid.Rows)
+            Color gris = Color.FromArgb(224, 224, 224);
+            for (int columna = 2; columna < pGrid.Columns.Count; columna++)
             {
-                bool tieneBoton = fila.Cells.Cast<DataGridViewCell>().Any(c => c is DataGridViewButtonCell && c.Value != null && c.Value.ToString().Length > 0);
-                if (pSinBoton || !tieneBoton)
+                if (pGrid.Columns[columna] is DataGridViewButtonColumn)
+                    continue;
+                if (pSinBoton != null)
                 {
-                    fila.ReadOnly = true;
-                    fila.DefaultCellStyle.BackColor = Color.LightGray;
-                    fila.DefaultCellStyle.SelectionBackColor = Color.LightGray;
+                    object numPer = pGrid.Rows.Count > 1 ? pGrid[columna, 1].Value : null;
+                    if (numPer == null || !pSinBoton.Contains(Convert.ToInt16(numPer, CultureInfo.InvariantCulture)))
+                        continue;
+                }
+                for (int fila = 2; fila < pGrid.Rows.Count; fila++)
+                {
+                    DataGridViewCell celda = pGrid[columna, fila];
+                    celda.ReadOnly = true;
+                    celda.Style.BackColor = gris;
+                    celda.Style.SelectionBackColor = gris;
                 }
             }
         }
@@ -259,6 +273,51 @@ namespace HAPF00.Presentacion
             pCodigoRetorno = 0;
             HAPF00UtilErrores.TratamientoError("No se ha guardado la declaración " + Convert.ToString(pRegistroDE["NUMCAR"], CultureInfo.InvariantCulture)
                 + ": hay niveles abiertos en la carpeta." + Environment.NewLine + "Hapf00UtilFunciones.VolcarDiccionariosATablasRenta", false, false);
+        }
+        /// <summary>
+        /// Rellena en vertical una rejilla de resumen: cada columna de importes es un contribuyente
+        /// (su NUMDEC en la fila 0) y cada fila suma los campos de su columna "Campo" (p. ej.
+        /// "txt1PACOBIG1+txt1PACOBIG2") del registro de liquidación de ese contribuyente.
+        /// </summary>
+        private static void RellenarUltraGridVertical(Control pControl, Collection<Dictionary<string, object>> pRegistros)
+        {
+            UltraGrid rejilla = (UltraGrid)pControl;
+            if (rejilla.DisplayLayout.Rows.Count == 0)
+                return;
+            UltraGridRow filaNumPer = rejilla.DisplayLayout.Rows[0];
+            for (int columna = 5; columna < filaNumPer.Cells.Count; columna++)
+            {
+                object numDec = filaNumPer.Cells[columna].Value;
+                if (numDec == null || numDec.ToString().Length == 0)
+                    continue;
+                Dictionary<string, object> registro = pRegistros.FirstOrDefault(r => HAPFUtilFunciones.Val(r["NUMDEC"]) == HAPFUtilFunciones.Val(numDec));
+                if (registro == null)
+                    continue;
+                foreach (UltraGridRow fila in rejilla.DisplayLayout.Rows)
+                {
+                    if (fila.Index != 0)
+                        RellenarFilaVertical(fila, columna, registro);
+                }
+            }
+        }
+
+        private static void RellenarFilaVertical(UltraGridRow pFila, int pColumna, Dictionary<string, object> pRegistro)
+        {
+            string campos = pFila.Cells[1].Value == null ? string.Empty : pFila.Cells[1].Value.ToString();
+            if (campos.Length > 0 && pColumna < pFila.Cells.Count)
+            {
+                double total = 0;
+                foreach (string campo in campos.Split('+'))
+                {
+                    string nombre = campo.Trim().Length > 4 ? campo.Trim().Substring(4).ToUpper(CultureInfo.InvariantCulture) : string.Empty;
+                    if (pRegistro.ContainsKey(nombre))
+                        total += HAPFUtilFunciones.Val(pRegistro[nombre]);
+                }
+                pFila.Cells[pColumna].Value = total.ToString("###,###,##0.00", CultureInfo.CurrentCulture);
+            }
+            foreach (UltraGridChildBand banda in pFila.ChildBands)
+                foreach (UltraGridRow hija in banda.Rows)
+                    RellenarFilaVertical(hija, pColumna, pRegistro);
         }
     }
 }

@@ -600,17 +600,17 @@ namespace HAPF00.Presentacion
                 HAPFFrmVentanaMarco Frm = pForm.FormLlamante;
                 if (activo)
                 {
-                    ((Frm.Menus["mnuAGuardar"]).Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta);
-                    ((Frm.Menus["mnuASalirDeclaracion"]).Enabled = true);
-                    ((Frm.BotonesBarra["btnMdiGuardar"]).Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta);
-                    ((Frm.BotonesBarra["btnMdiSalirDeclaracion"]).Enabled = true);
+                    (Frm.Menus["mnuAGuardar"]).Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
+                    (Frm.Menus["mnuASalirDeclaracion"]).Enabled = true;
+                    (Frm.BotonesBarra["btnMdiGuardar"]).Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
+                    (Frm.BotonesBarra["btnMdiSalirDeclaracion"]).Enabled = true;
                 }
                 else
                 {
-                    ((Frm.Menus["mnuAGuardar"]).Enabled = false);
-                    ((Frm.Menus["mnuASalirDeclaracion"]).Enabled = false);
-                    ((Frm.BotonesBarra["btnMdiGuardar"]).Enabled = false);
-                    ((Frm.BotonesBarra["btnMdiSalirDeclaracion"]).Enabled = false);
+                    (Frm.Menus["mnuAGuardar"]).Enabled = false;
+                    (Frm.Menus["mnuASalirDeclaracion"]).Enabled = false;
+                    (Frm.BotonesBarra["btnMdiGuardar"]).Enabled = false;
+                    (Frm.BotonesBarra["btnMdiSalirDeclaracion"]).Enabled = false;
                 }
             }
             catch (Exception ex)
@@ -630,17 +630,17 @@ namespace HAPF00.Presentacion
                 if (Frm == null) return;
                 if (activo)
                 {
-                    ((Frm.Menus["mnuAGuardar"]).Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta);
-                    ((Frm.Menus["mnuASalirDeclaracion"]).Enabled = true);
-                    ((Frm.BotonesBarra["btnMdiGuardar"]).Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta);
-                    ((Frm.BotonesBarra["btnMdiSalirDeclaracion"]).Enabled = true);
+                    (Frm.Menus["mnuAGuardar"]).Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
+                    (Frm.Menus["mnuASalirDeclaracion"]).Enabled = true;
+                    (Frm.BotonesBarra["btnMdiGuardar"]).Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
+                    (Frm.BotonesBarra["btnMdiSalirDeclaracion"]).Enabled = true;
                 }
                 else
                 {
-                    ((Frm.Menus["mnuAGuardar"]).Enabled = false);
-                    ((Frm.Menus["mnuASalirDeclaracion"]).Enabled = false);
-                    ((Frm.BotonesBarra["btnMdiGuardar"]).Enabled = false);
-                    ((Frm.BotonesBarra["btnMdiSalirDeclaracion"]).Enabled = false);
+                    (Frm.Menus["mnuAGuardar"]).Enabled = false;
+                    (Frm.Menus["mnuASalirDeclaracion"]).Enabled = false;
+                    (Frm.BotonesBarra["btnMdiGuardar"]).Enabled = false;
+                    (Frm.BotonesBarra["btnMdiSalirDeclaracion"]).Enabled = false;
                 }
             }
             catch (Exception ex)
@@ -666,20 +666,20 @@ namespace HAPF00.Presentacion
            // Delete is unavailable in consultation mode or when no phase 0 data exists.
            if (Hapf00Declaraciones.ParametrosGenerales.ESConsulta || Hapf00Declaraciones.Fases.Fase0==null)
                 {
-                    ((Frm.BotonesBarra["btnMdiBorrar"]).Enabled = false);
+                    (Frm.BotonesBarra["btnMdiBorrar"]).Enabled = false;
                 }
                 else
                 {
-                    ((Frm.BotonesBarra["btnMdiBorrar"]).Enabled = true);
+                    (Frm.BotonesBarra["btnMdiBorrar"]).Enabled = true;
                 }
 
                 // With VALVATOR origin, new, open and delete are always disabled, overriding the
                 // setting above.
                 if (Hapf00Declaraciones.OrigenValvator)
                 {
-                    ((Frm.BotonesBarra["btnMdiNueva"]).Enabled = false);
-                    ((Frm.BotonesBarra["btnMdiAbrir"]).Enabled = false);
-                    ((Frm.BotonesBarra["btnMdiBorrar"]).Enabled = false);
+                    (Frm.BotonesBarra["btnMdiNueva"]).Enabled = false;
+                    (Frm.BotonesBarra["btnMdiAbrir"]).Enabled = false;
+                    (Frm.BotonesBarra["btnMdiBorrar"]).Enabled = false;
             }
         }
             catch (Exception ex)

@@ -14,7 +14,6 @@ using CorpPanAccesoSede;
 using Infragistics.Win.UltraWinDataSource;
 using FensaFen.Negocio;
 using EntityCode = Infragistics.Win.UltraWinGrid.UltraGridRow;
-using Infragistics.Shared;
 using FensaFen.Utilidades;
 using System.Collections.ObjectModel;
 using System.Globalization;

@@ -189,7 +189,7 @@ namespace HAPF00.Presentacion
                             Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0GP";
                             Hapf00Declaraciones.Carpeta00.estado.tipo = 3;
                         }
-                        else if (pForm is Hapfj1910Cuotas)
+                        else if (pForm is HapfJ1910DeduccionActividadesEconomicas)
                         {
                             AvisoError AE = new AvisoError();
                             Collection<AvisoError> Avisos = new Collection<AvisoError>();

@@ -358,7 +358,7 @@ namespace HAPF00.Presentacion
         /// <param name="pForm">página a cargar</param>
         /// <param name="pCrearNivel">parámetro que nos indica si tenemos que recalcularlo o no</param>
         /// </summary>
-        public static bool CargarPantalla(PantallaMarco pForm, bool pCrearNivel)
+        public static bool CargarPantalla(PantallaMarco pForm, bool pCrearNivel = false)
         {
             bool cargarPagina = false;
             int vNumEntradas = 0, index2 = 0, vPPosic = 0, vPosAdicional = 0;

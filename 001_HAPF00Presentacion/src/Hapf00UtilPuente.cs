@@ -261,7 +261,7 @@ namespace HAPF00.Presentacion
         /// <param name="pPreguntaCancelar">Indica si pregunta cancelar</param>
         /// <returns></returns>
         /// <remarks></remarks>
-        public static bool GuardarCancelar(PantallaMarco pForm, int pIndice, bool pVolcarNivel, string pCampo, bool pPreguntaCancelar, bool pPantallaDatosGrid)
+        public static bool GuardarCancelar(PantallaMarco pForm, int pIndice, bool pVolcarNivel, string pCampo = "", bool pPreguntaCancelar = true, bool pPantallaDatosGrid = false)
         {
             try
             {

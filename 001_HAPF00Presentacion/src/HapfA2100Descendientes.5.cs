@@ -16,7 +16,6 @@ namespace HAPF00.Presentacion
   using HAPF00.Negocio ;
   using HAPF00.Utilidades ;
   using FensaFen.Negocio ;
-  using FensaFen.Presentacion ;
   using FensaFen.Utilidades ;
   using System.ComponentModel ;
   #endregion

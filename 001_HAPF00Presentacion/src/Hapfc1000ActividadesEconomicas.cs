@@ -1192,9 +1192,9 @@ namespace HAPF00.Presentacion
                         case ("9"): //Calculos según Estimación Directa Simplificada.
                             if (Hapf00UtilPuente.CalculaC3000())
                                 if (Hapf00UtilPuente.CalculaC2100())
-                                    if (Hapf00UtilPuente.CalculaC1200(ref pAviso, ref pAvisos))
-                                        if (Hapf00UtilPuente.CalculaJ1910(ref pAviso, ref pAvisos))
-                                            if (Hapf00UtilPuente.CalculaJ1911(ref pAviso, ref pAvisos))
+                                    if (Hapf00Puente.CalculaC1200(ref pAviso, ref pAvisos))
+                                        if (Hapf00Puente.CalculaJ1910(ref pAviso, ref pAvisos))
+                                            if (Hapf00Puente.CalculaJ1911(ref pAviso, ref pAvisos))
                                                 pContinuar = true;
                             break;
                         default: //Calculos para el resto de estimaciones.
@@ -1202,9 +1202,9 @@ namespace HAPF00.Presentacion
                                 if (Hapf00UtilPuente.CalculaC2000())
                                     if (Hapf00UtilPuente.CalculaC3000())
                                         if (Hapf00UtilPuente.CalculaC2100())
-                                            if (Hapf00UtilPuente.CalculaC1200(ref pAviso, ref pAvisos))
-                                                if (Hapf00UtilPuente.CalculaJ1910(ref pAviso, ref pAvisos))
-                                                    if (Hapf00UtilPuente.CalculaJ1911(ref pAviso, ref pAvisos))
+                                            if (Hapf00Puente.CalculaC1200(ref pAviso, ref pAvisos))
+                                                if (Hapf00Puente.CalculaJ1910(ref pAviso, ref pAvisos))
+                                                    if (Hapf00Puente.CalculaJ1911(ref pAviso, ref pAvisos))
                                                         pContinuar = true;
                             break;
                     }

@@ -462,7 +462,7 @@ namespace HAPF00.Presentacion
             try
             {
                 BotonConFormato boton = sender as BotonConFormato;
-                Hapf00UtilFunciones.ObtenerNombreIndex(boton.Name, out strBotonName, out intIndexBoton);
+                Hapf00UtilFunciones.ObtenerNombreIndex(boton.Name, ref strBotonName, ref intIndexBoton);
                 // Clears the shared estado before the detail screen is loaded.
                 HAPF00.Negocio.Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
                 switch (intIndexBoton)

@@ -404,7 +404,7 @@ namespace HAPF00.Presentacion
                         if (auxiliarDatos.DatosResultado != null)
                         {
                             string[] param1 = (string[])auxiliarDatos.DatosResultado;
-                            error = Hapf00UtilFunciones.MensajeMsgError(auxiliarDatos.CodigoMensajeError, (object[])param1);
+                            error = Hapf00UtilFunciones.MensajeMsgError(auxiliarDatos.CodigoMensajeError, param1);
                             epResultadoError.SetError(txt1DNIPER, error);
                             txt1DNIPER.Focus();
                         }

@@ -283,7 +283,7 @@ namespace HAPF00.Presentacion
 				// Returns to the calling screen only when saving succeeds; otherwise the user
 				// stays here.
 				if (Hapf00UtilPuente.GuardarCancelarRenta(this, string.Empty, false, epResultadoError))
-					Hapf00UtilFunciones.CargarMarco(FormLlamante);
+					Hapf00UtilFunciones.CargarMarco(FormLlamante, 1);
 			}
 			catch (PresentacionException)
 			{

@@ -39,7 +39,7 @@ namespace HAPF00.Presentacion
 
 				//Calculamos crédito fiscal base
 
-				ibi = Hapf00UtilFunciones.Val(txt0IBI.Text);
+				ibi = HAPFUtilFunciones.Val(txt0IBI.Text);
 
 				lblObteniendoVivi.Visible = true;
 
@@ -48,7 +48,7 @@ namespace HAPF00.Presentacion
 				// The screen is treated as already holding data when either the cadastral value is
 				// non-zero or an acquisition date is set. In that case official values are not
 				// copied over silently.
-				bool datosOriginalesGuardados = Hapf00UtilFunciones.Val(txt1VALCAT.Text) != 0
+				bool datosOriginalesGuardados = HAPFUtilFunciones.Val(txt1VALCAT.Text) != 0
 												||
 												txt1FREHA1.Fecha != DateTime.MinValue;
 
@@ -90,7 +90,7 @@ namespace HAPF00.Presentacion
 						{
 							// Initial values matching the screen mean the user has not edited the
 							// cadastral data, and nothing is compared with the official data.
-							if (Hapf00UtilFunciones.Val(valcatInicial) == Hapf00UtilFunciones.Val(txt1VALCAT.Text) &&
+							if (HAPFUtilFunciones.Val(valcatInicial) == HAPFUtilFunciones.Val(txt1VALCAT.Text) &&
 								freha1Inicial == txt0FREHA1.Text)
 							{
 								//Los datos no han cambiado
@@ -100,7 +100,7 @@ namespace HAPF00.Presentacion
 								// The user's data differ from the official data: answering Yes
 								// keeps the screen values and sets IBINET to 0, any other answer
 								// loads the official values.
-								if (Hapf00UtilFunciones.Val(txt1VALCAT.Text) != Convert.ToDouble(outSqisp.ValorCatastral) ||
+								if (HAPFUtilFunciones.Val(txt1VALCAT.Text) != Convert.ToDouble(outSqisp.ValorCatastral) ||
 									outSqisp.FechaAdqReha != txt1FREHA1.Fecha)
 								{
 									DialogResult dr = Hapf00UtilFunciones.MsgError(399);
@@ -140,7 +140,7 @@ namespace HAPF00.Presentacion
 
 					// Compares the IBI read before the call with the official one; a difference
 					// counts as a change.
-					if (ibi != Hapf00UtilFunciones.Val(outSqisp.Ibi))
+					if (ibi != HAPFUtilFunciones.Val(outSqisp.Ibi))
 					{
 						Hapf00UtilFunciones.MsgError(346);
 						cambioDatos = true;
@@ -189,7 +189,7 @@ namespace HAPF00.Presentacion
 					Hapf00Puente.ModificarCampo("THAPF0TL",
 												dicTHAPF0TL,
 												"TEXTOC",
-												(Hapf00UtilFunciones.Val(txt0IBI.Text) * 100).ToString(CultureInfo.CurrentCulture));
+												(HAPFUtilFunciones.Val(txt0IBI.Text) * 100).ToString(CultureInfo.CurrentCulture));
 
 					aux.CopiarEstado(Hapf00Declaraciones.Carpeta00.estado);
 				}
@@ -262,19 +262,19 @@ namespace HAPF00.Presentacion
 					{
 						// Each editable account part is right-adjusted to a fixed width (4, 4, 2,
 						// 10) so the parts join into one string of fixed positions.
-						textoC += Hapf00UtilFunciones.AjustarD(txt0CCCENT.Text.Trim(), 4, " ");
+						textoC += HAPFUtilFunciones.AjustarD(txt0CCCENT.Text.Trim(), 4, " ");
 					}
 					if (!txt0CCCSUC.ReadOnly)
 					{
-						textoC += Hapf00UtilFunciones.AjustarD(txt0CCCSUC.Text.Trim(), 4, " ");
+						textoC += HAPFUtilFunciones.AjustarD(txt0CCCSUC.Text.Trim(), 4, " ");
 					}
 					if (!txt0CCCDIG.ReadOnly)
 					{
-						textoC += Hapf00UtilFunciones.AjustarD(txt0CCCDIG.Text.Trim(), 2, " ");
+						textoC += HAPFUtilFunciones.AjustarD(txt0CCCDIG.Text.Trim(), 2, " ");
 					}
 					if (!txt0CCCCTA.ReadOnly)
 					{
-						textoC += Hapf00UtilFunciones.AjustarD(txt0CCCCTA.Text.Trim(), 10, " ");
+						textoC += HAPFUtilFunciones.AjustarD(txt0CCCCTA.Text.Trim(), 10, " ");
 					}
 					// The free identifier is used only when no account part was entered.
 					if (string.IsNullOrWhiteSpace(textoC) && !txt0IDEN.ReadOnly)
@@ -454,8 +454,8 @@ namespace HAPF00.Presentacion
 
 		private void OtrosPagosModificados()
 		{
-			bool otrosPagos = Hapf00UtilFunciones.Val(txt0IMPPAG.Text) != 0 ||
-							  Hapf00UtilFunciones.Val(txt0PORCEN.Text) != 0;
+			bool otrosPagos = HAPFUtilFunciones.Val(txt0IMPPAG.Text) != 0 ||
+							  HAPFUtilFunciones.Val(txt0PORCEN.Text) != 0;
 
 			lblOtrosImportesPagados.Obligatorio = otrosPagos;
 			txt0IMPPAG.Obligatorio = otrosPagos;
@@ -499,27 +499,27 @@ namespace HAPF00.Presentacion
 				// both zero; interest is required when amortization is zero or a percentage is
 				// given.
 				lblAmortizacionPagada.Obligatorio =
-					Hapf00UtilFunciones.Val(txt0INTERE.Text) == 0 &&
-					Hapf00UtilFunciones.Val(txt0PORADM.Text) == 0;
+					HAPFUtilFunciones.Val(txt0INTERE.Text) == 0 &&
+					HAPFUtilFunciones.Val(txt0PORADM.Text) == 0;
 				txt0AMORTI.Obligatorio =
-					Hapf00UtilFunciones.Val(txt0INTERE.Text) == 0 &&
-					Hapf00UtilFunciones.Val(txt0PORADM.Text) == 0;
+					HAPFUtilFunciones.Val(txt0INTERE.Text) == 0 &&
+					HAPFUtilFunciones.Val(txt0PORADM.Text) == 0;
 
 
 				lblInteresesPagados.Obligatorio =
-					Hapf00UtilFunciones.Val(txt0AMORTI.Text) == 0 ||
-					Hapf00UtilFunciones.Val(txt0PORADM.Text) != 0;
+					HAPFUtilFunciones.Val(txt0AMORTI.Text) == 0 ||
+					HAPFUtilFunciones.Val(txt0PORADM.Text) != 0;
 				txt0INTERE.Obligatorio =
-					Hapf00UtilFunciones.Val(txt0AMORTI.Text) == 0 ||
-					Hapf00UtilFunciones.Val(txt0PORADM.Text) != 0;
+					HAPFUtilFunciones.Val(txt0AMORTI.Text) == 0 ||
+					HAPFUtilFunciones.Val(txt0PORADM.Text) != 0;
 
 
 				lblPorcentajeAdmisible.Obligatorio =
-					Hapf00UtilFunciones.Val(txt0INTERE.Text) != 0 ||
-					Hapf00UtilFunciones.Val(txt0AMORTI.Text) == 0;
+					HAPFUtilFunciones.Val(txt0INTERE.Text) != 0 ||
+					HAPFUtilFunciones.Val(txt0AMORTI.Text) == 0;
 				txt0PORADM.Obligatorio =
-					Hapf00UtilFunciones.Val(txt0INTERE.Text) != 0 ||
-					Hapf00UtilFunciones.Val(txt0AMORTI.Text) == 0;
+					HAPFUtilFunciones.Val(txt0INTERE.Text) != 0 ||
+					HAPFUtilFunciones.Val(txt0AMORTI.Text) == 0;
 			}
 			else
 			{
@@ -690,13 +690,13 @@ namespace HAPF00.Presentacion
 				// A reference part of "0" is treated as empty; the other parts are left-padded
 				// with zeros to four digits.
 				if (!string.IsNullOrEmpty(txt1REFCAT2.Text) && txt1REFCAT2.Text != "0")
-					txt0REFCAT2.Text = Hapf00UtilFunciones.AjustarD(txt1REFCAT2.Text, 4, "0");
+					txt0REFCAT2.Text = HAPFUtilFunciones.AjustarD(txt1REFCAT2.Text, 4, "0");
 
 				if (!string.IsNullOrEmpty(txt1REFCAT4.Text) && txt1REFCAT4.Text != "0")
-					txt0REFCAT4.Text = Hapf00UtilFunciones.AjustarD(txt1REFCAT4.Text, 4, "0");
+					txt0REFCAT4.Text = HAPFUtilFunciones.AjustarD(txt1REFCAT4.Text, 4, "0");
 
 				if (!string.IsNullOrEmpty(txt1REFCAT5.Text) && txt1REFCAT5.Text != "0")
-					txt0REFCAT5.Text = Hapf00UtilFunciones.AjustarD(txt1REFCAT5.Text, 4, "0");
+					txt0REFCAT5.Text = HAPFUtilFunciones.AjustarD(txt1REFCAT5.Text, 4, "0");
 			}
 			else
 			{
