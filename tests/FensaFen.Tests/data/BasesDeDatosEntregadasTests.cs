@@ -104,6 +104,26 @@ namespace FensaFen.Tests.Datos
             Assert.Equal(new[] { "2018-06-28", "2018-07-02", "S" }, new[] { particular.FecIni, particular.FecFin, particular.Particular });
         }
 
+        [Fact]
+        public void Epigrafes_LaRetencionDependeDeLaActividad()
+        {
+            BasesDeDatosPrueba.Preparar();
+
+            // Lawyers (section 2) bear withholding, a clothes shop (section 1) does not; an unknown heading is an error.
+            Assert.True(HAPFLogicaFunciones.RetencionesActivas(731000, 2, "A"));
+            Assert.False(HAPFLogicaFunciones.RetencionesActivas(651200, 1, "A"));
+            Assert.ThrowsAny<Exception>(() => HAPFLogicaFunciones.RetencionesActivas(731000, 1, "A"));
+        }
+
+        [Fact]
+        public void EntidadesFinancieras_NombreDelBancoDeUnaCuenta()
+        {
+            BasesDeDatosPrueba.Preparar();
+
+            Assert.Equal("KUTXABANK, S.A.", HAPFopLocator.GetInstance().EntFinanDAO.Consultar(2095, "A"));
+            Assert.Equal("", HAPFopLocator.GetInstance().EntFinanDAO.Consultar(9999, "A"));
+        }
+
         [Theory]
         // Pasarela de pagos (HAPFFrm28PasarelaPagos.cs): the left joins on the two collections of Thfpt0DE.
         [InlineData("select distinct de.Numcar, (select tl.Textoc from Thfpt0TL as tl where tl.Numcar=de.Numcar and tl.Tipo=7) AS EsPagado, de.Impor66, per.Apell1 from Thfpt0DE de left join de.Thfpt0TL tl left join de.Thfptper per  where de.Impor66>0 and de.Fecenv='' order by de.Numcar",
