@@ -16,12 +16,13 @@ namespace HAPF00.Presentacion
     public class HapfF0001ResumenGananciasYPerdidas : PantallaMarco
     {
         protected Panel pnlResumen;
-        protected Button btnResumen;
+        protected BotonConFormato btnResumen;
 
         public HapfF0001ResumenGananciasYPerdidas()
         {
             this.pnlResumen = new Panel();
-            this.btnResumen = new Button();
+            this.btnResumen = new BotonConFormato();
+            this.btnResumen.Tamanio = BotonConFormato.TipoTamanio.NormalCentradoR;
             this.SuspendLayout();
             this.btnResumen.Dock = DockStyle.Bottom;
             this.btnResumen.Height = 30;

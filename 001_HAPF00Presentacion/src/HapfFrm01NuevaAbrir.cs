@@ -13,15 +13,15 @@ namespace HAPF00.Presentacion
     /// </summary>
     public class HapfFrm01NuevaAbrir : PantallaMarco
     {
-        private readonly Label lblTitulo;
-        private readonly Button btnNueva;
-        private readonly Button btnAbrir;
+        private readonly LabelConFormato lblTitulo;
+        private readonly BotonConFormato btnNueva;
+        private readonly BotonConFormato btnAbrir;
 
         public HapfFrm01NuevaAbrir()
         {
-            this.lblTitulo = new Label();
-            this.btnNueva = new Button();
-            this.btnAbrir = new Button();
+            this.lblTitulo = new LabelConFormato();
+            this.btnNueva = new BotonConFormato();
+            this.btnAbrir = new BotonConFormato();
             this.SuspendLayout();
 
             this.lblTitulo.AutoSize = false;
@@ -32,11 +32,13 @@ namespace HAPF00.Presentacion
             this.lblTitulo.Name = "lblTitulo";
             this.lblTitulo.Size = new Size(900, 50);
             this.btnNueva.Font = new Font("Roboto", 12F);
+            this.btnNueva.TextAlign = ContentAlignment.MiddleCenter;
             this.btnNueva.Location = new Point(40, 140);
             this.btnNueva.Name = "btnNueva";
             this.btnNueva.Size = new Size(360, 50);
             this.btnNueva.Click += this.BtnNuevaClick;
             this.btnAbrir.Font = new Font("Roboto", 12F);
+            this.btnAbrir.TextAlign = ContentAlignment.MiddleCenter;
             this.btnAbrir.Location = new Point(40, 210);
             this.btnAbrir.Name = "btnAbrir";
             this.btnAbrir.Size = new Size(360, 50);
@@ -71,7 +73,7 @@ namespace HAPF00.Presentacion
         /// <summary>
         /// El botón lleva el texto de la opción del menú y solo se ve si la opción está disponible.
         /// </summary>
-        private void PrepararBoton(Button pBoton, string pMenu)
+        private void PrepararBoton(BotonConFormato pBoton, string pMenu)
         {
             ToolStripMenuItem opcion = this.Opcion(pMenu);
             pBoton.Visible = opcion != null && opcion.Available && opcion.Enabled

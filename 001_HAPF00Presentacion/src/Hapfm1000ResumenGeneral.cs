@@ -17,9 +17,9 @@ namespace HAPF00.Presentacion
     {
         protected Panel pnlCabecera;
         protected Panel pnlResumen;
-        protected RadioButton opt0TipDecIndex0;
-        protected RadioButton opt0TipDecIndex1;
-        protected Button btn0CerrarDeclaracion;
+        protected RadioButtonConFormato opt0TipDecIndex0;
+        protected RadioButtonConFormato opt0TipDecIndex1;
+        protected BotonConFormato btn0CerrarDeclaracion;
 
         public Hapfm1000ResumenGeneral()
         {
@@ -31,18 +31,19 @@ namespace HAPF00.Presentacion
         {
             this.pnlCabecera = new Panel();
             this.pnlResumen = new Panel();
-            this.opt0TipDecIndex0 = new RadioButton();
-            this.opt0TipDecIndex1 = new RadioButton();
-            this.btn0CerrarDeclaracion = new Button();
+            this.opt0TipDecIndex0 = new RadioButtonConFormato();
+            this.opt0TipDecIndex1 = new RadioButtonConFormato();
+            this.btn0CerrarDeclaracion = new BotonConFormato();
+            this.btn0CerrarDeclaracion.Tamanio = BotonConFormato.TipoTamanio.NormalCentradoR;
             this.SuspendLayout();
 
             this.opt0TipDecIndex0.AutoCheck = false;
-            this.opt0TipDecIndex0.AutoSize = true;
+            this.opt0TipDecIndex0.Size = new Size(180, 24);
             this.opt0TipDecIndex0.Location = new Point(12, 10);
             this.opt0TipDecIndex0.Name = "opt0TipDecIndex0";
             this.opt0TipDecIndex0.Click += this.Opt0TipDecClick;
             this.opt0TipDecIndex1.AutoCheck = false;
-            this.opt0TipDecIndex1.AutoSize = true;
+            this.opt0TipDecIndex1.Size = new Size(180, 24);
             this.opt0TipDecIndex1.Location = new Point(200, 10);
             this.opt0TipDecIndex1.Name = "opt0TipDecIndex1";
             this.opt0TipDecIndex1.Click += this.Opt0TipDecClick;
@@ -91,8 +92,8 @@ namespace HAPF00.Presentacion
         {
             Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
             Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0LQ";
-            this.opt0TipDecIndex0.Text = Hapf00Puente.ObtenerLiteral("Eti_Conjunta");
-            this.opt0TipDecIndex1.Text = Hapf00Puente.ObtenerLiteral("Eti_Individual");
+            this.opt0TipDecIndex0.Texto = Hapf00Puente.ObtenerLiteral("Eti_Conjunta");
+            this.opt0TipDecIndex1.Texto = Hapf00Puente.ObtenerLiteral("Eti_Individual");
             this.btn0CerrarDeclaracion.Text = Hapf00Puente.ObtenerLiteral("btnCerrarDeclaracion");
         }
 

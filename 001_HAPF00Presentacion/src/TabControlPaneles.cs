@@ -35,7 +35,7 @@ namespace HAPF00.Presentacion
         private readonly Panel panelContribuyente;
         private readonly Panel panelDatos;
         private readonly FlowLayoutPanel pnlBotonera;
-        private readonly Label lblPanel;
+        private readonly LabelConFormato lblPanel;
         private string campo = string.Empty;
 
         public TabControlPaneles()
@@ -44,7 +44,7 @@ namespace HAPF00.Presentacion
             this.panelContribuyente = new Panel();
             this.panelDatos = new Panel();
             this.pnlBotonera = new FlowLayoutPanel();
-            this.lblPanel = new Label();
+            this.lblPanel = new LabelConFormato();
 
             this.tab0Contribuyente.Dock = DockStyle.Fill;
             this.tab0Contribuyente.Font = new Font("Roboto", 9.75F);
@@ -155,9 +155,10 @@ namespace HAPF00.Presentacion
             this.ActualizarBotonera();
         }
 
-        private Button CrearBoton(string nombre, string texto, EventHandler click)
+        private BotonConFormato CrearBoton(string nombre, string texto, EventHandler click)
         {
-            Button boton = new Button();
+            BotonConFormato boton = new BotonConFormato();
+            boton.TextAlign = ContentAlignment.MiddleCenter;
             boton.Name = nombre;
             boton.Text = texto;
             boton.Size = new Size(40, 25);
