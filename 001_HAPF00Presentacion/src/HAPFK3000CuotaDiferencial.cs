@@ -35,7 +35,6 @@ namespace HAPF00.Presentacion
         {
             try
             {
-                tabControlContribuyentes.SelectedIndexChanged += TabContribuyenteSelectedIndexChanged;
                 tabControlContribuyentes.EpResultadoError = epResultadoError;
                 tabControlContribuyentes.EstablecerPanelDatos(panel1);
 
@@ -149,12 +148,6 @@ namespace HAPF00.Presentacion
             }
 
             return guardar;
-        }
-
-        private void TabContribuyenteSelectedIndexChanged(object sender, EventArgs e)
-        {
-            Tag = "0";
-            RellenarDatosCalculados();
         }
 
         private void BtnResumenClick(object sender, EventArgs e)

@@ -35,7 +35,6 @@ namespace HAPF00.Presentacion
         {
             try
             {
-                tabControlContribuyentes.SelectedIndexChanged += TabContribuyenteSelectedIndexChanged;
                 tabControlContribuyentes.EpResultadoError = epResultadoError;
                 tabControlContribuyentes.EstablecerPanelDatos(panel1);
 
@@ -158,12 +157,6 @@ namespace HAPF00.Presentacion
             }
 
             return guardar;
-        }
-
-        private void TabContribuyenteSelectedIndexChanged(object sender, EventArgs e)
-        {
-            Tag = "0";
-            RellenarDatosCalculados();
         }
 
         private void BtnVolverClick(object sender, EventArgs e)

@@ -34,13 +34,11 @@ namespace HAPF00.Presentacion
         {
             try
             {
+                // Nothing is saved here, so a change of person only shows the other person's data.
+                tabControlContribuyentes.SinGestionAutomatica = true;
                 tabControlContribuyentes.SelectedIndexChanged += TabContribuyenteSelectedIndexChanged;
                 tabControlContribuyentes.EpResultadoError = epResultadoError;
                 tabControlContribuyentes.EstablecerPanelDatos(panel1);
-
-                Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
-                Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0TR";
-                Hapf00Declaraciones.Carpeta00.estado.numPer1 = Hapf00Funciones.DameNumPerActivo();
 
                 Hapf00UtilFunciones.RellenarTabDeclarantes(this, tabControlContribuyentes);
 
@@ -115,8 +113,8 @@ namespace HAPF00.Presentacion
 
         private void TabContribuyenteSelectedIndexChanged(object sender, EventArgs e)
         {
-            Tag = "0";
             RellenarDatos();
+            Tag = "0";
         }
 
         private void BtnResumenClick(object sender, EventArgs e)

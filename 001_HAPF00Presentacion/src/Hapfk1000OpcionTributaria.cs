@@ -145,10 +145,14 @@ namespace HAPF00.Presentacion
             return guardar;
         }
 
+        /// <summary>
+        /// The person's settlement is selected by numDec, which the tab change does not move, so
+        /// the screen is loaded again for the new person.
+        /// </summary>
         private void TabContribuyenteSelectedIndexChanged(object sender, EventArgs e)
         {
-            Tag = "0";
-            RellenarDatosCalculados();
+            RellenarDatosCarga();
+            Hapf00UtilFunciones.CargarPantalla(this, false);
         }
 
         private void BtnResumenClick(object sender, EventArgs e)
