@@ -59,6 +59,8 @@ namespace HAPF00.Presentacion
         {
             tabControlContribuyentes.SeleccionarContribuyente();
             btnResumen.Text = Hapf00Puente.ObtenerLiteral("HAPFH0000_Resumen");
+            lblNif.Text = Hapf00Puente.ObtenerLiteral("HAPFH2200_t1");
+            lblAportacion.Text = Hapf00Puente.ObtenerLiteral("HAPFH2200_t2");
         }
 
         /// <summary>

@@ -64,6 +64,9 @@ namespace HAPF00.Presentacion
 
             lblRazSoc.Text = Hapf00Puente.ObtenerLiteral("HAPFJ1200_t8");
             lblRetenc.Text = Hapf00Puente.ObtenerLiteral("HAPFM1000_t008");
+            lblNif.Text = Hapf00Puente.ObtenerLiteral("HAPFG1000_t1");
+            lblBase.Text = Hapf00Puente.ObtenerLiteral("HAPFG1000_t2");
+            lblDeducc.Text = Hapf00Puente.ObtenerLiteral("HAPFG1000_t3");
             btnResumen.Text = Hapf00Puente.ObtenerLiteral("HAPFH0000_Resumen");
 
             // The retentions are summed only for TIPO 1 (RETTFI) and the deduction only for TIPO 1

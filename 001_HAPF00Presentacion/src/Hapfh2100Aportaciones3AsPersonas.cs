@@ -61,6 +61,9 @@ namespace HAPF00.Presentacion
         {
             tabControlContribuyentes.SeleccionarContribuyente();
             btnResumen.Text = Hapf00Puente.ObtenerLiteral("HAPFH0000_Resumen");
+            LabelConFormato[] cabeceras = { lblNif, lblApel1, lblApel2, lblNombre, lblAportacion, lblPormin, lblMinpsi, lblIncjud, lblSitcon };
+            for (int indice = 0; indice < cabeceras.Length; indice++)
+                cabeceras[indice].Text = Hapf00Puente.ObtenerLiteral("HAPFH2100_t" + (indice + 1).ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>

@@ -45,6 +45,9 @@ namespace HAPF00.Presentacion
                 tabControlContribuyentes.SeleccionarContribuyente();
                 btnResumen.Text = Hapf00Puente.ObtenerLiteral("HAPFH0000_Resumen");
                 lblReduccion.Text = Hapf00Puente.ObtenerLiteral("HAPFM1000_t025");
+                lblPagador.Text = Hapf00Puente.ObtenerLiteral("HAPFH3110_t1");
+                lblEntidad.Text = Hapf00Puente.ObtenerLiteral("HAPFH3110_t2");
+                lblContribucion.Text = Hapf00Puente.ObtenerLiteral("HAPFH3110_t3");
 
                 RellenarDatos();
 

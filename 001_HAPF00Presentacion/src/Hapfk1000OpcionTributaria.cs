@@ -46,6 +46,9 @@ namespace HAPF00.Presentacion
                 tabControlContribuyentes.SeleccionarContribuyente();
                 btnResumen.Text = Hapf00Puente.ObtenerLiteral("HAPFH0000_Resumen");
                 lblDECESP.Text = Hapf00Puente.ObtenerLiteral("HAPFM1000_t141");
+                LabelConFormato[] etiquetas = { lblNFPENS, lblNFPECO, lblNFRETR, lblNFNDES, lblNFREPR, lblNFRECO, lblNFDIFE };
+                for (int indice = 0; indice < etiquetas.Length; indice++)
+                    etiquetas[indice].Text = Hapf00Puente.ObtenerLiteral("HAPFK1000_t" + (indice + 1).ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 Hapf00UtilFunciones.Inicializar(this);
             }

@@ -28,7 +28,7 @@ namespace HAPF00.Presentacion
         {
             try
             {
-                lstCuentas.Columns.Add(Hapf00Puente.ObtenerLiteral("HAPFM2200"), lstCuentas.Width - 5);
+                lstCuentas.Columns.Add(Hapf00Puente.ObtenerLiteral("HAPFM2210_t1"), lstCuentas.Width - 5);
                 foreach (Dictionary<string, object> cuenta in Hapf00Puente.TablaSelect(Hapf00Declaraciones.Carpeta00.thapf0TL))
                     lstCuentas.Items.Add(cuenta["TEXTOC"].ToString().Trim());
 
