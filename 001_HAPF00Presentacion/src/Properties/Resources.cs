@@ -5,7 +5,8 @@ namespace HAPF00.Presentacion.Properties
 
     /// <summary>
     /// Imágenes de la aplicación. Las imágenes originales no están en el proyecto: cada una es un
-    /// marcador en blanco (transparente) del tamaño del control que la muestra.
+    /// marcador en blanco (transparente, con un marco en las que no son fondos) del tamaño del
+    /// control que la muestra.
     /// </summary>
     internal static class Resources
     {
@@ -20,6 +21,13 @@ namespace HAPF00.Presentacion.Properties
             if (!imagenes.TryGetValue(nombre, out imagen))
             {
                 imagen = new Bitmap(ancho, alto);
+                // Los fondos quedan transparentes; las demás imágenes (botones e iconos) llevan un
+                // marco gris para que se vea dónde se pulsa.
+                if (!nombre.StartsWith("Fondo"))
+                {
+                    using (Graphics g = Graphics.FromImage(imagen))
+                        g.DrawRectangle(Pens.Silver, 0, 0, ancho - 1, alto - 1);
+                }
                 imagenes.Add(nombre, imagen);
             }
             return imagen;
@@ -63,8 +71,8 @@ namespace HAPF00.Presentacion.Properties
         internal static Bitmap CancelarE_OFF { get { return Imagen("CancelarE_OFF", 120, 32); } }
         internal static Bitmap CancelarE_ON { get { return Imagen("CancelarE_ON", 120, 32); } }
         internal static Bitmap CancelarE_OVER { get { return Imagen("CancelarE_OVER", 120, 32); } }
-        internal static Bitmap Castellano_Off { get { return Imagen("Castellano_Off", 180, 120); } }
-        internal static Bitmap Castellano_Over { get { return Imagen("Castellano_Over", 180, 120); } }
+        internal static Bitmap Castellano_Off { get { return Imagen("Castellano_Off", 134, 44); } }
+        internal static Bitmap Castellano_Over { get { return Imagen("Castellano_Over", 134, 44); } }
         internal static Bitmap CertificadoBigC_OFF { get { return Imagen("CertificadoBigC_OFF", 220, 130); } }
         internal static Bitmap CertificadoBigC_ON { get { return Imagen("CertificadoBigC_ON", 220, 130); } }
         internal static Bitmap CertificadoBigC_OVER { get { return Imagen("CertificadoBigC_OVER", 220, 130); } }
@@ -97,8 +105,8 @@ namespace HAPF00.Presentacion.Properties
         internal static Bitmap EnviarPagarAhoraE_OFF { get { return Imagen("EnviarPagarAhoraE_OFF", 120, 32); } }
         internal static Bitmap EnviarPagarAhoraE_ON { get { return Imagen("EnviarPagarAhoraE_ON", 120, 32); } }
         internal static Bitmap EnviarPagarAhoraE_OVER { get { return Imagen("EnviarPagarAhoraE_OVER", 120, 32); } }
-        internal static Bitmap Euskera_Off { get { return Imagen("Euskera_Off", 180, 120); } }
-        internal static Bitmap Euskera_Over { get { return Imagen("Euskera_Over", 180, 120); } }
+        internal static Bitmap Euskera_Off { get { return Imagen("Euskera_Off", 134, 44); } }
+        internal static Bitmap Euskera_Over { get { return Imagen("Euskera_Over", 134, 44); } }
         internal static Bitmap Exam_Directorios { get { return Imagen("Exam_Directorios", 16, 16); } }
         internal static Bitmap FondoBase1024 { get { return Imagen("FondoBase1024", 1024, 768); } }
         internal static Bitmap FondoBase650 { get { return Imagen("FondoBase650", 650, 500); } }
@@ -203,10 +211,10 @@ namespace HAPF00.Presentacion.Properties
         internal static Bitmap Siguiente_blancoE_OFF { get { return Imagen("Siguiente_blancoE_OFF", 120, 32); } }
         internal static Bitmap Siguiente_blancoE_ON { get { return Imagen("Siguiente_blancoE_ON", 120, 32); } }
         internal static Bitmap Siguiente_blancoE_OVER { get { return Imagen("Siguiente_blancoE_OVER", 120, 32); } }
-        internal static Bitmap SimuladorCastellanoOff { get { return Imagen("SimuladorCastellanoOff", 180, 120); } }
-        internal static Bitmap SimuladorCastellanoOver { get { return Imagen("SimuladorCastellanoOver", 180, 120); } }
-        internal static Bitmap SimuladorEuskeraOff { get { return Imagen("SimuladorEuskeraOff", 180, 120); } }
-        internal static Bitmap SimuladorEuskeraOver { get { return Imagen("SimuladorEuskeraOver", 180, 120); } }
+        internal static Bitmap SimuladorCastellanoOff { get { return Imagen("SimuladorCastellanoOff", 169, 53); } }
+        internal static Bitmap SimuladorCastellanoOver { get { return Imagen("SimuladorCastellanoOver", 169, 53); } }
+        internal static Bitmap SimuladorEuskeraOff { get { return Imagen("SimuladorEuskeraOff", 169, 53); } }
+        internal static Bitmap SimuladorEuskeraOver { get { return Imagen("SimuladorEuskeraOver", 169, 53); } }
         internal static Bitmap SinDatosFiscalesBigC_OFF { get { return Imagen("SinDatosFiscalesBigC_OFF", 220, 130); } }
         internal static Bitmap SinDatosFiscalesBigC_ON { get { return Imagen("SinDatosFiscalesBigC_ON", 220, 130); } }
         internal static Bitmap SinDatosFiscalesBigC_OVER { get { return Imagen("SinDatosFiscalesBigC_OVER", 220, 130); } }
