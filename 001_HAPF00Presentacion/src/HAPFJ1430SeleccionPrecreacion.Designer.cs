@@ -84,6 +84,7 @@ namespace HAPF00.Presentacion
             this.Name = "HAPFJ1430SeleccionPrecreacion";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Selección de los datos que se precrean";
             this.Load += new System.EventHandler(this.HAPFJ1430SeleccionPrecreacionLoad);
             this.ResumeLayout(false);
 

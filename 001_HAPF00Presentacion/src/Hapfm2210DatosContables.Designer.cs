@@ -84,6 +84,7 @@ namespace HAPF00.Presentacion
             this.Name = "Hapfm2210DatosContables";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Cuentas de domiciliación";
             this.Load += new System.EventHandler(this.Hapfm2210DatosContablesLoad);
             this.ResumeLayout(false);
 
