@@ -98,10 +98,13 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// Marca el tipo de declaración, pone las cabeceras de los contribuyentes y carga los importes.
+        /// Calcula el resumen general (salvo en consulta), marca el tipo de declaración, pone las
+        /// cabeceras de los contribuyentes y carga los importes.
         /// </summary>
         protected virtual void PreparandoPantalla()
         {
+            if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+                this.CalcularResumen();
             int tipDec = Hapf00Puente.ESIndividual();
             bool existeConjunta = Hapf00Puente.ExisteConjunta();
             this.opt0TipDecIndex0.Visible = existeConjunta;
@@ -110,6 +113,21 @@ namespace HAPF00.Presentacion
             this.btn0CerrarDeclaracion.Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
             this.RellenarLiteralesDeclarantes(tipDec, existeConjunta, HAPFUtilFunciones.NumeroContribuyentes(Hapf00Declaraciones.ListaContribuyentes));
             Hapf00UtilFunciones.CargarPantalla(this, false);
+        }
+
+        /// <summary>
+        /// Calcula la liquidación con lo introducido (como Hapf00UtilFunciones.OpcionTributaria): el
+        /// error del cálculo, o si no sus avisos.
+        /// </summary>
+        private void CalcularResumen()
+        {
+            Hapf00SalidaProcAlma salida = new Hapf00SalidaProcAlma();
+            Hapf00Puente.CalculaResumen(salida);
+            if (salida.CodigoError != 0)
+                Hapf00UtilFunciones.MsgError(salida.CodigoError);
+            else
+                foreach (string aviso in salida.TextosMensajeError)
+                    MessageBox.Show(aviso, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
