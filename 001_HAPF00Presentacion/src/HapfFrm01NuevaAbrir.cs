@@ -4,6 +4,7 @@ namespace HAPF00.Presentacion
     using System.Drawing;
     using System.Windows.Forms;
     using HAPF00.Logica;
+    using HAPF00.Negocio;
     using HAPF00.Utilidades;
 
     /// <summary>
@@ -60,6 +61,10 @@ namespace HAPF00.Presentacion
         {
             try
             {
+                // Sin declaración abierta, la carpeta en memoria es la vacía (sus tablas sin registros),
+                // la que leen el menú y las comprobaciones del marco.
+                if (string.IsNullOrEmpty(Hapf00Declaraciones.Carpeta00.estado.numCar))
+                    Hapf00UtilFunciones.InicializarCarpeta();
                 this.lblTitulo.Text = Hapf00Puente.ObtenerLiteral("HAPFFRMMDI");
                 this.PrepararBoton(this.btnNueva, "mnuAARNueva");
                 this.PrepararBoton(this.btnAbrir, "mnuAARModificar");
