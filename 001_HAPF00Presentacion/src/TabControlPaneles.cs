@@ -213,7 +213,8 @@ namespace HAPF00.Presentacion
             if (Hapf00Declaraciones.Carpeta00 == null || string.IsNullOrEmpty(Hapf00Declaraciones.Carpeta00.estado.nomTabla))
                 return;
             int total = Hapf00UtilFunciones.NumPaneles();
-            int actual = PanelActual;
+            // Sin panel elegido en el estado se está en el primero.
+            int actual = Math.Max((int)PanelActual, 1);
             this.lblPanel.Text = string.Format(CultureInfo.CurrentCulture, "{0} / {1}", actual, Math.Max(total, actual));
             this.pnlBotonera.Controls["btnAnadir"].Enabled = total < this.MaxNumSec && actual <= total;
             this.pnlBotonera.Controls["btnBorrar"].Enabled = total > 0 && actual <= total;
@@ -262,7 +263,7 @@ namespace HAPF00.Presentacion
                 if (!this.GuardarPantalla(validacion))
                     return;
                 int total = Hapf00UtilFunciones.NumPaneles();
-                this.CargarPanel((short)Math.Max(1, destino(PanelActual, total)));
+                this.CargarPanel((short)Math.Max(1, destino(Math.Max((int)PanelActual, 1), total)));
             }
             catch (Exception ex)
             {
@@ -309,7 +310,7 @@ namespace HAPF00.Presentacion
 
                 Estado estado = Hapf00Declaraciones.Carpeta00.estado;
                 string campoPanel = CampoPanel;
-                short actual = PanelActual;
+                short actual = (short)Math.Max((int)PanelActual, 1);
                 var tabla = Hapf00Declaraciones.Carpeta00.GetTabla(estado.nomTabla);
                 Hapf00Puente.BorrarRegistros(tabla);
 
