@@ -311,6 +311,8 @@ namespace HAPF00.Presentacion
                 Estado estado = Hapf00Declaraciones.Carpeta00.estado;
                 string campoPanel = CampoPanel;
                 short actual = (short)Math.Max((int)PanelActual, 1);
+                // Solo se borran los registros del panel actual.
+                PanelActual = actual;
                 var tabla = Hapf00Declaraciones.Carpeta00.GetTabla(estado.nomTabla);
                 Hapf00Puente.BorrarRegistros(tabla);
 
