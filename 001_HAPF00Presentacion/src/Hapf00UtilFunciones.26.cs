@@ -686,6 +686,18 @@ namespace HAPF00.Presentacion
                     HAPF00023FechasInfo confirmarFechas = new HAPF00023FechasInfo(descripcionError, dniTitular, dniConyuge, ref errorPorConfirmar, ref fechaTitular, ref fechaConyuge);
                     if (errorPorConfirmar)
                     {
+                        // The dates the user confirmed replace the rejected ones before they are
+                        // written back to the taxpayers.
+                        if (listaFechasNaceValidar.Count > 0)
+                        {
+                            listaFechasNaceValidar[0] = fechaTitular;
+                        }
+
+                        if (listaSexosValidar.Count == 2)
+                        {
+                            listaFechasNaceValidar[1] = fechaConyuge;
+                        }
+
                         posicion = 0;
                         foreach (string dni in listaSexosValidar)
                         {

@@ -124,6 +124,10 @@ namespace HAPF00.Presentacion
                 Hapf00Declaraciones.NumPerActivo = pNumPer;
                 Hapf00Declaraciones.Carpeta00.estado.numPer1 = pNumPer;
 
+                // The screens on THAPF0LQ select the person's settlement by numDec.
+                if (string.Equals(Hapf00Declaraciones.Carpeta00.estado.nomTabla, "THAPF0LQ", StringComparison.OrdinalIgnoreCase))
+                    Hapf00Declaraciones.Carpeta00.estado.numDec = pNumPer;
+
                 if (!pSinGestionAutomatica)
                 {
                     if (pForm is PantallaMarco)
@@ -250,10 +254,13 @@ namespace HAPF00.Presentacion
             try
             {
                 Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
-                Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0GP";
+                // The acquisition lots (THAPF0GD, tipo 0) of the current share sale, as
+                // GuardarSortedDataGridView saves them and BorrarPanel deletes them.
+                Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0GD";
                 Hapf00Declaraciones.Carpeta00.estado.numPer1 = estado.numPer1;
-                Hapf00Declaraciones.Carpeta00.estado.tipo = 3;
-                foreach (Dictionary<string, object> registro in Hapf00Puente.TablaSelect(Hapf00Declaraciones.Carpeta00.thapf0GP))
+                Hapf00Declaraciones.Carpeta00.estado.numEle = estado.numEle;
+                Hapf00Declaraciones.Carpeta00.estado.tipo = 0;
+                foreach (Dictionary<string, object> registro in Hapf00Puente.TablaSelect(Hapf00Declaraciones.Carpeta00.thapf0GD))
                     datos.Add(registro);
             }
             finally

@@ -189,22 +189,9 @@ namespace HAPF00.Presentacion
                             Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0GP";
                             Hapf00Declaraciones.Carpeta00.estado.tipo = 3;
                         }
-                        else if (pForm is HapfJ1910DeduccionActividadesEconomicas)
-                        {
-                            AvisoError AE = new AvisoError();
-                            Collection<AvisoError> Avisos = new Collection<AvisoError>();
-                            // The J1910 calculation is redone against the data left after the
-                            // deletion, before the screen recalculates. Warnings it produces are
-                            // collected locally and not shown.
-                            Hapf00Puente.CalculaJ1910(ref AE, ref Avisos);
-                            // CalculaPantalla may move numAct and numEle. They are saved here and
-                            // restored afterwards so the reload stays on the same position.
-                            short auxActividad = Hapf00Declaraciones.Carpeta00.estado.numAct;
-                            short auxEle = Hapf00Declaraciones.Carpeta00.estado.numEle;
-                            pForm.CalculaPantalla();
-                            Hapf00Declaraciones.Carpeta00.estado.numEle = auxEle;
-                            Hapf00Declaraciones.Carpeta00.estado.numAct = auxActividad;
-                        }
+                        // The J1910 deduction elements (THAPF0AD) are entered only in the C1000
+                        // tab HapfJ1910DeduccionActividadesEconomicas, a UserControl whose rows go
+                        // with the activity (see C1000 above); no screen of its own reaches here.
                         else if (pForm is Hapfj1400DeduccionVivienda)
                         {
                             // The housing-deduction rows are renumbered before the dependent VD

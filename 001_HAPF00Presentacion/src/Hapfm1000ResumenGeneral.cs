@@ -86,12 +86,31 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// Apunta el estado de la carpeta a la liquidación (THAPF0LQ), de la que se leen los importes.
+        /// Calcula el resumen general (solo ese cálculo escribe los importes de la liquidación que se
+        /// muestran) y apunta el estado de la carpeta a la liquidación (THAPF0LQ), de la que se leen.
         /// </summary>
         protected virtual void HAPFM1000ResumenGeneralLoading()
         {
             Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
             Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0LQ";
+            if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+            {
+                // As Hapf00UtilFunciones.OpcionTributaria: an error code is shown by its message;
+                // otherwise the calculation's warnings are shown one by one.
+                Hapf00SalidaProcAlma salida = new Hapf00SalidaProcAlma();
+                Hapf00Puente.CalculaResumen(salida);
+                if (salida.CodigoError != 0)
+                    Hapf00UtilFunciones.MsgError(salida.CodigoError);
+                else if (salida.TextosMensajeError != null)
+                {
+                    foreach (string aviso in salida.TextosMensajeError)
+                        MessageBox.Show(aviso, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+
+                Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+                Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0LQ";
+            }
+
             this.opt0TipDecIndex0.Texto = Hapf00Puente.ObtenerLiteral("Eti_Conjunta");
             this.opt0TipDecIndex1.Texto = Hapf00Puente.ObtenerLiteral("Eti_Individual");
             this.btn0CerrarDeclaracion.Text = Hapf00Puente.ObtenerLiteral("btnCerrarDeclaracion");
@@ -130,13 +149,14 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// Cierra la declaración para presentarla; fuera de plazo, como declaración extemporánea.
+        /// Lleva a la pantalla de cerrar la declaración (HapfM2100CerrarDeclaracion), que ofrece
+        /// presentarla (en plazo, o fuera de plazo/LP), guardarla o descartarla, o volver aquí.
         /// </summary>
         public void Btn0CerrarDeclaracionClick(object sender, EventArgs e)
         {
             try
             {
-                Hapf00UtilFunciones.FinalizarDeclaracionRenta(Hapf00Funciones.FueraDePlazo() ? 1 : 0, this.FormLlamante);
+                Hapf00UtilFunciones.CargarMarco(this.FormLlamante, 32765, new object[0]);
             }
             catch (Exception ex)
             {
