@@ -58,10 +58,10 @@ namespace HAPF00.Presentacion
             // 
             // lblNIF
             // 
-            this.lblNIF.AutoSize = true;
             this.lblNIF.Bloqueado = false;
             this.lblNIF.Euskera = "IFZ";
             this.lblNIF.Location = new System.Drawing.Point(200, 70);
+            this.lblNIF.Size = new System.Drawing.Size(72, 20);
             this.lblNIF.Name = "lblNIF";
             this.lblNIF.Obligatorio = false;
             this.lblNIF.TabIndex = 1;
@@ -69,10 +69,10 @@ namespace HAPF00.Presentacion
             // 
             // lblDeclarante
             // 
-            this.lblDeclarante.AutoSize = true;
             this.lblDeclarante.Bloqueado = false;
             this.lblDeclarante.Euskera = "Aitortzailea";
             this.lblDeclarante.Location = new System.Drawing.Point(20, 100);
+            this.lblDeclarante.Size = new System.Drawing.Size(104, 20);
             this.lblDeclarante.Name = "lblDeclarante";
             this.lblDeclarante.Obligatorio = true;
             this.lblDeclarante.TabIndex = 2;
@@ -97,10 +97,10 @@ namespace HAPF00.Presentacion
             // 
             // lblConyuge
             // 
-            this.lblConyuge.AutoSize = true;
             this.lblConyuge.Bloqueado = false;
             this.lblConyuge.Euskera = "Ezkontidea";
             this.lblConyuge.Location = new System.Drawing.Point(20, 140);
+            this.lblConyuge.Size = new System.Drawing.Size(80, 20);
             this.lblConyuge.Name = "lblConyuge";
             this.lblConyuge.Obligatorio = false;
             this.lblConyuge.TabIndex = 4;

@@ -43,10 +43,10 @@ namespace HAPF00.Presentacion
             // 
             // lblOrigen
             // 
-            this.lblOrigen.AutoSize = true;
             this.lblOrigen.Bloqueado = false;
             this.lblOrigen.Euskera = "Hauen datuak kopiatu";
             this.lblOrigen.Location = new System.Drawing.Point(20, 24);
+            this.lblOrigen.Size = new System.Drawing.Size(176, 20);
             this.lblOrigen.Name = "lblOrigen";
             this.lblOrigen.Obligatorio = false;
             this.lblOrigen.TabIndex = 0;
@@ -71,10 +71,10 @@ namespace HAPF00.Presentacion
             // 
             // lblDestino
             // 
-            this.lblDestino.AutoSize = true;
             this.lblDestino.Bloqueado = false;
             this.lblDestino.Euskera = "zergadun honetan";
             this.lblDestino.Location = new System.Drawing.Point(20, 66);
+            this.lblDestino.Size = new System.Drawing.Size(176, 20);
             this.lblDestino.Name = "lblDestino";
             this.lblDestino.Obligatorio = true;
             this.lblDestino.TabIndex = 2;

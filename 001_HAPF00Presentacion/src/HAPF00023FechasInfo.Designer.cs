@@ -55,10 +55,10 @@ namespace HAPF00.Presentacion
             // 
             // lblNif
             // 
-            this.lblNif.AutoSize = true;
             this.lblNif.Bloqueado = false;
             this.lblNif.Euskera = "IFZ";
             this.lblNif.Location = new System.Drawing.Point(150, 114);
+            this.lblNif.Size = new System.Drawing.Size(60, 20);
             this.lblNif.Name = "lblNif";
             this.lblNif.Obligatorio = false;
             this.lblNif.TabIndex = 1;
@@ -66,10 +66,10 @@ namespace HAPF00.Presentacion
             // 
             // lblFecNac
             // 
-            this.lblFecNac.AutoSize = true;
             this.lblFecNac.Bloqueado = false;
             this.lblFecNac.Euskera = "Jaiotze-data";
             this.lblFecNac.Location = new System.Drawing.Point(320, 114);
+            this.lblFecNac.Size = new System.Drawing.Size(176, 20);
             this.lblFecNac.Name = "lblFecNac";
             this.lblFecNac.Obligatorio = false;
             this.lblFecNac.TabIndex = 2;
@@ -77,10 +77,10 @@ namespace HAPF00.Presentacion
             // 
             // lblTitular
             // 
-            this.lblTitular.AutoSize = true;
             this.lblTitular.Bloqueado = false;
             this.lblTitular.Euskera = "Aitortzailea";
             this.lblTitular.Location = new System.Drawing.Point(12, 140);
+            this.lblTitular.Size = new System.Drawing.Size(104, 20);
             this.lblTitular.Name = "lblTitular";
             this.lblTitular.Obligatorio = false;
             this.lblTitular.TabIndex = 3;
@@ -120,10 +120,10 @@ namespace HAPF00.Presentacion
             // 
             // lblConyuge
             // 
-            this.lblConyuge.AutoSize = true;
             this.lblConyuge.Bloqueado = false;
             this.lblConyuge.Euskera = "Ezkontidea";
             this.lblConyuge.Location = new System.Drawing.Point(12, 170);
+            this.lblConyuge.Size = new System.Drawing.Size(80, 20);
             this.lblConyuge.Name = "lblConyuge";
             this.lblConyuge.Obligatorio = false;
             this.lblConyuge.TabIndex = 6;

@@ -56,10 +56,10 @@ namespace HAPF00.Presentacion
             // 
             // lblRuta
             // 
-            this.lblRuta.AutoSize = true;
             this.lblRuta.Bloqueado = false;
             this.lblRuta.Euskera = "Karpeta";
             this.lblRuta.Location = new System.Drawing.Point(20, 86);
+            this.lblRuta.Size = new System.Drawing.Size(80, 20);
             this.lblRuta.Name = "lblRuta";
             this.lblRuta.Obligatorio = true;
             this.lblRuta.TabIndex = 1;

@@ -35,10 +35,10 @@ namespace HAPF00.Presentacion
             // 
             // lblContribuyente
             // 
-            this.lblContribuyente.AutoSize = true;
             this.lblContribuyente.Bloqueado = false;
             this.lblContribuyente.Euskera = "Zergaduna";
             this.lblContribuyente.Location = new System.Drawing.Point(12, 20);
+            this.lblContribuyente.Size = new System.Drawing.Size(128, 20);
             this.lblContribuyente.Name = "lblContribuyente";
             this.lblContribuyente.Obligatorio = false;
             this.lblContribuyente.TabIndex = 0;

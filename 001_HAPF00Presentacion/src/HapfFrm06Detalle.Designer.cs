@@ -61,10 +61,10 @@ namespace HAPF00.Presentacion
             // 
             // lblDeclarante
             // 
-            this.lblDeclarante.AutoSize = true;
             this.lblDeclarante.Bloqueado = false;
             this.lblDeclarante.Euskera = "Aitortzailea";
             this.lblDeclarante.Location = new System.Drawing.Point(10, 12);
+            this.lblDeclarante.Size = new System.Drawing.Size(104, 20);
             this.lblDeclarante.Name = "lblDeclarante";
             this.lblDeclarante.Obligatorio = false;
             this.lblDeclarante.TabIndex = 0;
@@ -149,10 +149,10 @@ namespace HAPF00.Presentacion
             // 
             // lblDESCRIP
             // 
-            this.lblDESCRIP.AutoSize = true;
             this.lblDESCRIP.Bloqueado = false;
             this.lblDESCRIP.Euskera = "";
             this.lblDESCRIP.Location = new System.Drawing.Point(20, 20);
+            this.lblDESCRIP.Size = new System.Drawing.Size(200, 20);
             this.lblDESCRIP.Name = "lblDESCRIP";
             this.lblDESCRIP.Obligatorio = true;
             this.lblDESCRIP.TabIndex = 0;
@@ -176,10 +176,10 @@ namespace HAPF00.Presentacion
             // 
             // lblREFCAT
             // 
-            this.lblREFCAT.AutoSize = true;
             this.lblREFCAT.Bloqueado = false;
             this.lblREFCAT.Euskera = "";
             this.lblREFCAT.Location = new System.Drawing.Point(20, 54);
+            this.lblREFCAT.Size = new System.Drawing.Size(184, 20);
             this.lblREFCAT.Name = "lblREFCAT";
             this.lblREFCAT.Obligatorio = false;
             this.lblREFCAT.TabIndex = 2;
@@ -219,10 +219,10 @@ namespace HAPF00.Presentacion
             // 
             // lblFECCON
             // 
-            this.lblFECCON.AutoSize = true;
             this.lblFECCON.Bloqueado = false;
             this.lblFECCON.Euskera = "";
             this.lblFECCON.Location = new System.Drawing.Point(20, 88);
+            this.lblFECCON.Size = new System.Drawing.Size(184, 20);
             this.lblFECCON.Name = "lblFECCON";
             this.lblFECCON.Obligatorio = false;
             this.lblFECCON.TabIndex = 5;
@@ -257,10 +257,10 @@ namespace HAPF00.Presentacion
             // 
             // lblPORTIT
             // 
-            this.lblPORTIT.AutoSize = true;
             this.lblPORTIT.Bloqueado = false;
             this.lblPORTIT.Euskera = "";
             this.lblPORTIT.Location = new System.Drawing.Point(20, 122);
+            this.lblPORTIT.Size = new System.Drawing.Size(128, 20);
             this.lblPORTIT.Name = "lblPORTIT";
             this.lblPORTIT.Obligatorio = true;
             this.lblPORTIT.TabIndex = 8;
@@ -286,10 +286,10 @@ namespace HAPF00.Presentacion
             // 
             // lblVALTOT
             // 
-            this.lblVALTOT.AutoSize = true;
             this.lblVALTOT.Bloqueado = false;
             this.lblVALTOT.Euskera = "Balio osoa";
             this.lblVALTOT.Location = new System.Drawing.Point(20, 156);
+            this.lblVALTOT.Size = new System.Drawing.Size(112, 20);
             this.lblVALTOT.Name = "lblVALTOT";
             this.lblVALTOT.Obligatorio = true;
             this.lblVALTOT.TabIndex = 10;
@@ -315,10 +315,10 @@ namespace HAPF00.Presentacion
             // 
             // lblVALPAR
             // 
-            this.lblVALPAR.AutoSize = true;
             this.lblVALPAR.Bloqueado = false;
             this.lblVALPAR.Euskera = "";
             this.lblVALPAR.Location = new System.Drawing.Point(20, 190);
+            this.lblVALPAR.Size = new System.Drawing.Size(64, 20);
             this.lblVALPAR.Name = "lblVALPAR";
             this.lblVALPAR.Obligatorio = false;
             this.lblVALPAR.TabIndex = 12;

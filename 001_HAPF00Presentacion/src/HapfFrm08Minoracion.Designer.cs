@@ -71,10 +71,10 @@ namespace HAPF00.Presentacion
             // 
             // lblDeclarante
             // 
-            this.lblDeclarante.AutoSize = true;
             this.lblDeclarante.Bloqueado = false;
             this.lblDeclarante.Euskera = "Aitortzailea";
             this.lblDeclarante.Location = new System.Drawing.Point(10, 12);
+            this.lblDeclarante.Size = new System.Drawing.Size(104, 20);
             this.lblDeclarante.Name = "lblDeclarante";
             this.lblDeclarante.Obligatorio = false;
             this.lblDeclarante.TabIndex = 0;
@@ -151,10 +151,10 @@ namespace HAPF00.Presentacion
             // 
             // lblDECINCO
             // 
-            this.lblDECINCO.AutoSize = true;
             this.lblDECINCO.Bloqueado = false;
             this.lblDECINCO.Euskera = "PFEZaren aitorpena";
             this.lblDECINCO.Location = new System.Drawing.Point(20, 16);
+            this.lblDECINCO.Size = new System.Drawing.Size(184, 20);
             this.lblDECINCO.Name = "lblDECINCO";
             this.lblDECINCO.Obligatorio = false;
             this.lblDECINCO.TabIndex = 0;

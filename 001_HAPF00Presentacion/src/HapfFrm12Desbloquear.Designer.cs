@@ -44,10 +44,10 @@ namespace HAPF00.Presentacion
             // 
             // lblDni
             // 
-            this.lblDni.AutoSize = true;
             this.lblDni.Bloqueado = false;
             this.lblDni.Euskera = "Tekleatu desmarkatzeko NANa:";
             this.lblDni.Location = new System.Drawing.Point(24, 40);
+            this.lblDni.Size = new System.Drawing.Size(208, 20);
             this.lblDni.Name = "lblDni";
             this.lblDni.Obligatorio = false;
             this.lblDni.TabIndex = 0;

@@ -46,10 +46,10 @@ namespace HAPF00.Presentacion
             // 
             // lblUsuario
             // 
-            this.lblUsuario.AutoSize = true;
             this.lblUsuario.Bloqueado = false;
             this.lblUsuario.Euskera = "Erabiltzailea";
             this.lblUsuario.Location = new System.Drawing.Point(20, 34);
+            this.lblUsuario.Size = new System.Drawing.Size(80, 20);
             this.lblUsuario.Name = "lblUsuario";
             this.lblUsuario.Obligatorio = true;
             this.lblUsuario.TabIndex = 0;
@@ -73,10 +73,10 @@ namespace HAPF00.Presentacion
             // 
             // lblClave
             // 
-            this.lblClave.AutoSize = true;
             this.lblClave.Bloqueado = false;
             this.lblClave.Euskera = "Pasahitza";
             this.lblClave.Location = new System.Drawing.Point(20, 70);
+            this.lblClave.Size = new System.Drawing.Size(104, 20);
             this.lblClave.Name = "lblClave";
             this.lblClave.Obligatorio = true;
             this.lblClave.TabIndex = 2;

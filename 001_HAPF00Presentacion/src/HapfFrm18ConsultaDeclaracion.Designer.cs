@@ -50,10 +50,10 @@ namespace HAPF00.Presentacion
             // 
             // lblNIF
             // 
-            this.lblNIF.AutoSize = true;
             this.lblNIF.Bloqueado = false;
             this.lblNIF.Euskera = "IFZ";
             this.lblNIF.Location = new System.Drawing.Point(20, 18);
+            this.lblNIF.Size = new System.Drawing.Size(72, 20);
             this.lblNIF.Name = "lblNIF";
             this.lblNIF.Obligatorio = true;
             this.lblNIF.TabIndex = 0;

@@ -33,10 +33,10 @@ namespace HAPF00.Presentacion
             // 
             // lblContribuyente
             // 
-            this.lblContribuyente.AutoSize = true;
             this.lblContribuyente.Bloqueado = false;
             this.lblContribuyente.Euskera = "Zergaduna";
             this.lblContribuyente.Location = new System.Drawing.Point(12, 20);
+            this.lblContribuyente.Size = new System.Drawing.Size(128, 20);
             this.lblContribuyente.Name = "lblContribuyente";
             this.lblContribuyente.Obligatorio = false;
             this.lblContribuyente.TabIndex = 0;
@@ -61,10 +61,10 @@ namespace HAPF00.Presentacion
             // 
             // lblAnyoAsunto
             // 
-            this.lblAnyoAsunto.AutoSize = true;
             this.lblAnyoAsunto.Bloqueado = false;
             this.lblAnyoAsunto.Euskera = "Gaiaren urtea";
             this.lblAnyoAsunto.Location = new System.Drawing.Point(12, 60);
+            this.lblAnyoAsunto.Size = new System.Drawing.Size(104, 20);
             this.lblAnyoAsunto.Name = "lblAnyoAsunto";
             this.lblAnyoAsunto.Obligatorio = false;
             this.lblAnyoAsunto.TabIndex = 2;
@@ -89,10 +89,10 @@ namespace HAPF00.Presentacion
             // 
             // lblNumAsunto
             // 
-            this.lblNumAsunto.AutoSize = true;
             this.lblNumAsunto.Bloqueado = false;
             this.lblNumAsunto.Euskera = "Gaiaren zenbakia";
             this.lblNumAsunto.Location = new System.Drawing.Point(12, 90);
+            this.lblNumAsunto.Size = new System.Drawing.Size(128, 20);
             this.lblNumAsunto.Name = "lblNumAsunto";
             this.lblNumAsunto.Obligatorio = false;
             this.lblNumAsunto.TabIndex = 4;
@@ -117,10 +117,10 @@ namespace HAPF00.Presentacion
             // 
             // lblSecunAsunto
             // 
-            this.lblSecunAsunto.AutoSize = true;
             this.lblSecunAsunto.Bloqueado = false;
             this.lblSecunAsunto.Euskera = "Gaiaren sekuentzia";
             this.lblSecunAsunto.Location = new System.Drawing.Point(12, 120);
+            this.lblSecunAsunto.Size = new System.Drawing.Size(152, 20);
             this.lblSecunAsunto.Name = "lblSecunAsunto";
             this.lblSecunAsunto.Obligatorio = false;
             this.lblSecunAsunto.TabIndex = 6;
