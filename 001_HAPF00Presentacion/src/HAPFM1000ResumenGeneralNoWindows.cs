@@ -288,7 +288,9 @@ namespace HAPF00.Presentacion
 
 			foreach ( string valorColumnaDatos in valoresColumnaDatos )
 			{
-				msg0Resumen.Rows.Add(new DataGridViewRow{ Height= 20 });
+				// Mono draws no text in a cell less than 21 pixels high with the 10-point grid font,
+				// so the rows take the grid's default height.
+				msg0Resumen.Rows.Add(new DataGridViewRow{ Height= 22 });
 				msg0Resumen[colCampos,msg0Resumen.Rows.Count-1].Value = valorColumnaDatos;
 			}
 
