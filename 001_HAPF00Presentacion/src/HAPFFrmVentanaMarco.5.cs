@@ -785,7 +785,8 @@ namespace HAPF00.Presentacion
 
         private void MenuStripClick(object sender, EventArgs e)
         {
-            if (!Hapf00Funciones.ComprobarRendTrabajoDuplicados())
+            // Only an open return has work income to check.
+            if (Hapf00Declaraciones.Carpeta00.estado.numCar.Length != 0 && !Hapf00Funciones.ComprobarRendTrabajoDuplicados())
                             Hapf00UtilFunciones.MsgError(410);
         }
 
