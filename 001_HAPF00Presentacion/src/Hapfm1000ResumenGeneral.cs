@@ -86,22 +86,44 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// Apunta el estado de la carpeta a la liquidación (THAPF0LQ), de la que se leen los importes.
+        /// Calcula el resumen general (solo ese cálculo escribe los importes de la liquidación que se
+        /// muestran) y apunta el estado de la carpeta a la liquidación (THAPF0LQ), de la que se leen.
         /// </summary>
         protected virtual void HAPFM1000ResumenGeneralLoading()
         {
             Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
             Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0LQ";
+            if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+            {
+                // As Hapf00UtilFunciones.OpcionTributaria: an error code is shown by its message;
+                // otherwise the calculation's warnings are shown one by one.
+                Hapf00SalidaProcAlma salida = new Hapf00SalidaProcAlma();
+                Hapf00Puente.CalculaResumen(salida);
+                if (salida.CodigoError != 0)
+                    Hapf00UtilFunciones.MsgError(salida.CodigoError);
+                else if (salida.TextosMensajeError != null)
+                {
+                    foreach (string aviso in salida.TextosMensajeError)
+                        MessageBox.Show(aviso, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+
+                Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+                Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0LQ";
+            }
+
             this.opt0TipDecIndex0.Texto = Hapf00Puente.ObtenerLiteral("Eti_Conjunta");
             this.opt0TipDecIndex1.Texto = Hapf00Puente.ObtenerLiteral("Eti_Individual");
             this.btn0CerrarDeclaracion.Text = Hapf00Puente.ObtenerLiteral("btnCerrarDeclaracion");
         }
 
         /// <summary>
-        /// Marca el tipo de declaración, pone las cabeceras de los contribuyentes y carga los importes.
+        /// Calcula el resumen general (salvo en consulta), marca el tipo de declaración, pone las
+        /// cabeceras de los contribuyentes y carga los importes.
         /// </summary>
         protected virtual void PreparandoPantalla()
         {
+            if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+                this.CalcularResumen();
             int tipDec = Hapf00Puente.ESIndividual();
             bool existeConjunta = Hapf00Puente.ExisteConjunta();
             this.opt0TipDecIndex0.Visible = existeConjunta;
@@ -110,6 +132,21 @@ namespace HAPF00.Presentacion
             this.btn0CerrarDeclaracion.Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
             this.RellenarLiteralesDeclarantes(tipDec, existeConjunta, HAPFUtilFunciones.NumeroContribuyentes(Hapf00Declaraciones.ListaContribuyentes));
             Hapf00UtilFunciones.CargarPantalla(this, false);
+        }
+
+        /// <summary>
+        /// Calcula la liquidación con lo introducido (como Hapf00UtilFunciones.OpcionTributaria): el
+        /// error del cálculo, o si no sus avisos.
+        /// </summary>
+        private void CalcularResumen()
+        {
+            Hapf00SalidaProcAlma salida = new Hapf00SalidaProcAlma();
+            Hapf00Puente.CalculaResumen(salida);
+            if (salida.CodigoError != 0)
+                Hapf00UtilFunciones.MsgError(salida.CodigoError);
+            else
+                foreach (string aviso in salida.TextosMensajeError)
+                    MessageBox.Show(aviso, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
@@ -130,13 +167,14 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// Cierra la declaración para presentarla; fuera de plazo, como declaración extemporánea.
+        /// Lleva a la pantalla de cerrar la declaración (HapfM2100CerrarDeclaracion), que ofrece
+        /// presentarla (en plazo, o fuera de plazo/LP), guardarla o descartarla, o volver aquí.
         /// </summary>
         public void Btn0CerrarDeclaracionClick(object sender, EventArgs e)
         {
             try
             {
-                Hapf00UtilFunciones.FinalizarDeclaracionRenta(Hapf00Funciones.FueraDePlazo() ? 1 : 0, this.FormLlamante);
+                Hapf00UtilFunciones.CargarMarco(this.FormLlamante, 32765, new object[0]);
             }
             catch (Exception ex)
             {
