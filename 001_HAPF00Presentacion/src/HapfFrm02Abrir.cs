@@ -1421,10 +1421,9 @@ namespace HAPF00.Presentacion
                                 //Cargar los datos e pantalla de la carpeta seleccionada
                                 HAPF00.Negocio.Hapf00Declaraciones.Carpeta00.estado.numCar = pCarpeta;
 
-                                // Only Dalvelia style loads through CargarCarpeta here. Otherwise
-                                // data comes from RecuperarDeclaracion, which is skipped for draft
-                                // rows.
-                                if (Hapf00UtilFunciones.EstiloDalvelia())
+                                // The listed carpeta is loaded here (Dalvelia style lists none);
+                                // RecuperarDeclaracion then completes it, except for draft rows.
+                                if (!Hapf00UtilFunciones.EstiloDalvelia())
                                     Hapf00UtilFunciones.CargarCarpeta();
 
                                 // Reads the raw cell value ("S" or not), not the Sí/No text shown
