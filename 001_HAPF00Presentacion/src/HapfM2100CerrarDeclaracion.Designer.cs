@@ -35,7 +35,6 @@ namespace HAPF00.Presentacion
             // pnlOpciones
             // 
             this.pnlOpciones.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlOpciones.Controls.Add(this.pnlOpciones);
             this.pnlOpciones.Controls.Add(this.btnOpcionIndex0);
             this.pnlOpciones.Controls.Add(this.lblOpcionIndex0);
             this.pnlOpciones.Controls.Add(this.btnOpcionIndex1);

@@ -53,9 +53,11 @@ namespace HAPF00.Presentacion
             this.btn0CerrarDeclaracion.Size = new Size(180, 28);
             this.btn0CerrarDeclaracion.Click += this.Btn0CerrarDeclaracionClick;
 
+            // The header starts at the screen's width, so the right-anchored close button keeps
+            // its distance from the right edge when the frame resizes the screen.
             this.pnlCabecera.BackColor = Color.White;
+            this.pnlCabecera.Size = new Size(1008, 40);
             this.pnlCabecera.Dock = DockStyle.Top;
-            this.pnlCabecera.Height = 40;
             this.pnlCabecera.Name = "pnlCabecera";
             this.pnlCabecera.Controls.Add(this.opt0TipDecIndex0);
             this.pnlCabecera.Controls.Add(this.opt0TipDecIndex1);

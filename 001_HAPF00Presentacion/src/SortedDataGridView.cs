@@ -248,6 +248,70 @@ namespace HAPF00.Presentacion
         }
 
 
+        /// <summary>
+        /// Mono's text cells leave out a line of text that does not fit whole in the cell (a
+        /// 20-pixel row with a 10-point font shows nothing), where Windows shows it clipped. Under
+        /// Mono such a cell is painted here: everything but the text by the cell itself, then the
+        /// text, clipped to the cell. Cells painted by a handler, spanning cells and cells that fit
+        /// are left to Mono.
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || Type.GetType("Mono.Runtime") == null)
+                return;
+            string texto = e.FormattedValue as string;
+            if (string.IsNullOrEmpty(texto) || e.CellStyle == null)
+                return;
+            DataGridViewCell celda = this.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (!(celda is DataGridViewTextBoxCell) || celda.IsInEditMode)
+                return;
+            TextBoxConFormatoCell celdaFormato = celda as TextBoxConFormatoCell;
+            if (celdaFormato != null && (celdaFormato.ColumnSpan > 1 || celdaFormato.OwnerCell != null))
+                return;
+            System.Drawing.Font fuente = e.CellStyle.Font ?? this.Font;
+            if (fuente.Height + 8 <= e.CellBounds.Height - e.CellStyle.Padding.Vertical)
+                return;
+
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            System.Drawing.Rectangle zona = new System.Drawing.Rectangle(
+                e.CellBounds.X + 2 + e.CellStyle.Padding.Left, e.CellBounds.Y + e.CellStyle.Padding.Top,
+                e.CellBounds.Width - 4 - e.CellStyle.Padding.Horizontal, e.CellBounds.Height - 1 - e.CellStyle.Padding.Vertical);
+            bool seleccionada = (e.State & DataGridViewElementStates.Selected) != 0;
+            System.Drawing.Color color = seleccionada ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+            TextFormatFlags formato = TextFormatFlags.NoPrefix | TextFormatFlags.PreserveGraphicsClipping;
+            int alineacion = (int)e.CellStyle.Alignment;
+            if ((alineacion & 0x444) != 0) formato |= TextFormatFlags.Right;
+            else if ((alineacion & 0x222) != 0) formato |= TextFormatFlags.HorizontalCenter;
+            if ((alineacion & 0x700) != 0) formato |= TextFormatFlags.Bottom;
+            else if ((alineacion & 0x070) != 0 || alineacion == 0) formato |= TextFormatFlags.VerticalCenter;
+            if (e.CellStyle.WrapMode == DataGridViewTriState.True) formato |= TextFormatFlags.WordBreak;
+            else formato |= TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis;
+
+            System.Drawing.Region recorte = e.Graphics.Clip;
+            e.Graphics.SetClip(System.Drawing.Rectangle.Intersect(e.CellBounds, e.ClipBounds));
+            using (System.Drawing.Brush pincel = new System.Drawing.SolidBrush(color))
+            using (System.Drawing.StringFormat sf = new System.Drawing.StringFormat())
+            {
+                // DrawString with a layout taller than the cell, so libgdiplus draws the line;
+                // the clip keeps it inside the cell.
+                sf.Alignment = (formato & TextFormatFlags.Right) != 0 ? System.Drawing.StringAlignment.Far
+                    : (formato & TextFormatFlags.HorizontalCenter) != 0 ? System.Drawing.StringAlignment.Center : System.Drawing.StringAlignment.Near;
+                if ((formato & TextFormatFlags.WordBreak) == 0)
+                {
+                    sf.FormatFlags |= System.Drawing.StringFormatFlags.NoWrap;
+                    sf.Trimming = System.Drawing.StringTrimming.EllipsisCharacter;
+                }
+                float altoTexto = e.Graphics.MeasureString(texto, fuente, zona.Width, sf).Height;
+                float y = zona.Y;
+                if ((formato & TextFormatFlags.VerticalCenter) != 0) y = zona.Y + (zona.Height - altoTexto) / 2f;
+                else if ((formato & TextFormatFlags.Bottom) != 0) y = zona.Bottom - altoTexto;
+                e.Graphics.DrawString(texto, fuente, pincel, new System.Drawing.RectangleF(zona.X, y, zona.Width, altoTexto + 2), sf);
+            }
+            e.Graphics.Clip = recorte;
+            e.Handled = true;
+        }
+
         /**
          * Called when an event occur in the scrollbar. 
          *
