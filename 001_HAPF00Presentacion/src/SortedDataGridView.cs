@@ -258,18 +258,27 @@ namespace HAPF00.Presentacion
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
+            PintarTextoMono(this, e);
+        }
+
+        /// <summary>
+        /// The same painting for any DataGridView: call it from the grid's CellPainting handler
+        /// (grid.CellPainting += (s, e) => SortedDataGridView.PintarTextoMono((DataGridView)s, e)).
+        /// </summary>
+        public static void PintarTextoMono(DataGridView grid, DataGridViewCellPaintingEventArgs e)
+        {
             if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || Type.GetType("Mono.Runtime") == null)
                 return;
             string texto = e.FormattedValue as string;
             if (string.IsNullOrEmpty(texto) || e.CellStyle == null)
                 return;
-            DataGridViewCell celda = this.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            DataGridViewCell celda = grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
             if (!(celda is DataGridViewTextBoxCell) || celda.IsInEditMode)
                 return;
             TextBoxConFormatoCell celdaFormato = celda as TextBoxConFormatoCell;
             if (celdaFormato != null && (celdaFormato.ColumnSpan > 1 || celdaFormato.OwnerCell != null))
                 return;
-            System.Drawing.Font fuente = e.CellStyle.Font ?? this.Font;
+            System.Drawing.Font fuente = e.CellStyle.Font ?? grid.Font;
             if (fuente.Height + 8 <= e.CellBounds.Height - e.CellStyle.Padding.Vertical)
                 return;
 
