@@ -45,9 +45,10 @@ namespace HAPF00.Presentacion
 
                 tabControlPaneles1.EpResultadoError = epResultadoError;
 
-                tabControlPaneles1.EstablecerPanelDatos(panel1);
-
+                // The estado must name this screen's table before the panels are counted.
                 RellenarDatosCarga();
+
+                tabControlPaneles1.EstablecerPanelDatos(panel1);
 
                 Hapf00UtilFunciones.RellenarTabDeclarantes(this, tabControlPaneles1);
 

@@ -43,10 +43,11 @@ namespace HAPF00.Presentacion
             {
                 tabControlPaneles1.PaginasConAutoScroll = true;
                 tabControlPaneles1.EpResultadoError = epResultadoError;
+                // The estado must name this screen's table before the panels are counted.
+                RellenarDatosCarga();
                 tabControlPaneles1.EstablecerPanelDatos(panel1);
                 // The lots grid and its two hidden rows must exist before the screen is loaded.
                 InicializarGrid();
-                RellenarDatosCarga();
                 Hapf00UtilFunciones.RellenarTabDeclarantes(this, tabControlPaneles1);
                 Hapf00UtilFunciones.CargarPantalla(this, false);
                 PreparaPantalla();
@@ -139,7 +140,6 @@ namespace HAPF00.Presentacion
 
             for (int fila = 2; fila < msg1Acciones.Rows.Count; fila++)
             {
-                msg1Acciones[colBorrar, fila].Value = "X";
                 msg1Acciones[0, fila].Style.BackColor = Color.LightGray;
             }
         }

@@ -129,7 +129,6 @@ namespace HAPF00.Presentacion
 
             for (int fila = 2; fila < sdg1RentasExentas.Rows.Count; fila++)
             {
-                sdg1RentasExentas[colBorrar, fila].Value = "X";
                 sdg1RentasExentas[0, fila].Style.BackColor = Color.LightGray;
             }
         }
@@ -156,7 +155,7 @@ namespace HAPF00.Presentacion
                     continue;
 
                 bool falta = !string.IsNullOrEmpty(fila.Cells[colTexto].Value as string) &&
-                             HAPFUtilFunciones.Val(fila.Cells[colImporte].Value) == 0;
+                             HAPFUtilFunciones.Val(Convert.ToString(fila.Cells[colImporte].Value, CultureInfo.CurrentCulture)) == 0;
                 fila.Cells[colImporte].Style.BackColor = falta ? Color.Red : Color.White;
                 hayError |= falta;
             }

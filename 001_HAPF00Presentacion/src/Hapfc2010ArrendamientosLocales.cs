@@ -119,7 +119,6 @@ namespace HAPF00.Presentacion
             for (int fila = 2; fila < sdg1Arrendamientos.Rows.Count; fila++)
             {
                 sdg1Arrendamientos[0, fila].Value = (fila - 1).ToString(CultureInfo.InvariantCulture);
-                sdg1Arrendamientos[colBorrar, fila].Value = "X";
                 sdg1Arrendamientos[0, fila].Style.BackColor = Color.LightGray;
             }
         }

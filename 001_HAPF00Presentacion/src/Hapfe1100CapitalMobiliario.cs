@@ -195,7 +195,6 @@ namespace HAPF00.Presentacion
 
             for (int fila = 2; fila < sdg1CapitalMobiliario.Rows.Count; fila++)
             {
-                sdg1CapitalMobiliario[colBorrar, fila].Value = "X";
                 sdg1CapitalMobiliario[0, fila].Style.BackColor = Color.LightGray;
             }
         }
@@ -234,7 +233,7 @@ namespace HAPF00.Presentacion
                 if (fila.Index < 2 || colRetencion == -1 || sdg1CapitalMobiliario.Columns[colRetencion].ReadOnly)
                     continue;
 
-                bool falta = HAPFUtilFunciones.Val(fila.Cells[colRetencion].Value) != 0 &&
+                bool falta = HAPFUtilFunciones.Val(Convert.ToString(fila.Cells[colRetencion].Value, CultureInfo.CurrentCulture)) != 0 &&
                              string.IsNullOrEmpty(fila.Cells[colRendimiento].Value as string);
                 fila.Cells[colRendimiento].Style.BackColor = falta ? Color.Red : Color.White;
                 hayError |= falta;
@@ -389,7 +388,7 @@ namespace HAPF00.Presentacion
             {
                 string tipo = (string)col[1];
                 if ((tipo == "I" || tipo == "S") && !(bool)col[4] &&
-                    HAPFUtilFunciones.Val(sdg1CapitalMobiliario[Columna((string)col[0]), e.RowIndex].Value) != 0)
+                    HAPFUtilFunciones.Val(Convert.ToString(sdg1CapitalMobiliario[Columna((string)col[0]), e.RowIndex].Value, CultureInfo.CurrentCulture)) != 0)
                     conImporte = true;
             }
             int colPorcentaje = Columna("PORTIR");

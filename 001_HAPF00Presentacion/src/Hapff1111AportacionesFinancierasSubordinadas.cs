@@ -109,7 +109,6 @@ namespace HAPF00.Presentacion
 
             for (int fila = 2; fila < sdg1Pendiente.Rows.Count; fila++)
             {
-                sdg1Pendiente[2, fila].Value = "X";
                 sdg1Pendiente[0, fila].Style.BackColor = Color.LightGray;
             }
         }
