@@ -35,7 +35,7 @@ namespace HAPF00.Presentacion
         private readonly Panel panelContribuyente;
         private readonly Panel panelDatos;
         private readonly FlowLayoutPanel pnlBotonera;
-        private readonly Label lblPanel;
+        private readonly LabelConFormato lblPanel;
         private string campo = string.Empty;
 
         public TabControlPaneles()
@@ -44,7 +44,7 @@ namespace HAPF00.Presentacion
             this.panelContribuyente = new Panel();
             this.panelDatos = new Panel();
             this.pnlBotonera = new FlowLayoutPanel();
-            this.lblPanel = new Label();
+            this.lblPanel = new LabelConFormato();
 
             this.tab0Contribuyente.Dock = DockStyle.Fill;
             this.tab0Contribuyente.Font = new Font("Roboto", 9.75F);
@@ -155,9 +155,10 @@ namespace HAPF00.Presentacion
             this.ActualizarBotonera();
         }
 
-        private Button CrearBoton(string nombre, string texto, EventHandler click)
+        private BotonConFormato CrearBoton(string nombre, string texto, EventHandler click)
         {
-            Button boton = new Button();
+            BotonConFormato boton = new BotonConFormato();
+            boton.TextAlign = ContentAlignment.MiddleCenter;
             boton.Name = nombre;
             boton.Text = texto;
             boton.Size = new Size(40, 25);
@@ -212,7 +213,8 @@ namespace HAPF00.Presentacion
             if (Hapf00Declaraciones.Carpeta00 == null || string.IsNullOrEmpty(Hapf00Declaraciones.Carpeta00.estado.nomTabla))
                 return;
             int total = Hapf00UtilFunciones.NumPaneles();
-            int actual = PanelActual;
+            // Sin panel elegido en el estado se está en el primero.
+            int actual = Math.Max((int)PanelActual, 1);
             this.lblPanel.Text = string.Format(CultureInfo.CurrentCulture, "{0} / {1}", actual, Math.Max(total, actual));
             this.pnlBotonera.Controls["btnAnadir"].Enabled = total < this.MaxNumSec && actual <= total;
             this.pnlBotonera.Controls["btnBorrar"].Enabled = total > 0 && actual <= total;
@@ -261,7 +263,7 @@ namespace HAPF00.Presentacion
                 if (!this.GuardarPantalla(validacion))
                     return;
                 int total = Hapf00UtilFunciones.NumPaneles();
-                this.CargarPanel((short)Math.Max(1, destino(PanelActual, total)));
+                this.CargarPanel((short)Math.Max(1, destino(Math.Max((int)PanelActual, 1), total)));
             }
             catch (Exception ex)
             {
@@ -308,7 +310,9 @@ namespace HAPF00.Presentacion
 
                 Estado estado = Hapf00Declaraciones.Carpeta00.estado;
                 string campoPanel = CampoPanel;
-                short actual = PanelActual;
+                short actual = (short)Math.Max((int)PanelActual, 1);
+                // Solo se borran los registros del panel actual.
+                PanelActual = actual;
                 var tabla = Hapf00Declaraciones.Carpeta00.GetTabla(estado.nomTabla);
                 Hapf00Puente.BorrarRegistros(tabla);
 

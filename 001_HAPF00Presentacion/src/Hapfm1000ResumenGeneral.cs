@@ -1,0 +1,185 @@
+namespace HAPF00.Presentacion
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using HAPF00.Logica;
+    using HAPF00.Negocio;
+    using HAPF00.Utilidades;
+    using FensaFen.Utilidades;
+
+    /// <summary>
+    /// Resumen general de la declaración de Renta (M1000): el tipo de declaración (conjunta o
+    /// individual), la rejilla de importes por contribuyente (la añade cada versión de la pantalla
+    /// en pnlResumen) y el botón de cerrar la declaración.
+    /// </summary>
+    public class Hapfm1000ResumenGeneral : PantallaMarco
+    {
+        protected Panel pnlCabecera;
+        protected Panel pnlResumen;
+        protected RadioButtonConFormato opt0TipDecIndex0;
+        protected RadioButtonConFormato opt0TipDecIndex1;
+        protected BotonConFormato btn0CerrarDeclaracion;
+
+        public Hapfm1000ResumenGeneral()
+        {
+            this.InicializarComponentesResumen();
+            this.Load += this.Hapfm1000ResumenGeneralLoad;
+        }
+
+        private void InicializarComponentesResumen()
+        {
+            this.pnlCabecera = new Panel();
+            this.pnlResumen = new Panel();
+            this.opt0TipDecIndex0 = new RadioButtonConFormato();
+            this.opt0TipDecIndex1 = new RadioButtonConFormato();
+            this.btn0CerrarDeclaracion = new BotonConFormato();
+            this.btn0CerrarDeclaracion.Tamanio = BotonConFormato.TipoTamanio.NormalCentradoR;
+            this.SuspendLayout();
+
+            this.opt0TipDecIndex0.AutoCheck = false;
+            this.opt0TipDecIndex0.Size = new Size(180, 24);
+            this.opt0TipDecIndex0.Location = new Point(12, 10);
+            this.opt0TipDecIndex0.Name = "opt0TipDecIndex0";
+            this.opt0TipDecIndex0.Click += this.Opt0TipDecClick;
+            this.opt0TipDecIndex1.AutoCheck = false;
+            this.opt0TipDecIndex1.Size = new Size(180, 24);
+            this.opt0TipDecIndex1.Location = new Point(200, 10);
+            this.opt0TipDecIndex1.Name = "opt0TipDecIndex1";
+            this.opt0TipDecIndex1.Click += this.Opt0TipDecClick;
+            this.btn0CerrarDeclaracion.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btn0CerrarDeclaracion.Location = new Point(800, 6);
+            this.btn0CerrarDeclaracion.Name = "btn0CerrarDeclaracion";
+            this.btn0CerrarDeclaracion.Size = new Size(180, 28);
+            this.btn0CerrarDeclaracion.Click += this.Btn0CerrarDeclaracionClick;
+
+            this.pnlCabecera.BackColor = Color.White;
+            this.pnlCabecera.Dock = DockStyle.Top;
+            this.pnlCabecera.Height = 40;
+            this.pnlCabecera.Name = "pnlCabecera";
+            this.pnlCabecera.Controls.Add(this.opt0TipDecIndex0);
+            this.pnlCabecera.Controls.Add(this.opt0TipDecIndex1);
+            this.pnlCabecera.Controls.Add(this.btn0CerrarDeclaracion);
+            this.pnlResumen.BackColor = Color.White;
+            this.pnlResumen.Dock = DockStyle.Fill;
+            this.pnlResumen.Name = "pnlResumen";
+
+            this.Controls.Add(this.pnlResumen);
+            this.Controls.Add(this.pnlCabecera);
+            this.BackColor = Color.White;
+            this.Size = new Size(1008, 642);
+            this.ResumeLayout(false);
+        }
+
+        private void Hapfm1000ResumenGeneralLoad(object sender, EventArgs e)
+        {
+            try
+            {
+                this.HAPFM1000ResumenGeneralLoading();
+                this.PreparandoPantalla();
+                Hapf00UtilFunciones.Inicializar(this);
+            }
+            catch (Exception ex)
+            {
+                HAPF00UtilErrores.TratamientoError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Calcula el resumen general (solo ese cálculo escribe los importes de la liquidación que se
+        /// muestran) y apunta el estado de la carpeta a la liquidación (THAPF0LQ), de la que se leen.
+        /// </summary>
+        protected virtual void HAPFM1000ResumenGeneralLoading()
+        {
+            Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+            Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0LQ";
+            if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+            {
+                // As Hapf00UtilFunciones.OpcionTributaria: an error code is shown by its message;
+                // otherwise the calculation's warnings are shown one by one.
+                Hapf00SalidaProcAlma salida = new Hapf00SalidaProcAlma();
+                Hapf00Puente.CalculaResumen(salida);
+                if (salida.CodigoError != 0)
+                    Hapf00UtilFunciones.MsgError(salida.CodigoError);
+                else if (salida.TextosMensajeError != null)
+                {
+                    foreach (string aviso in salida.TextosMensajeError)
+                        MessageBox.Show(aviso, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+
+                Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+                Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0LQ";
+            }
+
+            this.opt0TipDecIndex0.Texto = Hapf00Puente.ObtenerLiteral("Eti_Conjunta");
+            this.opt0TipDecIndex1.Texto = Hapf00Puente.ObtenerLiteral("Eti_Individual");
+            this.btn0CerrarDeclaracion.Text = Hapf00Puente.ObtenerLiteral("btnCerrarDeclaracion");
+        }
+
+        /// <summary>
+        /// Calcula el resumen general (salvo en consulta), marca el tipo de declaración, pone las
+        /// cabeceras de los contribuyentes y carga los importes.
+        /// </summary>
+        protected virtual void PreparandoPantalla()
+        {
+            if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+                this.CalcularResumen();
+            int tipDec = Hapf00Puente.ESIndividual();
+            bool existeConjunta = Hapf00Puente.ExisteConjunta();
+            this.opt0TipDecIndex0.Visible = existeConjunta;
+            this.opt0TipDecIndex0.Checked = tipDec == 1;
+            this.opt0TipDecIndex1.Checked = tipDec != 1;
+            this.btn0CerrarDeclaracion.Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
+            this.RellenarLiteralesDeclarantes(tipDec, existeConjunta, HAPFUtilFunciones.NumeroContribuyentes(Hapf00Declaraciones.ListaContribuyentes));
+            Hapf00UtilFunciones.CargarPantalla(this, false);
+        }
+
+        /// <summary>
+        /// Calcula la liquidación con lo introducido (como Hapf00UtilFunciones.OpcionTributaria): el
+        /// error del cálculo, o si no sus avisos.
+        /// </summary>
+        private void CalcularResumen()
+        {
+            Hapf00SalidaProcAlma salida = new Hapf00SalidaProcAlma();
+            Hapf00Puente.CalculaResumen(salida);
+            if (salida.CodigoError != 0)
+                Hapf00UtilFunciones.MsgError(salida.CodigoError);
+            else
+                foreach (string aviso in salida.TextosMensajeError)
+                    MessageBox.Show(aviso, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// Cabeceras de las columnas de cada contribuyente; cada versión de la pantalla las pone en
+        /// su rejilla.
+        /// </summary>
+        protected virtual void RellenarLiteralesDeclarantes(int pTipDec, bool pExisteConjunta, int pNumContribuyentes)
+        {
+        }
+
+        /// <summary>
+        /// El tipo de declaración se cambia en la pantalla de modalidad de tributación.
+        /// </summary>
+        private void Opt0TipDecClick(object sender, EventArgs e)
+        {
+            if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+                Hapf00UtilFunciones.CargarMarco(this.FormLlamante, MenuPantalla.ModalidaddeTributacion);
+        }
+
+        /// <summary>
+        /// Lleva a la pantalla de cerrar la declaración (HapfM2100CerrarDeclaracion), que ofrece
+        /// presentarla (en plazo, o fuera de plazo/LP), guardarla o descartarla, o volver aquí.
+        /// </summary>
+        public void Btn0CerrarDeclaracionClick(object sender, EventArgs e)
+        {
+            try
+            {
+                Hapf00UtilFunciones.CargarMarco(this.FormLlamante, 32765, new object[0]);
+            }
+            catch (Exception ex)
+            {
+                HAPF00UtilErrores.TratamientoError(ex);
+            }
+        }
+    }
+}
