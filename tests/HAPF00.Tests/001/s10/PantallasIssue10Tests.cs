@@ -1,0 +1,439 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using FensaFen.Logica;
+using FensaFen.Negocio;
+using HAPF00.Logica;
+using HAPF00.Negocio;
+using HAPF00.Presentacion;
+using HAPF00.Tests.DAO;
+using Xunit;
+
+namespace HAPF00.Tests.Presentacion
+{
+    /// <summary>
+    /// The entry screens of sections B to F and the tabs of the economic activities screen, opened as the program
+    /// opens them (CargarMarco in the main window, on a new return without fiscal data): what is typed is saved into
+    /// the return's tables on Guardar, the calculation moves the summary figures, and the screen shows the data again
+    /// when it is reopened.
+    /// </summary>
+    [Collection(BasesDeDatosHapf00.Coleccion)]
+    public class PantallasIssue10Tests
+    {
+        /// <summary>
+        /// Windows Forms under Mono keeps to the thread that created its first window, so every test runs on this one
+        /// UI thread.
+        /// </summary>
+        private static readonly BlockingCollection<Action> pendientes = new BlockingCollection<Action>();
+
+        static PantallasIssue10Tests()
+        {
+            Thread hilo = new Thread(() =>
+            {
+                foreach (Action accion in pendientes.GetConsumingEnumerable())
+                    accion();
+            });
+            hilo.IsBackground = true;
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+        }
+
+        /// <summary>
+        /// Runs <paramref name="pPrueba"/> on the UI thread with the main window shown and a new return of a declarant
+        /// with work income, after the start-up loading. Message boxes are closed as they appear.
+        /// </summary>
+        private static void EnVentana(Action<HAPFFrmVentanaMarco> pPrueba)
+        {
+            Exception fallo = null;
+            using (ManualResetEventSlim hecho = new ManualResetEventSlim())
+            {
+                pendientes.Add(() =>
+                {
+                    HAPFFrmVentanaMarco ventana = null;
+                    System.Windows.Forms.Timer cerrarMensajes = new System.Windows.Forms.Timer { Interval = 200 };
+                    cerrarMensajes.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                            f.Close();
+                    };
+                    try
+                    {
+                        cerrarMensajes.Start();
+                        BasesDeDatosHapf00.Preparar();
+                        Hapf00Declaraciones.ImpuestoActual = "PF";
+                        Hapf00Declaraciones.ParametrosGenerales.TipoEntrada = "A";
+                        HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
+                        Assert.True(Hapf00UtilFunciones.LanzarProcesosDECarga());
+                        ventana = new HAPFFrmVentanaMarco();
+                        ventana.Show();
+                        NuevaDeclaracion();
+                        ventana.MostrarMenuRenta(true);
+                        pPrueba(ventana);
+                    }
+                    catch (Exception ex)
+                    {
+                        fallo = ex;
+                    }
+                    finally
+                    {
+                        cerrarMensajes.Dispose();
+                        if (ventana != null)
+                            ventana.Dispose();
+                        hecho.Set();
+                    }
+                });
+                hecho.Wait();
+            }
+            if (fallo != null)
+                ExceptionDispatchInfo.Capture(fallo).Throw();
+        }
+
+        private static Dictionary<string, object> Registro(string pTabla, short pNumPer1, short pNumDec, short pNumSec)
+        {
+            Estado estado = Hapf00Declaraciones.Carpeta00.estado;
+            estado.BorrarEstado();
+            estado.nomTabla = pTabla;
+            estado.numPer1 = pNumPer1;
+            estado.numDec = pNumDec;
+            estado.numSec = pNumSec;
+            return Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.GetTabla(pTabla));
+        }
+
+        /// <summary>Archivo › Nueva › sin datos fiscales: a single declarant with work income.</summary>
+        private static void NuevaDeclaracion()
+        {
+            Hapf00UtilFunciones.InicializarCarpeta();
+            Hapf00Declaraciones.Carpeta00.estado.numCar = Hapf00Declaraciones.NumCarInicial;
+            Hapf00Puente.ModificarCampo("THAPF0CP", Registro("THAPF0CP", 0, 0, 0), "DNIFAM", "12345678");
+            Hapf00Puente.ModificarCampo("THAPFAUX", Registro("THAPFAUX", 1, 0, 0), "ESTCIV", "S");
+            Dictionary<string, object> fa = Registro("THAPF0FA", 1, 0, 0);
+            string[] campos = { "NUMPER", "1", "RELACI", "D", "CODDNI", "12345678", "APENOM", "PRUEBA,DECLARANTE", "FECNAC", "1970-03-15", "ESTCIV", "S", "PORMIN", "0" };
+            for (int i = 0; i < campos.Length; i += 2)
+                Hapf00Puente.ModificarCampo("THAPF0FA", fa, campos[i], campos[i + 1]);
+            Hapf00Puente.TratamientoCuidadoresConvividores();
+            Hapf00Declaraciones.ListaContribuyentes = Hapf00Puente.GenerarListaContribuyentes();
+            Hapf00Puente.GenerarRegsLQAux();
+            Hapf00Declaraciones.NumPerActivo = 1;
+            Dictionary<string, object> trabajo = Registro("THAPF0TR", 1, 0, 1);
+            foreach (string[] campo in new[] { new[] { "RINDIN", "30000" }, new[] { "RETDIN", "5000" }, new[] { "DNIENT", "A1234567" } })
+                Hapf00Puente.ModificarCampo("THAPF0TR", trabajo, campo[0], campo[1]);
+            Hapf00Puente.CalculaResumen(new Hapf00SalidaProcAlma());
+        }
+
+        private static PantallaMarco Abrir(HAPFFrmVentanaMarco pVentana, short pCodigo)
+        {
+            Hapf00Declaraciones.NumPerActivo = 1;
+            Hapf00UtilFunciones.CargarMarco(pVentana, pCodigo);
+            Application.DoEvents();
+            return pVentana.PantallaMarco;
+        }
+
+        private static T Buscar<T>(Control pPadre, string pNombre) where T : Control
+        {
+            return (T)pPadre.Controls.Find(pNombre, true).Single();
+        }
+
+        private static string Texto(Control pPadre, string pNombre)
+        {
+            return Buscar<Control>(pPadre, pNombre).Text;
+        }
+
+        /// <summary>Types the values (name, text pairs) and saves the screen as the toolbar's Guardar does.</summary>
+        private static void Guardar(PantallaMarco pPantalla, params string[] pValores)
+        {
+            Teclear(pPantalla, pValores);
+            pPantalla.Tag = "1";
+            Assert.True(pPantalla.Guardar(), Errores());
+        }
+
+        /// <summary>The messages the error window shows under Mono.</summary>
+        private static string Errores()
+        {
+            return string.Join(" | ", Application.OpenForms.OfType<VentanaErrorNoWindows>()
+                .SelectMany(v => v.Controls.Cast<Control>()).Select(c => c.Text));
+        }
+
+        private static void Teclear(Control pPantalla, params string[] pValores)
+        {
+            for (int i = 0; i < pValores.Length; i += 2)
+                Buscar<Control>(pPantalla, pValores[i]).Text = pValores[i + 1];
+        }
+
+        /// <summary>The column of a grid whose hidden first row names the field <paramref name="pCampo"/>.</summary>
+        private static int Columna(DataGridView pRejilla, string pCampo)
+        {
+            for (int c = 0; c < pRejilla.Columns.Count; c++)
+                if (Convert.ToString(pRejilla[c, 0].Value) == "txt1" + pCampo)
+                    return c;
+            throw new ArgumentException(pCampo);
+        }
+
+        /// <summary>Types into the grid's row <paramref name="pFila"/> (2 is the first data row) the field, value pairs.</summary>
+        private static void Celdas(DataGridView pRejilla, int pFila, params string[] pValores)
+        {
+            for (int i = 0; i < pValores.Length; i += 2)
+                pRejilla[Columna(pRejilla, pValores[i]), pFila].Value = pValores[i + 1];
+        }
+
+        private static string Celda(DataGridView pRejilla, int pFila, string pCampo)
+        {
+            return Convert.ToString(pRejilla[Columna(pRejilla, pCampo), pFila].Value);
+        }
+
+        private static decimal Liquidacion(string pCampo)
+        {
+            return Convert.ToDecimal(Registro("THAPF0LQ", 0, 1, 0)[pCampo]);
+        }
+
+        private static Dictionary<string, object>[] Registros(string pTabla, short pTipo)
+        {
+            return Hapf00Declaraciones.Carpeta00.GetTabla(pTabla).SelectMany(n => n)
+                .Where(r => Convert.ToInt16(r["NUMPER"]) == 1 && Convert.ToInt16(r["TIPO"]) == pTipo).ToArray();
+        }
+
+        private static decimal Decimal(Dictionary<string, object> pRegistro, string pCampo)
+        {
+            return Convert.ToDecimal(pRegistro[pCampo]);
+        }
+
+        [Fact]
+        public void RentasExentas_CadaFilaEsUnRegistroDeTipo15()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco rentas = Abrir(ventana, 31);
+                Assert.IsType<Hapfb2000RentasExentas>(rentas);
+                Celdas(Buscar<DataGridView>(rentas, "sdg1RentasExentas"), 2, "TEXTO1", "PRESTACION", "IMPRET", "1.500,00");
+                Guardar(rentas);
+
+                Dictionary<string, object> renta = Registros("THAPF0MO", 15).Single();
+                Assert.Equal("PRESTACION", renta["TEXTO1"].ToString());
+                Assert.Equal(1500m, Decimal(renta, "IMPRET"));
+
+                DataGridView otraVez = Buscar<DataGridView>(Abrir(ventana, 31), "sdg1RentasExentas");
+                Assert.Equal("PRESTACION", Celda(otraVez, 2, "TEXTO1"));
+                Assert.Equal(string.Empty, Celda(otraVez, 3, "TEXTO1"));
+            });
+        }
+
+        [Fact]
+        public void CapitalMobiliario_CadaOpcionGuardaSuTipoYElRendimientoLlegaALaLiquidacion()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco cuentas = Abrir(ventana, 61);
+                Assert.IsType<Hapfe1100CapitalMobiliario>(cuentas);
+                Celdas(Buscar<DataGridView>(cuentas, "sdg1CapitalMobiliario"), 2, "RENINT", "2.000,00", "IMPRET", "380,00", "PORTIR", "100,00");
+                Guardar(cuentas);
+
+                Dictionary<string, object> cuenta = Registros("THAPF0MO", 1).Single();
+                Assert.Equal(2000m, Decimal(cuenta, "RENINT"));
+                Assert.Equal(380m, Decimal(cuenta, "IMPRET"));
+
+                // Option 62 is another kind of yield, kept apart from the accounts of 61.
+                Celdas(Buscar<DataGridView>(Abrir(ventana, 62), "sdg1CapitalMobiliario"), 2, "RENINT", "500,00", "PORTIR", "100,00");
+                Guardar(ventana.PantallaMarco);
+                Assert.Equal(500m, Decimal(Registros("THAPF0MO", 6).Single(), "RENINT"));
+                Assert.Single(Registros("THAPF0MO", 1));
+
+                DataGridView otraVez = Buscar<DataGridView>(Abrir(ventana, 61), "sdg1CapitalMobiliario");
+                Assert.Equal("2.000,00", Celda(otraVez, 2, "RENINT"));
+            });
+        }
+
+        [Fact]
+        public void ArrendamientoRestoInmuebles_CalculaElRendimientoNetoYLoSumaEnNetcai()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco local = Abrir(ventana, 501);
+                Assert.IsType<HapfD2000ArrendamientoRestoInmuebles>(local);
+                Guardar(local, "txt1IDENTI", "LOCAL CALLE MAYOR 1", "txt1IMPORT", "12000", "txt1RETENC", "1200", "txt1GASTOS", "1000");
+
+                Dictionary<string, object> inmueble = Registros("THAPF0CI", 2).Single();
+                Assert.Equal("LOCAL CALLE MAYOR 1", inmueble["IDENTI"].ToString());
+                Assert.Equal(11000m, Decimal(inmueble, "RENNET"));
+                Assert.Equal(11000m, Liquidacion("NETCAI"));
+
+                PantallaMarco otraVez = Abrir(ventana, 501);
+                Assert.Equal("LOCAL CALLE MAYOR 1", Texto(otraVez, "txt1IDENTI"));
+                Assert.Equal("11.000,00", Texto(otraVez, "txt1RENNET"));
+            });
+        }
+
+        [Fact]
+        public void TransmisionVivienda_CalculaLaGananciaYLaSumaEnLaBaseDelAhorro()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco vivienda = Abrir(ventana, 700);
+                Assert.IsType<HapfF1000Vivienda>(vivienda);
+                Guardar(vivienda, "txt1IDENTI", "VIVIENDA", "txt1FECADQ", "01/02/2000", "txt1FECTRA", "01/06/2017",
+                        "txt1VALADQ", "100000", "txt1VALTRA", "180000");
+
+                Dictionary<string, object> transmision = Registros("THAPF0GP", 1).Single();
+                Assert.Equal("VIVIENDA", transmision["IDENTI"].ToString());
+                decimal ganancia = Decimal(transmision, "GABIGI");
+                Assert.True(ganancia > 0);
+                Assert.Equal(ganancia, Liquidacion("BIEGPS"));
+
+                PantallaMarco otraVez = Abrir(ventana, 700);
+                Assert.Equal("VIVIENDA", Texto(otraVez, "txt1IDENTI"));
+                Assert.Equal(ganancia.ToString("#,##0.00"), Texto(otraVez, "txt1GABIGI"));
+            });
+        }
+
+        [Fact]
+        public void AccionesYOtrosValores_GuardaLasAdquisicionesEnThapf0gdYLasVuelveAMostrar()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco acciones = Abrir(ventana, 702);
+                Assert.IsType<HapfF3000AccionesYOtrosValores>(acciones);
+                Teclear(acciones, "txt1IDENTI", "ACCIONES", "txt1FECTRA", "01/05/2017", "txt1GANELE", "100", "txt1VALTRA", "2000");
+                Celdas(Buscar<DataGridView>(acciones, "msg1Acciones"), 2, "FECADQ", "01/01/2010", "NUMTIT", "100,00", "VALADQ", "1.000,00");
+                Guardar(acciones);
+
+                Dictionary<string, object> lote = Hapf00Declaraciones.Carpeta00.GetTabla("THAPF0GD").SelectMany(n => n)
+                    .Single(r => Convert.ToInt16(r["NUMPER"]) == 1);
+                Assert.Equal(100m, Decimal(lote, "NUMTIT"));
+                Assert.Equal(1000m, Decimal(lote, "VALADQ"));
+                decimal ganancia = Decimal(Registros("THAPF0GP", 3).Single(), "GABIDE");
+                Assert.True(ganancia > 0);
+                Assert.Equal(ganancia, Liquidacion("BIEGPS"));
+
+                PantallaMarco reabierta = Abrir(ventana, 702);
+                DataGridView otraVez = Buscar<DataGridView>(reabierta, "msg1Acciones");
+                // Grids show their saved dates day-month-year with dashes.
+                Assert.Equal("01-01-2010", Celda(otraVez, 2, "FECADQ"));
+                Assert.Equal(string.Empty, Celda(otraVez, 3, "FECADQ"));
+
+                // Saved again as shown, the lot keeps its date.
+                Guardar(reabierta);
+                Assert.Equal("2010-01-01", Hapf00Declaraciones.Carpeta00.GetTabla("THAPF0GD").SelectMany(n => n)
+                    .Single(r => Convert.ToInt16(r["NUMPER"]) == 1)["FECADQ"].ToString());
+            });
+        }
+
+        [Fact]
+        public void FondosDeInversion_CadaOpcionGuardaSuTipoYLaGananciaLlegaALaLiquidacion()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco fondo = Abrir(ventana, 703);
+                Assert.IsType<HapfF4000FondosDeInverison>(fondo);
+                Guardar(fondo, "txt1IDENTI", "FONDO", "txt1GABIDE", "5000");
+
+                Assert.Equal("FONDO", Registros("THAPF0GP", 10).Single()["IDENTI"].ToString());
+                Assert.Equal(5000m, Liquidacion("GAPA00"));
+
+                Guardar(Abrir(ventana, 704), "txt1IDENTI", "OTRO ELEMENTO", "txt1GABIDE", "300");
+                Assert.Equal("OTRO ELEMENTO", Registros("THAPF0GP", 4).Single()["IDENTI"].ToString());
+                Assert.Equal("FONDO", Texto(Abrir(ventana, 703), "txt1IDENTI"));
+            });
+        }
+
+        [Fact]
+        public void PerdidasEjerciciosAnteriores_SeGuardanEnThapf0coYSeCompensan()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco perdidas = Abrir(ventana, 711);
+                Assert.IsType<Hapff7110PerdidaEjerciciosAntComp>(perdidas);
+                Guardar(perdidas, "txt1RIRC98", "3000", "txt1BLRC97", "400");
+
+                Dictionary<string, object> compensacion = Registro("THAPF0CO", 1, 0, 0);
+                Assert.Equal(3000m, Decimal(compensacion, "RIRC98"));
+                Assert.Equal(400m, Decimal(compensacion, "BLRC97"));
+                Assert.Equal(3000m, Liquidacion("PACOBIG1"));
+                Assert.Equal("3.000,00", Texto(Abrir(ventana, 711), "txt1RIRC98"));
+            });
+        }
+
+        [Fact]
+        public void ResumenGananciasYPerdidas_MuestraLaGananciaYAbreLasPerdidasPendientes()
+        {
+            EnVentana(ventana =>
+            {
+                Guardar(Abrir(ventana, 704), "txt1IDENTI", "OTRO ELEMENTO", "txt1GABIDE", "300");
+
+                PantallaMarco resumen = Abrir(ventana, 21);
+                Assert.IsType<HapfF0001ResumenGananciasYPerdidasNoWindows>(resumen);
+                DataGridView rejilla = Buscar<DataGridView>(resumen, "msg0Resumen");
+                Assert.Contains(rejilla.Rows.Cast<DataGridViewRow>().SelectMany(f => f.Cells.Cast<DataGridViewCell>()),
+                                c => Convert.ToString(c.FormattedValue) == "300,00");
+
+                // The button beside the first taxpayer's losses of the general base opens 711.
+                int fila = rejilla.Rows.Cast<DataGridViewRow>().First(f => Convert.ToString(f.Cells[1].Value) == "txt1PACOBIG4").Index;
+                int boton = rejilla.Columns["abrirVentana1"].Index;
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(rejilla, new object[] { new DataGridViewCellEventArgs(boton, fila) });
+                Application.DoEvents();
+                Assert.IsType<Hapff7110PerdidaEjerciciosAntComp>(ventana.PantallaMarco);
+            });
+        }
+
+        [Fact]
+        public void PendientesEjerciciosAnteriores_GuardaLasInversionesYLosCreditos()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco pendientes = Abrir(ventana, 1130);
+                Assert.IsType<HAPFJ1911PendientesEjerciciosAnteriores>(pendientes);
+                Guardar(pendientes, "txt1INV98", "700", "txt1CRE99", "300");
+
+                Dictionary<string, object> deduccion = Hapf00Declaraciones.Carpeta00.GetTabla("THAPF0DD").SelectMany(n => n)
+                    .Single(r => Convert.ToInt16(r["NUMPER"]) == 1);
+                Assert.Equal(700m, Decimal(deduccion, "INV98"));
+                Assert.Equal(300m, Decimal(deduccion, "CRE99"));
+                Assert.Equal("700,00", Texto(Abrir(ventana, 1130), "txt1INV98"));
+            });
+        }
+
+        [Fact]
+        public void PendienteCapitalMobiliario_ElDialogoGuardaLosRegistrosDeTipo14()
+        {
+            EnVentana(ventana =>
+            {
+                Abrir(ventana, 69);
+                using (HAPFE1310CapitalMobiliario pendiente = new HAPFE1310CapitalMobiliario(ventana))
+                {
+                    pendiente.Show();
+                    Application.DoEvents();
+                    Celdas(Buscar<DataGridView>(pendiente, "sdg1Pendiente"), 2, "RENINT", "250,00");
+                    // Ending a cell edit marks the dialog as changed.
+                    pendiente.Tag = "1";
+                    Buscar<Button>(pendiente, "btnGuardarCancelarIndex0").PerformClick();
+                }
+
+                Assert.Equal(250m, Decimal(Registros("THAPF0MO", 14).Single(), "RENINT"));
+                // Closing puts back the estado of the screen that opened the dialog.
+                Assert.Equal(13, Hapf00Declaraciones.Carpeta00.estado.tipo);
+            });
+        }
+
+        [Fact]
+        public void PendienteAportacionesSubordinadas_ElDialogoGuardaLosRegistrosDeTipo12()
+        {
+            EnVentana(ventana =>
+            {
+                Abrir(ventana, 709);
+                using (Hapff1111AportacionesFinancierasSubordinadas pendiente = new Hapff1111AportacionesFinancierasSubordinadas(ventana))
+                {
+                    pendiente.Show();
+                    Application.DoEvents();
+                    Celdas(Buscar<DataGridView>(pendiente, "sdg1Pendiente"), 2, "GABIGI", "125,00");
+                    pendiente.Tag = "1";
+                    Buscar<Button>(pendiente, "btnGuardarCancelarIndex0").PerformClick();
+                }
+
+                Assert.Equal(125m, Decimal(Registros("THAPF0GP", 12).Single(), "GABIGI"));
+            });
+        }
+    }
+}
