@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using FensaFen.Logica;
 using FensaFen.Negocio;
@@ -25,72 +22,32 @@ namespace HAPF00.Tests.Presentacion
     public class PantallasIssue11Tests
     {
         /// <summary>
-        /// Windows Forms under Mono keeps to the thread that created its first window, so every test runs on this one
-        /// UI thread.
-        /// </summary>
-        private static readonly BlockingCollection<Action> pendientes = new BlockingCollection<Action>();
-
-        static PantallasIssue11Tests()
-        {
-            Thread hilo = new Thread(() =>
-            {
-                foreach (Action accion in pendientes.GetConsumingEnumerable())
-                    accion();
-            });
-            hilo.IsBackground = true;
-            hilo.SetApartmentState(ApartmentState.STA);
-            hilo.Start();
-        }
-
-        /// <summary>
-        /// Runs <paramref name="pPrueba"/> on the UI thread with the main window shown and a new return of a declarant
-        /// (work income with an employer contribution) and a spouse with a disability, after the start-up loading.
-        /// Message boxes are closed as they appear.
+        /// Runs <paramref name="pPrueba"/> with the main window shown and a new return of a declarant (work income with
+        /// an employer contribution) and a spouse with a disability, after the start-up loading (which also sets the
+        /// language and the culture of this thread). Message boxes are closed as they appear.
         /// </summary>
         private static void EnVentana(Action<HAPFFrmVentanaMarco> pPrueba, string pIngresos = "30000", string pRetenciones = "5000")
         {
-            Exception fallo = null;
-            using (ManualResetEventSlim hecho = new ManualResetEventSlim())
+            BasesDeDatosHapf00.Preparar();
+            Hapf00Declaraciones.ImpuestoActual = "PF";
+            Hapf00Declaraciones.ParametrosGenerales.TipoEntrada = "A";
+            HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
+            Assert.True(Hapf00UtilFunciones.LanzarProcesosDECarga());
+
+            using (System.Windows.Forms.Timer cerrarMensajes = new System.Windows.Forms.Timer { Interval = 200 })
+            using (HAPFFrmVentanaMarco ventana = new HAPFFrmVentanaMarco())
             {
-                pendientes.Add(() =>
+                cerrarMensajes.Tick += (s, e) =>
                 {
-                    HAPFFrmVentanaMarco ventana = null;
-                    System.Windows.Forms.Timer cerrarMensajes = new System.Windows.Forms.Timer { Interval = 200 };
-                    cerrarMensajes.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                            f.Close();
-                    };
-                    try
-                    {
-                        cerrarMensajes.Start();
-                        BasesDeDatosHapf00.Preparar();
-                        Hapf00Declaraciones.ImpuestoActual = "PF";
-                        Hapf00Declaraciones.ParametrosGenerales.TipoEntrada = "A";
-                        HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
-                        Assert.True(Hapf00UtilFunciones.LanzarProcesosDECarga());
-                        ventana = new HAPFFrmVentanaMarco();
-                        ventana.Show();
-                        NuevaDeclaracion(pIngresos, pRetenciones);
-                        ventana.MostrarMenuRenta(true);
-                        pPrueba(ventana);
-                    }
-                    catch (Exception ex)
-                    {
-                        fallo = ex;
-                    }
-                    finally
-                    {
-                        cerrarMensajes.Dispose();
-                        if (ventana != null)
-                            ventana.Dispose();
-                        hecho.Set();
-                    }
-                });
-                hecho.Wait();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                        f.Close();
+                };
+                cerrarMensajes.Start();
+                ventana.Show();
+                NuevaDeclaracion(pIngresos, pRetenciones);
+                ventana.MostrarMenuRenta(true);
+                pPrueba(ventana);
             }
-            if (fallo != null)
-                ExceptionDispatchInfo.Capture(fallo).Throw();
         }
 
         private static Dictionary<string, object> Registro(string pTabla, short pNumPer1, short pNumDec, short pNumSec)
