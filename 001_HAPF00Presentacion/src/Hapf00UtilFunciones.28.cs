@@ -89,10 +89,12 @@ namespace HAPF00.Presentacion
                         break;
                 }
 
-                // El panel de datos pasa a la pestaña del contribuyente activo, o a la primera.
+                // El panel de datos pasa a la pestaña del contribuyente activo, o a la primera, que
+                // pasa a ser el activo (como en Hapf00Funciones.DameNumPerActivo).
                 if (tabs.TabPages.Count > 0)
                 {
                     TabPage activa = tabs.TabPages[Hapf00Declaraciones.NumPerActivo.ToString(CultureInfo.InvariantCulture)] ?? tabs.TabPages[0];
+                    Hapf00Declaraciones.NumPerActivo = Convert.ToInt16(activa.Name, CultureInfo.InvariantCulture);
                     tabs.SelectedTab = activa;
                     activa.Controls.Add(pTab.PanelDatos);
                 }
