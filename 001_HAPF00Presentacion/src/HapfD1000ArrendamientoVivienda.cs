@@ -152,10 +152,10 @@ namespace HAPF00.Presentacion
         public override bool CalculaResumenIndividual()
         {
             bool b = false;
-            // The result comes only from the D1000CM calculation. The return value of
-            // CalculaResumenIndividualD is ignored.
-            b = Hapf00UtilPuente.CalculaResumenIndividualD1000CM();
-            Hapf00UtilPuente.CalculaResumenIndividualD();
+            // As in D3000: the result is that of the D summary. The D1000CM totals report false
+            // while the return has no rental, which kept an empty screen from being left.
+            Hapf00UtilPuente.CalculaResumenIndividualD1000CM();
+            b = Hapf00UtilPuente.CalculaResumenIndividualD();
             return b;
         }
 
