@@ -435,5 +435,110 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal(125m, Decimal(Registros("THAPF0GP", 12).Single(), "GABIGI"));
             });
         }
+
+        /// <summary>An economic activity of the declarant already accepted on the activities screen (THAPF0AE, activity 1).</summary>
+        private static void Actividad(string pTipEst, string pActivi, string pNumEpi, string pSeccion)
+        {
+            Estado estado = Hapf00Declaraciones.Carpeta00.estado;
+            estado.BorrarEstado();
+            estado.nomTabla = "THAPF0AE";
+            estado.numPer1 = 1;
+            estado.numAct = 1;
+            Dictionary<string, object> actividad = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.GetTabla("THAPF0AE"));
+            string[] campos = { "TIPEST", pTipEst, "ACTIVI", pActivi, "NUMEPI", pNumEpi, "NUMSEC", pSeccion, "PORPAR", "100", "BIENDE", "2", "DOMICI", "CALLE MAYOR 1", "CODPOS", "48001", "NOMMUN", "BILBAO", "SOCCIV", "N" };
+            for (int i = 0; i < campos.Length; i += 2)
+                Hapf00Puente.ModificarCampo("THAPF0AE", actividad, campos[i], campos[i + 1]);
+        }
+
+        private static Dictionary<string, object> RegistroActividad()
+        {
+            return Hapf00Declaraciones.Carpeta00.GetTabla("THAPF0AE").SelectMany(n => n)
+                .Single(r => Convert.ToInt16(r["NUMPER"]) == 1 && Convert.ToInt16(r["NUMACT"]) == 1);
+        }
+
+        [Fact]
+        public void ActividadEconomica_LosDatosEconomicosDanElRendimientoNetoDeLaActividad()
+        {
+            EnVentana(ventana =>
+            {
+                Actividad("1", "1", "651100", "1");
+                PantallaMarco actividades = Abrir(ventana, 4);
+                Assert.IsType<Hapfc1000ActividadesEconomicas>(actividades);
+                Control datos = Buscar<Hapfc2000DatosEconomicos>(actividades, "hapfc2000DatosEconomicos1");
+                Teclear(datos, "txt1VENTAS", "50000", "txt1COMPRA", "20000", "txt1SUELDO", "5000");
+                Guardar(actividades);
+
+                Dictionary<string, object> actividad = RegistroActividad();
+                Assert.Equal(50000m, Decimal(actividad, "VENTAS"));
+                Assert.Equal(25000m, Decimal(actividad, "TOTGAS"));
+                Assert.Equal(25000m, Decimal(actividad, "NETACT"));
+                Assert.Equal(25000m, Liquidacion("NETACT"));
+                Assert.Equal("50.000,00", Texto(datos, "txt1TOTING"));
+                Assert.Equal("25.000,00", Texto(Buscar<Hapfc3000RendimientoNeto>(actividades, "hapfC3000RendimientoNeto1"), "txt1RENORD"));
+
+                PantallaMarco otraVez = Abrir(ventana, 4);
+                Assert.Equal("20.000,00", Texto(Buscar<Hapfc2000DatosEconomicos>(otraVez, "hapfc2000DatosEconomicos1"), "txt1COMPRA"));
+                Assert.Equal("25.000,00", Texto(Buscar<Hapfc3000RendimientoNeto>(otraVez, "hapfC3000RendimientoNeto1"), "txt1RENACT"));
+            });
+        }
+
+        [Fact]
+        public void ActividadEconomica_LibrosYDeduccionesSeGuardanEnSusTablas()
+        {
+            EnVentana(ventana =>
+            {
+                Actividad("1", "1", "651100", "1");
+                PantallaMarco actividades = Abrir(ventana, 4);
+                Control libros = Buscar<HapfC3200Libros>(actividades, "hapfC3200Libros1");
+                Control deducciones = Buscar<HapfJ1910DeduccionActividadesEconomicas>(actividades, "hapfJ1910DeduccionActividadesEconomicas1");
+                Buscar<CheckBox>(libros, "chk0LIBROS").Checked = true;
+                Teclear(libros, "txt0VENVOL", "3", "txt0VENFOL", "12");
+                Teclear(deducciones, "txt0INDESC", "MAQUINARIA", "txt0INBASE", "10000", "txt0INTIPO", "10");
+                Teclear(Buscar<Hapfc2000DatosEconomicos>(actividades, "hapfc2000DatosEconomicos1"), "txt1VENTAS", "50000");
+                Guardar(actividades);
+
+                Dictionary<string, object> libro = Hapf00Declaraciones.Carpeta00.GetTabla("THAPF0AL").SelectMany(n => n).Single();
+                Assert.Equal("S", libro["LIBROS"].ToString());
+                Assert.Equal(3m, Decimal(libro, "VENVOL"));
+                Assert.Equal(12m, Decimal(libro, "VENFOL"));
+                Dictionary<string, object> deduccion = Hapf00Declaraciones.Carpeta00.GetTabla("THAPF0AD").SelectMany(n => n).Single();
+                Assert.Equal("MAQUINARIA", deduccion["INDESC"].ToString());
+                Assert.Equal(10000m, Decimal(deduccion, "INBASE"));
+                // The calculation applies the percentage and shows the deduction on the tab.
+                Assert.Equal(1000m, Decimal(deduccion, "INDEDU"));
+                Assert.Equal("1.000,00", Texto(deducciones, "txt0INDEDU"));
+
+                PantallaMarco otraVez = Abrir(ventana, 4);
+                Assert.True(Buscar<CheckBox>(otraVez, "chk0LIBROS").Checked);
+                Assert.Equal("3", Texto(otraVez, "txt0VENVOL"));
+                Assert.Equal("MAQUINARIA", Texto(otraVez, "txt0INDESC"));
+                Assert.Equal("10.000,00", Texto(otraVez, "txt0INBASE"));
+            });
+        }
+
+        [Fact]
+        public void ArrendamientosLocales_ElDialogoGuardaLosLocalesDeLaActividad()
+        {
+            EnVentana(ventana =>
+            {
+                Actividad("1", "1", "651100", "1");
+                Abrir(ventana, 4);
+                using (Hapfc2010ArrendamientosLocales locales = new Hapfc2010ArrendamientosLocales(ventana))
+                {
+                    locales.Show();
+                    Application.DoEvents();
+                    Celdas(Buscar<DataGridView>(locales, "sdg1Arrendamientos"), 2, "IDENTI", "LOCAL CALLE MAYOR 1", "PORPAR", "100,00", "VALOR", "6.000,00");
+                    locales.Tag = "1";
+                    Buscar<Button>(locales, "btnGuardarCancelarIndex0").PerformClick();
+                }
+
+                Dictionary<string, object> local = Hapf00Declaraciones.Carpeta00.GetTabla("THAPF0AP").SelectMany(n => n).Single();
+                Assert.Equal("LOCAL CALLE MAYOR 1", local["IDENTI"].ToString());
+                Assert.Equal(1, Convert.ToInt16(local["NUMELE"]));
+                Assert.Equal(6000m, Decimal(local, "VALOR"));
+                // Closing puts back the activity the screen shows.
+                Assert.Equal("THAPF0AE", Hapf00Declaraciones.Carpeta00.estado.nomTabla);
+            });
+        }
     }
 }
