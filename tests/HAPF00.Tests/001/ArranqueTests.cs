@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Reflection;
 using System.Windows.Forms;
 using FensaFen.Logica;
@@ -19,41 +17,12 @@ namespace HAPF00.Tests.Presentacion
     [Collection(BasesDeDatosHapf00.Coleccion)]
     public class ArranqueTests
     {
-        private static void PrepararArranque(string pIdioma)
-        {
-            BasesDeDatosHapf00.Preparar();
-            Hapf00Declaraciones.ImpuestoActual = "PF";
-            Hapf00Declaraciones.ParametrosGenerales.TipoEntrada = "A";
-            Hapf00Declaraciones.ListaContribuyentes = new Collection<Contribuyente>();
-            HAPFopLocator.GetInstance().ParametrosDAO.Modificar(new Dictionary<short, string> { { 37, pIdioma } }, "A");
-            HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
-        }
-
-        /// <summary>Runs the test and puts back the database locations the start-up changes.</summary>
-        private static void ConBasesDeDatos(Action pPrueba)
-        {
-            string dirConfig = HAPFNegocioConfig.DirBDConfig;
-            string dirDatos = HAPFNegocioConfig.DirBDDatos;
-            try
-            {
-                pPrueba();
-            }
-            finally
-            {
-                HAPFNegocioConfig.DirBDConfig = dirConfig;
-                HAPFNegocioConfig.DirBDDatos = dirDatos;
-                HAPFNegocioConfig.ConfigBDNameNH = "BdRentaPatrimonio17.sqlite";
-                HAPFNegocioConfig.DatosBDNameNH = "BdDatosRentaPatrimonio17.sqlite";
-            }
-        }
-
         [Fact]
         public void PrimerArranqueGuardaElIdiomaElegidoYElSiguienteAbreLaVentanaMarcoEnEseIdioma()
         {
-            ConBasesDeDatos(() =>
+            Programa.Ejecutar(programa =>
             {
                 // First start: no language saved, the start form waits for the choice.
-                PrepararArranque(string.Empty);
                 Assert.True(string.IsNullOrEmpty(HAPFParametros.Idioma));
                 using (HapfFrm23Inicial inicial = new HapfFrm23Inicial())
                 {
@@ -82,7 +51,7 @@ namespace HAPF00.Tests.Presentacion
                     Assert.Equal(HAPF00.Logica.Hapf00Puente.ObtenerLiteral("mnuArchivo"), marco.Menus["mnuArchivo"].Text);
                     marco.Close();
                 }
-            });
+            }, string.Empty, pArrancar: false);
         }
     }
 }

@@ -1,12 +1,8 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
-using FensaFen.Logica;
 using FensaFen.Negocio;
 using HAPF00.Logica;
 using HAPF00.Negocio;
@@ -26,71 +22,18 @@ namespace HAPF00.Tests.Presentacion
     public class PantallasIssue10Tests
     {
         /// <summary>
-        /// Windows Forms under Mono keeps to the thread that created its first window, so every test runs on this one
-        /// UI thread.
-        /// </summary>
-        private static readonly BlockingCollection<Action> pendientes = new BlockingCollection<Action>();
-
-        static PantallasIssue10Tests()
-        {
-            Thread hilo = new Thread(() =>
-            {
-                foreach (Action accion in pendientes.GetConsumingEnumerable())
-                    accion();
-            });
-            hilo.IsBackground = true;
-            hilo.SetApartmentState(ApartmentState.STA);
-            hilo.Start();
-        }
-
-        /// <summary>
-        /// Runs <paramref name="pPrueba"/> on the UI thread with the main window shown and a new return of a declarant
-        /// with work income, after the start-up loading. Message boxes are closed as they appear.
+        /// Runs <paramref name="pPrueba"/> on the program's UI thread with the main window shown and a new return of a
+        /// declarant with work income, after the start. Message boxes are closed as they appear.
         /// </summary>
         private static void EnVentana(Action<HAPFFrmVentanaMarco> pPrueba)
         {
-            Exception fallo = null;
-            using (ManualResetEventSlim hecho = new ManualResetEventSlim())
+            Programa.Ejecutar(programa =>
             {
-                pendientes.Add(() =>
-                {
-                    HAPFFrmVentanaMarco ventana = null;
-                    System.Windows.Forms.Timer cerrarMensajes = new System.Windows.Forms.Timer { Interval = 200 };
-                    cerrarMensajes.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                            f.Close();
-                    };
-                    try
-                    {
-                        cerrarMensajes.Start();
-                        BasesDeDatosHapf00.Preparar();
-                        Hapf00Declaraciones.ImpuestoActual = "PF";
-                        Hapf00Declaraciones.ParametrosGenerales.TipoEntrada = "A";
-                        HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
-                        Assert.True(Hapf00UtilFunciones.LanzarProcesosDECarga());
-                        ventana = new HAPFFrmVentanaMarco();
-                        ventana.Show();
-                        NuevaDeclaracion();
-                        ventana.MostrarMenuRenta(true);
-                        pPrueba(ventana);
-                    }
-                    catch (Exception ex)
-                    {
-                        fallo = ex;
-                    }
-                    finally
-                    {
-                        cerrarMensajes.Dispose();
-                        if (ventana != null)
-                            ventana.Dispose();
-                        hecho.Set();
-                    }
-                });
-                hecho.Wait();
-            }
-            if (fallo != null)
-                ExceptionDispatchInfo.Capture(fallo).Throw();
+                programa.Respuesta = DialogResult.Cancel;
+                NuevaDeclaracion();
+                programa.Marco.MostrarMenuRenta(true);
+                pPrueba(programa.Marco);
+            });
         }
 
         private static Dictionary<string, object> Registro(string pTabla, short pNumPer1, short pNumDec, short pNumSec)

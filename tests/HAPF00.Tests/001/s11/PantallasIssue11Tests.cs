@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Forms;
-using FensaFen.Logica;
 using FensaFen.Negocio;
 using HAPF00.Logica;
 using HAPF00.Negocio;
@@ -23,31 +22,18 @@ namespace HAPF00.Tests.Presentacion
     {
         /// <summary>
         /// Runs <paramref name="pPrueba"/> with the main window shown and a new return of a declarant (work income with
-        /// an employer contribution) and a spouse with a disability, after the start-up loading (which also sets the
-        /// language and the culture of this thread). Message boxes are closed as they appear.
+        /// an employer contribution) and a spouse with a disability, on the program's UI thread after the start (which also sets
+        /// the language and the culture of that thread). Message boxes are closed as they appear.
         /// </summary>
         private static void EnVentana(Action<HAPFFrmVentanaMarco> pPrueba, string pIngresos = "30000", string pRetenciones = "5000")
         {
-            BasesDeDatosHapf00.Preparar();
-            Hapf00Declaraciones.ImpuestoActual = "PF";
-            Hapf00Declaraciones.ParametrosGenerales.TipoEntrada = "A";
-            HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
-            Assert.True(Hapf00UtilFunciones.LanzarProcesosDECarga());
-
-            using (System.Windows.Forms.Timer cerrarMensajes = new System.Windows.Forms.Timer { Interval = 200 })
-            using (HAPFFrmVentanaMarco ventana = new HAPFFrmVentanaMarco())
+            Programa.Ejecutar(programa =>
             {
-                cerrarMensajes.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        f.Close();
-                };
-                cerrarMensajes.Start();
-                ventana.Show();
+                programa.Respuesta = DialogResult.Cancel;
                 NuevaDeclaracion(pIngresos, pRetenciones);
-                ventana.MostrarMenuRenta(true);
-                pPrueba(ventana);
-            }
+                programa.Marco.MostrarMenuRenta(true);
+                pPrueba(programa.Marco);
+            });
         }
 
         private static Dictionary<string, object> Registro(string pTabla, short pNumPer1, short pNumDec, short pNumSec)

@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using FensaFen.Logica;
+using FensaFen.Negocio;
+using HAPF00.Negocio;
+using HAPF00.Presentacion;
+using HAPF00.Tests.DAO;
+
+namespace HAPF00.Tests.Presentacion
+{
+    /// <summary>
+    /// The program as Program.Main runs it, for the tests that drive its windows. Every such test runs through
+    /// <see cref="Ejecutar"/> on one UI thread (Windows Forms under Mono keeps to the thread of its first window), on
+    /// fresh copies of the shipped databases and with the statics a start sets put back. A timer, started before the
+    /// start, notes the text of each modal dialog and answers it: message boxes with the next of Respuestas (else
+    /// Respuesta, else their first button), the program's own dialogs with the next of Acciones, run after the tick so
+    /// that the message boxes it raises are answered too (else Cancel).
+    /// </summary>
+    internal sealed class Programa : IDisposable
+    {
+        private const BindingFlags Miembros = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private static readonly BlockingCollection<Action> pendientes = new BlockingCollection<Action>();
+        private static readonly string dirBDConfig;
+        private static readonly string dirBDDatos;
+
+        public readonly List<string> Mensajes = new List<string>();
+        public readonly Queue<DialogResult> Respuestas = new Queue<DialogResult>();
+        public DialogResult? Respuesta;
+        public readonly Queue<Action<Form>> Acciones = new Queue<Action<Form>>();
+        private readonly HashSet<Form> vistos = new HashSet<Form>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        public HAPFFrmVentanaMarco Marco;
+
+        static Programa()
+        {
+            BasesDeDatosHapf00.Preparar();
+            dirBDConfig = HAPFNegocioConfig.DirBDConfig;
+            dirBDDatos = HAPFNegocioConfig.DirBDDatos;
+            Thread hilo = new Thread(() =>
+            {
+                foreach (Action accion in pendientes.GetConsumingEnumerable())
+                    accion();
+            });
+            hilo.IsBackground = true;
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+        }
+
+        /// <summary>Runs pAccion on the program's UI thread and hands back what it throws.</summary>
+        public static void EnHiloUI(Action pAccion)
+        {
+            Exception fallo = null;
+            using (ManualResetEventSlim hecho = new ManualResetEventSlim())
+            {
+                pendientes.Add(() =>
+                {
+                    try { pAccion(); }
+                    catch (Exception ex) { fallo = ex; }
+                    finally { hecho.Set(); }
+                });
+                hecho.Wait();
+            }
+            if (fallo != null)
+                ExceptionDispatchInfo.Capture(fallo).Throw();
+        }
+
+        /// <summary>
+        /// Runs pPrueba with the program on fresh databases, THAPFPAR 37 = pIdioma ("" = no language saved yet) and
+        /// pParametros written; with pArrancar the program is started (saved language) and its main window shown.
+        /// </summary>
+        public static void Ejecutar(Action<Programa> pPrueba, string pIdioma = "C", Dictionary<short, string> pParametros = null, bool pArrancar = true)
+        {
+            EnHiloUI(() =>
+            {
+                using (Programa programa = new Programa(pIdioma, pParametros))
+                {
+                    if (pArrancar)
+                    {
+                        using (new HapfFrm23Inicial(HAPFParametros.Idioma)) { }
+                        programa.Marco = new HAPFFrmVentanaMarco();
+                        programa.Marco.Show();
+                        Application.DoEvents();
+                    }
+                    pPrueba(programa);
+                }
+            });
+        }
+
+        private Programa(string pIdioma, Dictionary<short, string> pParametros)
+        {
+            HAPFNegocioConfig.DirBDConfig = dirBDConfig;
+            HAPFNegocioConfig.DirBDDatos = dirBDDatos;
+            HAPFNegocioConfig.ConfigBDNameNH = "BdRentaPatrimonio17.sqlite";
+            HAPFNegocioConfig.DatosBDNameNH = "BdDatosRentaPatrimonio17.sqlite";
+            foreach (string fichero in new[] { HAPFNegocioConfig.ConfigBDNameNH, HAPFNegocioConfig.DatosBDNameNH })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BD", fichero), Path.Combine(dirBDConfig, fichero), true);
+            // The run falls in the filing period (THAPFPFEC), as it does for the program's user in the campaign.
+            using (SQLiteConnection conexion = new SQLiteConnection("Data Source=" + Path.Combine(dirBDConfig, HAPFNegocioConfig.ConfigBDNameNH)))
+            using (SQLiteCommand orden = new SQLiteCommand("UPDATE THAPFPFEC SET FECINI = @hoy, FECFIN = @hoy WHERE DOMICILIACION = 'S'", conexion))
+            {
+                conexion.Open();
+                orden.Parameters.AddWithValue("@hoy", DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+                orden.ExecuteNonQuery();
+            }
+            Dictionary<short, string> parametros = new Dictionary<short, string> { { 37, pIdioma } };
+            if (pParametros != null)
+                foreach (KeyValuePair<short, string> parametro in pParametros)
+                    parametros[parametro.Key] = parametro.Value;
+            HAPFopLocator.GetInstance().ParametrosDAO.Modificar(parametros, "A");
+
+            Hapf00Declaraciones.ImpuestoActual = "PF";
+            Hapf00Declaraciones.ParametrosGenerales.TipoEntrada = "A";
+            Hapf00Declaraciones.ParametrosGenerales.ESConsulta = false;
+            Hapf00Declaraciones.ListaContribuyentes = new Collection<Contribuyente>();
+            Hapf00Declaraciones.Carpeta00 = new Carpeta(true);
+            Hapf00Declaraciones.Carpeta00.estado.numCar = string.Empty;
+            Hapf00Declaraciones.DeclaracionModificada = false;
+            Hapf00Declaraciones.ESEuskera = false;
+            HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
+            timer.Tick += delegate { Responder(); };
+            timer.Start();
+        }
+
+        public PantallaMarco Pantalla { get { return Marco.PantallaMarco; } }
+
+        /// <summary>The errors the program's error window shows (under Mono, instead of the ErrorProvider).</summary>
+        public static string Errores
+        {
+            get { return Hapf00UtilFunciones.VentanaErrorNoWindows.Visible ? Hapf00UtilFunciones.VentanaErrorNoWindows.Controls[0].Text : string.Empty; }
+        }
+
+        private void Responder()
+        {
+            foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is HAPFFrmEnEspera) && vistos.Add(f)).ToList())
+            {
+                FieldInfo texto = dialogo.GetType().GetField("msgbox_text", Miembros);
+                if (texto != null)
+                {
+                    Mensajes.Add((string)texto.GetValue(dialogo));
+                    MessageBoxButtons botones = (MessageBoxButtons)dialogo.GetType().GetField("msgbox_buttons", Miembros).GetValue(dialogo);
+                    dialogo.DialogResult = Respuestas.Count > 0 ? Respuestas.Dequeue() : Respuesta ?? PrimerBoton(botones);
+                }
+                else if (Acciones.Count > 0)
+                    dialogo.BeginInvoke(Acciones.Dequeue(), dialogo);
+                else
+                    dialogo.DialogResult = DialogResult.Cancel;
+            }
+        }
+
+        private static DialogResult PrimerBoton(MessageBoxButtons pBotones)
+        {
+            switch (pBotones)
+            {
+                case MessageBoxButtons.YesNo:
+                case MessageBoxButtons.YesNoCancel: return DialogResult.Yes;
+                case MessageBoxButtons.RetryCancel: return DialogResult.Retry;
+                case MessageBoxButtons.AbortRetryIgnore: return DialogResult.Abort;
+                default: return DialogResult.OK;
+            }
+        }
+
+        /// <summary>A field of a form or screen by its name.</summary>
+        public static T Campo<T>(object pObjeto, string pNombre)
+        {
+            for (Type tipo = pObjeto.GetType(); tipo != null; tipo = tipo.BaseType)
+            {
+                FieldInfo campo = tipo.GetField(pNombre, Miembros | BindingFlags.DeclaredOnly);
+                if (campo != null)
+                    return (T)campo.GetValue(pObjeto);
+            }
+            throw new ArgumentException(pNombre);
+        }
+
+        private static void Lanzar(object pObjeto, string pMetodo, object pArgumento)
+        {
+            pObjeto.GetType().GetMethod(pMetodo, Miembros, null, new[] { pArgumento.GetType() }, null).Invoke(pObjeto, new[] { pArgumento });
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a value (or picks a combo's item by its text) and leaves the field; false when its check keeps the focus.</summary>
+        public static bool Escribir(Control pCampo, string pTexto)
+        {
+            ComboBox combo = pCampo as ComboBox;
+            if (combo != null)
+                combo.SelectedIndex = combo.Items.Cast<object>().Select(combo.GetItemText).ToList().IndexOf(pTexto);
+            else
+                pCampo.Text = pTexto;
+            CancelEventArgs validacion = new CancelEventArgs();
+            Lanzar(pCampo, "OnValidating", validacion);
+            if (validacion.Cancel)
+                return false;
+            Lanzar(pCampo, "OnValidated", EventArgs.Empty);
+            Lanzar(pCampo, "OnLeave", EventArgs.Empty);
+            return true;
+        }
+
+        public bool Escribir(string pCampo, string pTexto)
+        {
+            return Escribir(Campo<Control>(Pantalla, pCampo), pTexto);
+        }
+
+        /// <summary>Clicks a control (of a form, or by name: a menu item of the main window, a toolbar button, a control of the screen).</summary>
+        public static void Pulsar(Control pControl)
+        {
+            Lanzar(pControl, "OnClick", EventArgs.Empty);
+        }
+
+        public void Pulsar(string pNombre)
+        {
+            ToolStripMenuItem menu;
+            Control[] botones = Marco.Controls.Find(pNombre, true);
+            if (Marco.Menus.TryGetValue(pNombre, out menu))
+                menu.PerformClick();
+            else
+                Pulsar(botones.Length > 0 ? botones[0] : Campo<Control>(Pantalla, pNombre));
+            Application.DoEvents();
+        }
+
+        /// <summary>Archivo › Autoliquidación Renta › Nueva, "Declaración SIN Datos Fiscales", and a single declarant typed in A1000.</summary>
+        public void NuevaDeclaracion(string pNif, string pNombre, string pApellido)
+        {
+            Pulsar("mnuAARNueva");
+            Pulsar("btnSinDatosFiscales");
+            Escribir("txt0DNIIndex0", pNif);
+            Escribir("txt0NOMBREIndex0", pNombre);
+            Escribir("txt0APE1Index0", pApellido);
+            Escribir("txt0APE2Index0", pApellido);
+            Escribir("txt1FECNACIndex0", "15/03/1970");
+            Escribir("cbo1SEXOIndex0", "Varón");
+            Escribir("cbo0ESTCIV", "Soltero/a");
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+            Hapf00Declaraciones.DeclaracionModificada = false;
+            Hapf00Declaraciones.Carpeta00.estado.numCar = string.Empty;
+            Hapf00Declaraciones.ParametrosGenerales.ESConsulta = false;
+            foreach (Form abierto in Application.OpenForms.Cast<Form>().Where(f => !(f is VentanaErrorNoWindows)).ToList())
+                abierto.Dispose();
+            Hapf00UtilFunciones.VentanaErrorNoWindows.Clear();
+            Application.DoEvents();
+        }
+    }
+}
