@@ -20,6 +20,7 @@ namespace HAPF00.Presentacion
         protected RadioButtonConFormato opt0TipDecIndex0;
         protected RadioButtonConFormato opt0TipDecIndex1;
         protected BotonConFormato btn0CerrarDeclaracion;
+        protected BotonConFormato btn0SelContribuyentes;
 
         public Hapfm1000ResumenGeneral()
         {
@@ -34,19 +35,26 @@ namespace HAPF00.Presentacion
             this.opt0TipDecIndex0 = new RadioButtonConFormato();
             this.opt0TipDecIndex1 = new RadioButtonConFormato();
             this.btn0CerrarDeclaracion = new BotonConFormato();
+            this.btn0SelContribuyentes = new BotonConFormato();
             this.btn0CerrarDeclaracion.Tamanio = BotonConFormato.TipoTamanio.NormalCentradoR;
             this.SuspendLayout();
 
             this.opt0TipDecIndex0.AutoCheck = false;
-            this.opt0TipDecIndex0.Size = new Size(180, 24);
+            this.opt0TipDecIndex0.Size = new Size(120, 24);
             this.opt0TipDecIndex0.Location = new Point(12, 10);
             this.opt0TipDecIndex0.Name = "opt0TipDecIndex0";
             this.opt0TipDecIndex0.Click += this.Opt0TipDecClick;
             this.opt0TipDecIndex1.AutoCheck = false;
-            this.opt0TipDecIndex1.Size = new Size(180, 24);
-            this.opt0TipDecIndex1.Location = new Point(200, 10);
+            this.opt0TipDecIndex1.Size = new Size(120, 24);
+            this.opt0TipDecIndex1.Location = new Point(140, 10);
             this.opt0TipDecIndex1.Name = "opt0TipDecIndex1";
             this.opt0TipDecIndex1.Click += this.Opt0TipDecClick;
+            // Under the options, on a second header row shown only with the individual option.
+            this.btn0SelContribuyentes.Location = new Point(140, 38);
+            this.btn0SelContribuyentes.Name = "btn0SelContribuyentes";
+            this.btn0SelContribuyentes.Size = new Size(180, 28);
+            this.btn0SelContribuyentes.Visible = false;
+            this.btn0SelContribuyentes.Click += this.Btn0SelContribuyentesClick;
             this.btn0CerrarDeclaracion.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btn0CerrarDeclaracion.Location = new Point(800, 6);
             this.btn0CerrarDeclaracion.Name = "btn0CerrarDeclaracion";
@@ -61,6 +69,7 @@ namespace HAPF00.Presentacion
             this.pnlCabecera.Name = "pnlCabecera";
             this.pnlCabecera.Controls.Add(this.opt0TipDecIndex0);
             this.pnlCabecera.Controls.Add(this.opt0TipDecIndex1);
+            this.pnlCabecera.Controls.Add(this.btn0SelContribuyentes);
             this.pnlCabecera.Controls.Add(this.btn0CerrarDeclaracion);
             this.pnlResumen.BackColor = Color.White;
             this.pnlResumen.Dock = DockStyle.Fill;
@@ -116,6 +125,7 @@ namespace HAPF00.Presentacion
             this.opt0TipDecIndex0.Texto = Hapf00Puente.ObtenerLiteral("Eti_Conjunta");
             this.opt0TipDecIndex1.Texto = Hapf00Puente.ObtenerLiteral("Eti_Individual");
             this.btn0CerrarDeclaracion.Text = Hapf00Puente.ObtenerLiteral("btnCerrarDeclaracion");
+            this.btn0SelContribuyentes.Text = Hapf00Puente.ObtenerLiteral("HAPFM1400");
         }
 
         /// <summary>
@@ -130,7 +140,10 @@ namespace HAPF00.Presentacion
             bool existeConjunta = Hapf00Puente.ExisteConjunta();
             this.opt0TipDecIndex0.Visible = existeConjunta;
             this.opt0TipDecIndex0.Checked = tipDec == 1;
-            this.opt0TipDecIndex1.Checked = tipDec != 1;
+            // ESIndividual: 1 joint (TIPDEC "C"), 2 individual ("I"), 0 not chosen yet.
+            this.opt0TipDecIndex1.Checked = tipDec == 2;
+            this.btn0SelContribuyentes.Visible = tipDec == 2;
+            this.pnlCabecera.Height = tipDec == 2 ? 72 : 40;
             this.btn0CerrarDeclaracion.Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
             this.RellenarLiteralesDeclarantes(tipDec, existeConjunta, HAPFUtilFunciones.NumeroContribuyentes(Hapf00Declaraciones.ListaContribuyentes));
             Hapf00UtilFunciones.CargarPantalla(this, false);
@@ -160,12 +173,63 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// El tipo de declaración se cambia en la pantalla de modalidad de tributación.
+        /// Conjunta: la declaración pasa a ser conjunta (TIPDEC "C"). Individual: la opción
+        /// individual (Hapfm1400OpcionIndividual) marca quién presenta declaración y pone TIPDEC
+        /// "I". Después se recalcula y se vuelve a cargar el resumen (modalidad de tributación).
         /// </summary>
         private void Opt0TipDecClick(object sender, EventArgs e)
         {
-            if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+            if (Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+                return;
+            try
+            {
+                if (sender == this.opt0TipDecIndex1)
+                {
+                    this.MostrarOpcionIndividual();
+                }
+                else
+                {
+                    if (this.opt0TipDecIndex0.Checked)
+                        return;
+                    Hapf00UtilFunciones.ModificarTipDecDEyCP("C");
+                }
+
                 Hapf00UtilFunciones.CargarMarco(this.FormLlamante, MenuPantalla.ModalidaddeTributacion);
+            }
+            catch (Exception ex)
+            {
+                HAPF00UtilErrores.TratamientoError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Vuelve a abrir la opción individual para cambiar quién presenta declaración.
+        /// </summary>
+        private void Btn0SelContribuyentesClick(object sender, EventArgs e)
+        {
+            if (Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
+                return;
+            try
+            {
+                this.MostrarOpcionIndividual();
+                Hapf00UtilFunciones.CargarMarco(this.FormLlamante, MenuPantalla.ModalidaddeTributacion);
+            }
+            catch (Exception ex)
+            {
+                HAPF00UtilErrores.TratamientoError(ex);
+            }
+        }
+
+        private void MostrarOpcionIndividual()
+        {
+            this.opt0TipDecIndex1.Checked = true;
+            this.opt0TipDecIndex0.Checked = false;
+            this.btn0SelContribuyentes.Visible = true;
+            this.pnlCabecera.Height = 72;
+            using (Hapfm1400OpcionIndividual opcion = new Hapfm1400OpcionIndividual(this.opt0TipDecIndex0, this.opt0TipDecIndex1, this.btn0SelContribuyentes))
+            {
+                opcion.ShowDialog(this.FindForm());
+            }
         }
 
         /// <summary>

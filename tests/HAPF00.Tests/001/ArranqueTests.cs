@@ -40,6 +40,8 @@ namespace HAPF00.Tests.Presentacion
             }
             finally
             {
+                // The other tests start in Spanish.
+                Hapf00Declaraciones.ESEuskera = false;
                 HAPFNegocioConfig.DirBDConfig = dirConfig;
                 HAPFNegocioConfig.DirBDDatos = dirDatos;
                 HAPFNegocioConfig.ConfigBDNameNH = "BdRentaPatrimonio17.sqlite";
