@@ -32,20 +32,28 @@ namespace HAPF00.Tests.Presentacion
         /// <summary>Runs the test and puts back the database locations the start-up changes.</summary>
         private static void ConBasesDeDatos(Action pPrueba)
         {
+            BasesDeDatosHapf00.Preparar();
             string dirConfig = HAPFNegocioConfig.DirBDConfig;
             string dirDatos = HAPFNegocioConfig.DirBDDatos;
+            string nombreConfig = HAPFNegocioConfig.ConfigBDNameNH;
+            string nombreDatos = HAPFNegocioConfig.DatosBDNameNH;
+            HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
+            string idioma = HAPFParametros.Idioma ?? string.Empty;
             try
             {
                 pPrueba();
             }
             finally
             {
-                // The other tests start in Spanish.
+                // The other tests share the database copy: the saved language goes back as it was
+                // and they start in Spanish.
+                HAPFopLocator.GetInstance().ParametrosDAO.Modificar(new Dictionary<short, string> { { 37, idioma } }, "A");
+                HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
                 Hapf00Declaraciones.ESEuskera = false;
                 HAPFNegocioConfig.DirBDConfig = dirConfig;
                 HAPFNegocioConfig.DirBDDatos = dirDatos;
-                HAPFNegocioConfig.ConfigBDNameNH = "BdRentaPatrimonio17.sqlite";
-                HAPFNegocioConfig.DatosBDNameNH = "BdDatosRentaPatrimonio17.sqlite";
+                HAPFNegocioConfig.ConfigBDNameNH = nombreConfig;
+                HAPFNegocioConfig.DatosBDNameNH = nombreDatos;
             }
         }
 
