@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using FensaFen.Logica;
 using FensaFen.Negocio;
@@ -26,71 +23,50 @@ namespace HAPF00.Tests.Presentacion
     public class PantallasIssue10Tests
     {
         /// <summary>
-        /// Windows Forms under Mono keeps to the thread that created its first window, so every test runs on this one
-        /// UI thread.
-        /// </summary>
-        private static readonly BlockingCollection<Action> pendientes = new BlockingCollection<Action>();
-
-        static PantallasIssue10Tests()
-        {
-            Thread hilo = new Thread(() =>
-            {
-                foreach (Action accion in pendientes.GetConsumingEnumerable())
-                    accion();
-            });
-            hilo.IsBackground = true;
-            hilo.SetApartmentState(ApartmentState.STA);
-            hilo.Start();
-        }
-
-        /// <summary>
-        /// Runs <paramref name="pPrueba"/> on the UI thread with the main window shown and a new return of a declarant
-        /// with work income, after the start-up loading. Message boxes are closed as they appear.
+        /// Runs <paramref name="pPrueba"/> on the test thread (as the other window tests do: a second UI thread hangs
+        /// Mono's Windows Forms) with the main window shown and a new return of a declarant with work income, after the
+        /// start-up loading. Message boxes are closed as they appear.
         /// </summary>
         private static void EnVentana(Action<HAPFFrmVentanaMarco> pPrueba)
         {
-            Exception fallo = null;
-            using (ManualResetEventSlim hecho = new ManualResetEventSlim())
+            BasesDeDatosHapf00.Preparar();
+            Hapf00Declaraciones.ImpuestoActual = "PF";
+            Hapf00Declaraciones.ParametrosGenerales.TipoEntrada = "A";
+            HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
+            Assert.True(Hapf00UtilFunciones.LanzarProcesosDECarga());
+
+            using (System.Windows.Forms.Timer cerrarMensajes = new System.Windows.Forms.Timer { Interval = 200 })
+            using (HAPFFrmVentanaMarco ventana = new HAPFFrmVentanaMarco())
             {
-                pendientes.Add(() =>
+                cerrarMensajes.Tick += (s, e) =>
                 {
-                    HAPFFrmVentanaMarco ventana = null;
-                    System.Windows.Forms.Timer cerrarMensajes = new System.Windows.Forms.Timer { Interval = 200 };
-                    cerrarMensajes.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                            f.Close();
-                    };
-                    try
-                    {
-                        cerrarMensajes.Start();
-                        BasesDeDatosHapf00.Preparar();
-                        Hapf00Declaraciones.ImpuestoActual = "PF";
-                        Hapf00Declaraciones.ParametrosGenerales.TipoEntrada = "A";
-                        HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
-                        Assert.True(Hapf00UtilFunciones.LanzarProcesosDECarga());
-                        ventana = new HAPFFrmVentanaMarco();
-                        ventana.Show();
-                        NuevaDeclaracion();
-                        ventana.MostrarMenuRenta(true);
-                        pPrueba(ventana);
-                    }
-                    catch (Exception ex)
-                    {
-                        fallo = ex;
-                    }
-                    finally
-                    {
-                        cerrarMensajes.Dispose();
-                        if (ventana != null)
-                            ventana.Dispose();
-                        hecho.Set();
-                    }
-                });
-                hecho.Wait();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                        f.Close();
+                };
+                cerrarMensajes.Start();
+                // CargarMarco takes a screen out of the frame without disposing it, and a save leaves the screen's
+                // frame refresh timer running for five seconds, which neither disposing the screen nor the window
+                // stops: each screen's refresh is brought forward and done while the window is still there, so no
+                // timer of theirs fires on a disposed window in a later test.
+                List<Control> pantallas = new List<Control>();
+                ventana.pnlMarco.ControlAdded += (s, e) => pantallas.Add(e.Control);
+                try
+                {
+                    ventana.Show();
+                    NuevaDeclaracion();
+                    ventana.MostrarMenuRenta(true);
+                    pPrueba(ventana);
+                }
+                finally
+                {
+                    foreach (PantallaMarco pantalla in pantallas.OfType<PantallaMarco>().Where(p => p.FormLlamante != null))
+                        pantalla.RefrescoForzado(1, "Ambos");
+                    for (DateTime fin = DateTime.Now.AddMilliseconds(100); DateTime.Now < fin; System.Threading.Thread.Sleep(5))
+                        Application.DoEvents();
+                    foreach (Control pantalla in pantallas)
+                        pantalla.Dispose();
+                }
             }
-            if (fallo != null)
-                ExceptionDispatchInfo.Capture(fallo).Throw();
         }
 
         private static Dictionary<string, object> Registro(string pTabla, short pNumPer1, short pNumDec, short pNumSec)
