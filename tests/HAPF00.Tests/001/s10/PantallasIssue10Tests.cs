@@ -516,5 +516,41 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal("THAPF0AE", Hapf00Declaraciones.Carpeta00.estado.nomTabla);
             });
         }
+
+        [Fact]
+        public void DeclaracionGuardada_AlRecuperarlaLasPantallasMuestranLoTecleado()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco rentas = Abrir(ventana, 31);
+                Celdas(Buscar<DataGridView>(rentas, "sdg1RentasExentas"), 2, "TEXTO1", "PRESTACION", "IMPRET", "1.500,00");
+                Guardar(rentas);
+                PantallaMarco acciones = Abrir(ventana, 702);
+                Teclear(acciones, "txt1IDENTI", "ACCIONES", "txt1FECTRA", "01/05/2017", "txt1GANELE", "100", "txt1VALTRA", "2000");
+                Celdas(Buscar<DataGridView>(acciones, "msg1Acciones"), 2, "FECADQ", "01/01/2010", "NUMTIT", "100,00", "VALADQ", "1.000,00");
+                Guardar(acciones);
+                Actividad("1", "1", "651100", "1");
+                PantallaMarco actividades = Abrir(ventana, 4);
+                Teclear(Buscar<HapfJ1910DeduccionActividadesEconomicas>(actividades, "hapfJ1910DeduccionActividadesEconomicas1"),
+                        "txt0INDESC", "MAQUINARIA", "txt0INBASE", "10000", "txt0INTIPO", "10");
+                Guardar(actividades, "txt1DOMICI", "CALLE MAYOR 1");
+
+                // Archivo › Guardar and leave, then open it again from the database.
+                Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+                Assert.True(Hapf00UtilFunciones.FinalizarDeclaracionRenta(5, ventana));
+                string numCar = Hapf00Declaraciones.Carpeta00.estado.numCar;
+                Hapf00UtilFunciones.InicializarCarpeta();
+                Hapf00Declaraciones.Carpeta00.estado.numCar = numCar;
+                Hapf00UtilFunciones.CargarCarpeta();
+                Assert.True(Hapf00UtilFunciones.RecuperarDeclaracion());
+                Hapf00Declaraciones.ListaContribuyentes = Hapf00Puente.GenerarListaContribuyentes();
+
+                Assert.Equal("PRESTACION", Celda(Buscar<DataGridView>(Abrir(ventana, 31), "sdg1RentasExentas"), 2, "TEXTO1"));
+                PantallaMarco otraVez = Abrir(ventana, 702);
+                Assert.Equal("ACCIONES", Texto(otraVez, "txt1IDENTI"));
+                Assert.Equal("100,00", Celda(Buscar<DataGridView>(otraVez, "msg1Acciones"), 2, "NUMTIT"));
+                Assert.Equal("MAQUINARIA", Texto(Abrir(ventana, 4), "txt0INDESC"));
+            });
+        }
     }
 }
