@@ -177,6 +177,34 @@ namespace HAPF00.Tests.Presentacion
             return Convert.ToDecimal(pRegistro[pCampo]);
         }
 
+        [Theory]
+        [InlineData(31, typeof(Hapfb2000RentasExentas))]
+        [InlineData(501, typeof(HapfD2000ArrendamientoRestoInmuebles))]
+        [InlineData(61, typeof(Hapfe1100CapitalMobiliario))]
+        [InlineData(63, typeof(Hapfe1100CapitalMobiliario))]
+        [InlineData(64, typeof(Hapfe1100CapitalMobiliario))]
+        [InlineData(65, typeof(Hapfe1100CapitalMobiliario))]
+        [InlineData(66, typeof(Hapfe1100CapitalMobiliario))]
+        [InlineData(68, typeof(Hapfe1100CapitalMobiliario))]
+        [InlineData(701, typeof(HapfF1000Vivienda))]
+        [InlineData(705, typeof(HapfF1000Vivienda))]
+        [InlineData(713, typeof(HapfF4000FondosDeInverison))]
+        [InlineData(712, typeof(Hapff7110PerdidaEjerciciosAntComp))]
+        [InlineData(710, typeof(HapfF0001ResumenGananciasYPerdidasNoWindows))]
+        [InlineData(1130, typeof(HAPFJ1911PendientesEjerciciosAnteriores))]
+        public void CadaCodigoAbreSuPantalla(short pCodigo, Type pPantalla)
+        {
+            EnVentana(ventana =>
+            {
+                // Start-up messages (e.g. the filing period of the shipped dates) are not this screen's.
+                foreach (VentanaErrorNoWindows errores in Application.OpenForms.OfType<VentanaErrorNoWindows>().ToList())
+                    errores.Clear();
+                PantallaMarco pantalla = Abrir(ventana, pCodigo);
+                Assert.IsType(pPantalla, pantalla);
+                Assert.Equal(string.Empty, Errores());
+            });
+        }
+
         [Fact]
         public void RentasExentas_CadaFilaEsUnRegistroDeTipo15()
         {
