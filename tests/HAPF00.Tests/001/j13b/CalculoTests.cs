@@ -17,11 +17,11 @@ namespace HAPF00.Tests.Presentacion
     public class CalculoTests
     {
         /// <summary>One payer on B1000 for the taxpayer of the selected tab, then Calcular.</summary>
-        private static void Trabajo(ProgramaEnPrueba programa, string pPagador, string pIngresos, string pSeguridadSocial, string pRetenciones)
+        private static void Trabajo(Programa programa, string pPagador, string pIngresos, string pSeguridadSocial, string pRetenciones)
         {
             foreach (var campo in new[] { new[] { "txt1DNIPAG", pPagador }, new[] { "txt1RINDIN", pIngresos }, new[] { "txt1SEGSOC", pSeguridadSocial }, new[] { "txt1RETDIN", pRetenciones } })
-                Assert.True(programa.Escribir(campo[0], campo[1]), campo[0] + ": " + programa.Errores);
-            programa.PulsarBotonera("btnMdiCalcularRenta");
+                Assert.True(programa.Escribir(campo[0], campo[1]), campo[0] + ": " + Programa.Errores);
+            programa.Pulsar("btnMdiCalcularRenta");
         }
 
         /// <summary>The amount shown on the summary row of a field, in the column of a taxpayer (or of the joint return).</summary>
@@ -34,7 +34,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Calcular_ElResumenGeneralMuestraLaLiquidacionDelMotor()
         {
-            using (ProgramaEnPrueba programa = new ProgramaEnPrueba())
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -42,10 +42,10 @@ namespace HAPF00.Tests.Presentacion
                 programa.Nodo(3);
                 Trabajo(programa, "30123456B", "30000", "1900", "5000");
 
-                programa.Pulsar(programa.Marco.Controls.Find("btnResumenGeneral", true).Single());
+                programa.Pulsar("btnResumenGeneral");
 
                 Assert.IsType<Hapfm1000ResumenGeneralNoWindows>(programa.Pantalla);
-                DataGridView resumen = ProgramaEnPrueba.Campo<DataGridView>(programa.Pantalla, "msg0Resumen");
+                DataGridView resumen = Programa.Campo<DataGridView>(programa.Pantalla, "msg0Resumen");
                 // As in VelreLor's NuevaDeclaracionTests: net work income 25100, cuota 6250.50 - 1390 = 4860.50, less 5000 withheld.
                 Assert.Equal(new[] { "25.100,00", "25.100,00", "6.250,50", "4.860,50" },
                     new[] { "txt1NETTRA", "txt1BASIMP", "txt1IMPOR8", "txt1CUOTOT" }.Select(c => Importe(resumen, c, 4)).ToArray());
@@ -53,14 +53,13 @@ namespace HAPF00.Tests.Presentacion
                 Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
                 Hapf00Declaraciones.Carpeta00.estado.numDec = 1;
                 Assert.Equal(-139.50, HAPFUtilFunciones.Val(Hapf00Puente.ValorCampo(Hapf00Declaraciones.Carpeta00.thapf0LQ, "CUODIF")));
-                Assert.Empty(programa.Excepciones);
-            }
+            });
         }
 
         [Fact]
         public void Matrimonio_ElResumenTieneLaColumnaDeLaConjunta()
         {
-            using (ProgramaEnPrueba programa = new ProgramaEnPrueba())
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -70,16 +69,15 @@ namespace HAPF00.Tests.Presentacion
                 programa.Nodo(3);
                 Trabajo(programa, "44556677L", "30000", "1900", "5000");
 
-                programa.Pulsar(programa.Marco.Controls.Find("btnResumenGeneral", true).Single());
+                programa.Pulsar("btnResumenGeneral");
 
-                DataGridView resumen = ProgramaEnPrueba.Campo<DataGridView>(programa.Pantalla, "msg0Resumen");
+                DataGridView resumen = Programa.Campo<DataGridView>(programa.Pantalla, "msg0Resumen");
                 // Columns: literal, field, condition, help, joint (99), declarant, its button, spouse, its button.
                 Assert.Equal(99, resumen[4, 1].Value);
                 Assert.Equal(new[] { "25.100,00", "25.100,00", "" }, new[] { 4, 5, 7 }.Select(c => Importe(resumen, "txt1NETTRA", c)).ToArray());
                 // Joint: base 25100 less REDTRI_CASADO 4218 = 20882; 3576.50 + (20882 - 15550) x 0.28 = 5069.46 - 1390 = 3679.46; less 5000.
                 Assert.Equal(Hapf00Puente.ObtenerLiteral("HAPFM1000_t1") + " 1.320,54", Importe(resumen, "txt1CUODIF", 4));
-                Assert.Empty(programa.Excepciones);
-            }
+            });
         }
     }
 }

@@ -26,7 +26,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Declarante_SeGuardaEnLaDeclaracionAlIrARendimientosDelTrabajo()
         {
-            using (ProgramaEnPrueba programa = new ProgramaEnPrueba())
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 Assert.IsType<HapfA1000DatosFamiliares>(programa.Pantalla);
@@ -43,14 +43,13 @@ namespace HAPF00.Tests.Presentacion
                 Contribuyente contribuyente = Hapf00Declaraciones.ListaContribuyentes.Single(c => c.LiteralC.Length != 0);
                 Assert.Equal(1, contribuyente.NumPer);
                 Assert.False(Hapf00Puente.ExisteConjunta());
-                Assert.Empty(programa.Excepciones);
-            }
+            });
         }
 
         [Fact]
         public void Matrimonio_LosDosContribuyentesYLaConjunta()
         {
-            using (ProgramaEnPrueba programa = new ProgramaEnPrueba())
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -65,14 +64,14 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal(new short[] { 1, 2 }, Hapf00Declaraciones.ListaContribuyentes.Where(c => c.LiteralC.Length != 0).Select(c => c.NumPer).ToArray());
                 Assert.True(Hapf00Puente.ExisteConjunta());
                 // B1000 has a tab per taxpayer.
-                Assert.Equal(2, ProgramaEnPrueba.Campo<TabControlPaneles>(programa.Pantalla, "tabControlPaneles1").Controls.OfType<TabControl>().Single().TabPages.Count);
-            }
+                Assert.Equal(2, Programa.Campo<TabControlPaneles>(programa.Pantalla, "tabControlPaneles1").Controls.OfType<TabControl>().Single().TabPages.Count);
+            });
         }
 
         [Fact]
         public void Descendiente_SeAnnadeEnLaPestannaDescendientes()
         {
-            using (ProgramaEnPrueba programa = new ProgramaEnPrueba())
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -83,7 +82,7 @@ namespace HAPF00.Tests.Presentacion
                 programa.Pulsar("btnAñadirDescendientes");
                 foreach (var campo in new[] { new[] { "txt0Nombre", "ANA" }, new[] { "txt0Apellido1", "PRUEBA" }, new[] { "txt0Apellido2", "GARCIA" },
                     new[] { "cbo0Relaci", "Hijo o hija" }, new[] { "txt1FECNAC", "10/05/2010" }, new[] { "cbo1Sexo", "Mujer" }, new[] { "txt0CodDniP", "16012345K" } })
-                    Assert.True(programa.Escribir(campo[0], campo[1]), campo[0] + ": " + programa.Errores);
+                    Assert.True(programa.Escribir(campo[0], campo[1]), campo[0] + ": " + Programa.Errores);
                 programa.Pulsar("btnAceptar");
                 // The program asks whether the child lives with both parents (default answer: no).
                 Assert.Contains(Hapf00Puente.ObtenerLiteral("msg_0330").Split('|').Last(), programa.Mensajes);
@@ -94,27 +93,27 @@ namespace HAPF00.Tests.Presentacion
                 Dictionary<string, object> hija = Familia().Single(f => (string)f["RELACI"] == "D");
                 Assert.Equal(new object[] { "PRUEBA,GARCIA,ANA", "2010-05-10", "M", "16012345", "K" },
                     new[] { "APENOM", "FECNAC", "SEXO", "CODDNIP", "CODCTRP" }.Select(c => hija[c]).ToArray());
-            }
+            });
         }
 
         [Fact]
         public void NifConLaLetraErronea_SeAvisaYNoSeAcepta()
         {
-            using (ProgramaEnPrueba programa = new ProgramaEnPrueba())
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
 
                 Assert.False(programa.Escribir("txt0DNIIndex0", "72345678A"));
 
-                Assert.Equal(Hapf00Puente.ObtenerLiteral("msg_0009").Split('|').Last(), programa.Errores);
-                Assert.Equal(string.Empty, ProgramaEnPrueba.Campo<TextBox>(programa.Pantalla, "txt1CODDNIIndex0").Text);
-            }
+                Assert.Equal(Hapf00Puente.ObtenerLiteral("msg_0009").Split('|').Last(), Programa.Errores);
+                Assert.Equal(string.Empty, Programa.Campo<TextBox>(programa.Pantalla, "txt1CODDNIIndex0").Text);
+            });
         }
 
         [Fact]
         public void SinUnDatoObligatorio_SeAvisaYSeSigueEnLaPantalla()
         {
-            using (ProgramaEnPrueba programa = new ProgramaEnPrueba())
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -122,9 +121,9 @@ namespace HAPF00.Tests.Presentacion
                 programa.Nodo(3);
 
                 Assert.IsType<HapfA1000DatosFamiliares>(programa.Pantalla);
-                Assert.Equal(Hapf00Puente.ObtenerLiteral("msg_0006").Split('|').Last(), programa.Errores);
+                Assert.Equal(Hapf00Puente.ObtenerLiteral("msg_0006").Split('|').Last(), Programa.Errores);
                 Assert.Empty(Familia());
-            }
+            });
         }
     }
 }

@@ -16,13 +16,11 @@ namespace HAPF00.Tests.Presentacion
     [Collection(BasesDeDatosHapf00.Coleccion)]
     public class SeccionesTests
     {
-        private static ProgramaEnPrueba NuevaConDeclarante()
+        private static void NuevaConDeclarante(Programa programa)
         {
-            ProgramaEnPrueba programa = new ProgramaEnPrueba();
             programa.NuevaSinDatosFiscales();
             programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
             Assert.True(programa.Escribir("cbo0ESTCIV", "Soltero/a"));
-            return programa;
         }
 
         [Fact]
@@ -35,18 +33,18 @@ namespace HAPF00.Tests.Presentacion
                 { 8, typeof(Hapfg0000SeleccionImputacionRentas) }, { 9, typeof(Hapfm1000ResumenGeneralNoWindows) }, { 14, typeof(Hapfm1000ResumenGeneralNoWindows) },
                 { 2, typeof(HapfA1000DatosFamiliares) },
             };
-            using (ProgramaEnPrueba programa = NuevaConDeclarante())
+            Programa.Ejecutar(programa =>
             {
+                NuevaConDeclarante(programa);
                 foreach (KeyValuePair<short, Type> nodo in pantallas)
                 {
                     programa.Nodo(nodo.Key);
 
                     // The screens with a tab per taxpayer select the declarant's tab on a new return.
-                    Assert.True(nodo.Value == programa.Pantalla.GetType(), nodo.Key + ": " + programa.Pantalla.GetType().Name + " " + string.Join("/", programa.Excepciones));
-                    Assert.Empty(programa.Excepciones);
-                    Assert.Equal(string.Empty, programa.Errores);
+                    Assert.True(nodo.Value == programa.Pantalla.GetType(), nodo.Key + ": " + programa.Pantalla.GetType().Name);
+                    Assert.Equal(string.Empty, Programa.Errores);
                 }
-            }
+            });
         }
 
         [Fact]
@@ -60,12 +58,13 @@ namespace HAPF00.Tests.Presentacion
                 { "txt1PENCOM", typeof(Hapfh1000PensionesCompensatorias) },
             };
             MethodInfo pulsarFila = typeof(Hapfm1000ResumenGeneralNoWindows).GetMethod("Msg0ResumenContentClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            using (ProgramaEnPrueba programa = NuevaConDeclarante())
+            Programa.Ejecutar(programa =>
             {
+                NuevaConDeclarante(programa);
                 foreach (KeyValuePair<string, Type> seccion in secciones)
                 {
-                    programa.Pulsar(programa.Marco.Controls.Find("btnResumenGeneral", true).Single());
-                    DataGridView resumen = ProgramaEnPrueba.Campo<DataGridView>(programa.Pantalla, "msg0Resumen");
+                    programa.Pulsar("btnResumenGeneral");
+                    DataGridView resumen = Programa.Campo<DataGridView>(programa.Pantalla, "msg0Resumen");
                     int fila = resumen.Rows.Cast<DataGridViewRow>().First(f => (string)f.Cells[1].Value == seccion.Key).Index;
 
                     // The button beside the declarant's amount.
@@ -73,16 +72,16 @@ namespace HAPF00.Tests.Presentacion
                     Application.DoEvents();
 
                     Assert.True(seccion.Value == programa.Pantalla.GetType(), seccion.Key + ": " + programa.Pantalla.GetType().Name);
-                    Assert.Empty(programa.Excepciones);
                 }
-            }
+            });
         }
 
         [Fact]
         public void ArrendamientoDeVivienda_SinDatos_SePuedeVolverACapitalInmobiliario()
         {
-            using (ProgramaEnPrueba programa = NuevaConDeclarante())
+            Programa.Ejecutar(programa =>
             {
+                NuevaConDeclarante(programa);
                 programa.Nodo(5);
                 programa.Pulsar("btnCapitalIndex0");
                 Assert.IsType<HapfD1000ArrendamientoVivienda>(programa.Pantalla);
@@ -90,7 +89,7 @@ namespace HAPF00.Tests.Presentacion
                 programa.Nodo(5);
 
                 Assert.IsType<HapfD0000CapitalInmobiliario>(programa.Pantalla);
-            }
+            });
         }
     }
 }
