@@ -34,7 +34,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Calcular_ElResumenGeneralMuestraLaLiquidacionDelMotor()
         {
-            Programa.Ejecutar(programa =>
+            Navegacion.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -59,7 +59,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Matrimonio_ElResumenTieneLaColumnaDeLaConjunta()
         {
-            Programa.Ejecutar(programa =>
+            Navegacion.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");

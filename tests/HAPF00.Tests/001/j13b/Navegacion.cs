@@ -15,6 +15,29 @@ namespace HAPF00.Tests.Presentacion
     {
         private const BindingFlags Miembros = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        /// <summary>
+        /// Programa.Ejecutar, after which the forced-refresh timers (Mono) of the screens the test opened are stopped:
+        /// a screen left by the user is not disposed, and its timer would repaint a main window gone with the test.
+        /// </summary>
+        public static void Ejecutar(Action<Programa> pPrueba)
+        {
+            Programa.Ejecutar(programa =>
+            {
+                List<PantallaMarco> pantallas = new List<PantallaMarco>();
+                ControlEventHandler anotar = (sender, e) => pantallas.AddRange(new[] { e.Control }.OfType<PantallaMarco>());
+                Programa.Campo<Panel>(programa.Marco, "pnlMarco").ControlAdded += anotar;
+                try
+                {
+                    pPrueba(programa);
+                }
+                finally
+                {
+                    foreach (PantallaMarco pantalla in pantallas)
+                        Programa.Campo<Timer>(pantalla, "timer1").Stop();
+                }
+            });
+        }
+
         /// <summary>Archivo › Autoliquidación Renta › Nueva, then "Declaración SIN Datos Fiscales".</summary>
         public static void NuevaSinDatosFiscales(this Programa pPrograma)
         {
