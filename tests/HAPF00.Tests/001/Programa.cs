@@ -39,6 +39,8 @@ namespace HAPF00.Tests.Presentacion
         public DialogResult? Respuesta;
         public readonly Queue<Action<Form>> Acciones = new Queue<Action<Form>>();
         private readonly HashSet<Form> vistos = new HashSet<Form>();
+        /// <summary>The screens the main window showed: the frame drops them undisposed, and their refresh timers must stop with the test.</summary>
+        private readonly List<Control> pantallas = new List<Control>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         public HAPFFrmVentanaMarco Marco;
 
@@ -89,6 +91,7 @@ namespace HAPF00.Tests.Presentacion
                     {
                         using (new HapfFrm23Inicial(HAPFParametros.Idioma)) { }
                         programa.Marco = new HAPFFrmVentanaMarco();
+                        programa.Marco.pnlMarco.ControlAdded += (s, e) => programa.pantallas.Add(e.Control);
                         programa.Marco.Show();
                         Application.DoEvents();
                     }
@@ -185,7 +188,6 @@ namespace HAPF00.Tests.Presentacion
         private static void Lanzar(object pObjeto, string pMetodo, object pArgumento)
         {
             pObjeto.GetType().GetMethod(pMetodo, Miembros, null, new[] { pArgumento.GetType() }, null).Invoke(pObjeto, new[] { pArgumento });
-            Application.DoEvents();
         }
 
         /// <summary>Types a value (or picks a combo's item by its text) and leaves the field; false when its check keeps the focus.</summary>
@@ -198,11 +200,13 @@ namespace HAPF00.Tests.Presentacion
                 pCampo.Text = pTexto;
             CancelEventArgs validacion = new CancelEventArgs();
             Lanzar(pCampo, "OnValidating", validacion);
-            if (validacion.Cancel)
-                return false;
-            Lanzar(pCampo, "OnValidated", EventArgs.Empty);
-            Lanzar(pCampo, "OnLeave", EventArgs.Empty);
-            return true;
+            if (!validacion.Cancel)
+            {
+                Lanzar(pCampo, "OnValidated", EventArgs.Empty);
+                Lanzar(pCampo, "OnLeave", EventArgs.Empty);
+            }
+            Application.DoEvents();
+            return !validacion.Cancel;
         }
 
         public bool Escribir(string pCampo, string pTexto)
@@ -210,7 +214,11 @@ namespace HAPF00.Tests.Presentacion
             return Escribir(Campo<Control>(Pantalla, pCampo), pTexto);
         }
 
-        /// <summary>Clicks a control (of a form, or by name: a menu item of the main window, a toolbar button, a control of the screen).</summary>
+        /// <summary>
+        /// Clicks a control (of a dialog: no DoEvents after it, as under Mono that keeps the ShowDialog of a dialog
+        /// that closed itself from returning), or by name a menu item of the main window, a button of the renta
+        /// toolbar or a control of the screen.
+        /// </summary>
         public static void Pulsar(Control pControl)
         {
             Lanzar(pControl, "OnClick", EventArgs.Empty);
@@ -219,11 +227,13 @@ namespace HAPF00.Tests.Presentacion
         public void Pulsar(string pNombre)
         {
             ToolStripMenuItem menu;
-            Control[] botones = Marco.Controls.Find(pNombre, true);
+            // A toolbar button may sit in its bar's overflow (the window is not maximized without a window manager).
+            Control boton = Marco.Controls.Find("toolStrip1", true).Cast<ToolStrip>().SelectMany(b => b.Items.OfType<ToolStripControlHost>())
+                .Select(h => h.Control).FirstOrDefault(c => c.Name == pNombre);
             if (Marco.Menus.TryGetValue(pNombre, out menu))
                 menu.PerformClick();
             else
-                Pulsar(botones.Length > 0 ? botones[0] : Campo<Control>(Pantalla, pNombre));
+                Pulsar(boton ?? Campo<Control>(Pantalla, pNombre));
             Application.DoEvents();
         }
 
@@ -250,6 +260,8 @@ namespace HAPF00.Tests.Presentacion
             Hapf00Declaraciones.ParametrosGenerales.ESConsulta = false;
             foreach (Form abierto in Application.OpenForms.Cast<Form>().Where(f => !(f is VentanaErrorNoWindows)).ToList())
                 abierto.Dispose();
+            foreach (PantallaMarco pantalla in pantallas.OfType<PantallaMarco>())
+                Campo<System.Windows.Forms.Timer>(pantalla, "timer1").Stop();
             Hapf00UtilFunciones.VentanaErrorNoWindows.Clear();
             Application.DoEvents();
         }
