@@ -79,7 +79,8 @@ namespace HAPF00.Tests.Presentacion
 
         /// <summary>
         /// Runs pPrueba with the program on fresh databases, THAPFPAR 37 = pIdioma ("" = no language saved yet) and
-        /// pParametros written; with pArrancar the program is started (saved language) and its main window shown.
+        /// pParametros written; with pArrancar the program is started (saved language) and its main window shown, and the
+        /// start's own messages are forgotten.
         /// </summary>
         public static void Ejecutar(Action<Programa> pPrueba, string pIdioma = "C", Dictionary<short, string> pParametros = null, bool pArrancar = true)
         {
@@ -94,6 +95,7 @@ namespace HAPF00.Tests.Presentacion
                         programa.Marco.pnlMarco.ControlAdded += (s, e) => programa.pantallas.Add(e.Control);
                         programa.Marco.Show();
                         Application.DoEvents();
+                        programa.Mensajes.Clear();
                     }
                     pPrueba(programa);
                 }
