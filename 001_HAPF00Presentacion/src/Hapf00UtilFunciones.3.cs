@@ -725,12 +725,12 @@ namespace HAPF00.Presentacion
                         // with the same NUMELE count as one panel, and a change in NUMELE starts a
                         // new panel only if that row passes ComprobarEstado. Unsorted input can
                         // count the same element more than once.
-                        if (((int)tDicPturL[i]["NUMELE"]) != nContAux)
+                        if (Convert.ToInt32(tDicPturL[i]["NUMELE"]) != nContAux)
                         {
                             if (Hapf00Puente.ComprobarEstado(tDicPturL[i], true))
                             {
                                 nContAct++;
-                                nContAux = (int)tDicPturL[i]["NUMELE"];
+                                nContAux = Convert.ToInt32(tDicPturL[i]["NUMELE"]);
                             }
                         }
                     }
