@@ -34,7 +34,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Calcular_ElResumenGeneralMuestraLaLiquidacionDelMotor()
         {
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -42,7 +42,7 @@ namespace HAPF00.Tests.Presentacion
                 programa.Nodo(3);
                 Trabajo(programa, "30123456B", "30000", "1900", "5000");
 
-                programa.Pulsar("btnResumenGeneral");
+                programa.ResumenGeneral();
 
                 Assert.IsType<Hapfm1000ResumenGeneralNoWindows>(programa.Pantalla);
                 DataGridView resumen = Programa.Campo<DataGridView>(programa.Pantalla, "msg0Resumen");
@@ -59,7 +59,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Matrimonio_ElResumenTieneLaColumnaDeLaConjunta()
         {
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -69,7 +69,7 @@ namespace HAPF00.Tests.Presentacion
                 programa.Nodo(3);
                 Trabajo(programa, "44556677L", "30000", "1900", "5000");
 
-                programa.Pulsar("btnResumenGeneral");
+                programa.ResumenGeneral();
 
                 DataGridView resumen = Programa.Campo<DataGridView>(programa.Pantalla, "msg0Resumen");
                 // Columns: literal, field, condition, help, joint (99), declarant, its button, spouse, its button.

@@ -26,7 +26,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Declarante_SeGuardaEnLaDeclaracionAlIrARendimientosDelTrabajo()
         {
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 Assert.IsType<HapfA1000DatosFamiliares>(programa.Pantalla);
@@ -49,7 +49,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Matrimonio_LosDosContribuyentesYLaConjunta()
         {
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -71,7 +71,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Descendiente_SeAnnadeEnLaPestannaDescendientes()
         {
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");
@@ -99,7 +99,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void NifConLaLetraErronea_SeAvisaYNoSeAcepta()
         {
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
 
@@ -113,7 +113,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void SinUnDatoObligatorio_SeAvisaYSeSigueEnLaPantalla()
         {
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 programa.NuevaSinDatosFiscales();
                 programa.EscribirPersona(0, "72345678Y", "JUAN", "PRUEBA", "GOMEZ", "15/03/1970", "Varón");

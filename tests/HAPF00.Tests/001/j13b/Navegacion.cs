@@ -15,27 +15,11 @@ namespace HAPF00.Tests.Presentacion
     {
         private const BindingFlags Miembros = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        /// <summary>
-        /// Programa.Ejecutar, after which the forced-refresh timers (Mono) of the screens the test opened are stopped:
-        /// a screen left by the user is not disposed, and its timer would repaint a main window gone with the test.
-        /// </summary>
-        public static void Ejecutar(Action<Programa> pPrueba)
+        /// <summary>The main window's RESUMEN GENERAL button.</summary>
+        public static void ResumenGeneral(this Programa pPrograma)
         {
-            Programa.Ejecutar(programa =>
-            {
-                List<PantallaMarco> pantallas = new List<PantallaMarco>();
-                ControlEventHandler anotar = (sender, e) => pantallas.AddRange(new[] { e.Control }.OfType<PantallaMarco>());
-                Programa.Campo<Panel>(programa.Marco, "pnlMarco").ControlAdded += anotar;
-                try
-                {
-                    pPrueba(programa);
-                }
-                finally
-                {
-                    foreach (PantallaMarco pantalla in pantallas)
-                        Programa.Campo<Timer>(pantalla, "timer1").Stop();
-                }
-            });
+            Programa.Pulsar(pPrograma.Marco.Controls.Find("btnResumenGeneral", true).Single());
+            Application.DoEvents();
         }
 
         /// <summary>Archivo › Autoliquidación Renta › Nueva, then "Declaración SIN Datos Fiscales".</summary>

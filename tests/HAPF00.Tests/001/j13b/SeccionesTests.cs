@@ -33,7 +33,7 @@ namespace HAPF00.Tests.Presentacion
                 { 8, typeof(Hapfg0000SeleccionImputacionRentas) }, { 9, typeof(Hapfm1000ResumenGeneralNoWindows) }, { 14, typeof(Hapfm1000ResumenGeneralNoWindows) },
                 { 2, typeof(HapfA1000DatosFamiliares) },
             };
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 NuevaConDeclarante(programa);
                 foreach (KeyValuePair<short, Type> nodo in pantallas)
@@ -58,12 +58,12 @@ namespace HAPF00.Tests.Presentacion
                 { "txt1PENCOM", typeof(Hapfh1000PensionesCompensatorias) },
             };
             MethodInfo pulsarFila = typeof(Hapfm1000ResumenGeneralNoWindows).GetMethod("Msg0ResumenContentClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 NuevaConDeclarante(programa);
                 foreach (KeyValuePair<string, Type> seccion in secciones)
                 {
-                    programa.Pulsar("btnResumenGeneral");
+                    programa.ResumenGeneral();
                     DataGridView resumen = Programa.Campo<DataGridView>(programa.Pantalla, "msg0Resumen");
                     int fila = resumen.Rows.Cast<DataGridViewRow>().First(f => (string)f.Cells[1].Value == seccion.Key).Index;
 
@@ -79,7 +79,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void ArrendamientoDeVivienda_SinDatos_SePuedeVolverACapitalInmobiliario()
         {
-            Navegacion.Ejecutar(programa =>
+            Programa.Ejecutar(programa =>
             {
                 NuevaConDeclarante(programa);
                 programa.Nodo(5);
