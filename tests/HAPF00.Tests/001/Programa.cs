@@ -218,8 +218,8 @@ namespace HAPF00.Tests.Presentacion
 
         /// <summary>
         /// Clicks a control (of a dialog: no DoEvents after it, as under Mono that keeps the ShowDialog of a dialog
-        /// that closed itself from returning), or by name a menu item of the main window, a button of the renta
-        /// toolbar or a control of the screen.
+        /// that closed itself from returning), or by name a menu item or a control of the main window (a renta
+        /// toolbar button also in the bar's overflow) or a control of the screen.
         /// </summary>
         public static void Pulsar(Control pControl)
         {
@@ -230,8 +230,8 @@ namespace HAPF00.Tests.Presentacion
         {
             ToolStripMenuItem menu;
             // A toolbar button may sit in its bar's overflow (the window is not maximized without a window manager).
-            Control boton = Marco.Controls.Find("toolStrip1", true).Cast<ToolStrip>().SelectMany(b => b.Items.OfType<ToolStripControlHost>())
-                .Select(h => h.Control).FirstOrDefault(c => c.Name == pNombre);
+            Control boton = Marco.Controls.Find(pNombre, true).FirstOrDefault() ?? Marco.Controls.Find("toolStrip1", true).Cast<ToolStrip>()
+                .SelectMany(b => b.Items.OfType<ToolStripControlHost>()).Select(h => h.Control).FirstOrDefault(c => c.Name == pNombre);
             if (Marco.Menus.TryGetValue(pNombre, out menu))
                 menu.PerformClick();
             else
