@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data.SQLite;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -79,27 +78,53 @@ namespace HAPF00.Tests.Presentacion
 
         /// <summary>
         /// Runs pPrueba with the program on fresh databases, THAPFPAR 37 = pIdioma ("" = no language saved yet) and
-        /// pParametros written; with pArrancar the program is started (saved language) and its main window shown, and the
-        /// start's own messages are forgotten.
+        /// pParametros written, then pPreparar run on the databases; with pArrancar the program is started.
         /// </summary>
-        public static void Ejecutar(Action<Programa> pPrueba, string pIdioma = "C", Dictionary<short, string> pParametros = null, bool pArrancar = true)
+        public static void Ejecutar(Action<Programa> pPrueba, string pIdioma = "C", Dictionary<short, string> pParametros = null, bool pArrancar = true, Action pPreparar = null)
         {
             EnHiloUI(() =>
             {
                 using (Programa programa = new Programa(pIdioma, pParametros))
                 {
+                    if (pPreparar != null)
+                        pPreparar();
                     if (pArrancar)
-                    {
-                        using (new HapfFrm23Inicial(HAPFParametros.Idioma)) { }
-                        programa.Marco = new HAPFFrmVentanaMarco();
-                        programa.Marco.pnlMarco.ControlAdded += (s, e) => programa.pantallas.Add(e.Control);
-                        programa.Marco.Show();
-                        Application.DoEvents();
-                        programa.Mensajes.Clear();
-                    }
+                        programa.Arrancar();
                     pPrueba(programa);
                 }
             });
+        }
+
+        /// <summary>
+        /// Starts the program as Program.Main does (saved language, then the main window, in place of one already open)
+        /// on the databases as they are; hands back the start's own messages and forgets them.
+        /// </summary>
+        public List<string> Arrancar()
+        {
+            if (Marco != null)
+                Marco.Dispose();
+            Mensajes.Clear();
+            using (new HapfFrm23Inicial(HAPFParametros.Idioma)) { }
+            Marco = new HAPFFrmVentanaMarco();
+            Marco.pnlMarco.ControlAdded += (s, e) => pantallas.Add(e.Control);
+            Marco.Show();
+            Application.DoEvents();
+            List<string> mensajes = new List<string>(Mensajes);
+            Mensajes.Clear();
+            return mensajes;
+        }
+
+        /// <summary>Runs SQL on one of the program's database files (pFichero: its name); values as @p0, @p1, ...</summary>
+        public static object Sql(string pFichero, string pSql, params object[] pValores)
+        {
+            using (SQLiteConnection conexion = new SQLiteConnection("Data Source=" + Path.Combine(HAPFNegocioConfig.DirBDConfig, pFichero)))
+            using (SQLiteCommand orden = new SQLiteCommand(pSql, conexion))
+            {
+                conexion.Open();
+                for (int i = 0; i < pValores.Length; i++)
+                    orden.Parameters.AddWithValue("@p" + i, pValores[i]);
+                return orden.ExecuteScalar();
+            }
         }
 
         private Programa(string pIdioma, Dictionary<short, string> pParametros)
@@ -110,14 +135,6 @@ namespace HAPF00.Tests.Presentacion
             HAPFNegocioConfig.DatosBDNameNH = "BdDatosRentaPatrimonio17.sqlite";
             foreach (string fichero in new[] { HAPFNegocioConfig.ConfigBDNameNH, HAPFNegocioConfig.DatosBDNameNH })
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BD", fichero), Path.Combine(dirBDConfig, fichero), true);
-            // The run falls in the filing period (THAPFPFEC), as it does for the program's user in the campaign.
-            using (SQLiteConnection conexion = new SQLiteConnection("Data Source=" + Path.Combine(dirBDConfig, HAPFNegocioConfig.ConfigBDNameNH)))
-            using (SQLiteCommand orden = new SQLiteCommand("UPDATE THAPFPFEC SET FECINI = @hoy, FECFIN = @hoy WHERE DOMICILIACION = 'S'", conexion))
-            {
-                conexion.Open();
-                orden.Parameters.AddWithValue("@hoy", DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-                orden.ExecuteNonQuery();
-            }
             Dictionary<short, string> parametros = new Dictionary<short, string> { { 37, pIdioma } };
             if (pParametros != null)
                 foreach (KeyValuePair<short, string> parametro in pParametros)

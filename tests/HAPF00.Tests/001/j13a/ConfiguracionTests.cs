@@ -67,29 +67,23 @@ namespace HAPF00.Tests.Presentacion
         }
 
         [Fact]
-        public void Preferencias_LaGestoriaEligeElModoDeIdentificacionEnLaSedeYNoPuedeDejarloVacio()
+        public void Preferencias_FueraDeCampanaLaGestoriaEsUsuarioYNoEligeElModoDeIdentificacionEnLaSede()
         {
             Programa.Ejecutar(programa =>
             {
-                bool sedeVisible = false;
-                string error = null;
+                // Out of the campaign (THAPFPFEC) the agency works as a private user: the Sede section is hidden and not required.
+                bool sedeVisible = true;
                 programa.Acciones.Enqueue(preferencias =>
                 {
-                    ComboBox sede = Programa.Campo<ComboBox>(preferencias, "cmbSede");
-                    sedeVisible = sede.Visible;
-                    sede.SelectedIndex = -1;
-                    Programa.Pulsar(Programa.Campo<Control>(preferencias, "btnAceptar"));
-                    error = Programa.Errores;
-                    Programa.Escribir(sede, sede.Items[1].ToString());
+                    sedeVisible = Programa.Campo<ComboBox>(preferencias, "cmbSede").Visible;
                     Programa.Pulsar(Programa.Campo<Control>(preferencias, "btnAceptar"));
                 });
                 programa.Pulsar("mnuPEPreferencias");
 
-                Assert.True(sedeVisible);
-                // Without a mode the dialog stays open with message 6, then the second one is saved.
-                Assert.Equal(Hapf00UtilFunciones.MensajeMsgError(6), error);
-                Assert.Equal("2", Parametro(34));
-                Assert.Equal(2, HAPFParametros.IdentificacionSedeElectronica);
+                Assert.True(Hapf00Declaraciones.OrigenUsuario);
+                Assert.False(sedeVisible);
+                Assert.DoesNotContain(Hapf00UtilFunciones.MensajeMsgError(6), Programa.Errores);
+                Assert.Equal(0, HAPFParametros.IdentificacionSedeElectronica);
             }, pParametros: Gestoria);
         }
 

@@ -57,7 +57,7 @@ namespace HAPF00.Tests.Presentacion
         private static DataGridView Buscar(Programa pPrograma, string pMenu, string pNif)
         {
             pPrograma.Pulsar(pMenu);
-            Assert.IsType<HapfFrm02Abrir>(pPrograma.Pantalla);
+            Assert.True(pPrograma.Pantalla is HapfFrm02Abrir, string.Join("|", pPrograma.Mensajes) + pPrograma.Pantalla.GetType());
             pPrograma.Escribir("txt0DNI", pNif);
             pPrograma.Pulsar("btnBuscar");
             return Programa.Campo<DataGridView>(pPrograma.Pantalla, "msg0Declaraciones");
@@ -76,7 +76,7 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal(Hapf00Declaraciones.NumCarInicial, Hapf00Declaraciones.Carpeta00.estado.numCar);
                 foreach (string campo in new[] { "txt0DNIIndex0", "txt0NOMBREIndex0", "txt0APE1Index0", "txt1FECNACIndex0", "txt0DNIIndex1" })
                     Assert.Equal(string.Empty, Texto(programa, campo));
-                Assert.True(programa.Marco.Menus["mnuAGuardar"].Enabled);
+                Assert.True(programa.Marco.Menus["mnuAGuardar"].Enabled, string.Join("|", programa.Mensajes) + programa.Pantalla.GetType());
                 Assert.Equal("0", Guardado("SELECT COUNT(*) FROM THAPF0CP"));
             });
         }
@@ -171,6 +171,7 @@ namespace HAPF00.Tests.Presentacion
 
                 programa.Pulsar("btnModificar");
                 Assert.Equal(numCar, Hapf00Declaraciones.Carpeta00.estado.numCar);
+                Assert.True(programa.Marco.Menus["mnuAGuardar"].Enabled, string.Join("|", programa.Mensajes) + programa.Pantalla.GetType());
                 Hapf00UtilFunciones.CargarMarco(programa.Marco, 2);
                 Assert.Equal("72345678Y", Texto(programa, "txt0DNIIndex0"));
                 Assert.Equal("JUAN", Texto(programa, "txt0NOMBREIndex0"));
@@ -192,7 +193,8 @@ namespace HAPF00.Tests.Presentacion
                 programa.Pulsar("btnConsultar");
                 Assert.Equal(Hapf00UtilFunciones.MensajeMsgError(35), programa.Mensajes.Last());
                 Assert.True(Hapf00Declaraciones.ParametrosGenerales.ESConsulta);
-                programa.Pulsar("btnMdiSalirDeclaracion");
+                Assert.False(programa.Marco.Menus["mnuAGuardar"].Enabled);
+                programa.Pulsar("mnuASalirDeclaracion");
 
                 DataGridView lista = Buscar(programa, "mnuAAREliminar", "72345678Y");
                 programa.Respuestas.Enqueue(DialogResult.No);

@@ -25,7 +25,7 @@ namespace HAPF00.Tests.Presentacion.J13c
     [Collection(BasesDeDatosHapf00.Coleccion)]
     public class HerramientasTests
     {
-        private const string Bloqueadas = "SELECT COUNT(*) as Numreg FROM Thapf0CP cp WHERE cp.Statu2= :STATU2";
+        private const string ConsultaBloqueadas = "SELECT COUNT(*) as Numreg FROM Thapf0CP cp WHERE cp.Statu2= :STATU2";
 
         private static int Contar(string pHql, Dictionary<string, string> pParametros)
         {
@@ -33,8 +33,8 @@ namespace HAPF00.Tests.Presentacion.J13c
             return Convert.ToInt32(ds.Tables[0].Rows[0][0], CultureInfo.InvariantCulture);
         }
 
-        /// <summary>A saved return of the declarant pDni (as A1000 keeps it in THAPF0CP.DNIFAM), not in use.</summary>
-        private static void GuardarDeclaracion(string pNumCar, string pDni)
+        /// <summary>A saved return of the declarant pDni (as A1000 keeps it in THAPF0CP.DNIFAM), in use when pStatu2 is S.</summary>
+        private static void GuardarDeclaracion(string pNumCar, string pDni, string pStatu2 = "N")
         {
             Carpeta definiciones = HapfDAOTablas.GenerarDefinicionBDDatos("A");
             Carpeta carpeta = new Carpeta(true);
@@ -44,8 +44,22 @@ namespace HAPF00.Tests.Presentacion.J13c
             HAPFUtilFunciones.CrearCamposRegistro(cabecera, definiciones.GetTabla("THAPF0CP")[0]);
             cabecera["NUMCAR"] = pNumCar;
             cabecera["DNIFAM"] = pDni;
+            cabecera["STATU2"] = pStatu2;
             carpeta.SetTabla("THAPF0CP", new Collection<Dictionary<string, object>[]> { new[] { cabecera } });
             HAPFopLocator.GetInstance().DatosDAO.InsertarRegistro(carpeta, definiciones, "A", "BdDatosRentaPatri");
+        }
+
+        private static int Bloqueadas()
+        {
+            return Contar(ConsultaBloqueadas, new Dictionary<string, string> { { "STATU2", "S" } });
+        }
+
+        /// <summary>What the Herramientas › Desbloquear declaraciones handler opens, pAccion done on it.</summary>
+        private static void Desbloquear(Programa pPrograma, Action<Form> pAccion)
+        {
+            pPrograma.Acciones.Enqueue(pAccion);
+            using (HAPF00015DesbloquearDeclaraciones desbloquear = new HAPF00015DesbloquearDeclaraciones())
+                desbloquear.ShowDialog(pPrograma.Marco);
         }
 
         private static Action<Form> DesbloquearDni(string pDni)
@@ -57,93 +71,94 @@ namespace HAPF00.Tests.Presentacion.J13c
             };
         }
 
+        private static readonly Dictionary<short, string> Gestoria = new Dictionary<short, string> { { 11, "G" } };
+
         [Fact]
-        public void DesbloquearDeclaraciones_LaGestoriaLiberaLasDelDniTecleadoYSinDniTodas()
+        public void DesbloquearDeclaraciones_FueraDeCampanaLaGestoriaEsUsuarioYElFormularioLiberaLasDelDniTecleadoYSinDniTodas()
         {
-            using (Programa programa = Programa.Arrancar("G"))
+            Programa.Ejecutar(programa =>
             {
-                Assert.True(programa.Marco.Menus["mnuPEDesbloquearDecl"].Available);
+                // Out of the campaign (THAPFPFEC) the agency works as a private user: no unlock menu, and opening a return does not mark it in use.
+                Assert.True(Hapf00Declaraciones.OrigenUsuario);
+                Assert.False(programa.Marco.Menus["mnuPEDesbloquearDecl"].Available);
                 GuardarDeclaracion("20170001170613001", "44556677");
-                GuardarDeclaracion("20170001170613002", "72345678");
-                // An agency opening a return marks it in use; a second opening (another workstation) is refused.
                 Assert.True(Hapf00UtilFunciones.ComprobarCarpetaRenta("20170001170613001"));
+                Assert.Equal(0, Bloqueadas());
+
+                // Returns left in use (by a run in the campaign) are refused, and freed by the DNI typed, then all without one.
+                GuardarDeclaracion("20170001170613002", "44556677", "S");
+                GuardarDeclaracion("20170001170613003", "72345678", "S");
+                Assert.False(Hapf00UtilFunciones.ComprobarCarpetaRenta("20170001170613002"));
+                Assert.Equal("La declaración está en uso en otro puesto. No se puede abrir.", programa.Mensajes.Last());
+                Desbloquear(programa, DesbloquearDni("44556677L"));
+                Assert.Equal("Se han desbloqueado 1 declaraciones.", programa.Mensajes.Last());
+                Assert.Equal(1, Bloqueadas());
                 Assert.True(Hapf00UtilFunciones.ComprobarCarpetaRenta("20170001170613002"));
-                Assert.False(Hapf00UtilFunciones.ComprobarCarpetaRenta("20170001170613001"));
-                Assert.Equal("La declaración está en uso en otro puesto. No se puede abrir.", programa.Dialogos.Last());
 
-                programa.Acciones.Enqueue(DesbloquearDni("44556677L"));
-                Programa.Pulsar(programa.Marco.Menus["mnuPEDesbloquearDecl"]);
-                Assert.Equal("Se han desbloqueado 1 declaraciones.", programa.Dialogos.Last());
-                Assert.Equal(1, Contar(Bloqueadas, new Dictionary<string, string> { { "STATU2", "S" } }));
-                Assert.True(Hapf00UtilFunciones.ComprobarCarpetaRenta("20170001170613001"));
-
-                programa.Acciones.Enqueue(formulario => Programa.Pulsar(Programa.Campo<Control>(formulario, "btnAceptar")));
-                Programa.Pulsar(programa.Marco.Menus["mnuPEDesbloquearDecl"]);
-                Assert.Equal("Se han desbloqueado 2 declaraciones.", programa.Dialogos.Last());
-                Assert.Equal(0, Contar(Bloqueadas, new Dictionary<string, string> { { "STATU2", "S" } }));
-            }
+                Desbloquear(programa, formulario => Programa.Pulsar(Programa.Campo<Control>(formulario, "btnAceptar")));
+                Assert.Equal("Se han desbloqueado 1 declaraciones.", programa.Mensajes.Last());
+                Assert.Equal(0, Bloqueadas());
+            }, pParametros: Gestoria);
         }
 
         [Fact]
         public void DesbloquearDeclaraciones_UnNifConLaLetraMalSeRechazaYCancelarNoDesbloquea()
         {
-            using (Programa programa = Programa.Arrancar("B"))
+            Programa.Ejecutar(programa =>
             {
-                GuardarDeclaracion("20170001170613003", "44556677");
-                Assert.True(Hapf00UtilFunciones.ComprobarCarpetaRenta("20170001170613003"));
+                GuardarDeclaracion("20170001170613003", "44556677", "S");
                 string tecleado = null;
                 programa.Respuesta = DialogResult.Yes;
-                programa.Acciones.Enqueue(formulario =>
+                Desbloquear(programa, formulario =>
                 {
                     Control dni = Programa.Campo<Control>(formulario, "txtDni");
                     Programa.Escribir(dni, "44556677A");
                     tecleado = dni.Text;
                     Programa.Pulsar(Programa.Campo<Control>(formulario, "btnCancelar"));
                 });
-                Programa.Pulsar(programa.Marco.Menus["mnuPEDesbloquearDecl"]);
 
                 Assert.Equal(string.Empty, tecleado);
-                Assert.Equal("El NIF/DNI no es correcto.", Programa.Campo<TextBox>(Hapf00UtilFunciones.VentanaErrorNoWindows, "txtErrores").Text);
-                Assert.Equal("¿Desea salir sin guardar los cambios?", programa.Dialogos.Last());
-                Assert.Equal(1, Contar(Bloqueadas, new Dictionary<string, string> { { "STATU2", "S" } }));
-            }
+                Assert.Equal("El NIF/DNI no es correcto.", Programa.Errores);
+                Assert.Equal("¿Desea salir sin guardar los cambios?", programa.Mensajes.Last());
+                Assert.Equal(1, Bloqueadas());
+            }, pParametros: new Dictionary<short, string> { { 11, "B" } });
         }
 
         private static object Paginas(string pPragma)
         {
-            return Programa.Ejecutar(HAPFNegocioConfig.DatosBDNameNH, "PRAGMA " + pPragma);
+            return Programa.Sql(HAPFNegocioConfig.DatosBDNameNH, "PRAGMA " + pPragma);
         }
 
         /// <summary>Deleted returns leave free pages in the data file.</summary>
         private static void BorrarMuchasDeclaraciones()
         {
-            Programa.Ejecutar(HAPFNegocioConfig.DatosBDNameNH, "WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 2000) " +
+            Programa.Sql(HAPFNegocioConfig.DatosBDNameNH, "WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 2000) " +
                 "INSERT INTO THAPF0CP (NUMCAR, DNIFAM) SELECT 20170001170600000 + i, @p0 FROM n", "11111111");
-            Programa.Ejecutar(HAPFNegocioConfig.DatosBDNameNH, "DELETE FROM THAPF0CP WHERE DNIFAM = @p0", "11111111");
+            Programa.Sql(HAPFNegocioConfig.DatosBDNameNH, "DELETE FROM THAPF0CP WHERE DNIFAM = @p0", "11111111");
         }
 
         [Fact]
         public void CompactarBaseDeDatos_ConfirmadoLiberaElEspacioYConservaLasDeclaraciones()
         {
-            using (Programa programa = Programa.Arrancar(string.Empty, BorrarMuchasDeclaraciones))
+            Programa.Ejecutar(programa =>
             {
                 GuardarDeclaracion("20170001170613004", "44556677");
                 long paginas = (long)Paginas("page_count");
                 Assert.NotEqual(0L, (long)Paginas("freelist_count"));
 
                 programa.Respuesta = DialogResult.No;
-                Programa.Pulsar(programa.Marco.Menus["mnuPECompactarBD"]);
-                Assert.Equal("Se va a compactar la base de datos. ¿Desea continuar?", programa.Dialogos.Last());
+                programa.Pulsar("mnuPECompactarBD");
+                Assert.Equal("Se va a compactar la base de datos. ¿Desea continuar?", programa.Mensajes.Last());
                 Assert.Equal(paginas, (long)Paginas("page_count"));
 
                 programa.Respuesta = DialogResult.Yes;
-                Programa.Pulsar(programa.Marco.Menus["mnuPECompactarBD"]);
+                programa.Pulsar("mnuPECompactarBD");
                 Assert.Equal(0L, (long)Paginas("freelist_count"));
                 Assert.True((long)Paginas("page_count") < paginas);
                 Assert.Equal("ok", Paginas("integrity_check"));
                 Assert.Equal(1, Contar("SELECT COUNT(*) as Numreg FROM Thapf0CP cp WHERE cp.Dnifam= :DNIFAM", new Dictionary<string, string> { { "DNIFAM", "44556677" } }));
                 Assert.Equal(new[] { HAPFNegocioConfig.DatosBDNameNH }, Directory.GetFiles(HAPFNegocioConfig.DirBDDatos, "*Datos*").Select(Path.GetFileName));
-            }
+            }, pPreparar: BorrarMuchasDeclaraciones);
         }
 
         [Fact]
@@ -152,37 +167,33 @@ namespace HAPF00.Tests.Presentacion.J13c
             // Last copy 20 days ago, 11 returns since: over both limits (THAPFPAR 30: 15 days, 29: 10 returns).
             Action preparar = () =>
             {
-                Programa.Ejecutar(HAPFNegocioConfig.DatosBDNameNH, "INSERT INTO THAPFCCS (FECUCS, NUMDECS, CONTROL) VALUES (@p0, 0, 'S')",
+                Programa.Sql(HAPFNegocioConfig.DatosBDNameNH, "INSERT INTO THAPFCCS (FECUCS, NUMDECS, CONTROL) VALUES (@p0, 0, 'S')",
                     DateTime.Now.AddDays(-20).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-                Programa.Ejecutar(HAPFNegocioConfig.DatosBDNameNH, "WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 11) " +
+                Programa.Sql(HAPFNegocioConfig.DatosBDNameNH, "WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 11) " +
                     "INSERT INTO THAPF0DE (NUMCAR, NUMDEC) SELECT 20170001170613100 + i, 1 FROM n");
             };
             string carpeta = Path.Combine(Path.GetTempPath(), "HAPF00CopiaJ13c" + Guid.NewGuid().ToString("N"));
-            string mensaje;
-            using (Programa programa = Programa.Arrancar(string.Empty, preparar))
+            Programa.Ejecutar(programa =>
             {
-                Assert.Contains("Hace 20 días que no hace una copia de seguridad. Le recomendamos hacerla.", programa.Dialogos);
+                Assert.Contains("Hace 20 días que no hace una copia de seguridad. Le recomendamos hacerla.", programa.Arrancar());
 
                 programa.Acciones.Enqueue(formulario =>
                 {
                     Programa.Escribir(Programa.Campo<Control>(formulario, "txt0Ruta"), carpeta);
                     Programa.Pulsar(Programa.Campo<Control>(formulario, "btnAceptar"));
                 });
-                Programa.Pulsar(programa.Marco.Menus["mnuPECopiaSeguridad"]);
-                Assert.IsType<HapfFrm01NuevaAbrir>(programa.Marco.PantallaMarco);
-                mensaje = programa.Dialogos.Last();
-            }
-
-            string copia = Directory.GetFiles(carpeta).Single();
-            Assert.Equal("La copia de seguridad se ha guardado en " + copia + ".", mensaje);
-            using (SQLiteConnection conexion = new SQLiteConnection("Data Source=" + copia))
-            using (SQLiteCommand orden = new SQLiteCommand("SELECT COUNT(*) FROM THAPF0DE", conexion))
-            {
-                conexion.Open();
-                Assert.Equal(11L, (long)orden.ExecuteScalar());
-            }
-            using (Programa programa = Programa.Rearrancar())
-                Assert.DoesNotContain(programa.Dialogos, d => d.Contains("copia de seguridad"));
+                programa.Pulsar("mnuPECopiaSeguridad");
+                Assert.IsType<HapfFrm01NuevaAbrir>(programa.Pantalla);
+                string copia = Directory.GetFiles(carpeta).Single();
+                Assert.Equal("La copia de seguridad se ha guardado en " + copia + ".", programa.Mensajes.Last());
+                using (SQLiteConnection conexion = new SQLiteConnection("Data Source=" + copia))
+                using (SQLiteCommand orden = new SQLiteCommand("SELECT COUNT(*) FROM THAPF0DE", conexion))
+                {
+                    conexion.Open();
+                    Assert.Equal(11L, (long)orden.ExecuteScalar());
+                }
+                Assert.DoesNotContain(programa.Arrancar(), d => d.Contains("copia de seguridad"));
+            }, pArrancar: false, pPreparar: preparar);
         }
     }
 }
