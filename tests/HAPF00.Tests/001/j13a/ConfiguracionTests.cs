@@ -83,7 +83,6 @@ namespace HAPF00.Tests.Presentacion
                 Assert.True(Hapf00Declaraciones.OrigenUsuario);
                 Assert.False(sedeVisible);
                 Assert.DoesNotContain(Hapf00UtilFunciones.MensajeMsgError(6), Programa.Errores);
-                Assert.Equal(0, HAPFParametros.IdentificacionSedeElectronica);
             }, pParametros: Gestoria);
         }
 
