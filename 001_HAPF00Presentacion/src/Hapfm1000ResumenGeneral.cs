@@ -89,6 +89,7 @@ namespace HAPF00.Presentacion
                 this.HAPFM1000ResumenGeneralLoading();
                 this.PreparandoPantalla();
                 Hapf00UtilFunciones.Inicializar(this);
+                Hapf00UtilFunciones.GuardarSalir(this, true);
             }
             catch (Exception ex)
             {

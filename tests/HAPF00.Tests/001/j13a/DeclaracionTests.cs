@@ -57,7 +57,7 @@ namespace HAPF00.Tests.Presentacion
         private static DataGridView Buscar(Programa pPrograma, string pMenu, string pNif)
         {
             pPrograma.Pulsar(pMenu);
-            Assert.True(pPrograma.Pantalla is HapfFrm02Abrir, string.Join("|", pPrograma.Mensajes) + pPrograma.Pantalla.GetType());
+            Assert.IsType<HapfFrm02Abrir>(pPrograma.Pantalla);
             pPrograma.Escribir("txt0DNI", pNif);
             pPrograma.Pulsar("btnBuscar");
             return Programa.Campo<DataGridView>(pPrograma.Pantalla, "msg0Declaraciones");
@@ -76,7 +76,7 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal(Hapf00Declaraciones.NumCarInicial, Hapf00Declaraciones.Carpeta00.estado.numCar);
                 foreach (string campo in new[] { "txt0DNIIndex0", "txt0NOMBREIndex0", "txt0APE1Index0", "txt1FECNACIndex0", "txt0DNIIndex1" })
                     Assert.Equal(string.Empty, Texto(programa, campo));
-                Assert.True(programa.Marco.Menus["mnuAGuardar"].Enabled, string.Join("|", programa.Mensajes) + programa.Pantalla.GetType());
+                Assert.True(programa.Marco.Menus["mnuAGuardar"].Enabled);
                 Assert.Equal("0", Guardado("SELECT COUNT(*) FROM THAPF0CP"));
             });
         }
@@ -171,7 +171,7 @@ namespace HAPF00.Tests.Presentacion
 
                 programa.Pulsar("btnModificar");
                 Assert.Equal(numCar, Hapf00Declaraciones.Carpeta00.estado.numCar);
-                Assert.True(programa.Marco.Menus["mnuAGuardar"].Enabled, string.Join("|", programa.Mensajes) + programa.Pantalla.GetType());
+                Assert.True(programa.Marco.Menus["mnuAGuardar"].Enabled);
                 Hapf00UtilFunciones.CargarMarco(programa.Marco, 2);
                 Assert.Equal("72345678Y", Texto(programa, "txt0DNIIndex0"));
                 Assert.Equal("JUAN", Texto(programa, "txt0NOMBREIndex0"));
