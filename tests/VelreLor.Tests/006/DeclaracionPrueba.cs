@@ -10,6 +10,9 @@ using VelreLor.Presentacion;
 using VelreLor.Utilidades;
 using Xunit;
 
+// The engine keeps the declaration being calculated in statics: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace VelreLor.Tests
 {
     /// <summary>
