@@ -283,6 +283,9 @@ namespace HAPF00.Tests.Presentacion
                 Campo<System.Windows.Forms.Timer>(pantalla, "timer1").Stop();
             Hapf00UtilFunciones.VentanaErrorNoWindows.Clear();
             Application.DoEvents();
+            // The windows' drawing objects are finalized now, while this thread draws nothing (libgdiplus is not thread-safe).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
