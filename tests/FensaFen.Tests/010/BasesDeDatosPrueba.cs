@@ -3,6 +3,9 @@ using System.IO;
 using FensaFen.Negocio;
 using Xunit;
 
+// The data layer keeps its session factories and the databases' locations in statics: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FensaFen.Tests.DAO
 {
     /// <summary>
