@@ -208,17 +208,7 @@ namespace HAPF00.Presentacion
         /// </summary>
         private void Btn0SelContribuyentesClick(object sender, EventArgs e)
         {
-            if (Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
-                return;
-            try
-            {
-                this.MostrarOpcionIndividual();
-                Hapf00UtilFunciones.CargarMarco(this.FormLlamante, MenuPantalla.ModalidaddeTributacion);
-            }
-            catch (Exception ex)
-            {
-                HAPF00UtilErrores.TratamientoError(ex);
-            }
+            this.Opt0TipDecClick(this.opt0TipDecIndex1, e);
         }
 
         private void MostrarOpcionIndividual()

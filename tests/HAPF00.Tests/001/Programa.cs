@@ -270,6 +270,17 @@ namespace HAPF00.Tests.Presentacion
             Escribir("cbo0ESTCIV", "Soltero/a");
         }
 
+        /// <summary>On the general summary (message 354: no way of taxation yet): Individual taken, the declarant ticked in its dialog.</summary>
+        public void TributacionIndividual()
+        {
+            Acciones.Enqueue(opcion =>
+            {
+                ((FormBase)opcion).CtrChk["chk0REAL"][0].Checked = true;
+                Pulsar(Campo<Control>(opcion, "btnGuardarCancelarIndex0"));
+            });
+            Pulsar("opt0TipDecIndex1");
+        }
+
         public void Dispose()
         {
             timer.Stop();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,13 +26,7 @@ namespace HAPF00.Tests.Presentacion
         /// <summary>What THAPFPAR holds for the parameter.</summary>
         private static string Parametro(short pCodigo)
         {
-            using (SQLiteConnection conexion = new SQLiteConnection("Data Source=" + Path.Combine(HAPFNegocioConfig.DirBDConfig, HAPFNegocioConfig.ConfigBDNameNH)))
-            using (SQLiteCommand orden = new SQLiteCommand("SELECT VALPAR FROM THAPFPAR WHERE CODPAR = @codigo", conexion))
-            {
-                conexion.Open();
-                orden.Parameters.AddWithValue("@codigo", pCodigo);
-                return Convert.ToString(orden.ExecuteScalar());
-            }
+            return Convert.ToString(Programa.Sql(HAPFNegocioConfig.ConfigBDNameNH, "SELECT VALPAR FROM THAPFPAR WHERE CODPAR = @p0", pCodigo));
         }
 
         [Fact]

@@ -1,6 +1,4 @@
 using System;
-using System.Data.SQLite;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FensaFen.Negocio;
@@ -22,12 +20,7 @@ namespace HAPF00.Tests.Presentacion
         /// <summary>What the data database holds for the query (one value).</summary>
         private static string Guardado(string pSql)
         {
-            using (SQLiteConnection conexion = new SQLiteConnection("Data Source=" + Path.Combine(HAPFNegocioConfig.DirBDDatos, HAPFNegocioConfig.DatosBDNameNH)))
-            using (SQLiteCommand orden = new SQLiteCommand(pSql, conexion))
-            {
-                conexion.Open();
-                return Convert.ToString(orden.ExecuteScalar());
-            }
+            return Convert.ToString(Programa.Sql(HAPFNegocioConfig.DatosBDNameNH, pSql));
         }
 
         private static string Texto(Programa pPrograma, string pCampo)
@@ -44,12 +37,7 @@ namespace HAPF00.Tests.Presentacion
             pPrograma.Pulsar("mnuAGuardar");
             Assert.IsAssignableFrom<Hapfm1000ResumenGeneral>(pPrograma.Pantalla);
             Assert.Equal(Hapf00UtilFunciones.MensajeMsgError(354), pPrograma.Mensajes.Last());
-            pPrograma.Acciones.Enqueue(opcion =>
-            {
-                ((FormBase)opcion).CtrChk["chk0REAL"][0].Checked = true;
-                Programa.Pulsar(Programa.Campo<Control>(opcion, "btnGuardarCancelarIndex0"));
-            });
-            pPrograma.Pulsar("opt0TipDecIndex1");
+            pPrograma.TributacionIndividual();
             pPrograma.Pulsar("mnuAGuardar");
         }
 

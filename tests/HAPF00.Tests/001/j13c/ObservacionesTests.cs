@@ -26,12 +26,7 @@ namespace HAPF00.Tests.Presentacion.J13c
             pPrograma.Nodo(MenuPantalla.Observaciones);
             Assert.IsAssignableFrom<Hapfm1000ResumenGeneral>(pPrograma.Pantalla);
             Assert.Equal(Hapf00UtilFunciones.MensajeMsgError(354), pPrograma.Mensajes.Last());
-            pPrograma.Acciones.Enqueue(opcion =>
-            {
-                ((FormBase)opcion).CtrChk["chk0REAL"][0].Checked = true;
-                Programa.Pulsar(Programa.Campo<Control>(opcion, "btnGuardarCancelarIndex0"));
-            });
-            pPrograma.Pulsar("opt0TipDecIndex1");
+            pPrograma.TributacionIndividual();
             pPrograma.Nodo(MenuPantalla.Observaciones);
             Assert.IsType<Hapfm1800Observaciones>(pPrograma.Pantalla);
         }

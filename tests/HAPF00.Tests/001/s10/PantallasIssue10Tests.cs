@@ -9,6 +9,7 @@ using HAPF00.Negocio;
 using HAPF00.Presentacion;
 using HAPF00.Tests.DAO;
 using Xunit;
+using static HAPF00.Tests.Presentacion.Declaracion;
 
 namespace HAPF00.Tests.Presentacion
 {
@@ -34,17 +35,6 @@ namespace HAPF00.Tests.Presentacion
                 programa.Marco.MostrarMenuRenta(true);
                 pPrueba(programa.Marco);
             });
-        }
-
-        private static Dictionary<string, object> Registro(string pTabla, short pNumPer1, short pNumDec, short pNumSec)
-        {
-            Estado estado = Hapf00Declaraciones.Carpeta00.estado;
-            estado.BorrarEstado();
-            estado.nomTabla = pTabla;
-            estado.numPer1 = pNumPer1;
-            estado.numDec = pNumDec;
-            estado.numSec = pNumSec;
-            return Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.GetTabla(pTabla));
         }
 
         /// <summary>Archivo › Nueva › sin datos fiscales: a single declarant with work income.</summary>
@@ -126,17 +116,6 @@ namespace HAPF00.Tests.Presentacion
         private static string Celda(DataGridView pRejilla, int pFila, string pCampo)
         {
             return Convert.ToString(pRejilla[Columna(pRejilla, pCampo), pFila].Value);
-        }
-
-        private static decimal Liquidacion(string pCampo)
-        {
-            return Convert.ToDecimal(Registro("THAPF0LQ", 0, 1, 0)[pCampo]);
-        }
-
-        private static Dictionary<string, object>[] Registros(string pTabla, short pTipo)
-        {
-            return Hapf00Declaraciones.Carpeta00.GetTabla(pTabla).SelectMany(n => n)
-                .Where(r => Convert.ToInt16(r["NUMPER"]) == 1 && Convert.ToInt16(r["TIPO"]) == pTipo).ToArray();
         }
 
         private static decimal Decimal(Dictionary<string, object> pRegistro, string pCampo)
