@@ -82,11 +82,14 @@ namespace ServiciosHacienda
                 }
             }
 
-            HttpListener escucha = new HttpListener();
-            foreach (string ruta in paginas.Keys)
-                escucha.Prefixes.Add(Direccion + ruta);
-            escucha.Start();
-            new Thread(() => Servir(escucha)) { IsBackground = true }.Start();
+            if (paginas.Count > 0)
+            {
+                HttpListener escucha = new HttpListener();
+                foreach (string ruta in paginas.Keys)
+                    escucha.Prefixes.Add(Direccion + ruta);
+                escucha.Start();
+                new Thread(() => Servir(escucha)) { IsBackground = true }.Start();
+            }
 
             Console.WriteLine("Servicios en " + Direccion + ": " + string.Join(", ", hosts.SelectMany(h => h.Description.Endpoints).Select(e => e.Address.Uri.AbsolutePath.Substring(1)).Distinct()));
             Console.WriteLine("Datos: " + Datos);
