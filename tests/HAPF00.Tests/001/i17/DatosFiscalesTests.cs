@@ -185,6 +185,11 @@ namespace HAPF00.Tests.Presentacion
                 TreeView arbol = Programa.Campo<TreeView>(antecedentes, "treeArbol");
                 Assert.Equal(new[] { "Declarante", "Cónyuge" }, arbol.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Contains("MIREN ETXEBERRIA ARANA", arbol.Nodes[0].Name);
+                // The panels show the items of both: the declarant's and the spouse's work income.
+                string[] celdas = Programa.Campo<System.Collections.Generic.Dictionary<string, PanelAntecedentes>>(antecedentes, "panelesAntecedentes").Values
+                    .SelectMany(p => Programa.Campo<DataGridView>(p, "grdAntecedentes").Rows.Cast<DataGridViewRow>()).SelectMany(f => f.Cells.Cast<DataGridViewCell>()).Select(c => System.Convert.ToString(c.Value)).ToArray();
+                Assert.Contains("30000,00", celdas);
+                Assert.Contains("22000,00", celdas);
 
                 Programa.Pulsar(Programa.Campo<Control>(antecedentes, "btnImprimir"));
                 string pdf = Directory.GetFiles(Hapf00Paths.Antecedentes, "30000001_*.pdf").Single();
