@@ -17,16 +17,10 @@ namespace HAPF00.Tests.Presentacion
     /// </summary>
     internal static class DatosFiscales
     {
-        /// <summary>
-        /// Runs pPrueba as Programa.Ejecutar does, with no fiscal-data file downloaded before, THAPFPAR 11 = pBancoGest,
-        /// and the services' Config files of the test output (under the test host the program's base directory has no
-        /// final separator, so it would look for them one folder up).
-        /// </summary>
+        /// <summary>Runs pPrueba as Programa.Ejecutar does, with no fiscal-data file downloaded before and THAPFPAR 11 = pBancoGest.</summary>
         public static void Ejecutar(Action<Programa> pPrueba, string pBancoGest = "")
         {
             Dictionary<short, string> parametros = new Dictionary<short, string> { { 11, pBancoGest } };
-            foreach (KeyValuePair<short, string> ruta in new Dictionary<short, string> { { 51, "WHAPFI005WCF.config" }, { 103, "WCORPIGestionSede.config" } })
-                parametros[ruta.Key] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", ruta.Value);
             Programa.Ejecutar(programa =>
             {
                 foreach (string fichero in Directory.GetFiles(Hapf00Paths.Antecedentes))
