@@ -1422,7 +1422,8 @@ namespace HAPF00.Presentacion
                                 HAPF00.Negocio.Hapf00Declaraciones.Carpeta00.estado.numCar = pCarpeta;
 
                                 // The listed carpeta is loaded here (Dalvelia style lists none);
-                                // RecuperarDeclaracion then completes it, except for draft rows.
+                                // RecuperarDeclaracion then completes it; a draft row gets only
+                                // its taxpayer list, which the screens and ActivarNumPerCarga read.
                                 if (!Hapf00UtilFunciones.EstiloDalvelia())
                                     Hapf00UtilFunciones.CargarCarpeta();
 
@@ -1438,6 +1439,8 @@ namespace HAPF00.Presentacion
                                         return;
                                     }
                                 }
+                                else
+                                    HAPF00.Negocio.Hapf00Declaraciones.ListaContribuyentes = Hapf00Puente.GenerarListaContribuyentes();
 
                                 // Payment data is cleared only on the modify-sent path and only
                                 // after the declaration has been loaded.

@@ -130,13 +130,14 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// Calcula el resumen general (salvo en consulta), marca el tipo de declaración, pone las
-        /// cabeceras de los contribuyentes y carga los importes.
+        /// Calcula el resumen general (salvo en consulta), carga los importes (lo que desmarca las
+        /// opciones), marca el tipo de declaración y pone las cabeceras de los contribuyentes.
         /// </summary>
         protected virtual void PreparandoPantalla()
         {
             if (!Hapf00Declaraciones.ParametrosGenerales.ESConsulta)
                 this.CalcularResumen();
+            Hapf00UtilFunciones.CargarPantalla(this, false);
             int tipDec = Hapf00Puente.ESIndividual();
             bool existeConjunta = Hapf00Puente.ExisteConjunta();
             this.opt0TipDecIndex0.Visible = existeConjunta;
@@ -147,7 +148,6 @@ namespace HAPF00.Presentacion
             this.pnlCabecera.Height = tipDec == 2 ? 72 : 40;
             this.btn0CerrarDeclaracion.Enabled = !Hapf00Declaraciones.ParametrosGenerales.ESConsulta;
             this.RellenarLiteralesDeclarantes(tipDec, existeConjunta, HAPFUtilFunciones.NumeroContribuyentes(Hapf00Declaraciones.ListaContribuyentes));
-            Hapf00UtilFunciones.CargarPantalla(this, false);
         }
 
         /// <summary>
