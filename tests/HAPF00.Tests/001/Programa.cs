@@ -102,7 +102,10 @@ namespace HAPF00.Tests.Presentacion
         public List<string> Arrancar()
         {
             if (Marco != null)
+            {
+                PararPantallas();
                 Marco.Dispose();
+            }
             Mensajes.Clear();
             using (new HapfFrm23Inicial(HAPFParametros.Idioma)) { }
             Marco = new HAPFFrmVentanaMarco();
@@ -281,6 +284,13 @@ namespace HAPF00.Tests.Presentacion
             Pulsar("opt0TipDecIndex1");
         }
 
+        /// <summary>Stops the refresh timers of the screens shown so far, which would repaint a disposed main window.</summary>
+        private void PararPantallas()
+        {
+            foreach (PantallaMarco pantalla in pantallas.OfType<PantallaMarco>())
+                Campo<System.Windows.Forms.Timer>(pantalla, "timer1").Stop();
+        }
+
         public void Dispose()
         {
             timer.Stop();
@@ -290,8 +300,7 @@ namespace HAPF00.Tests.Presentacion
             Hapf00Declaraciones.ParametrosGenerales.ESConsulta = false;
             foreach (Form abierto in Application.OpenForms.Cast<Form>().Where(f => !(f is VentanaErrorNoWindows)).ToList())
                 abierto.Dispose();
-            foreach (PantallaMarco pantalla in pantallas.OfType<PantallaMarco>())
-                Campo<System.Windows.Forms.Timer>(pantalla, "timer1").Stop();
+            PararPantallas();
             Hapf00UtilFunciones.VentanaErrorNoWindows.Clear();
             Application.DoEvents();
             // The windows' drawing objects are finalized now, while this thread draws nothing (libgdiplus is not thread-safe).
