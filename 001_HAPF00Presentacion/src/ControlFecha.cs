@@ -8,7 +8,8 @@ namespace HAPF00.Presentacion
     using HAPF00.Negocio;
 
     /// <summary>
-    /// Control para teclear una fecha (dd/mm/aaaa). La fecha tecleada se lee en <see cref="Fecha"/>
+    /// Control para teclear una fecha (dd/mm/aaaa; en euskera se muestra aaaa/mm/dd, el formato corto de la cultura con
+    /// la que el programa lee el texto). La fecha tecleada se lee en <see cref="Fecha"/>
     /// (DateTime.MinValue si no hay fecha válida) y su validez en <see cref="ESFechaValida"/>.
     /// </summary>
     public class ControlFecha : UserControl
@@ -69,7 +70,7 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// Texto del control. Al asignar una fecha (con o sin hora) se muestra como dd/mm/aaaa; con
+        /// Texto del control. Al asignar una fecha (con o sin hora) se muestra en el formato corto de la cultura; con
         /// <see cref="DevolverVacia"/>, un texto que no es fecha se lee vacío.
         /// </summary>
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
@@ -85,7 +86,7 @@ namespace HAPF00.Presentacion
             {
                 DateTime valor;
                 if (LeerFecha(value, this.culture, out valor))
-                    this.txtFecha.Text = valor.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+                    this.txtFecha.Text = valor.ToString(this.culture.DateTimeFormat.ShortDatePattern, CultureInfo.InvariantCulture);
                 else
                     this.txtFecha.Text = value ?? string.Empty;
             }
@@ -250,9 +251,9 @@ namespace HAPF00.Presentacion
 
         private void TxtFechaLeave(object sender, EventArgs e)
         {
-            // La fecha tecleada sin separadores se muestra con ellos.
+            // La fecha tecleada se muestra en el formato corto de la cultura, con separadores.
             if (this.ESFechaValida)
-                this.txtFecha.Text = this.fecha.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+                this.txtFecha.Text = this.fecha.ToString(this.culture.DateTimeFormat.ShortDatePattern, CultureInfo.InvariantCulture);
             this.PonerColor();
         }
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using FensaFen.Logica;
+using FensaFen.Negocio;
 using HAPF00.Logica;
 using HAPF00.Negocio;
 using HAPF00.Presentacion;
@@ -25,8 +26,8 @@ namespace HAPF00.Tests.Presentacion.I21
         private static string Guardar(Programa pPrograma, bool pTrabajo)
         {
             pPrograma.NuevaSinDatosFiscales();
-            pPrograma.EscribirPersona(0, "72345678Y", "ANA", "GARCIA", "LOPEZ", "15/03/1970", "Mujer");
-            Assert.True(pPrograma.Escribir("cbo0ESTCIV", "Soltero/a"));
+            pPrograma.EscribirPersona(0, "72345678Y", "ANA", "GARCIA", "LOPEZ", "15/03/1970", Hapf00Puente.ObtenerLiteral("A1000_t10"));
+            Assert.True(pPrograma.Escribir("cbo0ESTCIV", Hapf00Puente.ObtenerLiteral("A1000_t1")));
             if (pTrabajo)
             {
                 pPrograma.Nodo(MenuPantalla.Trabajo);
@@ -114,6 +115,10 @@ namespace HAPF00.Tests.Presentacion.I21
                 programa.Arrancar();
                 Assert.Equal("Aukeratu tributazio-modalitatea (banakakoa edo baterakoa) laburpen orokorrean.", Hapf00UtilFunciones.MensajeMsgError(354));
                 TextosDeLaDeclaracion(programa, "IFZ|Abizenak eta izena|Karpeta|Bidalketa-data|Grabazio-data|Zirriborroa", "Bai", "2013 ekitaldia|2014 ekitaldia|2015 ekitaldia");
+
+                // A return typed in Euskera is saved too (its dates shown year first, as the program reads them).
+                Guardar(programa, false);
+                Assert.Equal(2L, Programa.Sql(HAPFNegocioConfig.DatosBDNameNH, "SELECT COUNT(*) FROM THAPF0FA WHERE FECNAC = '1970-03-15'"));
             });
         }
     }
