@@ -23,6 +23,42 @@ namespace HAPF00.Presentacion
         [DllImport("kernel32.dll")]
         private static extern uint GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, System.Text.StringBuilder lpReturnedString, uint nSize, string lpFileName);
 
+        // Under Mono there is no kernel32: the Windows folder is %WINDIR% (the program's folder when it is not set)
+        // and the INI file is read as GetPrivateProfileString reads it.
+        private static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+
+        private static uint CarpetaWindows(System.Text.StringBuilder lpBuffer, uint uSize)
+        {
+            if (!mono)
+                return GetWindowsDirectory(lpBuffer, uSize);
+            string carpeta = (Environment.GetEnvironmentVariable("WINDIR") ?? AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/', '\\');
+            lpBuffer.Length = 0;
+            lpBuffer.Append(carpeta);
+            return (uint)carpeta.Length;
+        }
+
+        private static uint LeerIni(string lpAppName, string lpKeyName, string lpDefault, System.Text.StringBuilder lpReturnedString, uint nSize, string lpFileName)
+        {
+            if (!mono)
+                return GetPrivateProfileString(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+            string valor = lpDefault, seccion = null, fichero = lpFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+            foreach (string linea in System.IO.File.Exists(fichero) ? System.IO.File.ReadAllLines(fichero) : new string[0])
+            {
+                if (linea.Trim().StartsWith("["))
+                    seccion = linea.Trim().Trim('[', ']');
+                else if (string.Equals(seccion, lpAppName, StringComparison.OrdinalIgnoreCase) && linea.Contains("=")
+                    && string.Equals(linea.Split('=')[0].Trim(), lpKeyName, StringComparison.OrdinalIgnoreCase))
+                {
+                    valor = linea.Substring(linea.IndexOf('=') + 1).Trim();
+                    break;
+                }
+            }
+            valor = valor.Substring(0, Math.Min(valor.Length, (int)nSize - 1));
+            lpReturnedString.Length = 0;
+            lpReturnedString.Append(valor);
+            return (uint)valor.Length;
+        }
+
         /// <summary>
         ///  Inicializar las comunicaciones con el host.
         /// </summary>
@@ -103,7 +139,7 @@ namespace HAPF00.Presentacion
                 System.Text.StringBuilder _RutaIni = new System.Text.StringBuilder(new string(' ', 260));
                 // The return value is the path length without the terminal null and is used to cut
                 // the space padding.
-                uint iTamDirectorioSis = GetWindowsDirectory(_RutaIni, _tamDirectorioSis);
+                uint iTamDirectorioSis = CarpetaWindows(_RutaIni, _tamDirectorioSis);
 
                 //'//Capturamos la ruta completa del windows.
                 string sRutaIni = _RutaIni.ToString().Substring(0, int.Parse(iTamDirectorioSis.ToString(CultureInfo.CurrentCulture), CultureInfo.CurrentCulture)) + "\\KVMOTOR.INI";
@@ -114,7 +150,7 @@ namespace HAPF00.Presentacion
 
                 // The buffer size of 8 truncates longer values; zero means the key is missing or
                 // empty.
-                iFuntionOk = (uint)(GetPrivateProfileString("CONFIGURACION", "ENTORNO", "", _spcon, 8, sRutaIni));
+                iFuntionOk = (uint)(LeerIni("CONFIGURACION", "ENTORNO", "", _spcon, 8, sRutaIni));
 
                 if (iFuntionOk != 0)
                 {
@@ -135,14 +171,14 @@ namespace HAPF00.Presentacion
                 {
                     _spcon = new StringBuilder(new string(' ', 8));
                     // D reads the DESARROLLO section; E and P share LOCAL.
-                    iFuntionOk = (uint)GetPrivateProfileString("DESARROLLO", "LUA", "", _spcon, 8, sRutaIni);//'Get Lua from my .INI file
+                    iFuntionOk = (uint)LeerIni("DESARROLLO", "LUA", "", _spcon, 8, sRutaIni);//'Get Lua from my .INI file
                 }
                 else if ((_spcon.ToString().Trim() == "E") || (_spcon.ToString().Trim() == "P"))
                 {
                     _spcon = new StringBuilder(new string(' ', 8));
                     // For any other letter neither branch runs, so the check below still sees the
                     // non-zero count from ENTORNO and the padded spaces reach the Substring.
-                    iFuntionOk = GetPrivateProfileString("LOCAL", "LUA", "", _spcon, 8, sRutaIni); //'Get Lua from my .INI file
+                    iFuntionOk = LeerIni("LOCAL", "LUA", "", _spcon, 8, sRutaIni); //'Get Lua from my .INI file
                 }
 
                 //'//Obtenemos la ruta de archivo con la letra del apurador valida.

@@ -1,8 +1,10 @@
 // Stand-in for the maker's in-house channel library CanalClienteGenerico (also imported as
 // CORPCanalClienteGenerico.Core), which is not published: it creates the channel of an intranet
-// WCF service from the client configuration file whose path it is given. This replacement reads
-// the endpoint for the contract (its address, binding and binding configuration) from that file
-// and opens the channel with WCF's ChannelFactory.
+// WCF service from the route it is given: the service's address (the THAPFPAR values of the office's
+// services, e.g. http://127.0.0.1:8017/WHAPF000), or the path of a client configuration file. With
+// an address it opens a basic HTTP channel to it; with a file it reads the endpoint for the contract
+// (its address, binding and binding configuration) from that file. The channel comes from WCF's
+// ChannelFactory.
 using System;
 using System.Configuration;
 using System.Linq;
@@ -17,11 +19,20 @@ namespace CanalClienteGenerico
         private readonly ChannelFactory<TContrato> factoria;
 
         /// <summary>
-        /// pRuta is the path of a .config file holding a system.serviceModel/client endpoint whose
-        /// contract is the contract's ConfigurationName.
+        /// pRuta is the service's http(s) address, or the path of a .config file holding a
+        /// system.serviceModel/client endpoint whose contract is the contract's ConfigurationName.
         /// </summary>
         public CanalClienteGenerico(string pRuta)
         {
+            Uri direccion;
+            if (Uri.TryCreate(pRuta, UriKind.Absolute, out direccion) && direccion.Scheme.StartsWith("http"))
+            {
+                BasicHttpBinding basico = new BasicHttpBinding(direccion.Scheme == "https" ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
+                    { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max };
+                factoria = new ChannelFactory<TContrato>(basico, new EndpointAddress(direccion));
+                return;
+            }
+
             Configuration configuracion = ConfigurationManager.OpenMappedExeConfiguration(
                 new ExeConfigurationFileMap { ExeConfigFilename = pRuta }, ConfigurationUserLevel.None);
             ServiceModelSectionGroup serviceModel = ServiceModelSectionGroup.GetSectionGroup(configuracion);

@@ -1,19 +1,26 @@
 // Stand-in for the COM component ComuSessionW.clsComuSesionSna: the SNA/CICS session to the tax office's host, a host
-// program that is not rebuilt. Only the members the project calls, in their COM shape (setters taken by ref). It keeps
-// the values the callers read back; with no host to reach, the sign-on is refused, so no transaction is ever started
-// and the callers take their "host not available" path.
+// program that is not rebuilt. Only the members the project calls, in their COM shape (setters taken by ref). The
+// host is the host stand-in of the services stand-in (stubs/ServiciosHacienda/Host.cs): the CICS name the program
+// sets (THAPFPAR 13) is its address. A sign-on sends the user and password there and is accepted only if the host
+// knows them; each transaction sends its parameters with them and gets back the host's screen (GetError 1 when the
+// host can't be reached). fObtenerDatos splits a screen's data (after the 80-character header, before the end mark)
+// at "|" into the fields of GetgMatrizDatos, rows from 1, value in column 1.
+using System;
+using System.Net;
+using System.Text;
+
 namespace ComuSessionW
 {
     public class clsComuSesionSna
     {
-        private string usuario = string.Empty, palabra = string.Empty, parametros = string.Empty, pantalla = string.Empty;
+        private string usuario = string.Empty, palabra = string.Empty, parametros = string.Empty, pantalla = string.Empty, cics = string.Empty;
         private short error;
         private string[,] matrizDatos = new string[1, 2];
 
         public void set_SetPrimera(ref bool valor) { }
         public void set_SetFichero(ref string valor) { }
         public void set_SetTiempo(ref int valor) { }
-        public void set_SetCics(ref string valor) { }
+        public void set_SetCics(ref string valor) { cics = valor; }
         public void set_SetLua(ref string valor) { }
         public void set_SetFull(ref bool valor) { }
         public void set_SetTam(ref int valor) { }
@@ -33,29 +40,62 @@ namespace ComuSessionW
 
         public bool fInicializarComunicaciones(ref string pFichero, ref int pTiempo, ref string pCics, ref string pLua, ref bool pFull, ref int pTam, ref bool pBloq)
         {
-            return false;
+            cics = pCics;
+            return !string.IsNullOrEmpty(cics);
         }
 
-        /// <summary>No host session can be opened here, so the sign-on is refused.</summary>
+        /// <summary>The host accepts the user and password, or refuses them (or can't be reached).</summary>
         public bool fBolEnviaSignOn(ref string pUsuario, ref string pPalabra)
         {
-            return false;
+            usuario = pUsuario;
+            palabra = pPalabra;
+            try
+            {
+                Enviar(string.Empty);
+                return true;
+            }
+            catch (WebException)
+            {
+                return false;
+            }
         }
 
         public string fStrArrancarTransaccion(ref string pParametros, ref short pError)
         {
-            pError = error = 1;
-            pantalla = string.Empty;
+            try
+            {
+                pantalla = Enviar(pParametros);
+                pError = error = 0;
+            }
+            catch (WebException)
+            {
+                pantalla = string.Empty;
+                pError = error = 1;
+            }
             return pantalla;
         }
 
         public void fObtenerDatos(ref string pPantalla)
         {
-            matrizDatos = new string[1, 2];
+            string datos = pPantalla.Length > 84 ? pPantalla.Substring(80, pPantalla.Length - 84) : string.Empty;
+            string[] campos = datos.Length == 0 ? new string[0] : datos.Split('|');
+            matrizDatos = new string[campos.Length + 1, 2];
+            for (int i = 0; i < campos.Length; i++)
+                matrizDatos[i + 1, 1] = campos[i].Trim();
         }
 
         public void fCerrarComunicaciones()
         {
+        }
+
+        private string Enviar(string pCuerpo)
+        {
+            using (WebClient cliente = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                cliente.Headers["Usuario"] = usuario ?? string.Empty;
+                cliente.Headers["Clave"] = palabra ?? string.Empty;
+                return cliente.UploadString(new Uri(new Uri(cics.EndsWith("/") ? cics : cics + "/"), pCuerpo.Length == 0 ? "signon" : "transaccion"), pCuerpo);
+            }
         }
     }
 }

@@ -1,10 +1,15 @@
-// Stand-in for IBM.Data.DB2, IBM's DB2 data provider, which has no package that runs here: the
-// types and members the DAO parts call to run the office's stored procedures on the DB2 host.
-// There is no DB2 server on this machine, so opening a connection fails as an unreachable server
-// would; as no connection is ever open, every command refuses to run.
+// Stand-in for IBM.Data.DB2, IBM's DB2 data provider, which has no package that runs here: the types and members the
+// DAO parts call to run the office's stored procedures on the DB2 host. No DB2 server can be had either, so each
+// call is handed on to MariaDB through MySqlConnector, where the office's procedures are written as MariaDB
+// procedures (stubs/DB2/XHAPF.sql): the connection string (from WCorpConexion) is MySqlConnector's, the "@" names of
+// the parameters are the procedures' own, the DB2 types map onto MySqlConnector's (a DB2 timestamp text
+// "yyyy-MM-dd-HH.mm.ss.ffffff" onto a date and time), transactions are MariaDB's. A procedure's result sets are read
+// whole before its output parameters are set, as the DAOs read the outputs right after ExecuteReader.
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using MySqlConnector;
 
 namespace IBM.Data.DB2
 {
@@ -12,33 +17,46 @@ namespace IBM.Data.DB2
 
     public class DB2Connection
     {
-        public string ConnectionString { get; set; }
+        internal readonly MySqlConnection Interna = new MySqlConnection();
 
-        public ConnectionState State { get { return ConnectionState.Closed; } }
+        public string ConnectionString { get { return Interna.ConnectionString; } set { Interna.ConnectionString = value; } }
+
+        public ConnectionState State { get { return Interna.State; } }
 
         public void Open()
         {
-            throw new InvalidOperationException("No DB2 server can be reached from this machine.");
+            Interna.Open();
         }
 
-        public void Close() { }
+        public void Close()
+        {
+            Interna.Close();
+        }
 
         public DB2Transaction BeginTransaction()
         {
-            throw NoAbierta();
-        }
-
-        internal static Exception NoAbierta()
-        {
-            return new InvalidOperationException("The DB2 connection is not open.");
+            return new DB2Transaction(Interna.BeginTransaction());
         }
     }
 
     public class DB2Transaction
     {
-        public void Commit() { }
+        internal readonly MySqlTransaction Interna;
 
-        public void Rollback() { }
+        internal DB2Transaction(MySqlTransaction pInterna)
+        {
+            Interna = pInterna;
+        }
+
+        public void Commit()
+        {
+            Interna.Commit();
+        }
+
+        public void Rollback()
+        {
+            Interna.Rollback();
+        }
     }
 
     public class DB2Parameter
@@ -57,6 +75,19 @@ namespace IBM.Data.DB2
         public int Size { get; set; }
         public object Value { get; set; }
         public ParameterDirection Direction { get; set; }
+
+        internal MySqlParameter Interno()
+        {
+            MySqlDbType[] tipos = { MySqlDbType.String, MySqlDbType.VarChar, MySqlDbType.Int16, MySqlDbType.Int32, MySqlDbType.Decimal, MySqlDbType.DateTime, MySqlDbType.LongBlob, MySqlDbType.LongText };
+            MySqlParameter interno = new MySqlParameter(ParameterName, tipos[(int)DB2Type]) { Direction = Direction };
+            object valor = Value;
+            DateTime fecha;
+            if (DB2Type == DB2Type.Timestamp && valor is string && DateTime.TryParseExact((string)valor, "yyyy-MM-dd-HH.mm.ss.ffffff", CultureInfo.InvariantCulture, DateTimeStyles.None, out fecha))
+                valor = fecha;
+            if (Direction != ParameterDirection.Output)
+                interno.Value = valor ?? DBNull.Value;
+            return interno;
+        }
     }
 
     public class DB2ParameterCollection : List<DB2Parameter>
@@ -83,43 +114,94 @@ namespace IBM.Data.DB2
 
         public DB2DataReader ExecuteReader()
         {
-            throw DB2Connection.NoAbierta();
+            return new DB2DataReader(Ejecutar());
         }
 
         public int ExecuteNonQuery()
         {
-            throw DB2Connection.NoAbierta();
+            Ejecutar();
+            return -1;
+        }
+
+        /// <summary>Runs the command on MariaDB and hands back its result sets, its output parameters set.</summary>
+        internal DataSet Ejecutar()
+        {
+            DataSet resultados = new DataSet();
+            using (MySqlCommand orden = new MySqlCommand(CommandText, Connection.Interna, Transaction == null ? null : Transaction.Interna) { CommandType = CommandType, CommandTimeout = CommandTimeout })
+            {
+                foreach (DB2Parameter parametro in Parameters)
+                    orden.Parameters.Add(parametro.Interno());
+                using (MySqlDataReader lector = orden.ExecuteReader())
+                {
+                    do
+                    {
+                        DataTable tabla = resultados.Tables.Add();
+                        for (int i = 0; i < lector.FieldCount; i++)
+                            tabla.Columns.Add(lector.GetName(i), lector.GetFieldType(i));
+                        object[] valores = new object[lector.FieldCount];
+                        while (lector.Read())
+                        {
+                            lector.GetValues(valores);
+                            tabla.Rows.Add(valores);
+                        }
+                    } while (lector.NextResult());
+                }
+                foreach (DB2Parameter parametro in Parameters)
+                    if (parametro.Direction != ParameterDirection.Input)
+                        parametro.Value = orden.Parameters[parametro.ParameterName].Value;
+            }
+            return resultados;
         }
     }
 
-    /// <summary>
-    /// Forward-only reader over the result sets of a procedure call; none is ever produced here,
-    /// as no command runs.
-    /// </summary>
-    public abstract class DB2DataReader
+    /// <summary>Forward-only reader over the result sets of a procedure call, read whole when it ran.</summary>
+    public class DB2DataReader
     {
-        public abstract bool HasRows { get; }
-        public abstract int FieldCount { get; }
-        public abstract object this[int pIndice] { get; }
-        public abstract object this[string pNombre] { get; }
+        private readonly DataTableReader lector;
 
-        public abstract bool Read();
-        public abstract bool NextResult();
-        public abstract int GetValues(object[] pValores);
+        internal DB2DataReader(DataSet pResultados)
+        {
+            lector = pResultados.CreateDataReader();
+        }
+
+        public bool HasRows { get { return lector.HasRows; } }
+        public int FieldCount { get { return lector.FieldCount; } }
+        public object this[int pIndice] { get { return lector[pIndice]; } }
+        public object this[string pNombre] { get { return lector[pNombre]; } }
+
+        public bool Read() { return lector.Read(); }
+        public bool NextResult() { return lector.NextResult(); }
+        public int GetValues(object[] pValores) { return lector.GetValues(pValores); }
     }
 
     public class DB2DataAdapter
     {
-        public DB2DataAdapter(DB2Command pComando) { }
+        private readonly DB2Command comando;
+
+        public DB2DataAdapter(DB2Command pComando)
+        {
+            comando = pComando;
+        }
 
         public int Fill(DataSet pDatos)
         {
-            throw DB2Connection.NoAbierta();
+            DataSet resultados = comando.Ejecutar();
+            int filas = 0;
+            foreach (DataTable tabla in resultados.Tables)
+            {
+                filas += tabla.Rows.Count;
+                pDatos.Tables.Add(tabla.Copy());
+            }
+            return filas;
         }
 
         public int Fill(DataTable pTabla)
         {
-            throw DB2Connection.NoAbierta();
+            DataSet resultados = comando.Ejecutar();
+            if (resultados.Tables.Count == 0)
+                return 0;
+            pTabla.Merge(resultados.Tables[0]);
+            return resultados.Tables[0].Rows.Count;
         }
     }
 }
