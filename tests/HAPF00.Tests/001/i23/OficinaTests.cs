@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using FensaFen.Logica;
+using FensaFen.Negocio;
+using HAPF00.Negocio;
+using HAPF00.Presentacion;
+using HAPF00.Tests.DAO;
+using Xunit;
+
+namespace HAPF00.Tests.Presentacion
+{
+    /// <summary>
+    /// An office installation (THAPFPAR 1 = 3 or 4, office 2, workstation 3) starts against the stand-ins of the office's
+    /// host and intranet services (.ci/run starts them): the host sign-on first, then the menus of the workstation's
+    /// access type (WHAPF000 fXHAPF048).
+    /// </summary>
+    [Collection(BasesDeDatosHapf00.Coleccion)]
+    public class OficinaTests
+    {
+        private static Dictionary<short, string> Oficina(string pOrigen, string pPuesto)
+        {
+            return new Dictionary<short, string> { { 1, pOrigen }, { 2, "1" }, { 3, pPuesto } };
+        }
+
+        /// <summary>Starts with no host user yet: the sign-on dialog gets each user and password in turn, then Aceptar.</summary>
+        private static List<string> Arrancar(Programa pPrograma, params string[] pUsuarioClave)
+        {
+            Hapf00Declaraciones.UsuarioHost = string.Empty;
+            Hapf00Declaraciones.ClaveHost = string.Empty;
+            pPrograma.Acciones.Enqueue(dialogo =>
+            {
+                for (int i = 0; i < pUsuarioClave.Length; i += 2)
+                {
+                    Programa.Campo<Control>(dialogo, "txt0Usuario").Text = pUsuarioClave[i];
+                    Programa.Campo<Control>(dialogo, "txt0Clave").Text = pUsuarioClave[i + 1];
+                    Programa.Pulsar(Programa.Campo<Control>(dialogo, "btnAceptar"));
+                }
+            });
+            return pPrograma.Arrancar();
+        }
+
+        private static bool Visible(Programa pPrograma, string pMenu)
+        {
+            return pPrograma.Marco.Menus[pMenu].Available;
+        }
+
+        [Fact]
+        public void Origen3_LaClaveErroneaDelHostSeRechazaYLaBuenaAbreLosMenusDelTipoDeAccesoDelPuesto()
+        {
+            Programa.Ejecutar(programa =>
+            {
+                // A wrong password: the program's error (under Mono in its error window), the dialog stays; the right one goes on.
+                Assert.Empty(Arrancar(programa, "usu01", "mala", "usu01", "host01"));
+                Assert.Equal("No se ha podido acceder al host. Revise el usuario y la contraseña.", Programa.Errores);
+                Assert.Equal("usu01", Hapf00Declaraciones.UsuarioHost);
+                Assert.True(Hapf00Declaraciones.OrigenValvator);
+                Assert.Equal("A", programa.Marco.TipoAcceso);
+                foreach (string menu in new[] { "mnuAAutoliquidacionRenta", "mnuALiquidacionProvisionalRenta", "mnuAConsultaGeneralRenta", "mnuATratamientoPCRenta", "mnuConsultas" })
+                    Assert.True(Visible(programa, menu), menu);
+
+                // A consultation workstation (2): Consulta General and Consultas, no new, provisional or save.
+                programa.Marco.Close();
+                HAPFopLocator.GetInstance().ParametrosDAO.Modificar(new Dictionary<short, string> { { 3, "2" } }, "A");
+                HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
+                Assert.Empty(Arrancar(programa, "USU02", "host02"));
+                Assert.Equal("C", programa.Marco.TipoAcceso);
+                Assert.True(Visible(programa, "mnuAConsultaGeneralRenta"));
+                Assert.True(Visible(programa, "mnuConsultas"));
+                foreach (string menu in new[] { "mnuAAutoliquidacionRenta", "mnuALiquidacionProvisionalRenta", "mnuATratamientoPCRenta", "mnuAGuardar" })
+                    Assert.False(Visible(programa, menu), menu);
+            }, pParametros: Oficina("3", "1"));
+        }
+    }
+}
