@@ -24,7 +24,7 @@ namespace HAPF00.Tests.Presentacion
         }
 
         /// <summary>Starts with no host user yet: the sign-on dialog gets each user and password in turn, then Aceptar.</summary>
-        private static List<string> Arrancar(Programa pPrograma, params string[] pUsuarioClave)
+        internal static List<string> Arrancar(Programa pPrograma, params string[] pUsuarioClave)
         {
             Hapf00Declaraciones.UsuarioHost = string.Empty;
             Hapf00Declaraciones.ClaveHost = string.Empty;
@@ -70,6 +70,29 @@ namespace HAPF00.Tests.Presentacion
                 foreach (string menu in new[] { "mnuAAutoliquidacionRenta", "mnuALiquidacionProvisionalRenta", "mnuATratamientoPCRenta", "mnuAGuardar" })
                     Assert.False(Visible(programa, menu), menu);
             }, pParametros: Oficina("3", "1"));
+        }
+    
+
+        [Fact]
+        public void Origen4_GrabacionManchasPdfLoVuelveAOrigen3YUnPuestoDesconocidoNoTienePermisos()
+        {
+            Programa.Ejecutar(programa =>
+            {
+                Assert.Empty(Arrancar(programa, "usu01", "host01"));
+                Assert.Equal("A", programa.Marco.TipoAcceso);
+                // Origen 4's toggle asks to go back to 3 and keeps it in THAPFPAR 1.
+                programa.Respuestas.Enqueue(DialogResult.Yes);
+                programa.Pulsar("mnuCGrabaManchasPdf");
+                Assert.Equal(2, programa.Mensajes.Count);
+                Assert.Equal(3, HAPFParametros.Origen);
+                Assert.Equal("3", Programa.Sql("BdRentaPatrimonio17.sqlite", "SELECT VALPAR FROM THAPFPAR WHERE CODPAR = 1"));
+
+                // A workstation the office's service does not know: the program's error with the service's code.
+                programa.Marco.Close();
+                HAPFopLocator.GetInstance().ParametrosDAO.Modificar(new Dictionary<short, string> { { 3, "9" } }, "A");
+                HAPFopLocator.GetInstance().ParametrosDAO.Consultar("A");
+                Assert.Contains(Arrancar(programa, "usu01", "host01"), m => m.Contains("Error al consultar los permisos del puesto. Código de error: 1"));
+            }, pParametros: Oficina("4", "1"));
         }
     }
 }
