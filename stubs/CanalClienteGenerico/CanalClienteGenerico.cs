@@ -18,6 +18,9 @@ namespace CanalClienteGenerico
     {
         private readonly ChannelFactory<TContrato> factoria;
 
+        /// <summary>One factory per address, as the callers make a channel for each call and close none.</summary>
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<Uri, ChannelFactory<TContrato>> factorias = new System.Collections.Concurrent.ConcurrentDictionary<Uri, ChannelFactory<TContrato>>();
+
         /// <summary>
         /// pRuta is the service's http(s) address, or the path of a .config file holding a
         /// system.serviceModel/client endpoint whose contract is the contract's ConfigurationName.
@@ -27,9 +30,8 @@ namespace CanalClienteGenerico
             Uri direccion;
             if (Uri.TryCreate(pRuta, UriKind.Absolute, out direccion) && direccion.Scheme.StartsWith("http"))
             {
-                BasicHttpBinding basico = new BasicHttpBinding(direccion.Scheme == "https" ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
-                    { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max };
-                factoria = new ChannelFactory<TContrato>(basico, new EndpointAddress(direccion));
+                factoria = factorias.GetOrAdd(direccion, d => new ChannelFactory<TContrato>(new BasicHttpBinding(d.Scheme == "https" ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
+                    { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max }, new EndpointAddress(d)));
                 return;
             }
 

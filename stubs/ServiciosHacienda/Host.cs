@@ -81,7 +81,7 @@ namespace ServiciosHacienda
         private static string HP1704(string pPeticion)
         {
             string[] campos = { "apellido1", "apellido2", "nombre", "provincia", "codigoPostal", "municipio", "entidad", "calle", "numero", "letra", "escalera", "piso", "mano", "telefono" };
-            string huecos = pPeticion.Substring(10, pPeticion.IndexOf("999999", 10, StringComparison.Ordinal) - 10);
+            string huecos = pPeticion.Substring(10, pPeticion.Length - 16);
             List<string> datos = new List<string>();
             bool alguno = false;
             for (int i = 0; i < 10; i++)
