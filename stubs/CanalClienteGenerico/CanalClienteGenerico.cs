@@ -30,8 +30,14 @@ namespace CanalClienteGenerico
             Uri direccion;
             if (Uri.TryCreate(pRuta, UriKind.Absolute, out direccion) && direccion.Scheme.StartsWith("http"))
             {
-                factoria = factorias.GetOrAdd(direccion, d => new ChannelFactory<TContrato>(new BasicHttpBinding(d.Scheme == "https" ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
-                    { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max }, new EndpointAddress(d)));
+                factoria = factorias.GetOrAdd(direccion, d =>
+                {
+                    // Each call on a connection of its own (no keep-alive), as a call can wait for another's to close.
+                    CustomBinding basico = new CustomBinding(new BasicHttpBinding(d.Scheme == "https" ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
+                        { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max });
+                    basico.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
+                    return new ChannelFactory<TContrato>(basico, new EndpointAddress(d));
+                });
                 return;
             }
 

@@ -90,12 +90,17 @@ namespace ComuSessionW
 
         private string Enviar(string pCuerpo)
         {
-            using (WebClient cliente = new WebClient { Encoding = Encoding.UTF8 })
-            {
-                cliente.Headers["Usuario"] = usuario ?? string.Empty;
-                cliente.Headers["Clave"] = palabra ?? string.Empty;
-                return cliente.UploadString(new Uri(new Uri(cics.EndsWith("/") ? cics : cics + "/"), pCuerpo.Length == 0 ? "signon" : "transaccion"), pCuerpo);
-            }
+            HttpWebRequest peticion = (HttpWebRequest)WebRequest.Create(new Uri(new Uri(cics.EndsWith("/") ? cics : cics + "/"), pCuerpo.Length == 0 ? "signon" : "transaccion"));
+            peticion.Method = "POST";
+            peticion.KeepAlive = false;
+            peticion.Headers["Usuario"] = usuario ?? string.Empty;
+            peticion.Headers["Clave"] = palabra ?? string.Empty;
+            byte[] cuerpo = Encoding.UTF8.GetBytes(pCuerpo);
+            using (System.IO.Stream salida = peticion.GetRequestStream())
+                salida.Write(cuerpo, 0, cuerpo.Length);
+            using (WebResponse respuesta = peticion.GetResponse())
+            using (System.IO.StreamReader lector = new System.IO.StreamReader(respuesta.GetResponseStream(), Encoding.UTF8))
+                return lector.ReadToEnd();
         }
     }
 }
