@@ -24,8 +24,8 @@ namespace HAPF00.Logica
 
         /// <summary>
         /// Lee del fichero el endpoint del contrato TInterface (o el primero si ninguno lo nombra),
-        /// monta su binding con la configuración que indica y crea el cliente con su constructor
-        /// (Binding, EndpointAddress).
+        /// monta su binding con la configuración que indica (sin keep-alive) y crea el cliente con su
+        /// constructor (Binding, EndpointAddress).
         /// </summary>
         /// <param name="rutaConfig">Ruta del fichero de configuración del servicio</param>
         public static TClient CrearServicioWebLocal<TInterface, TClient>(string rutaConfig)
@@ -59,7 +59,11 @@ namespace HAPF00.Logica
                 if (configuracion.Name == endpoint.BindingConfiguration) configuracion.ApplyConfiguration(binding);
             }
 
-            return (TClient)Activator.CreateInstance(typeof(TClient), binding, new EndpointAddress(endpoint.Address));
+            // Cada llamada por una conexión propia (sin keep-alive): con Mono, una llamada hecha desde el hilo de las
+            // ventanas por una conexión reutilizada puede quedarse esperando su respuesta hasta el timeout.
+            CustomBinding sinKeepAlive = new CustomBinding(binding);
+            sinKeepAlive.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
+            return (TClient)Activator.CreateInstance(typeof(TClient), sinKeepAlive, new EndpointAddress(endpoint.Address));
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using System;
 using System.Configuration;
 using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
 
 namespace CorpPanAccesoSede.Presentacion
@@ -38,7 +39,11 @@ namespace CorpPanAccesoSede.Presentacion
                 ServiceModelSectionGroup grupo = ServiceModelSectionGroup.GetSectionGroup(ConfigurationManager.OpenMappedExeConfiguration(
                     new ExeConfigurationFileMap { ExeConfigFilename = rutaGestionSede }, ConfigurationUserLevel.None));
                 ChannelEndpointElement endpoint = grupo.Client.Endpoints.Cast<ChannelEndpointElement>().First();
-                ChannelFactory<IWCorpIGestionSede> factoria = new ChannelFactory<IWCorpIGestionSede>(new BasicHttpBinding(), new EndpointAddress(endpoint.Address));
+                // Each call on a connection of its own (no keep-alive): under Mono a call made from the windows' thread on
+                // a reused connection can wait for its reply until the timeout.
+                CustomBinding binding = new CustomBinding(new BasicHttpBinding());
+                binding.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
+                ChannelFactory<IWCorpIGestionSede> factoria = new ChannelFactory<IWCorpIGestionSede>(binding, new EndpointAddress(endpoint.Address));
                 DatosUsuario2 datos = factoria.CreateChannel().Autenticar(tipoAcceso, codigoAplicacion, usuario, password);
                 factoria.Close();
                 return new ResultadoSalida { Resultado = datos == null ? 1 : 0, DatosUsuario = datos };
