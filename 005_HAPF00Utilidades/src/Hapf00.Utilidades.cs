@@ -915,12 +915,12 @@ namespace HAPF00.Utilidades
             mensaje = pError;
 
             // The expected string is the message, a newline, then "Module.Function", optionally
-            // followed by "@@parameters". The skip of 2 assumes a two-character CRLF newline.
+            // followed by "@@parameters".
             int pos = pError.IndexOf(Environment.NewLine, StringComparison.CurrentCulture);
             if (pos != -1)
             {
                 mensaje = pError.Substring(0, pos);
-                pos += 2;
+                pos += Environment.NewLine.Length;
                 string[] lModulo;
                 int pos2 = pError.IndexOf("@@", pos, StringComparison.CurrentCulture);
                 if (pos2 == -1)
