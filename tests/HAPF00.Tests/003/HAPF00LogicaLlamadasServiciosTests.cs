@@ -10,7 +10,6 @@ using HAPF00.Logica.WHAPAIVersiones;
 using HAPF00.Logica.WHAPFI010;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
-using HAPF00.Tests.DAO;
 using Xunit;
 
 namespace HAPF00.Tests.Logica
@@ -19,7 +18,6 @@ namespace HAPF00.Tests.Logica
     /// The Internet services are reached through the per-service WCF config file a THAPFPAR "Ruta…" parameter names;
     /// here the file points at a service hosted on this machine.
     /// </summary>
-    [Collection(BasesDeDatosHapf00.Coleccion)]
     public class HAPF00LogicaLlamadasServiciosTests : IDisposable
     {
         private readonly string carpeta = Path.Combine(Path.GetTempPath(), "HAPF00Servicios" + Guid.NewGuid().ToString("N"));
