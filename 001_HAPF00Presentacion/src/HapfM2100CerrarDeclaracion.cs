@@ -59,13 +59,19 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// The button's Index is the FinalizarDeclaracionRenta option.
+        /// The button's Index is the FinalizarDeclaracionRenta option and the close type the
+        /// accounts screen sends by; the send identifies the user on the e-office as the
+        /// configuration says (THAPFPAR 34: 1 certificate, 2 user and password), as the send
+        /// dialog's Cambiar does.
         /// </summary>
         private void BtnOpcionClick(object sender, EventArgs e)
         {
             try
             {
                 int opcion = ((BotonConFormato)sender).Index;
+                Hapf00Declaraciones.TipoCierre = (short)opcion;
+                Hapf00Declaraciones.EnvioInternet.UsarCertificado = FensaFen.Negocio.HAPFParametros.IdentificacionSedeElectronica == 1;
+                Hapf00Declaraciones.EnvioInternet.UsarClaves = FensaFen.Negocio.HAPFParametros.IdentificacionSedeElectronica == 2;
                 Hapf00UtilFunciones.CursorEspera();
                 Hapf00UtilFunciones.FinalizarDeclaracionRenta(opcion, FormLlamante);
             }

@@ -6,6 +6,9 @@ using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.Threading;
 
 namespace HAPF00.Logica
 {
@@ -59,7 +62,42 @@ namespace HAPF00.Logica
                 if (configuracion.Name == endpoint.BindingConfiguration) configuracion.ApplyConfiguration(binding);
             }
 
-            return (TClient)Activator.CreateInstance(typeof(TClient), binding, new EndpointAddress(endpoint.Address));
+            TClient cliente = (TClient)Activator.CreateInstance(typeof(TClient), binding, new EndpointAddress(endpoint.Address));
+            cliente.Endpoint.Behaviors.Add(new SinContextoDeSincronizacion());
+            return cliente;
+        }
+
+        /// <summary>
+        /// Mono completes an HTTP request through continuations posted to the calling thread's
+        /// SynchronizationContext; on a window's thread, which waits for the answer, they would now
+        /// and then not run until the call timed out. Each call therefore goes without the context,
+        /// which comes back as soon as the thread takes its messages again.
+        /// </summary>
+        private sealed class SinContextoDeSincronizacion : IEndpointBehavior, IClientMessageInspector
+        {
+            public object BeforeSendRequest(ref System.ServiceModel.Channels.Message request, IClientChannel channel)
+            {
+                SynchronizationContext contexto = SynchronizationContext.Current;
+                if (contexto != null)
+                {
+                    SynchronizationContext.SetSynchronizationContext(null);
+                    contexto.Post(c => SynchronizationContext.SetSynchronizationContext((SynchronizationContext)c), contexto);
+                }
+                return null;
+            }
+
+            public void AfterReceiveReply(ref System.ServiceModel.Channels.Message reply, object correlationState) { }
+
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime)
+            {
+                clientRuntime.MessageInspectors.Add(this);
+            }
+
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
+
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }
+
+            public void Validate(ServiceEndpoint endpoint) { }
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using System.Configuration;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
+using System.Threading;
 
 namespace CorpPanAccesoSede.Presentacion
 {
@@ -39,7 +40,19 @@ namespace CorpPanAccesoSede.Presentacion
                     new ExeConfigurationFileMap { ExeConfigFilename = rutaGestionSede }, ConfigurationUserLevel.None));
                 ChannelEndpointElement endpoint = grupo.Client.Endpoints.Cast<ChannelEndpointElement>().First();
                 ChannelFactory<IWCorpIGestionSede> factoria = new ChannelFactory<IWCorpIGestionSede>(new BasicHttpBinding(), new EndpointAddress(endpoint.Address));
-                DatosUsuario2 datos = factoria.CreateChannel().Autenticar(tipoAcceso, codigoAplicacion, usuario, password);
+                // Mono completes the request through continuations posted to the calling thread's
+                // SynchronizationContext, which a window's thread waiting here would not run: the call goes without it.
+                SynchronizationContext contexto = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(null);
+                DatosUsuario2 datos;
+                try
+                {
+                    datos = factoria.CreateChannel().Autenticar(tipoAcceso, codigoAplicacion, usuario, password);
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(contexto);
+                }
                 factoria.Close();
                 return new ResultadoSalida { Resultado = datos == null ? 1 : 0, DatosUsuario = datos };
             }
