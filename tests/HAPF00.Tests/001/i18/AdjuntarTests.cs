@@ -35,16 +35,16 @@ namespace HAPF00.Tests.Presentacion
             File.WriteAllBytes(grande, new byte[3000]);
             int antes = -1, adjuntados = -1, borrados = -1, rechazado = -1;
             string nombre = null, aviso = null;
-            Programa.Ejecutar(programa =>
+            Cierre.Ejecutar(programa =>
             {
                 programa.DeclaracionAIngresar(Cierre.Nif());
                 programa.Pulsar("mnuAGuardar");
-                programa.Acciones.Enqueue(recibo =>
+                programa.Dialogo(recibo =>
                 {
                     Programa.Pulsar(Programa.Campo<Control>(recibo, "btnAdjuntar"));
                     recibo.Close();
                 });
-                programa.Acciones.Enqueue(adjuntar =>
+                programa.Dialogo(adjuntar =>
                 {
                     DataGridView lista = Programa.Campo<DataGridView>(adjuntar, "msg0Documentacion");
                     Func<int> filas = () => ((IList)lista.DataSource).Count;
@@ -74,7 +74,9 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal(Path.GetFileName(documento), nombre);
                 Assert.Equal(contenido, visto);
                 Assert.Contains(Hapf00UtilFunciones.MensajeMsgError(453), aviso);
-            }, pParametros: Cierre.Parametros().Concat(new[] { new System.Collections.Generic.KeyValuePair<short, string>(35, "2000") }).ToDictionary(p => p.Key, p => p.Value));
+            }, new System.Collections.Generic.Dictionary<short, string> { { 35, "2000" } });
+            File.Delete(documento);
+            File.Delete(grande);
         }
     }
 }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -25,12 +26,57 @@ namespace HAPF00.Tests.Presentacion
 
         private static readonly Random azar = new Random();
 
+        /// <summary>The first failure of a dialog's action in the running test.</summary>
+        private static Exception fallo;
+
+        /// <summary>
+        /// Runs the test as Programa.Ejecutar does, with the services' THAPFPAR rows (and pParametros); a dialog's
+        /// action that failed (its dialog was closed) fails the test.
+        /// </summary>
+        public static void Ejecutar(Action<Programa> pPrueba, Dictionary<short, string> pParametros = null, bool pArrancar = true)
+        {
+            Dictionary<short, string> parametros = Parametros();
+            if (pParametros != null)
+                foreach (KeyValuePair<short, string> parametro in pParametros)
+                    parametros[parametro.Key] = parametro.Value;
+            fallo = null;
+            Programa.Ejecutar(programa =>
+            {
+                try
+                {
+                    pPrueba(programa);
+                }
+                finally
+                {
+                    if (fallo != null)
+                        ExceptionDispatchInfo.Capture(fallo).Throw();
+                }
+            }, pParametros: parametros, pArrancar: pArrancar);
+        }
+
+        /// <summary>The action for the next dialog the program opens; should it fail, the dialog is closed and the test fails.</summary>
+        public static void Dialogo(this Programa pPrograma, Action<Form> pAccion)
+        {
+            pPrograma.Acciones.Enqueue(dialogo =>
+            {
+                try
+                {
+                    pAccion(dialogo);
+                }
+                catch (Exception ex)
+                {
+                    fallo = fallo ?? ex;
+                    dialogo.Close();
+                }
+            });
+        }
+
         /// <summary>
         /// The THAPFPAR "Ruta…" rows of the services (file names under the Config folder beside the program's base
         /// folder) as the full paths of the Config files in the test output: the test host's base folder has no
         /// trailing separator, so the program would look one folder too high.
         /// </summary>
-        public static Dictionary<short, string> Parametros()
+        private static Dictionary<short, string> Parametros()
         {
             return new short[] { 51, 61, 65, 66, 81, 84, 101, 102, 103, 118, 119 }.ToDictionary(c => c, c =>
                 Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", (string)Programa.Sql("BdRentaPatrimonio17.sqlite", "SELECT VALPAR FROM THAPFPAR WHERE CODPAR = @p0", c)));
@@ -69,7 +115,7 @@ namespace HAPF00.Tests.Presentacion
         /// </summary>
         public static void PresentarFueraDePlazo(this Programa pPrograma, Action<ControlLiquidacionProvisional> pCifras)
         {
-            pPrograma.Acciones.Enqueue(ventana =>
+            pPrograma.Dialogo(ventana =>
             {
                 Control siguiente = Programa.Campo<Control>(((VentanaPantallaMarco)ventana).PantallaMarco, "btnAnteriorSiguienteIndex0");
                 ControlLiquidacionProvisional liquidacion = Controles(ventana).OfType<ControlLiquidacionProvisional>().First(c => c.Visible);
@@ -119,6 +165,7 @@ namespace HAPF00.Tests.Presentacion
             NameValueCollection campos = new NameValueCollection();
             foreach (Match campo in Regex.Matches(html, "name=\"([^\"]*)\" value=\"([^\"]*)\""))
                 campos.Add(WebUtility.HtmlDecode(campo.Groups[1].Value), WebUtility.HtmlDecode(campo.Groups[2].Value));
+            File.Delete(pPagina);
             using (WebClient cliente = new WebClient())
                 return System.Text.Encoding.UTF8.GetString(cliente.UploadValues(WebUtility.HtmlDecode(Regex.Match(html, "action=\"([^\"]*)\"").Groups[1].Value), campos));
         }

@@ -24,17 +24,17 @@ namespace HAPF00.Tests.Presentacion
         public void Enviar_ElServicioGuardaLaDeclaracionYElProgramaRechazaElAnnoDelEnvio()
         {
             string nif = Cierre.Nif(), errores = null, segundo = null, recibo = null;
-            Programa.Ejecutar(programa =>
+            Cierre.Ejecutar(programa =>
             {
                 programa.DeclaracionAIngresar(nif);
                 programa.PresentarFueraDePlazo(liquidacion => { });
-                programa.Acciones.Enqueue(pasarela =>
+                programa.Dialogo(pasarela =>
                 {
                     Cierre.Pagos(pasarela).Rows[0]["selec"] = true;
                     Programa.Pulsar(Programa.Campo<Control>(pasarela, "btnImprimirCartaPago"));
                     Programa.Pulsar(Programa.Campo<Control>(pasarela, "btnFinalizar"));
                 });
-                programa.Acciones.Enqueue(envio =>
+                programa.Dialogo(envio =>
                 {
                     Programa.Pulsar(Programa.Campo<Control>(envio, "btnEnviarAhora"));
                     errores = Programa.Errores;
@@ -43,7 +43,7 @@ namespace HAPF00.Tests.Presentacion
                     segundo = string.Join(" ", programa.Mensajes) + Programa.Errores;
                     Programa.Pulsar(Programa.Campo<Control>(envio, "btnOtroMomento"));
                 });
-                programa.Acciones.Enqueue(pantalla =>
+                programa.Dialogo(pantalla =>
                 {
                     recibo = pantalla.Text;
                     Programa.Pulsar(Programa.Campo<Control>(pantalla, "btnSalir"));
@@ -58,7 +58,7 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal(Cierre.Dato("SELECT Numcar FROM Thapf0CP"), (string)XElement.Load(guardado).Element("numCarpeta"));
                 Assert.Equal(string.Empty, Cierre.Dato("SELECT Fecenv FROM Thapf0CP"));
                 Assert.Equal("0", Cierre.Dato("SELECT COUNT(*) FROM Thapf0TL WHERE Tipo = 35 AND Textoc = @p0", string.Format("{0:0000}/{1:000000}", DateTime.Today.Year, int.Parse(Path.GetFileNameWithoutExtension(guardado)))));
-            }, pParametros: Cierre.Parametros());
+            });
         }
     }
 }

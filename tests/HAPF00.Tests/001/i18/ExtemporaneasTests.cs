@@ -24,7 +24,7 @@ namespace HAPF00.Tests.Presentacion
         public void FueraDePlazo_LaPantallaMuestraRecargoEInteresesYLosLlevaALaLiquidacion()
         {
             decimal recargo = 0, intereses = 0;
-            Programa.Ejecutar(programa =>
+            Cierre.Ejecutar(programa =>
             {
                 programa.DeclaracionAIngresar(Cierre.Nif());
                 programa.PresentarFueraDePlazo(liquidacion =>
@@ -38,7 +38,7 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal(972.10m, recargo);
                 Assert.Equal(Cierre.InteresesHoy(4860.50m), intereses);
                 Assert.EndsWith((4860.50m + recargo + intereses).ToString("N2", es), Cierre.Controles(programa.Pantalla).First(c => c.Name == "txt0ResultadoAMostrar").Text);
-            }, pParametros: Cierre.Parametros());
+            });
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void CalculoExtemporaneas_RecargoPorTramosIgualEnLosDosClientesY91SiNoSeLee()
         {
-            Programa.Ejecutar(programa =>
+            Cierre.Ejecutar(programa =>
             {
                 string[][] casos =
                 {
@@ -75,7 +75,7 @@ namespace HAPF00.Tests.Presentacion
                 XElement ilegible = XElement.Parse(Hapf00UtilFunciones.ObtenerCalculoExtemporaneaWS(peticion.Replace("15-09-2018", "ayer")));
                 Assert.Equal("91", (string)ilegible.Element("Finalizacion"));
                 Assert.Contains(";", (string)ilegible.Element("DescripcionError"));
-            }, pParametros: Cierre.Parametros(), pArrancar: false);
+            }, pArrancar: false);
         }
     }
 }

@@ -28,19 +28,19 @@ namespace HAPF00.Tests.Presentacion
         public void CartaDePago_ElPdfDelServicioLlevaLasCifrasDeLaLiquidacion()
         {
             string nif = Cierre.Nif(), referencia = null;
-            Programa.Ejecutar(programa =>
+            Cierre.Ejecutar(programa =>
             {
                 programa.DeclaracionAIngresar(nif);
                 programa.PresentarFueraDePlazo(liquidacion => { });
-                programa.Acciones.Enqueue(pasarela =>
+                programa.Dialogo(pasarela =>
                 {
                     Cierre.Pagos(pasarela).Rows[0]["selec"] = true;
                     Programa.Pulsar(Programa.Campo<Control>(pasarela, "btnImprimirCartaPago"));
                     referencia = Cierre.Dato("SELECT Textoc FROM Thapf0TL WHERE Tipo = 10");
                     Programa.Pulsar(Programa.Campo<Control>(pasarela, "btnFinalizar"));
                 });
-                programa.Acciones.Enqueue(envio => envio.Close());
-                programa.Acciones.Enqueue(recibo => recibo.Close());
+                programa.Dialogo(envio => envio.Close());
+                programa.Dialogo(recibo => recibo.Close());
                 programa.DatosContables();
 
                 XElement pago = XElement.Load(Cierre.Pago(referencia));
@@ -53,7 +53,7 @@ namespace HAPF00.Tests.Presentacion
                     Assert.Contains(cifra.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), texto);
                 Assert.Contains(nif, texto);
                 Assert.Contains(referencia, texto);
-            }, pParametros: Cierre.Parametros());
+            });
         }
 
         /// <summary>
@@ -65,13 +65,13 @@ namespace HAPF00.Tests.Presentacion
         [Fact]
         public void Pasarela_LaPaginaMuestraLaPeticionYSoloElPagoQueMarcaLaPruebaSeGuarda()
         {
-            Programa.Ejecutar(programa =>
+            Cierre.Ejecutar(programa =>
             {
                 programa.DeclaracionAIngresar(Cierre.Nif());
                 programa.Pulsar("mnuAGuardar");
                 string carpeta = Hapf00Declaraciones.Carpeta00.estado.numCar;
                 DateTime antes = DateTime.Now.AddSeconds(-1);
-                programa.Acciones.Enqueue(pasarela =>
+                programa.Dialogo(pasarela =>
                 {
                     Cierre.Pagos(pasarela).Rows[0]["selec"] = true;
                     Programa.Pulsar(Programa.Campo<Control>(pasarela, "btnPagoPasarela"));
@@ -93,7 +93,7 @@ namespace HAPF00.Tests.Presentacion
 
                 Func<string> nrc = () =>
                 {
-                    programa.Acciones.Enqueue(envio => envio.Close());
+                    programa.Dialogo(envio => envio.Close());
                     using (HapfM2600EnvioCertificado envio = new HapfM2600EnvioCertificado(programa.Marco))
                         envio.ShowDialog(programa.Marco);
                     return Cierre.Dato("SELECT Textoc FROM Thapf0TL WHERE Numcar = @p0 AND Tipo = 7", carpeta);
@@ -102,7 +102,7 @@ namespace HAPF00.Tests.Presentacion
                 Cierre.MarcarPagado(referencia, "NRC" + referencia);
                 Assert.Equal("NRC" + referencia, nrc());
                 Assert.Equal("S", Cierre.Dato("SELECT Opccom FROM Thapf0DE WHERE Numcar = @p0", carpeta));
-            }, pParametros: Cierre.Parametros());
+            });
         }
     }
 }
