@@ -9,6 +9,10 @@ using HAPF00.Utilidades;
 using FensaFen.Logica;
 using FensaFen.Negocio;
 
+// The program's maker and name in its file version: an update file is accepted only with the same (HAPF00UtilConstantes).
+[assembly: System.Reflection.AssemblyCompany("HAPF")]
+[assembly: System.Reflection.AssemblyProduct("HAPF Renta y Patrimonio")]
+
 namespace HAPF00.Presentacion
 {
     /// <summary>

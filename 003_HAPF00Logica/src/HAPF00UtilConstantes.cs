@@ -2,6 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Reflection;
 
+// The program's maker and name, as the executable's: read from here where no executable started the process.
+[assembly: AssemblyCompany("HAPF")]
+[assembly: AssemblyProduct("HAPF Renta y Patrimonio")]
+
 namespace HAPF00.Logica
 {
     /// <summary>

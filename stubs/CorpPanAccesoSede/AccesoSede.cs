@@ -18,8 +18,11 @@ namespace CorpPanAccesoSede.Presentacion
 
     public class AccesoSede
     {
-        /// <summary>The client configuration file of WCorpIGestionSede, kept for the rest of the process.</summary>
-        private static string rutaGestionSede;
+        /// <summary>
+        /// The client configuration file of WCorpIGestionSede: the one given, else the program's (THAPFPAR 103), as the
+        /// callers that sign in without giving the addresses first expect.
+        /// </summary>
+        private string rutaGestionSede = FensaFen.Negocio.HAPFParametros.AizeRutaWcorpiGestionSede;
 
         /// <summary>
         /// Takes the addresses of the sign-in services and the connection checks (THAPFPAR 101-109, 112); of them the

@@ -97,12 +97,12 @@ namespace HAPF00.Tests.Presentacion
                     Programa.Escribir(Programa.Campo<Control>(configuracion, "txt0PUESTO"), "7");
                     Programa.Pulsar(Programa.Campo<Control>(configuracion, "btnGuardarCancelarIndex0"));
                 });
-                // The connection test (no server here) asks whether to save all the same, and the installation is
-                // told that these data are fixed.
+                // The connection test passes (the services stand-in answers), and the installation is told that these
+                // data are fixed.
                 programa.Pulsar("mnuPEConfiguracion");
 
                 Assert.Equal("1234", origen);
-                Assert.Equal(new[] { Hapf00UtilFunciones.MensajeMsgError(486), Hapf00UtilFunciones.MensajeMsgError(482) }, programa.Mensajes);
+                Assert.Equal(new[] { Hapf00UtilFunciones.MensajeMsgError(482) }, programa.Mensajes);
                 Assert.Equal(datos, Parametro(12));
                 Assert.Equal(datos, HAPFParametros.BDMultipuesto);
                 Assert.Equal(7, HAPFParametros.Puesto);
