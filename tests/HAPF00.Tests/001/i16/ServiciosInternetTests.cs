@@ -49,22 +49,26 @@ namespace HAPF00.Tests.Presentacion
             Programa.Ejecutar(programa => Assert.Equal(60m, Hapf00Declaraciones.ImporteMinimoFraccionable));
         }
 
+        /// <summary>Herramientas › Configuración, Probar conexión (with pGuardar then Guardar), the dialog left: what the test said.</summary>
+        private static string ProbarConexion(Programa pPrograma, bool pGuardar)
+        {
+            string resultado = null;
+            pPrograma.Acciones.Enqueue(configuracion =>
+            {
+                Programa.Pulsar(Programa.Campo<Control>(configuracion, "btnProbarConexion"));
+                resultado = Programa.Campo<Control>(configuracion, "lblProbando").Text;
+                if (pGuardar)
+                    Programa.Pulsar(Programa.Campo<Control>(configuracion, "btnGuardarCancelarIndex0"));
+                configuracion.Close();
+            });
+            pPrograma.Pulsar("mnuPEConfiguracion");
+            return resultado;
+        }
+
         [Fact]
         public void Configuracion_LaPruebaDeConexionPreguntaAlServicioSiSePuedeUsar()
         {
-            Programa.Ejecutar(programa =>
-            {
-                string resultado = null;
-                programa.Acciones.Enqueue(configuracion =>
-                {
-                    Programa.Pulsar(Programa.Campo<Control>(configuracion, "btnProbarConexion"));
-                    resultado = Programa.Campo<Control>(configuracion, "lblProbando").Text;
-                    configuracion.Close();
-                });
-                programa.Pulsar("mnuPEConfiguracion");
-
-                Assert.Equal(Hapf00Puente.ObtenerLiteral("HAPF00014_t8"), resultado);
-            });
+            Programa.Ejecutar(programa => Assert.Equal(Hapf00Puente.ObtenerLiteral("HAPF00014_t8"), ProbarConexion(programa, false)));
         }
 
         [Fact]
@@ -72,18 +76,8 @@ namespace HAPF00.Tests.Presentacion
         {
             Programa.Ejecutar(programa =>
             {
-                string resultado = null;
                 programa.Respuestas.Enqueue(DialogResult.No);
-                programa.Acciones.Enqueue(configuracion =>
-                {
-                    Programa.Pulsar(Programa.Campo<Control>(configuracion, "btnProbarConexion"));
-                    resultado = Programa.Campo<Control>(configuracion, "lblProbando").Text;
-                    Programa.Pulsar(Programa.Campo<Control>(configuracion, "btnGuardarCancelarIndex0"));
-                    configuracion.Close();
-                });
-                programa.Pulsar("mnuPEConfiguracion");
-
-                Assert.Equal(Hapf00Puente.ObtenerLiteral("HAPF00014_t9"), resultado);
+                Assert.Equal(Hapf00Puente.ObtenerLiteral("HAPF00014_t9"), ProbarConexion(programa, true));
                 Assert.Equal(new[] { Mensaje(486) }, programa.Mensajes);
             }, pParametros: new System.Collections.Generic.Dictionary<short, string> { { 101, "NoExiste.config" } });
         }
