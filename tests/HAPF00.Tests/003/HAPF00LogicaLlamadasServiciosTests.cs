@@ -15,11 +15,23 @@ using Xunit;
 namespace HAPF00.Tests.Logica
 {
     /// <summary>
+    /// Run on their own after the other tests: the services hosted in the test process and the service parameter set
+    /// here (THAPFPAR 65) disturb the windows' calls to the services stand-in.
+    /// </summary>
+    [CollectionDefinition(HAPF00LogicaLlamadasServiciosTests.Coleccion, DisableParallelization = true)]
+    public class ServiciosEnElProcesoDePruebas
+    {
+    }
+
+    /// <summary>
     /// The Internet services are reached through the per-service WCF config file a THAPFPAR "Ruta…" parameter names;
     /// here the file points at a service hosted on this machine.
     /// </summary>
+    [Collection(Coleccion)]
     public class HAPF00LogicaLlamadasServiciosTests : IDisposable
     {
+        public const string Coleccion = "Servicios en el proceso de pruebas";
+
         private readonly string carpeta = Path.Combine(Path.GetTempPath(), "HAPF00Servicios" + Guid.NewGuid().ToString("N"));
         private ServiceHost host;
 
