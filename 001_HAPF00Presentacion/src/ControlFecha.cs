@@ -10,7 +10,7 @@ namespace HAPF00.Presentacion
     /// <summary>
     /// Control para teclear una fecha (dd/mm/aaaa; en euskera se muestra aaaa/mm/dd, el formato corto de la cultura con
     /// la que el programa lee el texto). La fecha tecleada se lee en <see cref="Fecha"/>
-    /// (DateTime.MinValue si no hay fecha válida) y su validez en <see cref="ESFechaValida"/>.
+    /// (DateTime.MinValue si no hay fecha válida) y su validez (vacía también lo es) en <see cref="ESFechaValida"/>.
     /// </summary>
     public class ControlFecha : UserControl
     {
@@ -62,11 +62,11 @@ namespace HAPF00.Presentacion
             get { return this.fecha; }
         }
 
-        /// <summary>Indica si el texto es una fecha.</summary>
+        /// <summary>Indica si el texto es una fecha o está vacío (una fecha no obligatoria sin teclear).</summary>
         [Browsable(false)]
         public bool ESFechaValida
         {
-            get { return this.fecha != DateTime.MinValue; }
+            get { return this.fecha != DateTime.MinValue || this.txtFecha.Text.Trim().Length == 0; }
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace HAPF00.Presentacion
         private void TxtFechaLeave(object sender, EventArgs e)
         {
             // La fecha tecleada se muestra en el formato corto de la cultura, con separadores.
-            if (this.ESFechaValida)
+            if (this.fecha != DateTime.MinValue)
                 this.txtFecha.Text = this.fecha.ToString(this.culture.DateTimeFormat.ShortDatePattern, CultureInfo.InvariantCulture);
             this.PonerColor();
         }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Windows.Forms;
 using System.Resources;
 using HAPF00.Presentacion.Properties;
@@ -406,11 +406,9 @@ namespace HAPF00.Presentacion
                     mnuATratamientoPC.Visible = false;
                 }
 
-                // These wealth entries and the separator are hidden for every origin and access
-                // type, so they override anything set in the branches above.
+                // The wealth self-assessment entries and the separator are hidden for every origin
+                // and access type.
                 mnuAAutoliquidacionPatrimonio.Visible = false;                
-                mnuALiquidacionProvisionalPatrimonio.Visible = false;
-                mnuAConsultaGeneralPatrimonio.Visible = false;
 
                 mnuATratamientoPC.Visible = false;
 

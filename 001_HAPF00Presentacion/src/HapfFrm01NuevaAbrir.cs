@@ -61,9 +61,10 @@ namespace HAPF00.Presentacion
         {
             try
             {
-                // Sin declaración abierta, la carpeta en memoria es la vacía (sus tablas sin registros),
-                // la que leen el menú y las comprobaciones del marco.
-                if (string.IsNullOrEmpty(Hapf00Declaraciones.Carpeta00.estado.numCar))
+                // Sin declaración abierta y sin carpeta en memoria (al arrancar), la carpeta es la vacía (sus
+                // tablas sin registros), la que leen el menú y las comprobaciones del marco; la de una
+                // declaración que se acaba de cerrar sigue, pues el cierre la lee todavía (motivos).
+                if (string.IsNullOrEmpty(Hapf00Declaraciones.Carpeta00.estado.numCar) && Hapf00Declaraciones.Carpeta00.thapf0CP == null)
                     Hapf00UtilFunciones.InicializarCarpeta();
                 this.lblTitulo.Text = Hapf00Puente.ObtenerLiteral("HAPFFRMMDI");
                 this.PrepararBoton(this.btnNueva, "mnuAARNueva");

@@ -40,7 +40,8 @@ namespace HAPF00.Presentacion
         {
             try
             {
-                Hapf00UtilFunciones.CargarPantalla(this, true);
+                // As HapfFrm07Detalle, on the level of the list, which this screen's save or cancel closes.
+                Hapf00UtilFunciones.CargarPantalla(this);
                 // Same title as the detail screen of the other asset types.
                 this.Text = Hapf00Puente.ObtenerLiteral("HAPFFRM07");
                 Hapf00UtilFunciones.Inicializar(this);
@@ -158,6 +159,15 @@ namespace HAPF00.Presentacion
             decimal total = (decimal)HAPFUtilFunciones.Val(txt0VALTOT.Text);
             decimal porcentaje = (decimal)HAPFUtilFunciones.Val(txt1PORTIT.Text);
             txt1VALPAR.Text = (total * porcentaje / 100).ToString(CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>
+        /// The total is no field of the table: each load of the screen (also the one after a
+        /// save) works it out again.
+        /// </summary>
+        public override void InicializarCamposPantalla(bool pRegistroCargado)
+        {
+            CalcularValTotal();
         }
 
         /// <summary>

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Windows.Forms;
+using FensaFen.Negocio;
 using HAPF00.Logica;
 using HAPF00.Negocio;
 using HAPF00.Utilidades;
@@ -10,8 +14,10 @@ namespace HAPF00.Presentacion
     /// Consulta de declaración (CargarMarco 32755), origen VALVATOR: busca en el host las
     /// carpetas de un NIF (transacción HPA3) y abre la elegida con la opción del menú guardada en
     /// OpcionDeclaracion (HPA4: modificar, consultar, liquidación provisional, tratamiento de datos
-    /// del PC) o la borra del host (opciones de eliminar). Para Patrimonio lleva a la búsqueda de
-    /// declaraciones local (HapfFrm02Abrir).
+    /// del PC) o la borra del host (opciones de eliminar). Para Patrimonio, la consulta (23) y la
+    /// liquidación provisional nueva (21) buscan las declaraciones del NIF en DB2 (XHFPT007) y abren
+    /// la elegida (XHFPT008); modificar (22) y eliminar (25) llevan, como LanzaMenu, a las
+    /// declaraciones guardadas en el puesto (HapfFrm02Abrir).
     /// </summary>
     public partial class HapfFrm18ConsultaDeclaracion : PantallaMarco
     {
@@ -44,9 +50,9 @@ namespace HAPF00.Presentacion
         {
             try
             {
-                if (Hapf00Declaraciones.ImpuestoActual == "PT")
+                if (Hapf00Declaraciones.ImpuestoActual == "PT" && (this.opcion == 22 || this.opcion == 25))
                 {
-                    // Wealth-tax returns are kept locally; option 25 is the delete option.
+                    // Provisional settlements being worked on are kept locally; option 25 is the delete option.
                     BeginInvoke((MethodInvoker)delegate { Hapf00UtilFunciones.CargarMarco(FormLlamante, 32766, this.opcion == 25); });
                     return;
                 }
@@ -84,7 +90,8 @@ namespace HAPF00.Presentacion
                 numero = string.Empty;
                 control = string.Empty;
                 if (!Hapf00UtilFunciones.ValidarDni(txt0NIF, ref letra, ref numero, ref control, ref dni)) return;
-                Buscar();
+                if (Hapf00Declaraciones.ImpuestoActual == "PT") BuscarPatrimonio();
+                else Buscar();
             }
             catch (Exception ex)
             {
@@ -123,6 +130,79 @@ namespace HAPF00.Presentacion
             }
         }
 
+        /// <summary>
+        /// Lista las declaraciones de Patrimonio del NIF y del ejercicio que tiene DB2. El host
+        /// numera la carpeta como CalcularNumCarpeta: ejercicio, puesto, fecha (aammdd) y número.
+        /// </summary>
+        private void BuscarPatrimonio()
+        {
+            try
+            {
+                Hapf00UtilFunciones.CursorEspera();
+                dgv0Carpetas.Rows.Clear();
+                string error = string.Empty;
+                Collection<HAPF00NegocioXhfpt007> declaraciones = new HAPF00LogicaDB2().XHFPT007("T", HAPFDeclaraciones.AnnyoActual, letra, numero, control, "A", ref error);
+                if (declaraciones == null || declaraciones.Count == 0)
+                {
+                    Hapf00UtilFunciones.MsgError(542);
+                    return;
+                }
+                foreach (HAPF00NegocioXhfpt007 declaracion in declaraciones)
+                {
+                    DateTime fecha = DateTime.ParseExact(declaracion.Fecenv, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+                    string numCar = HAPFDeclaraciones.AnnyoActual.ToString("0000", CultureInfo.InvariantCulture) + Convert.ToInt16(declaracion.Puesto, CultureInfo.InvariantCulture).ToString("0000", CultureInfo.InvariantCulture)
+                        + fecha.ToString("yyMMdd", CultureInfo.InvariantCulture) + Convert.ToInt16(declaracion.Numdec, CultureInfo.InvariantCulture).ToString("000", CultureInfo.InvariantCulture);
+                    dgv0Carpetas.Rows.Add(HAPFDeclaraciones.AnnyoActual, numCar, declaracion.Dni, declaracion.Puesto, declaracion.Fecenv, declaracion.Fechagrabacion);
+                }
+            }
+            finally
+            {
+                Hapf00UtilFunciones.CursorDefecto();
+            }
+        }
+
+        /// <summary>
+        /// Carga en memoria la declaración de Patrimonio elegida tal como la tiene DB2: en consulta,
+        /// o como liquidación provisional nueva de esa carpeta (XHFPT008 opción 1), y va al resumen.
+        /// </summary>
+        private void AbrirPatrimonio()
+        {
+            if (dgv0Carpetas.CurrentRow == null)
+            {
+                Hapf00UtilFunciones.MsgError(94);
+                return;
+            }
+            string numCar = dgv0Carpetas.CurrentRow.Cells[colCarpeta.Index].Value.ToString();
+            string numEnl = string.Empty;
+            string resto = string.Empty;
+            string error = string.Empty;
+            Hapf00Declaraciones.Carpeta00.estado.numCar = numCar;
+            Hapf00UtilFunciones.InicializarCarpeta();
+            if (!new HAPF00LogicaDB2().XHFPT008(numCar, this.opcion == 21 ? "1" : "2", "A", ref numEnl, ref resto, ref error))
+            {
+                Hapf00Declaraciones.Carpeta00.estado.numCar = string.Empty;
+                if (error.Length != 0) MessageBox.Show(error, Hapf00Puente.ObtenerLiteral("litError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            Hapf00Declaraciones.ParametrosGenerales.ESConsulta = this.opcion == 23;
+            if (Hapf00Declaraciones.ParametrosGenerales.ESConsulta) Hapf00UtilFunciones.MsgError(35);
+            else
+            {
+                // The settlement keeps the folder it settles and gets its own link number when it is sent.
+                Hapf00Declaraciones.LiquidacionProvisional = true;
+                Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+                Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THFPTAUX";
+                Dictionary<string, object> auxiliar = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thfptAUX);
+                Hapf00Puente.ModificarCampo("THFPTAUX", auxiliar, "LIQPROV", "S");
+                Hapf00Puente.ModificarCampo("THFPTAUX", auxiliar, "NUMCAA", numCar);
+                Hapf00Puente.ModificarCampo("THFPTAUX", auxiliar, "NUMENL", "0");
+            }
+            Hapf00Declaraciones.GenerarNivel = false;
+            Hapf00UtilFunciones.IraSubPantalla(FormLlamante, null, new HapfFrm04Resumen(), false);
+            FormLlamante.MostrarMenuRenta(true);
+            FormLlamante.ActivarMenuDatosDeclarante(true);
+        }
+
         private HAPF00DatosCarpeta CarpetaSeleccionada()
         {
             if (dgv0Carpetas.CurrentRow == null || Hapf00Declaraciones.DatosCarpeta == null ||
@@ -138,6 +218,11 @@ namespace HAPF00.Presentacion
         {
             try
             {
+                if (Hapf00Declaraciones.ImpuestoActual == "PT")
+                {
+                    AbrirPatrimonio();
+                    return;
+                }
                 HAPF00DatosCarpeta carpeta = CarpetaSeleccionada();
                 if (carpeta == null) return;
                 Hapf00UtilFunciones.CursorEspera();

@@ -11,6 +11,9 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.Threading;
 
 namespace CanalClienteGenerico
 {
@@ -36,7 +39,7 @@ namespace CanalClienteGenerico
                     CustomBinding basico = new CustomBinding(new BasicHttpBinding(d.Scheme == "https" ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
                         { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max });
                     basico.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
-                    return new ChannelFactory<TContrato>(basico, new EndpointAddress(d));
+                    return SinContexto(new ChannelFactory<TContrato>(basico, new EndpointAddress(d)));
                 });
                 return;
             }
@@ -59,7 +62,38 @@ namespace CanalClienteGenerico
                     configuracionBinding.ApplyConfiguration(binding);
             }
 
-            factoria = new ChannelFactory<TContrato>(binding, new EndpointAddress(endpoint.Address));
+            factoria = SinContexto(new ChannelFactory<TContrato>(binding, new EndpointAddress(endpoint.Address)));
+        }
+
+        /// <summary>
+        /// Mono completes a request through continuations posted to the calling thread's SynchronizationContext, which a
+        /// window's thread waiting for the answer (in a dialog over a dialog, say) now and then left until the call timed
+        /// out: each call goes without it, and the context comes back as soon as the thread takes its messages again.
+        /// </summary>
+        private static ChannelFactory<TContrato> SinContexto(ChannelFactory<TContrato> pFactoria)
+        {
+            pFactoria.Endpoint.Behaviors.Add(new SinContextoDeSincronizacion());
+            return pFactoria;
+        }
+
+        private sealed class SinContextoDeSincronizacion : IEndpointBehavior, IClientMessageInspector
+        {
+            public object BeforeSendRequest(ref Message request, IClientChannel channel)
+            {
+                SynchronizationContext contexto = SynchronizationContext.Current;
+                if (contexto != null)
+                {
+                    SynchronizationContext.SetSynchronizationContext(null);
+                    contexto.Post(c => SynchronizationContext.SetSynchronizationContext((SynchronizationContext)c), contexto);
+                }
+                return null;
+            }
+
+            public void AfterReceiveReply(ref Message reply, object correlationState) { }
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime) { clientRuntime.MessageInspectors.Add(this); }
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }
+            public void Validate(ServiceEndpoint endpoint) { }
         }
 
         public TContrato CreateChannel()
