@@ -341,11 +341,10 @@ namespace HAPF00.Presentacion
         {
             try
             {
-                // The rest runs only when a return is already open and the user answers Yes. When
-                // LanzaMenu calls this for option 21, numCar is already empty, so the condition
-                // fails and nothing happens.
-                if (Hapf00Declaraciones.Carpeta00.estado.numCar.Length != 0 
-                    && Hapf00UtilFunciones.MsgError(Hapf00Constantes.MSG_ERROR_GUARDAR_NUEVA) == DialogResult.Yes)
+                // With a return open the user is asked first whether to go on without saving it; with
+                // none (as LanzaMenu calls this for option 21) the new return starts at once.
+                if (Hapf00Declaraciones.Carpeta00.estado.numCar.Length == 0 
+                    || Hapf00UtilFunciones.MsgError(Hapf00Constantes.MSG_ERROR_GUARDAR_NUEVA) == DialogResult.Yes)
                 {
                     if (this.PantallaMarco != null)
                     {

@@ -250,11 +250,9 @@ namespace HAPF00.Presentacion
             Boolean lblnResultado = false;
             try
             {
-                // The current screen must pass its required-field check and then save or cancel
-                // before it is left. With no current screen both steps are skipped.
-                if ((pActual == null) || ComprobarObligatorios(pActual, true))
-                {
-                    if (pActual == null || Hapf00UtilPuente.GuardarCancelar(pActual, 0, false, string.Empty, true, false))
+                // The current screen is saved before it is left (a screen with unsaved changes must
+                // pass its required-field check there). With no current screen this is skipped.
+                if (pActual == null || Hapf00UtilPuente.GuardarCancelar(pActual, 0, false, string.Empty, true, false))
                     {
                         // The host panel is emptied before the destination is shown, even when the
                         // destination opens modally.
@@ -277,7 +275,6 @@ namespace HAPF00.Presentacion
                             pDestino.Dock = DockStyle.Fill;
                         }
                     }
-                }
             }
             catch (Exception lException)
             {

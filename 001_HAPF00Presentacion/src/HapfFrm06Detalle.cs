@@ -162,15 +162,6 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// The total is no field of the table: each load of the screen (also the one after a
-        /// save) works it out again.
-        /// </summary>
-        public override void InicializarCamposPantalla(bool pRegistroCargado)
-        {
-            CalcularValTotal();
-        }
-
-        /// <summary>
         /// Valor total a partir del valor de participación y el porcentaje, al abrir la pantalla.
         /// </summary>
         private void CalcularValTotal()

@@ -255,15 +255,6 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// The total is no field of the table: each load of the screen (also the one after a
-        /// save) works it out again.
-        /// </summary>
-        public override void InicializarCamposPantalla(bool pRegistroCargado)
-        {
-            CalcularValTotal();
-        }
-
-        /// <summary>
         /// Inverse of CalcularValParticipacion: rebuilds the total from the share and the
         /// percentage, so the total field is filled when the screen opens.
         /// </summary>

@@ -50,6 +50,8 @@ namespace HAPF00.Presentacion
         {
             try
             {
+                // Every Patrimonio option but the consultation (23) works on provisional settlements.
+                if (Hapf00Declaraciones.ImpuestoActual == "PT") Hapf00Declaraciones.LiquidacionProvisional = this.opcion != 23;
                 if (Hapf00Declaraciones.ImpuestoActual == "PT" && (this.opcion == 22 || this.opcion == 25))
                 {
                     // Provisional settlements being worked on are kept locally; option 25 is the delete option.
@@ -189,7 +191,6 @@ namespace HAPF00.Presentacion
             else
             {
                 // The settlement keeps the folder it settles and gets its own link number when it is sent.
-                Hapf00Declaraciones.LiquidacionProvisional = true;
                 Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
                 Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THFPTAUX";
                 Dictionary<string, object> auxiliar = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thfptAUX);

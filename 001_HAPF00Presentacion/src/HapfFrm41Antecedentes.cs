@@ -4412,6 +4412,9 @@ namespace HAPF00.Presentacion
                         break;
                     case "PT":
                         InicializarImagenesBotones();
+                        pnlCabecera.Visible = true;
+                        pnlBotones.Visible = true;
+                        pnlDentro.Visible = true;
                         break;
 
                 }

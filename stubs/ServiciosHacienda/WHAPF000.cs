@@ -2,8 +2,13 @@
 // can't be had here. It answers both contracts the program's clients are compiled from (005's, namespace
 // tributos.example, and 001's, namespace mellarix.es, which the workstation access check binds to) at one address.
 // fXHAPF048 gives the access type of the workstation asked from Datos/Puestos.xml (A full, C consultation, B none);
-// an unknown workstation gets error code 1 (no row). The other operations are added by the issues whose jobs call
-// them: until then they answer with a fault, as the service does when its procedure fails.
+// an unknown workstation gets error code 1 (no row). fXHFPT005 and fXHAPF003 run the host's procedures of that name
+// (the Patrimonio fiscal data of the entry's taxpayers; deleting a user's copy of fiscal data) on the office's DB2
+// (the MariaDB of stubs/DB2/XHAPF.sql, WCorpConexion's key HAPFDB2) and hand back their code, fXHFPT005 also the
+// rows as the service's XML (z:row elements with the V0AA columns). The other
+// operations are added by the issues whose jobs call them: until then they answer with a fault, as the service does
+// when its procedure fails.
+using System.Data;
 using System.Linq;
 using System.ServiceModel;
 using System.Xml.Linq;
@@ -30,7 +35,7 @@ namespace ServiciosHacienda
         }
 
         public void fXHAPF002(string pstrCadena, ref string pstrError, ref string pstrXml) { throw NoDisponible("fXHAPF002"); }
-        public void fXHAPF003(string pstrCadena, ref int pintError) { throw NoDisponible("fXHAPF003"); }
+        public void fXHAPF003(string pstrCadena, ref int pintError) { pintError = int.Parse(Procedimiento("XHAPF003", "@SPROBORRADO", pstrCadena, new DataTable())); }
         public void fXHAPF007(ref int pintError, ref string pstrXml) { throw NoDisponible("fXHAPF007"); }
         public void fXHAPF008(string pstrCarpeta, short pintNumdeclaracion, ref short pintStatus, ref string pstrTexto, ref string pstrError, ref short pintCode, ref string pstrTabla, ref string pstrAccion) { throw NoDisponible("fXHAPF008"); }
         public void fXHAPF012(string pstrLetra, string pstrDNI, short pintEjercicio, ref int pintError, ref string pstrMensaje) { throw NoDisponible("fXHAPF012"); }
@@ -44,7 +49,37 @@ namespace ServiciosHacienda
         public void fXHAPF042(string pstrOpcion, short pintEjercicio, string pstrDnis, short pshtMotivo, string pstrUsuario, string pstrOrigen, ref string pstrError, ref short pshtCode, ref string pstrTabla, ref string pstrAccion, ref string pstrSalida, ref string pstrXml) { throw NoDisponible("fXHAPF042"); }
         public void fXHAPF051(short pintEjercicio, string pstrLetNifFam, string pstrCodDniFam, string pstrEstadoCivil, ref string pstrError, ref short pintCode, ref string pstrTabla, ref string pstrAccion, ref string pstrDniDe, ref string pstrTipDecDe, ref string pstrCambioDe, ref string pstrDniCo, ref string pstrTipDecCo, ref string pstrCambioCo) { throw NoDisponible("fXHAPF051"); }
         public void fXHAPF055(string pstrOpcion, short pintEjercicio, string pstrLetNifTi, string pstrCodDniTi, string pstrLetNifCo, string pstrCodDniCo, string pstrIdioma, ref string pstrError, ref short pshtCode, ref string pstrTabla, ref string pstrAccion, ref string pstrXml) { throw NoDisponible("fXHAPF055"); }
-        public void fXHFPT005(string pstrCadena, ref string pstrError, ref string pstrXml) { throw NoDisponible("fXHFPT005"); }
+        public void fXHFPT005(string pstrCadena, ref string pstrError, ref string pstrXml)
+        {
+            DataTable filas = new DataTable();
+            pstrError = Procedimiento("XHFPT005", "@SPROENTRADA", pstrCadena, filas);
+            XNamespace z = "#RowsetSchema";
+            pstrXml = new XElement("xml", new XAttribute(XNamespace.Xmlns + "z", z.NamespaceName), filas.Rows.Cast<DataRow>().Select(fila =>
+                new XElement(z + "row", filas.Columns.Cast<DataColumn>().Select(c => new XAttribute(c.ColumnName, fila[c].ToString()))))).ToString();
+        }
+
+        /// <summary>
+        /// Runs a host procedure that takes one entry (pEntrada) and gives its code (@SPROCODERR) on the office's DB2, its
+        /// rows into pFilas; hands back the code.
+        /// </summary>
+        private static string Procedimiento(string pNombre, string pEntrada, string pValor, DataTable pFilas)
+        {
+            IBM.Data.DB2.DB2Connection conexion = new IBM.Data.DB2.DB2Connection { ConnectionString = Program.Ajuste("CadenaConexion.HAPFDB2") };
+            conexion.Open();
+            try
+            {
+                IBM.Data.DB2.DB2Command orden = new IBM.Data.DB2.DB2Command { Connection = conexion, CommandText = pNombre, CommandType = CommandType.StoredProcedure };
+                orden.Parameters.Add(new IBM.Data.DB2.DB2Parameter(pEntrada, IBM.Data.DB2.DB2Type.VarChar, pValor.Length) { Value = pValor, Direction = ParameterDirection.Input });
+                orden.Parameters.Add(new IBM.Data.DB2.DB2Parameter("@SPROCODERR", IBM.Data.DB2.DB2Type.Char, 1) { Direction = ParameterDirection.Output });
+                new IBM.Data.DB2.DB2DataAdapter(orden).Fill(pFilas);
+                return orden.Parameters["@SPROCODERR"].Value.ToString();
+            }
+            finally
+            {
+                conexion.Close();
+            }
+        }
+
         public void fPHAPF005(string pstrCampo, ref string pstrResultado, ref int pintCodError, ref string pstrError) { throw NoDisponible("fPHAPF005"); }
         public HAPF00.Utilidades.WHAPF000.Whapf000SalidaModelo8 fPHAPF058(string nif, string idioma, short ejercicio) { throw NoDisponible("fPHAPF058"); }
         HAPF00.Presentacion.WHAPF000.Whapf000SalidaModelo8 HAPF00.Presentacion.WHAPF000.IWHAPF000.fPHAPF058(string nif, string idioma, short ejercicio) { throw NoDisponible("fPHAPF058"); }
