@@ -248,3 +248,14 @@ INSERT INTO THAPF0DA (EJERANO, CODIMP, NUMSEC, NOMBRE, CABAYPC, CABAYPE, CABAYLC
  (2017, '570', 2, 'DESTIN', 'Destino', 'Helburua', 'Destino', 'Helburua', 'S', 'Destino', 'Helburua', 8, 8, 8, 8, 8, 'X', 0, 0, 0),
  (2017, '165', 1, '', 'Cuenta de domiciliación', 'Helbideratze kontua', 'Cuenta de domiciliación', 'Helbideratze kontua', 'S', 'Cuenta de domiciliación', 'Helbideratze kontua', 0, 0, 0, 0, 0, '', 0, 0, 8),
  (2017, '165', 2, 'CCCDOMI', 'Cuenta de domiciliación', 'Helbideratze kontua', 'Cuenta de domiciliación', 'Helbideratze kontua', 'S', 'Cuenta de domiciliación', 'Helbideratze kontua', 24, 24, 24, 24, 24, 'X', 0, 0, 0);
+
+-- The Patrimonio fiscal data (HapfFrm41Antecedentes of a Patrimonio return): real estate, with its situation, cadastral
+-- reference, ownership and cadastral value.
+INSERT INTO THAPF0GA (EJERANO, CODGRU, NUMSEC, CODIMP, DESCC, DESCE) VALUES
+ (2017, 8, 1, '400', 'Patrimonio', 'Ondarea');
+INSERT INTO THAPF0DA (EJERANO, CODIMP, NUMSEC, NOMBRE, CABAYPC, CABAYPE, CABAYLC, CABAYLE, INTERNET, CABWEC, CABWEE, ANCHOAYP, ANCHOAYLC, ANCHOAYLE, ANCHOWEP, ANCHOWEL, TIPCAM, TOTAL, TOTALP, ORDEN) VALUES
+ (2017, '400', 1, '', 'Bienes inmuebles', 'Ondasun higiezinak', 'Bienes inmuebles', 'Ondasun higiezinak', 'S', 'Bienes inmuebles', 'Ondasun higiezinak', 0, 0, 0, 0, 0, '', 0, 0, 9),
+ (2017, '400', 2, 'SITUAC', 'Situación', 'Kokapena', 'Situación', 'Kokapena', 'S', 'Situación', 'Kokapena', 30, 30, 30, 30, 30, 'X', 0, 0, 0),
+ (2017, '400', 3, 'REFCAT', 'Referencia catastral', 'Katastro-erreferentzia', 'Referencia catastral', 'Katastro-erreferentzia', 'S', 'Referencia catastral', 'Katastro-erreferentzia', 20, 20, 20, 20, 20, 'X', 0, 0, 0),
+ (2017, '400', 4, 'PORTIT', '% titularidad', 'Titulartasun %', '% titularidad', 'Titulartasun %', 'S', '% titularidad', 'Titulartasun %', 8, 8, 8, 8, 8, 'N', 0, 0, 0),
+ (2017, '400', 5, 'VALCAT', 'Valor catastral', 'Katastro-balioa', 'Valor catastral', 'Katastro-balioa', 'S', 'Valor catastral', 'Katastro-balioa', 12, 12, 12, 12, 12, 'N', 0, 0, 0);

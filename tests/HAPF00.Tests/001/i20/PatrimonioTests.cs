@@ -284,5 +284,28 @@ namespace HAPF00.Tests.Presentacion
                 Assert.True(programa.Marco.IsDisposed);
             }, pParametros: Patrimonio.Oficina);
         }
+
+        [Fact]
+        public void Antecedentes_DeUnaDeclaracionDePatrimonioMuestranLosDatosFiscalesDelHost()
+        {
+            Programa.Ejecutar(programa =>
+            {
+                Patrimonio.Abrir(programa, "mnuAConsultaGeneralPatrimonio");
+                programa.Pulsar("mnuCAntecedentes");
+                VentanaPantallaMarco ventana = Application.OpenForms.OfType<VentanaPantallaMarco>().Single();
+                Control construyendo = ventana.Controls.Find("lblContruyendo", true)[0];
+                for (int espera = 0; espera < 200 && construyendo.Visible; espera++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                Assert.Equal("ANA GARCIA LOPEZ", ventana.Controls.Find("lblNombre", true)[0].Text);
+                Assert.Equal(new[] { "Datos identificativos", "Bienes inmuebles" }, ventana.Controls.Find("lblTitGrid", true).Select(t => t.Text));
+                DataGridView inmuebles = (DataGridView)ventana.Controls.Find("grdAntecedentes", true)[1];
+                Assert.Equal(new[] { "Situación", "Referencia catastral", "% titularidad", "Valor catastral" }, inmuebles.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                Assert.Equal(new[] { "VITORIA-GASTEIZ, CALLE DATO 12 3 IZ", "0590001120400013", "100", "950000" },
+                    inmuebles.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue.ToString()));
+            }, pParametros: Patrimonio.Oficina);
+        }
     }
 }
