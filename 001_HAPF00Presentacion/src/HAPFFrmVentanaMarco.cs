@@ -1,4 +1,4 @@
-﻿using System;
+using System;
 using System.Windows.Forms;
 using System.Resources;
 using HAPF00.Presentacion.Properties;

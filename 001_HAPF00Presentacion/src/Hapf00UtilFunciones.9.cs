@@ -253,28 +253,28 @@ namespace HAPF00.Presentacion
                 // The current screen is saved before it is left (a screen with unsaved changes must
                 // pass its required-field check there). With no current screen this is skipped.
                 if (pActual == null || Hapf00UtilPuente.GuardarCancelar(pActual, 0, false, string.Empty, true, false))
+                {
+                    // The host panel is emptied before the destination is shown, even when the
+                    // destination opens modally.
+                    pFormLlamante.pnlMarco.Controls.Clear();
+                    lblnResultado = true;
+                    // GenerarNivel is set before the destination is created or shown, so it
+                    // can read the value during that time.
+                    Hapf00Declaraciones.GenerarNivel = pGenerarNivel;                                    // generamos nuevo nivel
+                    if (pModal)
                     {
-                        // The host panel is emptied before the destination is shown, even when the
-                        // destination opens modally.
-                        pFormLlamante.pnlMarco.Controls.Clear();
-                        lblnResultado = true;
-                        // GenerarNivel is set before the destination is created or shown, so it
-                        // can read the value during that time.
-                        Hapf00Declaraciones.GenerarNivel = pGenerarNivel;                                    // generamos nuevo nivel
-                        if (pModal)
-                        {
-                            VentanaPantallaMarco lfrmVentana = new VentanaPantallaMarco(pDestino);
-                            lfrmVentana.ShowDialog(pFormLlamante);
-                        }
-                        else
-                        {
-                            // A non-modal destination is sized to the panel before docking, so the
-                            // first layout happens at full size.
-                            pDestino.Size = pFormLlamante.pnlMarco.Size;
-                            pFormLlamante.pnlMarco.Controls.Add(pDestino);
-                            pDestino.Dock = DockStyle.Fill;
-                        }
+                        VentanaPantallaMarco lfrmVentana = new VentanaPantallaMarco(pDestino);
+                        lfrmVentana.ShowDialog(pFormLlamante);
                     }
+                    else
+                    {
+                        // A non-modal destination is sized to the panel before docking, so the
+                        // first layout happens at full size.
+                        pDestino.Size = pFormLlamante.pnlMarco.Size;
+                        pFormLlamante.pnlMarco.Controls.Add(pDestino);
+                        pDestino.Dock = DockStyle.Fill;
+                    }
+                }
             }
             catch (Exception lException)
             {
