@@ -40,7 +40,8 @@ namespace HAPF00.Presentacion
         {
             try
             {
-                Hapf00UtilFunciones.CargarPantalla(this, true);
+                // As HapfFrm07Detalle, on the level of the list, which this screen's save or cancel closes.
+                Hapf00UtilFunciones.CargarPantalla(this);
                 // Same title as the detail screen of the other asset types.
                 this.Text = Hapf00Puente.ObtenerLiteral("HAPFFRM07");
                 Hapf00UtilFunciones.Inicializar(this);
