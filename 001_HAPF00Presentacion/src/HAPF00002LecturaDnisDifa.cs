@@ -136,6 +136,8 @@ namespace HAPF00.Presentacion
             Hapf00Declaraciones.Carpeta00.estado.numCar = "11111111111111111";
             Hapf00UtilFunciones.CrearRegistrosFA(contribuyentes, hayConyuge, pDniTitular, hayConyuge ? pDniConyuge : string.Empty);
             Hapf00UtilFunciones.CrearRegistroCP(pDniTitular);
+            // The family screen shows the civil status kept in THAPFAUX: married when a spouse was typed.
+            Hapf00Funciones.ModificarDatosEstCivFA(true);
             Hapf00Declaraciones.ListaContribuyentes = Hapf00Puente.GenerarListaContribuyentes();
         }
     }

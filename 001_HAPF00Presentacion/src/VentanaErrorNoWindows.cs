@@ -36,6 +36,12 @@ namespace HAPF00.Presentacion
         /// </summary>
         public void SetError(string mensajes)
         {
+            // A message of a background task (the fiscal-data load) is shown by the window's own thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke((MethodInvoker)delegate { this.SetError(mensajes); });
+                return;
+            }
             if (string.IsNullOrEmpty(mensajes))
             {
                 this.Clear();

@@ -111,6 +111,7 @@ namespace HAPF00.DAO
                     else
                         {
                         cmd.Transaction.Rollback();
+                        pSalida.CodigoError = 3;
                         pSalida.CodigoMensajeError = 269;
                         }
                     }

@@ -221,7 +221,7 @@ namespace HAPF00.Negocio
             set { tipoAltaEntidadColaboradora = value; }
         }
 
-        private static string codTecnico;
+        private static string codTecnico = string.Empty;
         public static string CodTecnico
         {
             get { return codTecnico; }

@@ -2,11 +2,16 @@
 // can't be had here. It answers both contracts the program's clients are compiled from (005's, namespace
 // tributos.example, and 001's, namespace mellarix.es, which the workstation access check binds to) at one address.
 // fXHAPF048 gives the access type of the workstation asked from Datos/Puestos.xml (A full, C consultation, B none);
-// an unknown workstation gets error code 1 (no row). The other operations are added by the issues whose jobs call
-// them: until then they answer with a fault, as the service does when its procedure fails.
+// an unknown workstation gets error code 1 (no row). The operations that wrap a procedure run it on the office's DB2
+// (its stand-in, stubs/DB2/XHAPF.sql, through the IBM.Data.DB2 stand-in with WCorpConexion's HAPFDB2 connection
+// string) and hand back its outputs: fXHAPF003. The other operations are added by the issues whose jobs call them:
+// until then they answer with a fault, as the service does when its procedure fails.
+using System;
+using System.Data;
 using System.Linq;
 using System.ServiceModel;
 using System.Xml.Linq;
+using IBM.Data.DB2;
 
 namespace ServiciosHacienda
 {
@@ -29,8 +34,40 @@ namespace ServiciosHacienda
             return new FaultException("WHAPF000." + pOperacion + ": operación no disponible en este servicio");
         }
 
+        /// <summary>Runs one of the office's procedures on the DB2 stand-in (the connection WCorpConexion gives for
+        /// HAPFDB2): its result sets; the output parameters set.</summary>
+        private static DataSet Procedimiento(string pNombre, params DB2Parameter[] pParametros)
+        {
+            DB2Connection conexion = new DB2Connection { ConnectionString = Program.Ajuste("CadenaConexion.HAPFDB2") };
+            conexion.Open();
+            try
+            {
+                DB2Command orden = new DB2Command { Connection = conexion, CommandText = pNombre, CommandType = CommandType.StoredProcedure };
+                orden.Parameters.AddRange(pParametros);
+                DataSet resultados = new DataSet();
+                new DB2DataAdapter(orden).Fill(resultados);
+                return resultados;
+            }
+            finally
+            {
+                conexion.Close();
+            }
+        }
+
+        private static DB2Parameter Parametro(string pNombre, DB2Type pTipo, object pValor, ParameterDirection pDireccion = ParameterDirection.Input)
+        {
+            return new DB2Parameter(pNombre, pTipo, 0) { Value = pValor, Direction = pDireccion };
+        }
+
         public void fXHAPF002(string pstrCadena, ref string pstrError, ref string pstrXml) { throw NoDisponible("fXHAPF002"); }
-        public void fXHAPF003(string pstrCadena, ref int pintError) { throw NoDisponible("fXHAPF003"); }
+
+        /// <summary>Deletes the user's copy of fiscal data: XHAPF003 with the copy given; its error code.</summary>
+        public void fXHAPF003(string pstrCadena, ref int pintError)
+        {
+            DB2Parameter error = Parametro("@SPROCODERR", DB2Type.Char, null, ParameterDirection.Output);
+            Procedimiento("XHAPF003", Parametro("@SPROBORRADO", DB2Type.Char, pstrCadena), error);
+            pintError = Convert.ToInt32(error.Value);
+        }
         public void fXHAPF007(ref int pintError, ref string pstrXml) { throw NoDisponible("fXHAPF007"); }
         public void fXHAPF008(string pstrCarpeta, short pintNumdeclaracion, ref short pintStatus, ref string pstrTexto, ref string pstrError, ref short pintCode, ref string pstrTabla, ref string pstrAccion) { throw NoDisponible("fXHAPF008"); }
         public void fXHAPF012(string pstrLetra, string pstrDNI, short pintEjercicio, ref int pintError, ref string pstrMensaje) { throw NoDisponible("fXHAPF012"); }

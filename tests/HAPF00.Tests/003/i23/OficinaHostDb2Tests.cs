@@ -76,7 +76,7 @@ namespace HAPF00.Tests.Logica
                 Assert.Equal(474, salida.CodigoMensajeError);
                 salida = new Hapf00SalidaProcAlma();
                 Assert.True(Hapf00Funciones.LlamarXhapf002(new HAPF00Entrada(2017, "C", "0", "12345678", "Z", 1, 1), "usu01", salida));
-                Assert.Equal(new[] { "RT", "CB" }, ((Collection<Hapf00DatosAntecedentes>)salida.DatosResultado).Select(a => a.Tipo));
+                Assert.Equal(new[] { "001", "009", "010", "021", "130" }, ((Collection<Hapf00DatosAntecedentes>)salida.DatosResultado).Select(a => a.CodImp));
 
                 // XHAPF055, pre-creation: no housing (4: 394), a taxpayer the census has not (3: 393).
                 salida = new Hapf00SalidaProcAlma();
