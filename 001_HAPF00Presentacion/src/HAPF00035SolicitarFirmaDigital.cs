@@ -465,37 +465,7 @@ namespace HAPF00.Presentacion
                         // that follow.
                         Application.DoEvents();
 
-                        rd.strWhy = "strWhy----------------strWhy";
-                        rd.strWho = "strWho----------------strWho";
-                        rd.strWhat = "strWhat-------------strWhat";
-                        rd.texfirm = "SigData------------SigData";
-                        rd.datfirm = new byte[] { 1, 1, 1, 1, 1, 1, 1, 1, 1 };
-                        rd.fecFirm = DateTime.Now;
-
-                        Florentis.DynamicCaptureResult dcRes = Florentis.DynamicCaptureResult.DynCaptOK;
-
-                        if (ResultadoDeclaracion.indexDecl == 0)
-                        {
-                            rd.firmaOK = true;
-                            dcRes = Florentis.DynamicCaptureResult.DynCaptOK;
-
-                            using (var stream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + Path.DirectorySeparatorChar + "sig1.png", FileMode.Open, FileAccess.Read))
-                            {
-                                rd.imgfirm = new byte[1024 * 1024];
-                                int bytesRead = stream.Read(rd.imgfirm, 0, rd.imgfirm.Length);
-
-                                var dataAsBytes = new byte[bytesRead];
-                                Buffer.BlockCopy(rd.imgfirm, 0, dataAsBytes, 0, bytesRead);
-                                rd.imgfirm = dataAsBytes;
-                            }
-                        }
-                        else if (ResultadoDeclaracion.indexDecl == 1)
-                        {
-                            rd.firmaOK = false;
-                            dcRes = Florentis.DynamicCaptureResult.DynCaptError98;
-                        }
-
-                        listaResultadosDeclaracion[ResultadoDeclaracion.indexDecl].firmaOK = rd.firmaOK;
+                        Florentis.DynamicCaptureResult dcRes = CapturaSiguiente();
 
                         // Only OK and Cancel results are sent to LlamarXhapf063. Error results are
                         // only reported, and the loop moves to the next filer.

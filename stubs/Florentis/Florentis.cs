@@ -1,7 +1,12 @@
 // Stand-in for Florentis, the signature-pad SDK (COM) that the digital-signature screen drives: a device, not
-// rebuilt. No pad is attached to this machine, so every capture answers DynCaptNoHardware101 and no signature is
-// ever taken; the screen reports that and stores no signature. Only the types and members the screen names.
+// rebuilt. The pad hands back at once a blank captured signature, so the program goes on: its text is what the capture
+// was asked to sign (who, why, what), its data that text's bytes, its time the moment of the capture, and its picture
+// (RenderBitmap) a blank image of the size and background asked, with its box if asked, as a PNG. Only the types and
+// members the screen names.
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Text;
 
 namespace Florentis
 {
@@ -43,10 +48,53 @@ namespace Florentis
 
     public class SigCtlClass : SigCtl
     {
-        /// <summary>Null: no capture has ever taken a signature.</summary>
-        public object Signature
+        /// <summary>The signature of the last capture; null before any.</summary>
+        public object Signature { get; internal set; }
+    }
+
+    /// <summary>A blank signature: no ink was laid on the pad.</summary>
+    internal sealed class SigObjClass : SigObj
+    {
+        private readonly DateTime cuando = DateTime.Now;
+
+        internal SigObjClass(string pTexto)
         {
-            get { return null; }
+            SigText = pTexto;
+        }
+
+        public string SigText { get; private set; }
+
+        public object SigData
+        {
+            get { return Encoding.UTF8.GetBytes(SigText); }
+        }
+
+        public DateTime get_When(TimeZone when)
+        {
+            return cuando;
+        }
+
+        /// <summary>The blank picture (colours as 0xRRGGBB), written as a PNG to outputFile when the flags say so; the PNG's bytes otherwise.</summary>
+        public object RenderBitmap(string outputFile, int width, int height, string mimeType, float inkWidth, int inkColor, int backgroundColor, float paddingX, float paddingY, RBFlags flags)
+        {
+            using (Bitmap imagen = new Bitmap(width, height))
+            using (Graphics grafico = Graphics.FromImage(imagen))
+            {
+                grafico.Clear((flags & RBFlags.RenderColor) != 0 ? Color.FromArgb(255, Color.FromArgb(backgroundColor)) : Color.White);
+                if ((flags & RBFlags.RenderBox) != 0)
+                    using (Pen lapiz = new Pen(Color.Black))
+                        grafico.DrawRectangle(lapiz, paddingX, paddingY, width - 2 * paddingX, height - 2 * paddingY);
+                if ((flags & RBFlags.RenderOutputFilename) != 0)
+                {
+                    imagen.Save(outputFile, ImageFormat.Png);
+                    return outputFile;
+                }
+                using (System.IO.MemoryStream flujo = new System.IO.MemoryStream())
+                {
+                    imagen.Save(flujo, ImageFormat.Png);
+                    return flujo.ToArray();
+                }
+            }
         }
     }
 
@@ -58,10 +106,11 @@ namespace Florentis
 
     public class DynamicCaptureClass : DynamicCapture
     {
-        /// <summary>There is no signature pad here: the capture ends at once with DynCaptNoHardware101.</summary>
+        /// <summary>The pad's capture: a blank signature of who, why and what, left in the control.</summary>
         public DynamicCaptureResult Capture(SigCtl sigCtl, string who, string why, string what, object key)
         {
-            return DynamicCaptureResult.DynCaptNoHardware101;
+            ((SigCtlClass)sigCtl).Signature = new SigObjClass(who + Environment.NewLine + why + what);
+            return DynamicCaptureResult.DynCaptOK;
         }
     }
 }

@@ -76,6 +76,12 @@ namespace ServiciosHacienda
             pCarpetas.Save(ficheroCarpetas);
         }
 
+        /// <summary>A NIF as the host keeps it: a blank letter (the program's blank LETRANIF) is the 0 of a DNI.</summary>
+        private static string Nif(string pNif)
+        {
+            return pNif.StartsWith(" ") ? "0" + pNif.Substring(1) : pNif;
+        }
+
         /// <summary>Taxpayer data: per NIF sent (9 characters, without control character, and 2 of relation, up to
         /// "999999"), the 14 fields of HAPF00Host in 10 slots, "|" between fields; 100 when it knows none of them.</summary>
         private static string HP1704(string pPeticion)
@@ -100,7 +106,7 @@ namespace ServiciosHacienda
         private static string Carpeta(string pPeticion)
         {
             string transaccion = pPeticion.Substring(0, 6), cadena = pPeticion.Substring(6, pPeticion.Length - 8);
-            string ejercicio = cadena.Substring(18, 4), nif = cadena.Substring(22, 10), numCar = cadena.Length >= 53 ? cadena.Substring(32, 17) : string.Empty;
+            string ejercicio = cadena.Substring(18, 4), nif = Nif(cadena.Substring(22, 10)), numCar = cadena.Length >= 53 ? cadena.Substring(32, 17) : string.Empty;
             XDocument carpetas = Carpetas();
             List<XElement> delNif = carpetas.Root.Elements("Carpeta").Where(c => (string)c.Attribute("nif") == nif && (string)c.Attribute("ejercicio") == ejercicio).ToList();
             if (transaccion.StartsWith("HPA3"))
@@ -129,13 +135,13 @@ namespace ServiciosHacienda
 
         /// <summary>Sending (01 new, 03 change, 11 commutation) or deleting (02) a declaration: after the action (2) the
         /// prefix of Hapf00UtilHost (send date 10, workstation 4, origin 4, year 4, NIF 10, folder 17, validation 4,
-        /// packet 2: 98 alone, 01.. then 99 last) and its tables. The reply's message starts with a result: 000 kept,
-        /// 003 deceased taxpayer (unless the validation is 0099). 600: the folder to change or delete is not here.</summary>
+        /// packet 2: 98 alone, 01.. then 99 last) and its tables. The reply's message starts with a result: 000 kept, or
+        /// what the checks of its taxpayer found (Validacion). 600: the folder to change or delete is not here.</summary>
         private static string HPA9(string pPeticion)
         {
             string accion = pPeticion.Substring(4, 2), paquete = pPeticion.Substring(6);
             string fecEnv = paquete.Substring(0, 10), puesto = paquete.Substring(10, 4), ejercicio = paquete.Substring(18, 4);
-            string nif = paquete.Substring(22, 10), numCar = paquete.Substring(32, 17), validacion = paquete.Substring(49, 4), orden = paquete.Substring(53, 2);
+            string nif = Nif(paquete.Substring(22, 10)), numCar = paquete.Substring(32, 17), validacion = paquete.Substring(49, 4), orden = paquete.Substring(53, 2);
             XDocument carpetas = Carpetas();
             XElement carpeta = carpetas.Root.Elements("Carpeta").FirstOrDefault(c => (string)c.Attribute("numCar") == numCar);
             if ((accion == "02" || accion == "03") && carpeta == null)
@@ -146,9 +152,9 @@ namespace ServiciosHacienda
                 Guardar(carpetas);
                 return Pantalla("HPA902", "000", " 000CARPETA BORRADA");
             }
-            XElement contribuyente = Datos("Contribuyente").FirstOrDefault(c => (string)c.Attribute("nif") == nif);
-            if (validacion != "0099" && contribuyente != null && (string)contribuyente.Attribute("fallecido") == "S")
-                return Pantalla("HPA9" + accion, "000", " 003EL CONTRIBUYENTE " + nif + " FIGURA COMO FALLECIDO.");
+            string aviso = Validacion(Datos("Contribuyente").FirstOrDefault(c => (string)c.Attribute("nif") == nif), nif, validacion);
+            if (aviso != null)
+                return Pantalla("HPA9" + accion, "000", aviso);
             if (carpeta == null)
                 carpetas.Root.Add(carpeta = new XElement("Carpeta", new XAttribute("numCar", numCar),
                     new XAttribute("fecEnv", fecEnv == "0001-01-01" ? DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : fecEnv)));
@@ -164,6 +170,24 @@ namespace ServiciosHacienda
             carpeta.Add(tablas.Split('|').Select(b => new XElement("Bloque", b)));
             Guardar(carpetas);
             return Pantalla("HPA9" + accion, "000", " 000DECLARACION " + numCar + " RECIBIDA");
+        }
+
+        /// <summary>What the host's checks of a declaration find of its taxpayer (Host.xml) at the validation level sent
+        /// (0001 every check, 0002 all but the account, 0099 none): 001 the account is not valid for him, 002 his balance
+        /// is to be cancelled, 004 his Rentafácil accounts do not match, 003 he is deceased; null when nothing.</summary>
+        private static string Validacion(XElement pContribuyente, string pNif, string pValidacion)
+        {
+            if (pContribuyente == null || pValidacion == "0099")
+                return null;
+            if (pValidacion == "0001" && (string)pContribuyente.Attribute("cuentaValida") == "N")
+                return " 001LA CUENTA DE LA DECLARACION NO ES VALIDA PARA " + pNif;
+            if ((string)pContribuyente.Attribute("anularSaldo") == "S")
+                return " 002HAY QUE ANULAR EL SALDO DEL CONTRIBUYENTE " + pNif;
+            if ((string)pContribuyente.Attribute("cuentasRentafacil") == "N")
+                return " 004LAS CUENTAS RENTAFACIL DE " + pNif + " NO COINCIDEN";
+            if ((string)pContribuyente.Attribute("fallecido") == "S")
+                return " 003EL CONTRIBUYENTE " + pNif + " FIGURA COMO FALLECIDO.";
+            return null;
         }
 
         /// <summary>Unmarking a folder: NIF (10), year (4), folder (17), "M"; 100 when the host has not that folder.</summary>

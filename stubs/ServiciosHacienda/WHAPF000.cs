@@ -34,15 +34,15 @@ namespace ServiciosHacienda
             return new FaultException("WHAPF000." + pOperacion + ": operación no disponible en este servicio");
         }
 
-        /// <summary>Runs one of the office's procedures on the DB2 stand-in (the connection WCorpConexion gives for
-        /// HAPFDB2): its result sets; the output parameters set.</summary>
-        private static DataSet Procedimiento(string pNombre, params DB2Parameter[] pParametros)
+        /// <summary>Runs one of the office's procedures (or, pTipo Text, a query) on the DB2 stand-in (the connection
+        /// WCorpConexion gives for HAPFDB2): its result sets; the output parameters set.</summary>
+        internal static DataSet Db2(string pNombre, CommandType pTipo, params DB2Parameter[] pParametros)
         {
             DB2Connection conexion = new DB2Connection { ConnectionString = Program.Ajuste("CadenaConexion.HAPFDB2") };
             conexion.Open();
             try
             {
-                DB2Command orden = new DB2Command { Connection = conexion, CommandText = pNombre, CommandType = CommandType.StoredProcedure };
+                DB2Command orden = new DB2Command { Connection = conexion, CommandText = pNombre, CommandType = pTipo };
                 orden.Parameters.AddRange(pParametros);
                 DataSet resultados = new DataSet();
                 new DB2DataAdapter(orden).Fill(resultados);
@@ -54,7 +54,7 @@ namespace ServiciosHacienda
             }
         }
 
-        private static DB2Parameter Parametro(string pNombre, DB2Type pTipo, object pValor, ParameterDirection pDireccion = ParameterDirection.Input)
+        internal static DB2Parameter Parametro(string pNombre, DB2Type pTipo, object pValor, ParameterDirection pDireccion = ParameterDirection.Input)
         {
             return new DB2Parameter(pNombre, pTipo, 0) { Value = pValor, Direction = pDireccion };
         }
@@ -65,7 +65,7 @@ namespace ServiciosHacienda
         public void fXHAPF003(string pstrCadena, ref int pintError)
         {
             DB2Parameter error = Parametro("@SPROCODERR", DB2Type.Char, null, ParameterDirection.Output);
-            Procedimiento("XHAPF003", Parametro("@SPROBORRADO", DB2Type.Char, pstrCadena), error);
+            Db2("XHAPF003", CommandType.StoredProcedure, Parametro("@SPROBORRADO", DB2Type.Char, pstrCadena), error);
             pintError = Convert.ToInt32(error.Value);
         }
         public void fXHAPF007(ref int pintError, ref string pstrXml) { throw NoDisponible("fXHAPF007"); }

@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using FensaFen.Negocio;
+using HAPF00.Logica;
 using HAPF00.Presentacion;
 
 namespace HAPF00.Tests.Presentacion
@@ -37,6 +42,93 @@ namespace HAPF00.Tests.Presentacion
             pPrograma.Escribir("txt0CodNIFDIndex1", pNifConyuge);
             pPrograma.Pulsar("btnSiguiente");
             return DatosFiscales.Cargada(pPrograma.Pantalla);
+        }
+
+        /// <summary>
+        /// A new return of the taxpayer (and spouse) on the office workstation, No Precrear (the host's data), the
+        /// civil status, birth dates and sex typed, 30000 of work income with pRetenciones withheld; calculated, on the
+        /// summary, taxed individually.
+        /// </summary>
+        public static void DeclaracionDelPuesto(this Programa pPrograma, string pNif, string pNifConyuge, string pRetenciones)
+        {
+            pPrograma.NuevaDeclaracionOficina(pNif, pNifConyuge);
+            pPrograma.Pulsar("btnAlta");
+            if (pNifConyuge.Length == 0)
+                pPrograma.Escribir("cbo0ESTCIV", "Soltero/a");
+            else
+                pPrograma.Escribir("cbo1REGECO", Hapf00Puente.ObtenerLiteral("A1000_t6"));
+            string[] nombre = Programa.Campo<Control>(pPrograma.Pantalla, "txt1APENOMIndex0").Text.Split(',');
+            pPrograma.EscribirPersona(0, pNif, nombre[2], nombre[0], nombre[1], "15/03/1970", "Mujer");
+            if (pNifConyuge.Length > 0)
+            {
+                nombre = Programa.Campo<Control>(pPrograma.Pantalla, "txt1APENOMIndex1").Text.Split(',');
+                pPrograma.EscribirPersona(1, pNifConyuge, nombre[2], nombre[0], nombre[1], "02/11/1968", "Varón");
+            }
+            pPrograma.Nodo(3);
+            foreach (string[] campo in new[] { new[] { "txt1DNIPAG", "30123456B" }, new[] { "txt1RINDIN", "30000" }, new[] { "txt1SEGSOC", "1900" }, new[] { "txt1RETDIN", pRetenciones } })
+                if (!pPrograma.Escribir(campo[0], campo[1]))
+                    throw new InvalidOperationException(campo[0] + ": " + Programa.Errores);
+            pPrograma.Pulsar("btnMdiCalcularRenta");
+            pPrograma.ResumenGeneral();
+            pPrograma.TributacionIndividual();
+        }
+
+        /// <summary>
+        /// Guardar, then the summary's close, Presentar la declaración: on the accounts screen the fiscal data checked,
+        /// listings in Castellano, no assignment, the account of a refund (IBAN digits, entity, branch, control digits,
+        /// account) or else payment by letter; Siguiente. The program's dialogs are the test's (Cierre.Dialogo).
+        /// </summary>
+        public static void CerrarEnElPuesto(this Programa pPrograma, params string[] pCuenta)
+        {
+            pPrograma.Pulsar("mnuAGuardar");
+            pPrograma.Pulsar("btn0CerrarDeclaracion");
+            pPrograma.Pulsar("btnOpcionIndex0");
+            Programa.Campo<RadioButton>(pPrograma.Pantalla, "opt0Si").Checked = true;
+            Programa.Campo<RadioButton>(pPrograma.Pantalla, "opt0Castellano").Checked = true;
+            if (pCuenta.Length == 0)
+                pPrograma.Escribir("cbo0ModPago", "Carta de pago");
+            string[] campos = { "txt0IBANDIG", "txt0CCCENT", "txt0CCCSUC", "txt0CCCDIG", "txt0CCCCTA" };
+            for (int i = 0; i < pCuenta.Length; i++)
+                Programa.Escribir(Cierre.Controles(pPrograma.Pantalla).First(c => c.Name == campos[i]), pCuenta[i]);
+            Programa.Escribir(Cierre.Controles(pPrograma.Pantalla).First(c => c.Name == "cbo0Asignacion" && c.Visible), "Ninguna");
+            pPrograma.Pulsar("btnGuardarCancelarIndex0");
+        }
+
+        /// <summary>The text of a PDF (pdftotext).</summary>
+        public static string Texto(string pPdf)
+        {
+            return Process.Start(new ProcessStartInfo("pdftotext", "\"" + pPdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd();
+        }
+
+        /// <summary>
+        /// Copies of the reports the program writes under Informes from now on, as they are when written: the office
+        /// prints them at once (with the PDF reader of its workstation, which this machine has not) and deletes them.
+        /// </summary>
+        public static FileSystemWatcher Informes(List<string> pCopias)
+        {
+            FileSystemWatcher vigia = new FileSystemWatcher(HAPFParametros.RutaInformes, "*.pdf") { EnableRaisingEvents = true };
+            vigia.Changed += (s, e) =>
+            {
+                try
+                {
+                    string copia = Path.Combine(Path.GetTempPath(), "i19_" + e.Name);
+                    File.Copy(e.FullPath, copia, true);
+                    lock (pCopias)
+                        if (!pCopias.Contains(copia))
+                            pCopias.Add(copia);
+                }
+                catch (IOException)
+                {
+                }
+            };
+            return vigia;
+        }
+
+        /// <summary>What the host stand-in keeps of the folders sent to it.</summary>
+        public static System.Xml.Linq.XElement[] CarpetasDelHost(string pNif)
+        {
+            string fichero = Path.Combine(Cierre.Datos, "Host", "Carpetas.xml");
+            return File.Exists(fichero) ? System.Xml.Linq.XDocument.Load(fichero).Root.Elements("Carpeta").Where(c => (string)c.Attribute("nif") == pNif).ToArray() : new System.Xml.Linq.XElement[0];
         }
 
         /// <summary>Lets the windows work until pHecho holds (at most 30 s): the work of a background task.</summary>
