@@ -52,12 +52,13 @@ namespace HAPF00.Presentacion
         }
 
         /// <summary>
-        /// Indica si las rejillas de declaraciones se muestran con el estilo de los puestos de la
-        /// Hacienda Foral (origen VALVATOR).
+        /// Indica si las rejillas de declaraciones se muestran con el estilo Dalvelia, que no lista
+        /// las declaraciones del puesto. Ningún origen lo usa: el Tratamiento de datos del PC de
+        /// VALVATOR busca las del puesto con el código de técnico.
         /// </summary>
         public static bool EstiloDalvelia()
         {
-            return Hapf00Declaraciones.OrigenValvator;
+            return false;
         }
 
         /// <summary>

@@ -94,6 +94,26 @@ namespace HAPF00.Tests.Presentacion
             pPrograma.Pulsar("btnGuardarCancelarIndex0");
         }
 
+        /// <summary>A return of the taxpayer and spouse sent to the host from this workstation (a refund to an account
+        /// of an entity WCorpODe has as active, its question answered Yes).</summary>
+        public static void EnviadaAlHost(this Programa pPrograma, string pNif, string pNifConyuge)
+        {
+            pPrograma.DeclaracionDelPuesto(pNif, pNifConyuge, "8000");
+            pPrograma.Respuesta = DialogResult.Yes;
+            pPrograma.CerrarEnElPuesto("76", "2077", "0024", "00", "3102575766");
+            pPrograma.Respuesta = null;
+        }
+
+        /// <summary>The menu item's search of a taxpayer's folders on the host (HapfFrm18ConsultaDeclaracion): the
+        /// NIF typed, Buscar; the folders listed.</summary>
+        public static DataGridView Buscar(this Programa pPrograma, string pMenu, string pNif)
+        {
+            pPrograma.Pulsar(pMenu);
+            pPrograma.Escribir("txt0NIF", pNif);
+            pPrograma.Pulsar("btnBuscar");
+            return Programa.Campo<DataGridView>(pPrograma.Pantalla, "dgv0Carpetas");
+        }
+
         /// <summary>The text of a PDF (pdftotext).</summary>
         public static string Texto(string pPdf)
         {
