@@ -44,6 +44,7 @@ INSERT INTO THAPFPAR (CODPAR, VALPAR, DESPAR) VALUES
  (85, 'http://127.0.0.1:8017/pasarela', 'Pasarela de pagos'),
  (86, 'http://127.0.0.1:8017/WHAPF000', 'Servicio WHAPF000'),
  (87, 'http://127.0.0.1:8017/WHAPF002', 'Servicio WHAPF002'),
+ (91, '', 'Visor de las imágenes de los documentos (vacío: el programa que el sistema asocia a la imagen)'),
  (101, 'WHAPAIConexionSW.config', 'Servicio WHAPAIConexionSW'),
  (102, 'WHAPAIVersiones.config', 'Servicio WHAPAIVersiones'),
  (103, 'WCORPIGestionSede.config', 'Servicio WCORPIGestionSede'),

@@ -4,7 +4,7 @@
 // with; a user whose password is not the setting "Host.Clave.<user>" is refused (403). The answer is the screen of the
 // transaction in the layout the program reads (HAPF00Host, Hapf00UtilHost): 7 characters of transaction, 3 of return
 // code ("000" is right), 70 of message, the data, and the end mark " FIN". Datos/Host.xml holds the taxpayers and
-// images the host knows; the declarations it is sent (HPA9) are kept in Datos/Host/Carpetas.xml for every workstation,
+// images the host knows (their pages blank placeholders written under Datos/Imagenes); the declarations it is sent (HPA9) are kept in Datos/Host/Carpetas.xml for every workstation,
 // from one run to the next. Each transaction is one method of this class, named after it.
 using System;
 using System.Collections.Generic;
@@ -203,14 +203,33 @@ namespace ServiciosHacienda
             return Pantalla("HPAH03", "000", "CARPETA DESMARCADA");
         }
 
-        /// <summary>Images of a NIF (10) between two months (yyyyMM, 6 and 6): 10 fields each, "|" between fields.</summary>
+        /// <summary>Images of a NIF (10) between two months (yyyyMM, 6 and 6): 10 fields each, "|" between fields. The
+        /// route is the folder of the image store (under Datos/Imagenes, its drive "IM:" in front) where the image is:
+        /// the document images are not kept here, so each one the host lists is a blank placeholder page.</summary>
         private static string HPD804(string pPeticion)
         {
             string nif = pPeticion.Substring(6, 10), desde = pPeticion.Substring(16, 6), hasta = pPeticion.Substring(22, 6);
-            string[] campos = { "caida", "caja", "fecha", "origen", "anyo", "numero", "orden", "fichero", "ejercicio", "ruta" };
+            string[] campos = { "caida", "caja", "fecha", "origen", "anyo", "numero", "orden", "fichero", "ejercicio" };
             IEnumerable<XElement> imagenes = Datos("Imagen").Where(i => (string)i.Attribute("nif") == nif
-                && string.CompareOrdinal(Mes(i), desde) >= 0 && string.CompareOrdinal(Mes(i), hasta) <= 0);
-            return Pantalla("HPD804", "000", string.Empty, string.Join("|", imagenes.SelectMany(i => campos.Select(c => (string)i.Attribute(c)))));
+                && string.CompareOrdinal(Mes(i), desde) >= 0 && string.CompareOrdinal(Mes(i), hasta) <= 0).ToList();
+            return Pantalla("HPD804", "000", string.Empty, string.Join("|", imagenes.SelectMany(i => campos.Select(c => (string)i.Attribute(c)).Concat(new[] { "IM:" + Imagen(i) }))));
+        }
+
+        /// <summary>The folder of an image in the store, with its blank placeholder page (a white A4 at 100 dpi, TIFF).</summary>
+        private static string Imagen(XElement pImagen)
+        {
+            string carpeta = Path.Combine(Program.Datos, "Imagenes", (string)pImagen.Attribute("ruta")), fichero = Path.Combine(carpeta, (string)pImagen.Attribute("fichero"));
+            if (!File.Exists(fichero))
+            {
+                Directory.CreateDirectory(carpeta);
+                using (System.Drawing.Bitmap pagina = new System.Drawing.Bitmap(827, 1169))
+                using (System.Drawing.Graphics grafico = System.Drawing.Graphics.FromImage(pagina))
+                {
+                    grafico.Clear(System.Drawing.Color.White);
+                    pagina.Save(fichero, System.Drawing.Imaging.ImageFormat.Tiff);
+                }
+            }
+            return carpeta;
         }
 
         private static string Mes(XElement pImagen)

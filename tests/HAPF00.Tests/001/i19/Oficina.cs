@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -7,6 +8,7 @@ using System.Windows.Forms;
 using FensaFen.Negocio;
 using HAPF00.Logica;
 using HAPF00.Presentacion;
+using IBM.Data.DB2;
 
 namespace HAPF00.Tests.Presentacion
 {
@@ -142,6 +144,24 @@ namespace HAPF00.Tests.Presentacion
                 }
             };
             return vigia;
+        }
+
+        /// <summary>Runs SQL on the office's DB2 (its stand-in) over the connection the program opens; values as @p0, @p1, ...</summary>
+        public static void Db2(string pSql, params object[] pValores)
+        {
+            FensaFen.DAO.HapfDaoConexionDB2 db2 = new FensaFen.DAO.HapfDaoConexionDB2();
+            db2.AbrirConexion("A");
+            try
+            {
+                DB2Command orden = new DB2Command { Connection = db2.Conexion, CommandText = pSql, CommandType = CommandType.Text };
+                for (int i = 0; i < pValores.Length; i++)
+                    orden.Parameters.Add(new DB2Parameter("@p" + i, DB2Type.VarChar, 0) { Value = pValores[i], Direction = ParameterDirection.Input });
+                orden.ExecuteNonQuery();
+            }
+            finally
+            {
+                db2.CerrarConexion();
+            }
         }
 
         /// <summary>What the host stand-in keeps of the folders sent to it.</summary>
