@@ -1,7 +1,8 @@
 // Stand-in for CORPImagenCcasa, the maker's in-house imaging library, whose scanner part the attach-documents
-// screen uses (office staff only) to scan a document into a file: a device, not rebuilt. No scanner is attached to
-// this machine, so every scan fails with that error and writes no file; the screen reports the error.
-using System;
+// screen uses (office staff only) to scan a document into a file: a device, not rebuilt. The scanner hands back at
+// once a blank page: a white A4 sheet at 100 dpi, written to the file asked for as a TIFF.
+using System.Drawing;
+using System.Drawing.Imaging;
 
 namespace CORPImagenCcasa.Utilidades.Imagen
 {
@@ -52,10 +53,15 @@ namespace CORPImagenCcasa.Presentacion.Escaneo
 
     public class Escaner
     {
-        /// <summary>Scans into entrada.NombreFichero; with no scanner attached it fails and writes nothing.</summary>
+        /// <summary>Scans into entrada.NombreFichero: a blank page.</summary>
         public void Escanear(Escanear.EntradaEscanear entrada)
         {
-            throw new InvalidOperationException("No scanner is attached to this machine: " + entrada.NombreFichero + " was not scanned.");
+            using (Bitmap pagina = new Bitmap(827, 1169))
+            using (Graphics grafico = Graphics.FromImage(pagina))
+            {
+                grafico.Clear(Color.White);
+                pagina.Save(entrada.NombreFichero, ImageFormat.Tiff);
+            }
         }
     }
 }
