@@ -4,7 +4,7 @@
 // with; a user whose password is not the setting "Host.Clave.<user>" is refused (403). The answer is the screen of the
 // transaction in the layout the program reads (HAPF00Host, Hapf00UtilHost): 7 characters of transaction, 3 of return
 // code ("000" is right), 70 of message, the data, and the end mark " FIN". Datos/Host.xml holds the taxpayers and
-// images the host knows; the declarations it is sent (HPA9) are kept in Datos/Host/Carpetas.xml for every workstation,
+// images the host knows (their pages blank placeholders written under Datos/Imagenes); the declarations it is sent (HPA9) are kept in Datos/Host/Carpetas.xml for every workstation,
 // from one run to the next. Each transaction is one method of this class, named after it.
 using System;
 using System.Collections.Generic;
@@ -76,6 +76,12 @@ namespace ServiciosHacienda
             pCarpetas.Save(ficheroCarpetas);
         }
 
+        /// <summary>A NIF as the host keeps it: a blank letter (the program's blank LETRANIF) is the 0 of a DNI.</summary>
+        private static string Nif(string pNif)
+        {
+            return pNif.StartsWith(" ") ? "0" + pNif.Substring(1) : pNif;
+        }
+
         /// <summary>Taxpayer data: per NIF sent (9 characters, without control character, and 2 of relation, up to
         /// "999999"), the 14 fields of HAPF00Host in 10 slots, "|" between fields; 100 when it knows none of them.</summary>
         private static string HP1704(string pPeticion)
@@ -100,7 +106,7 @@ namespace ServiciosHacienda
         private static string Carpeta(string pPeticion)
         {
             string transaccion = pPeticion.Substring(0, 6), cadena = pPeticion.Substring(6, pPeticion.Length - 8);
-            string ejercicio = cadena.Substring(18, 4), nif = cadena.Substring(22, 10), numCar = cadena.Length >= 53 ? cadena.Substring(32, 17) : string.Empty;
+            string ejercicio = cadena.Substring(18, 4), nif = Nif(cadena.Substring(22, 10)), numCar = cadena.Length >= 53 ? cadena.Substring(32, 17) : string.Empty;
             XDocument carpetas = Carpetas();
             List<XElement> delNif = carpetas.Root.Elements("Carpeta").Where(c => (string)c.Attribute("nif") == nif && (string)c.Attribute("ejercicio") == ejercicio).ToList();
             if (transaccion.StartsWith("HPA3"))
@@ -129,13 +135,13 @@ namespace ServiciosHacienda
 
         /// <summary>Sending (01 new, 03 change, 11 commutation) or deleting (02) a declaration: after the action (2) the
         /// prefix of Hapf00UtilHost (send date 10, workstation 4, origin 4, year 4, NIF 10, folder 17, validation 4,
-        /// packet 2: 98 alone, 01.. then 99 last) and its tables. The reply's message starts with a result: 000 kept,
-        /// 003 deceased taxpayer (unless the validation is 0099). 600: the folder to change or delete is not here.</summary>
+        /// packet 2: 98 alone, 01.. then 99 last) and its tables. The reply's message starts with a result: 000 kept, or
+        /// what the checks of its taxpayer found (Validacion). 600: the folder to change or delete is not here.</summary>
         private static string HPA9(string pPeticion)
         {
             string accion = pPeticion.Substring(4, 2), paquete = pPeticion.Substring(6);
             string fecEnv = paquete.Substring(0, 10), puesto = paquete.Substring(10, 4), ejercicio = paquete.Substring(18, 4);
-            string nif = paquete.Substring(22, 10), numCar = paquete.Substring(32, 17), validacion = paquete.Substring(49, 4), orden = paquete.Substring(53, 2);
+            string nif = Nif(paquete.Substring(22, 10)), numCar = paquete.Substring(32, 17), validacion = paquete.Substring(49, 4), orden = paquete.Substring(53, 2);
             XDocument carpetas = Carpetas();
             XElement carpeta = carpetas.Root.Elements("Carpeta").FirstOrDefault(c => (string)c.Attribute("numCar") == numCar);
             if ((accion == "02" || accion == "03") && carpeta == null)
@@ -146,9 +152,9 @@ namespace ServiciosHacienda
                 Guardar(carpetas);
                 return Pantalla("HPA902", "000", " 000CARPETA BORRADA");
             }
-            XElement contribuyente = Datos("Contribuyente").FirstOrDefault(c => (string)c.Attribute("nif") == nif);
-            if (validacion != "0099" && contribuyente != null && (string)contribuyente.Attribute("fallecido") == "S")
-                return Pantalla("HPA9" + accion, "000", " 003EL CONTRIBUYENTE " + nif + " FIGURA COMO FALLECIDO.");
+            string aviso = Validacion(Datos("Contribuyente").FirstOrDefault(c => (string)c.Attribute("nif") == nif), nif, validacion);
+            if (aviso != null)
+                return Pantalla("HPA9" + accion, "000", aviso);
             if (carpeta == null)
                 carpetas.Root.Add(carpeta = new XElement("Carpeta", new XAttribute("numCar", numCar),
                     new XAttribute("fecEnv", fecEnv == "0001-01-01" ? DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : fecEnv)));
@@ -166,6 +172,24 @@ namespace ServiciosHacienda
             return Pantalla("HPA9" + accion, "000", " 000DECLARACION " + numCar + " RECIBIDA");
         }
 
+        /// <summary>What the host's checks of a declaration find of its taxpayer (Host.xml) at the validation level sent
+        /// (0001 every check, 0002 all but the account, 0099 none): 001 the account is not valid for him, 002 his balance
+        /// is to be cancelled, 004 his Rentafácil accounts do not match, 003 he is deceased; null when nothing.</summary>
+        private static string Validacion(XElement pContribuyente, string pNif, string pValidacion)
+        {
+            if (pContribuyente == null || pValidacion == "0099")
+                return null;
+            if (pValidacion == "0001" && (string)pContribuyente.Attribute("cuentaValida") == "N")
+                return " 001LA CUENTA DE LA DECLARACION NO ES VALIDA PARA " + pNif;
+            if ((string)pContribuyente.Attribute("anularSaldo") == "S")
+                return " 002HAY QUE ANULAR EL SALDO DEL CONTRIBUYENTE " + pNif;
+            if ((string)pContribuyente.Attribute("cuentasRentafacil") == "N")
+                return " 004LAS CUENTAS RENTAFACIL DE " + pNif + " NO COINCIDEN";
+            if ((string)pContribuyente.Attribute("fallecido") == "S")
+                return " 003EL CONTRIBUYENTE " + pNif + " FIGURA COMO FALLECIDO.";
+            return null;
+        }
+
         /// <summary>Unmarking a folder: NIF (10), year (4), folder (17), "M"; 100 when the host has not that folder.</summary>
         private static string HPAH03(string pPeticion)
         {
@@ -179,14 +203,33 @@ namespace ServiciosHacienda
             return Pantalla("HPAH03", "000", "CARPETA DESMARCADA");
         }
 
-        /// <summary>Images of a NIF (10) between two months (yyyyMM, 6 and 6): 10 fields each, "|" between fields.</summary>
+        /// <summary>Images of a NIF (10) between two months (yyyyMM, 6 and 6): 10 fields each, "|" between fields. The
+        /// route is the folder of the image store (under Datos/Imagenes, its drive "IM:" in front) where the image is:
+        /// the document images are not kept here, so each one the host lists is a blank placeholder page.</summary>
         private static string HPD804(string pPeticion)
         {
             string nif = pPeticion.Substring(6, 10), desde = pPeticion.Substring(16, 6), hasta = pPeticion.Substring(22, 6);
-            string[] campos = { "caida", "caja", "fecha", "origen", "anyo", "numero", "orden", "fichero", "ejercicio", "ruta" };
+            string[] campos = { "caida", "caja", "fecha", "origen", "anyo", "numero", "orden", "fichero", "ejercicio" };
             IEnumerable<XElement> imagenes = Datos("Imagen").Where(i => (string)i.Attribute("nif") == nif
-                && string.CompareOrdinal(Mes(i), desde) >= 0 && string.CompareOrdinal(Mes(i), hasta) <= 0);
-            return Pantalla("HPD804", "000", string.Empty, string.Join("|", imagenes.SelectMany(i => campos.Select(c => (string)i.Attribute(c)))));
+                && string.CompareOrdinal(Mes(i), desde) >= 0 && string.CompareOrdinal(Mes(i), hasta) <= 0).ToList();
+            return Pantalla("HPD804", "000", string.Empty, string.Join("|", imagenes.SelectMany(i => campos.Select(c => (string)i.Attribute(c)).Concat(new[] { "IM:" + Imagen(i) }))));
+        }
+
+        /// <summary>The folder of an image in the store, with its blank placeholder page (a white A4 at 100 dpi, TIFF).</summary>
+        private static string Imagen(XElement pImagen)
+        {
+            string carpeta = Path.Combine(Program.Datos, "Imagenes", (string)pImagen.Attribute("ruta")), fichero = Path.Combine(carpeta, (string)pImagen.Attribute("fichero"));
+            if (!File.Exists(fichero))
+            {
+                Directory.CreateDirectory(carpeta);
+                using (System.Drawing.Bitmap pagina = new System.Drawing.Bitmap(827, 1169))
+                using (System.Drawing.Graphics grafico = System.Drawing.Graphics.FromImage(pagina))
+                {
+                    grafico.Clear(System.Drawing.Color.White);
+                    pagina.Save(fichero, System.Drawing.Imaging.ImageFormat.Tiff);
+                }
+            }
+            return carpeta;
         }
 
         private static string Mes(XElement pImagen)
