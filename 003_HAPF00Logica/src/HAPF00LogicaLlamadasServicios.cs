@@ -6,6 +6,9 @@ using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.Threading;
 
 namespace HAPF00.Logica
 {
@@ -59,11 +62,38 @@ namespace HAPF00.Logica
                 if (configuracion.Name == endpoint.BindingConfiguration) configuracion.ApplyConfiguration(binding);
             }
 
-            // Cada llamada por una conexión propia (sin keep-alive): con Mono, una llamada hecha desde el hilo de las
-            // ventanas por una conexión reutilizada puede quedarse esperando su respuesta hasta el timeout.
+            // Cada llamada por una conexión propia (sin keep-alive) y sin el SynchronizationContext del hilo: con Mono,
+            // una llamada hecha desde el hilo de las ventanas puede quedarse esperando su respuesta hasta el timeout.
             CustomBinding sinKeepAlive = new CustomBinding(binding);
             sinKeepAlive.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
-            return (TClient)Activator.CreateInstance(typeof(TClient), sinKeepAlive, new EndpointAddress(endpoint.Address));
+            TClient cliente = (TClient)Activator.CreateInstance(typeof(TClient), sinKeepAlive, new EndpointAddress(endpoint.Address));
+            cliente.Endpoint.Behaviors.Add(new SinContextoDeSincronizacion());
+            return cliente;
+        }
+
+        /// <summary>
+        /// Mono completa la petición con continuaciones enviadas al SynchronizationContext del hilo que llama; el hilo
+        /// de las ventanas, que espera la respuesta, a veces no las ejecutaba hasta el timeout. Cada llamada sale sin él,
+        /// y el hilo lo recupera en cuanto vuelve a atender sus mensajes.
+        /// </summary>
+        private sealed class SinContextoDeSincronizacion : IEndpointBehavior, IClientMessageInspector
+        {
+            public object BeforeSendRequest(ref Message request, IClientChannel channel)
+            {
+                SynchronizationContext contexto = SynchronizationContext.Current;
+                if (contexto != null)
+                {
+                    SynchronizationContext.SetSynchronizationContext(null);
+                    contexto.Post(c => SynchronizationContext.SetSynchronizationContext((SynchronizationContext)c), contexto);
+                }
+                return null;
+            }
+
+            public void AfterReceiveReply(ref Message reply, object correlationState) { }
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime) { clientRuntime.MessageInspectors.Add(this); }
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }
+            public void Validate(ServiceEndpoint endpoint) { }
         }
 
         /// <summary>

@@ -96,11 +96,22 @@ namespace ComuSessionW
             peticion.Headers["Usuario"] = usuario ?? string.Empty;
             peticion.Headers["Clave"] = palabra ?? string.Empty;
             byte[] cuerpo = Encoding.UTF8.GetBytes(pCuerpo);
-            using (System.IO.Stream salida = peticion.GetRequestStream())
-                salida.Write(cuerpo, 0, cuerpo.Length);
-            using (WebResponse respuesta = peticion.GetResponse())
-            using (System.IO.StreamReader lector = new System.IO.StreamReader(respuesta.GetResponseStream(), Encoding.UTF8))
-                return lector.ReadToEnd();
+            // Without the thread's SynchronizationContext: under Mono a request made from the windows' thread can wait
+            // for its reply until the timeout.
+            System.Threading.SynchronizationContext contexto = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                using (System.IO.Stream salida = peticion.GetRequestStream())
+                    salida.Write(cuerpo, 0, cuerpo.Length);
+                using (WebResponse respuesta = peticion.GetResponse())
+                using (System.IO.StreamReader lector = new System.IO.StreamReader(respuesta.GetResponseStream(), Encoding.UTF8))
+                    return lector.ReadToEnd();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(contexto);
+            }
         }
     }
 }

@@ -11,6 +11,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
+using System.Threading;
 
 namespace CorpPanAccesoSede.Presentacion
 {
@@ -37,16 +38,18 @@ namespace CorpPanAccesoSede.Presentacion
         /// <summary>Signs the user in: Resultado 0 with the user's data, 1 refused; null when the service can't be asked.</summary>
         public ResultadoSalida CorpPanAccesoSede(short tipoAcceso, string codigoAplicacion, string usuario, string password, string idioma, string funcionalidad, string referencia, string ip, string explorerVersion)
         {
+            SynchronizationContext contexto = SynchronizationContext.Current;
             try
             {
                 ServiceModelSectionGroup grupo = ServiceModelSectionGroup.GetSectionGroup(ConfigurationManager.OpenMappedExeConfiguration(
                     new ExeConfigurationFileMap { ExeConfigFilename = rutaGestionSede }, ConfigurationUserLevel.None));
                 ChannelEndpointElement endpoint = grupo.Client.Endpoints.Cast<ChannelEndpointElement>().First();
-                // Each call on a connection of its own (no keep-alive): under Mono a call made from the windows' thread on
-                // a reused connection can wait for its reply until the timeout.
+                // Each call on a connection of its own (no keep-alive) and without the thread's SynchronizationContext:
+                // under Mono a call made from the windows' thread can wait for its reply until the timeout.
                 CustomBinding binding = new CustomBinding(new BasicHttpBinding());
                 binding.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
                 ChannelFactory<IWCorpIGestionSede> factoria = new ChannelFactory<IWCorpIGestionSede>(binding, new EndpointAddress(endpoint.Address));
+                SynchronizationContext.SetSynchronizationContext(null);
                 DatosUsuario2 datos = factoria.CreateChannel().Autenticar(tipoAcceso, codigoAplicacion, usuario, password);
                 factoria.Close();
                 return new ResultadoSalida { Resultado = datos == null ? 1 : 0, DatosUsuario = datos };
@@ -54,6 +57,10 @@ namespace CorpPanAccesoSede.Presentacion
             catch (Exception)
             {
                 return null;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(contexto);
             }
         }
     }
