@@ -74,22 +74,27 @@ namespace HAPF00.Logica
         /// <summary>
         /// Mono completa la petición con continuaciones enviadas al SynchronizationContext del hilo que llama; el hilo
         /// de las ventanas, que espera la respuesta, a veces no las ejecutaba hasta el timeout. Cada llamada sale sin él,
-        /// y el hilo lo recupera en cuanto vuelve a atender sus mensajes.
+        /// y el hilo lo recupera con la respuesta (sin ella, en cuanto vuelve a atender sus mensajes), para que lo que
+        /// arranque después, como un BackgroundWorker, siga avisando al hilo de las ventanas.
         /// </summary>
         private sealed class SinContextoDeSincronizacion : IEndpointBehavior, IClientMessageInspector
         {
             public object BeforeSendRequest(ref Message request, IClientChannel channel)
             {
                 SynchronizationContext contexto = SynchronizationContext.Current;
-                if (contexto != null)
-                {
-                    SynchronizationContext.SetSynchronizationContext(null);
-                    contexto.Post(c => SynchronizationContext.SetSynchronizationContext((SynchronizationContext)c), contexto);
-                }
-                return null;
+                if (contexto == null)
+                    return null;
+                SynchronizationContext.SetSynchronizationContext(null);
+                contexto.Post(c => SynchronizationContext.SetSynchronizationContext((SynchronizationContext)c), contexto);
+                return Tuple.Create(Thread.CurrentThread, contexto);
             }
 
-            public void AfterReceiveReply(ref Message reply, object correlationState) { }
+            public void AfterReceiveReply(ref Message reply, object correlationState)
+            {
+                Tuple<Thread, SynchronizationContext> llamada = correlationState as Tuple<Thread, SynchronizationContext>;
+                if (llamada != null && llamada.Item1 == Thread.CurrentThread)
+                    SynchronizationContext.SetSynchronizationContext(llamada.Item2);
+            }
             public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime) { clientRuntime.MessageInspectors.Add(this); }
             public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
             public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }

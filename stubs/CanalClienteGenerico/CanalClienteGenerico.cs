@@ -68,7 +68,8 @@ namespace CanalClienteGenerico
         /// <summary>
         /// Mono completes a request through continuations posted to the calling thread's SynchronizationContext, which a
         /// window's thread waiting for the answer (in a dialog over a dialog, say) now and then left until the call timed
-        /// out: each call goes without it, and the context comes back as soon as the thread takes its messages again.
+        /// out: each call goes without it, and the context comes back with the reply (without one, as soon as the thread
+        /// takes its messages again), so that what starts afterwards, a BackgroundWorker say, still reports to the windows' thread.
         /// </summary>
         private static ChannelFactory<TContrato> SinContexto(ChannelFactory<TContrato> pFactoria)
         {
@@ -81,15 +82,19 @@ namespace CanalClienteGenerico
             public object BeforeSendRequest(ref Message request, IClientChannel channel)
             {
                 SynchronizationContext contexto = SynchronizationContext.Current;
-                if (contexto != null)
-                {
-                    SynchronizationContext.SetSynchronizationContext(null);
-                    contexto.Post(c => SynchronizationContext.SetSynchronizationContext((SynchronizationContext)c), contexto);
-                }
-                return null;
+                if (contexto == null)
+                    return null;
+                SynchronizationContext.SetSynchronizationContext(null);
+                contexto.Post(c => SynchronizationContext.SetSynchronizationContext((SynchronizationContext)c), contexto);
+                return Tuple.Create(Thread.CurrentThread, contexto);
             }
 
-            public void AfterReceiveReply(ref Message reply, object correlationState) { }
+            public void AfterReceiveReply(ref Message reply, object correlationState)
+            {
+                Tuple<Thread, SynchronizationContext> llamada = correlationState as Tuple<Thread, SynchronizationContext>;
+                if (llamada != null && llamada.Item1 == Thread.CurrentThread)
+                    SynchronizationContext.SetSynchronizationContext(llamada.Item2);
+            }
             public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime) { clientRuntime.MessageInspectors.Add(this); }
             public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
             public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }
