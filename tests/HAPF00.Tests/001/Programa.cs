@@ -29,6 +29,8 @@ namespace HAPF00.Tests.Presentacion
     internal sealed class Programa : IDisposable
     {
         private const BindingFlags Miembros = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        /// <summary>Mono's flag of a form whose Load is over and that has been shown.</summary>
+        private static readonly FieldInfo Mostrado = typeof(Form).GetField("shown_raised", Miembros);
         private static readonly BlockingCollection<Action> pendientes = new BlockingCollection<Action>();
         private static readonly string dirBDConfig;
         private static readonly string dirBDDatos;
@@ -167,7 +169,8 @@ namespace HAPF00.Tests.Presentacion
 
         private void Responder()
         {
-            foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is HAPFFrmEnEspera) && vistos.Add(f)).ToList())
+            // A dialog is answered once shown: during its Load (a DoEvents there runs this timer) it is not ready.
+            foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is HAPFFrmEnEspera) && (bool)Mostrado.GetValue(f) && vistos.Add(f)).ToList())
             {
                 FieldInfo texto = dialogo.GetType().GetField("msgbox_text", Miembros);
                 if (texto != null)
