@@ -48,6 +48,9 @@ namespace HAPF00.Presentacion
                 return;
             }
             this.txtErrores.Text = mensajes.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            // Closed from outside the program (its window destroyed, with no FormClosing), it still counts as visible.
+            if (!this.IsHandleCreated)
+                this.Hide();
             if (!this.Visible)
                 this.Show();
             this.BringToFront();

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using FensaFen.Logica;
 using FensaFen.Negocio;
@@ -72,6 +74,58 @@ namespace HAPF00.Tests.Presentacion
             }, pParametros: Oficina("3", "1"));
         }
     
+
+        [Fact]
+        public void Origen3_LaVentanaDeErroresCerradaDesdeFueraMuestraElErrorDelAccesoAlHost()
+        {
+            Programa.Ejecutar(programa =>
+            {
+                Hapf00Declaraciones.UsuarioHost = string.Empty;
+                Hapf00Declaraciones.ClaveHost = string.Empty;
+                string cerrada = null;
+                bool vista = false;
+                string texto = null;
+                programa.Acciones.Enqueue(dialogo =>
+                {
+                    // The start's message in the error window, closed from outside while the sign-on dialog is open.
+                    VentanaErrorNoWindows ventana = Hapf00UtilFunciones.VentanaErrorNoWindows;
+                    cerrada = ventana.Controls[0].Text;
+                    CerrarDesdeFuera(ventana);
+                    Programa.Campo<Control>(dialogo, "txt0Usuario").Text = "usu01";
+                    Programa.Campo<Control>(dialogo, "txt0Clave").Text = "mala";
+                    Programa.Pulsar(Programa.Campo<Control>(dialogo, "btnAceptar"));
+                    ventana = Hapf00UtilFunciones.VentanaErrorNoWindows;
+                    vista = ventana.Visible && ventana.IsHandleCreated;
+                    texto = ventana.Controls[0].Text;
+                    Programa.Campo<Control>(dialogo, "txt0Clave").Text = "host01";
+                    Programa.Pulsar(Programa.Campo<Control>(dialogo, "btnAceptar"));
+                });
+                programa.Arrancar();
+                Assert.Equal("No se ha encontrado el periodo de presentación del ejercicio 2017.", cerrada);
+                Assert.True(vista);
+                Assert.Equal("No se ha podido acceder al host. Revise el usuario y la contraseña.", texto);
+            }, pParametros: Oficina("3", "1"));
+        }
+
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr pNombre);
+
+        [DllImport("libX11")]
+        private static extern int XDestroyWindow(IntPtr pPantalla, IntPtr pVentana);
+
+        [DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr pPantalla);
+
+        /// <summary>Closes a window from outside the program, as `xdotool windowclose` does: its X window, with the frame Mono draws, destroyed.</summary>
+        private static void CerrarDesdeFuera(Form pVentana)
+        {
+            Type hwnd = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd");
+            IntPtr ventana = (IntPtr)hwnd.GetProperty("WholeWindow").GetValue(hwnd.GetMethod("ObjectFromHandle").Invoke(null, new object[] { pVentana.Handle }));
+            IntPtr pantalla = XOpenDisplay(IntPtr.Zero);
+            XDestroyWindow(pantalla, ventana);
+            XCloseDisplay(pantalla);
+            global::HAPF00.Tests.Presentacion.Oficina.Esperar(() => !pVentana.IsHandleCreated);
+        }
 
         [Fact]
         public void Origen4_GrabacionManchasPdfLoVuelveAOrigen3YUnPuestoDesconocidoNoTienePermisos()
