@@ -450,7 +450,7 @@ namespace HAPF00.Presentacion
                     if (HAPFUtilFunciones.Val(thapf0DE["CCCENT"].ToString()) > 0)
                         txt0IBANDIG.Text = Hapf00UtilFuncionesGenerales.ObtenerSubstring(thapf0TL["TEXTOC"].ToString(), 2, 2);
                 }
-                else if (string.IsNullOrEmpty(thapf0TL["TEXTOC"].ToString().Trim()))
+                else if ((thapf0TL.Count > 0) && string.IsNullOrEmpty(thapf0TL["TEXTOC"].ToString().Trim()))
                     Hapf00Puente.BorrarRegistros(Hapf00Declaraciones.Carpeta00.thapf0TL);
 
                 IdiomaAntecedentes = thapf0DE["IDIOMA"].ToString();
