@@ -347,7 +347,7 @@ namespace HAPF00.Presentacion
             // Row 0 is the hidden row that holds taxpayer numbers. Its column to the left of the
             // clicked one is read. With a joint filing, a click on image column 9 reads
             // individual1 in column 8.
-            individual = uwg0Resumen.DisplayLayout.Rows[0].Cells[cellSelected - 1].Value.ToString();
+            individual = uwg0Resumen.DisplayLayout.Rows.GetRowWithListIndex(0).Cells[cellSelected - 1].Value.ToString();
 
             if (string.IsNullOrEmpty(individual)) return;
 

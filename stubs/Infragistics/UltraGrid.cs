@@ -313,6 +313,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow this[int index] { get { return filas[index]; } }
 
+        public UltraGridRow GetRowWithListIndex(int index) { return filas[index]; }
+
         public IEnumerator<UltraGridRow> GetEnumerator() { return filas.GetEnumerator(); }
 
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
