@@ -567,7 +567,7 @@ namespace HAPF00.Presentacion
             // lblPass
             // 
             this.lblPass.Bloqueado = false;
-            this.lblPass.Euskera = "Portu:";
+            this.lblPass.Euskera = "Pasahitza:";
             this.lblPass.Location = new System.Drawing.Point(286, 134);
             this.lblPass.Name = "lblPass";
             this.lblPass.Obligatorio = false;
@@ -578,7 +578,7 @@ namespace HAPF00.Presentacion
             // lblUsuario
             // 
             this.lblUsuario.Bloqueado = false;
-            this.lblUsuario.Euskera = "Helbide:";
+            this.lblUsuario.Euskera = "Erabiltzailea:";
             this.lblUsuario.Location = new System.Drawing.Point(48, 134);
             this.lblUsuario.Name = "lblUsuario";
             this.lblUsuario.Obligatorio = false;
