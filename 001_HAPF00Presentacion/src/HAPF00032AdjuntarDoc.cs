@@ -554,7 +554,7 @@ namespace HAPF00.Presentacion
             Hapf00Declaraciones.CodSede = 0;
             Hapf00Declaraciones.CodConexion = 0;
             HAPF00ValidacionUsuarioSede validaciondeUsario = null;
-            switch (HAPFParametros.IdentificacionSedeElectronica)
+            switch (Hapf00Declaraciones.OrigenUsuario ? 1 : HAPFParametros.IdentificacionSedeElectronica)
             {
                 case 1:
                     validaciondeUsario = Hapf00UtilFunciones.ValidarUsuarioSedeElectronicaCE("HAPF04", 2);
@@ -1652,8 +1652,8 @@ namespace HAPF00.Presentacion
             try
             {
                 // Both branches set validar here, so the first change of this checkbox already
-                // blocks actions. The other two representation handlers set validar only from
-                // their second change onward.
+                // blocks actions. The authoriser NIF box handler sets validar only from its
+                // second change onward.
                 if (!this.mensajeRV && !this.CargandoPantalla)
                 {
                     Hapf00UtilFunciones.MsgError(510);
@@ -1692,12 +1692,12 @@ namespace HAPF00.Presentacion
         {
             try
             {
-                // The first change of this checkbox only shows message 510 and does not set
-                // validar.
+                // The first change of this checkbox shows message 510 and also sets validar.
                 if (!this.mensajeRV && !this.CargandoPantalla)
                 {
                     Hapf00UtilFunciones.MsgError(510);
                     this.mensajeRV = true;
+                    this.validar = true;
                 }
                 else if (!this.CargandoPantalla)
                     this.validar = true;
