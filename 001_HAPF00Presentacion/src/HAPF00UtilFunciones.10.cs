@@ -206,7 +206,11 @@ namespace HAPF00.Presentacion
                         // Header totals are updated once per exported row of the declaration and
                         // person tables.
                         if (pNombreTabla == "THAPF0DE" || pNombreTabla == "THAPF0CP" || pNombreTabla == "THFPT0DE")
-                            TratamientoTablaCabeceras(pMitabla, pNombreTabla);
+                        {
+                            DataSet dsFila = pMitabla.Clone();
+                            dsFila.Tables[0].ImportRow(dr);
+                            TratamientoTablaCabeceras(dsFila, pNombreTabla);
+                        }
 
                         mTexto = new StringBuilder();
                         mTexto.Append(pFechaPuesto);
@@ -357,8 +361,8 @@ namespace HAPF00.Presentacion
                 {
                     HAPFDeclaraciones.TablaCabeceras.TotDec++;
 
-                    // The amount is read from the first row of the table, whatever the row being
-                    // exported. Negative amounts are added to their own total as absolute values.
+                    // The amount is read from the first row of the table passed in, which holds
+                    // the row being exported. Negative amounts are added to their own total as absolute values.
                     if (HAPFUtilFunciones.Val(pTablaATratar.Tables[0].Rows[0][strAux]) > 0)
                     {
                         HAPFDeclaraciones.TablaCabeceras.TotDecp++;
@@ -578,8 +582,8 @@ namespace HAPF00.Presentacion
                 //********** Proceso de rellenar cabeceras
                 if (Hapf00Declaraciones.ImpuestoActual == "PF")
                 {
-                    // The "PF" header is built per filer. Its return value is not checked.
-                    TratamientoLotesParticular(pFicheroZip.Substring(0, pFicheroZip.Length - 12));
+                    // The "PF" header is built per filer. A failure stops the export.
+                    if (!TratamientoLotesParticular(pFicheroZip.Substring(0, pFicheroZip.Length - 12))) return false;
                 }
                 else if (Hapf00Declaraciones.ImpuestoActual == "PT")
                 {
@@ -597,7 +601,7 @@ namespace HAPF00.Presentacion
                     sistemaCabecera.Totdecp = HAPFDeclaraciones.TablaCabeceras.TotDecp;
                     sistemaCabecera.Totdecn = HAPFDeclaraciones.TablaCabeceras.TotDecn;
                     sistemaCabecera.Totdec0 = HAPFDeclaraciones.TablaCabeceras.TotDec0;
-                    sistemaCabecera.Totimpn = HAPFDeclaraciones.TablaCabeceras.TotImpp;
+                    sistemaCabecera.Totimpp = HAPFDeclaraciones.TablaCabeceras.TotImpp;
                     sistemaCabecera.Totimpn = HAPFDeclaraciones.TablaCabeceras.TotImpn;
 
                     if (Hapf00Declaraciones.ImpuestoActual != "PT")
