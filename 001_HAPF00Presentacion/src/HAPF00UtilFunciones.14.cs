@@ -616,7 +616,7 @@ namespace HAPF00.Presentacion
                 }
                 if (pFecha.Substring(3).IndexOf("-") == 1)
                 {
-                    pFecha = pFecha.Substring(0, 3) + "0" + pFecha.Substring(4);
+                    pFecha = pFecha.Substring(0, 3) + "0" + pFecha.Substring(3);
                 }
                 else if (pFecha.Substring(3).IndexOf("-") != 2)
                 {
