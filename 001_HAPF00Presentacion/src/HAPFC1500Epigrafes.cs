@@ -265,13 +265,14 @@ namespace HAPF00.Presentacion
         {
             System.Collections.Generic.IEnumerable<FensaFen.Negocio.HAPFEpigrafe> optEpigrafes = null;
 
-            // Estimate types not listed here, such as "2" or "4", leave optEpigrafes null, so the
+            // Estimate types not listed here, such as "4", leave optEpigrafes null, so the
             // grid stays empty.
             switch (this.Txt1TIPEST.Text)
             {
                 case "":
                 case "0":
                 case "1":
+                case "2":
                 case "3":
                 case "5":
                     switch (this.Txt1ACTIVI.Text)
