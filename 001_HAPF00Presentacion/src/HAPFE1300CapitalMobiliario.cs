@@ -285,7 +285,7 @@ namespace HAPF00.Presentacion
 					{
 						Hapf00UtilFunciones.MsgError((int)AvisoPresentacion.PorcentajeIncorrecto);
 						this.sdg1CapitalPatrimonio[e.ColumnIndex, e.RowIndex].Value = cien;
-						this.sdg1CapitalPatrimonio.CurrentCell = this.sdg1CapitalPatrimonio[e.ColumnIndex, e.RowIndex];
+						this.sdg1CapitalPatrimonio.BeginInvoke(new MethodInvoker(() => this.sdg1CapitalPatrimonio.CurrentCell = this.sdg1CapitalPatrimonio[e.ColumnIndex, e.RowIndex]));
 					}
 					else if (HAPFUtilFunciones.Val(this.sdg1CapitalPatrimonio[e.ColumnIndex, e.RowIndex].Value) == 0)
 					{
