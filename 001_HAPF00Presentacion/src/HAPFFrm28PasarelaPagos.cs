@@ -1707,8 +1707,8 @@ namespace HAPF00.Presentacion {
                             // NumCarGuardada is set before ComprobarIdentificacion, which reads it
                             // to find the stored records of this folder.
                             Hapf00Declaraciones.NumCarGuardada = Convert.ToString(this.dgv0Declaraciones.Rows[indiceFilas].Cells["NUMCAR"].Value, CultureInfo.CurrentCulture);
-                            if (ComprobarIdentificacion(sNumDec, nif)) {
-                                falla = true;
+                            falla = ComprobarIdentificacion(sNumDec, nif);
+                            if (!falla) {
                                 break;
                             }
                         }
@@ -1854,7 +1854,7 @@ namespace HAPF00.Presentacion {
 
                             if (Hapf00Declaraciones.ImpuestoActual == "PT")
                             {
-                                imPago = Convert.ToDecimal(HAPFUtilFunciones.Val(HAPF00UtilPasarela.ValorBD0TL(Hapf00Declaraciones.NumCarGuardada, numDec, (short)TablaTL.ImportePago)), CultureInfo.CurrentCulture);
+                                if (!decimal.TryParse(HAPF00UtilPasarela.ValorBD0TL(Hapf00Declaraciones.NumCarGuardada, numDec, (short)TablaTL.ImportePago), NumberStyles.Number, CultureInfo.CurrentCulture, out imPago)) imPago = decimal.Zero;
                                 // A stored amount from an earlier request takes precedence. The
                                 // grid amount in cents is used only when nothing non-zero was
                                 // stored.
