@@ -972,6 +972,7 @@ namespace HAPF00.Presentacion
                         // variablación para miembro comisiones 6, para no comisionista 1
                         int tipoMC = Hapf00Declaraciones.ImpuestoActual == "PF"?Convert.ToInt32("6"):Convert.ToInt32("1");
                         resPt = lWS.CalculoExtemporaneas(tipoMC, "<SERVICE_KEY>", FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual, XML);
+                        recalcularTodo = false;
                     }
                     catch (Exception e)
                     {
