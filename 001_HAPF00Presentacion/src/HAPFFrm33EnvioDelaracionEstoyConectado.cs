@@ -318,6 +318,7 @@ namespace HAPF00.Presentacion
                     {
                         bIntranet = true;
                     }
+                    response.Close();
                 }
                 catch (Exception)
                 {
@@ -466,6 +467,7 @@ namespace HAPF00.Presentacion
                     {
                         bIntranet = true;
                     }
+                    response.Close();
                 }
                 catch (Exception)
                 {
