@@ -2178,7 +2178,7 @@ namespace HAPF00.Presentacion {
                                     ref contribuyente, ref millis, ref organizacionCorreo);
                             }
 
-                            if (hayAntecedentes) {
+                            if (!hayAntecedentes) {
                                 // Inicializamos al cursor del ratón
                                 Hapf00UtilFunciones.CursorDefecto();
                                 txt0DNIF.Text = "";
