@@ -284,9 +284,9 @@ namespace HAPF00.Presentacion
                     }
                     catch (Exception exc)
                     {
-                        // A lookup exception is reported and treated as an error flag, not
-                        // rethrown, so menu setup still goes on from here.
-                        errPuesto = true;
+                        // A lookup exception is reported and clears the success flag, so the
+                        // check below stops the menu setup.
+                        errPuesto = false;
                         HAPF00UtilErrores.TratamientoError(exc);
                     }
 

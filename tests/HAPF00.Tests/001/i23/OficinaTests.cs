@@ -75,6 +75,18 @@ namespace HAPF00.Tests.Presentacion
         }
     
 
+        /// <summary>The workstation's access type can't be asked (WHAPF000 at THAPFPAR 86 unreachable): the program's error, not the menus of full access.</summary>
+        [Fact]
+        public void Origen3_SinElServicioDePermisosDelPuestoElArranqueDaElError()
+        {
+            Dictionary<short, string> parametros = Oficina("3", "1");
+            parametros.Add(86, "http://127.0.0.1:9/WHAPF000.svc");
+            Programa.Ejecutar(programa =>
+            {
+                Assert.Contains(Arrancar(programa, "usu01", "host01"), m => m.Contains("Error al consultar los permisos del puesto"));
+            }, pParametros: parametros);
+        }
+
         [Fact]
         public void Origen3_LaVentanaDeErroresCerradaDesdeFueraMuestraElErrorDelAccesoAlHost()
         {
