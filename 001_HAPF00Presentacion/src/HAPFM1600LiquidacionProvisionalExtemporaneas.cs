@@ -1981,13 +1981,13 @@ namespace HAPF00.Presentacion
 
                                         decimal.TryParse(childNode.SelectSingleNode("Intereses").ChildNodes.Item(0).Value.ToString().Replace('.', ',').ToString(), out dcm2);
 
-                                        // Each matching declaration overwrites the flag, so it
-                                        // reflects only the last declaration in the reply that
-                                        // matched a visible taxpayer. For example, Recargo 12.50
+                                        // A matching declaration can only set the flag, so it is
+                                        // true if any declaration in the reply that matched a
+                                        // visible taxpayer has an amount. For example, Recargo 12.50
                                         // for the first taxpayer and 0/0 for the second leaves it
-                                        // false. A failed TryParse leaves 0 and counts as no
+                                        // true. A failed TryParse leaves 0 and counts as no
                                         // amount.
-                                        this.hayRecargoIntereses = (dcm1 > 0 || dcm2 > 0);
+                                        this.hayRecargoIntereses = this.hayRecargoIntereses || (dcm1 > 0 || dcm2 > 0);
                                         break;
                                     }
                                 }
