@@ -192,7 +192,7 @@ namespace HAPF00.Presentacion
 
                     // The PDF and the source files are deleted only after Save returns, so a
                     // failed save leaves them in place for the PolarZIP retry. A failure to delete
-                    // the PDF is ignored and does not change the result.
+                    // the PDF or a source file is ignored and does not change the result.
                     if (File.Exists(pdfFileName))
                     {
                         try
@@ -205,8 +205,14 @@ namespace HAPF00.Presentacion
                     }
                     foreach (FileInfo info3 in fileInfoArray)
                     {
-                        if (File.Exists(info3.FullName))
-                            File.Delete(info3.FullName);
+                        try
+                        {
+                            if (File.Exists(info3.FullName))
+                                File.Delete(info3.FullName);
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                     return true;
                 }
@@ -215,8 +221,8 @@ namespace HAPF00.Presentacion
                     HAPF00UtilErrores.TratamientoError(exception, HAPFUtilTratamientoErrores.Error(ficheroOrigen) + "@" + HAPFUtilTratamientoErrores.Error(ficheroDestino), false, false, true);
                     try
                     {
-                        // This fallback runs after any failure in the DotNetZip block, including
-                        // one raised during the deletes after a successful save. Move packs the
+                        // This fallback runs after any failure in the DotNetZip block before the
+                        // deletes that follow a successful save. Move packs the
                         // files and removes them. It does not add the PDF, and it uses the filter
                         // exactly as set above.
                         POLARZIPLib.PolarZIP polarzip = new POLARZIPLib.PolarZIP();
