@@ -505,7 +505,7 @@ namespace HAPF00.Presentacion
                                 pRegVa.ValPar = Convert.ToDecimal(pFilaVa["VALPAR"], CultureInfo.CurrentCulture);
                                 // NUMCUEN is parsed from its text under the current culture as a
                                 // 64-bit integer.
-                                pRegVa.NumCuen = (pFilaVa["NUMCUEN"] == null) ? 0 : Convert.ToInt64(pFilaVa["NUMCUEN"].ToString(), CultureInfo.CurrentCulture); ;
+                                pRegVa.NumCuen = (pFilaVa["NUMCUEN"] == null || pFilaVa["NUMCUEN"] == DBNull.Value) ? 0 : Convert.ToInt64(pFilaVa["NUMCUEN"].ToString(), CultureInfo.CurrentCulture); ;
                                 pRegVa.NumTit = Convert.ToDecimal(pFilaVa["NUMTIT"], CultureInfo.CurrentCulture);
                                 pRegVa.ValUni = Convert.ToDecimal(pFilaVa["VALUNI"], CultureInfo.CurrentCulture);
                                 pRegVa.NumPol = pFilaVa["NUMPOL"] == null ? "" : pFilaVa["NUMPOL"].ToString();
