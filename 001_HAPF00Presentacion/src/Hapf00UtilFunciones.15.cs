@@ -33,10 +33,12 @@ namespace HAPF00.Presentacion
             else
             {
                 // Normalises the text to dd-MM-yyyy so the format and date checks below always see
-                // one fixed layout. Convert.ToDateTime throws FormatException on text the current
-                // culture cannot parse, so that case never reaches the error message below.
-                pFechaNacimiento = Convert.ToDateTime(pFechaNacimiento, CultureInfo.CurrentCulture).ToString("dd-MM-yyyy");
-                if (!ComprobarFormatoFecha(pFechaNacimiento)) //Compruebo si el formato de la fecha es correcto como string
+                // one fixed layout. Text the current culture cannot parse is treated as an invalid
+                // date and reaches the error message below.
+                DateTime fechaNacimiento;
+                Boolean bolFechaLeida = DateTime.TryParse(pFechaNacimiento, CultureInfo.CurrentCulture, DateTimeStyles.None, out fechaNacimiento);
+                if (bolFechaLeida) pFechaNacimiento = fechaNacimiento.ToString("dd-MM-yyyy");
+                if (!bolFechaLeida || !ComprobarFormatoFecha(pFechaNacimiento)) //Compruebo si el formato de la fecha es correcto como string
                 {
                     bolSalida = false;
                 } else
@@ -297,7 +299,21 @@ namespace HAPF00.Presentacion
             // service means no update is reported.
             String lstrVersionActual = HAPF00UtilConstantes.Instancia.VersionActualAplicacion + ".0";
             //Comparamos cuales son mas antiguas y devolvemos si es necesario actualizar o no
-            return !String.IsNullOrEmpty(lstrVersionNueva) && Convert.ToDecimal(lstrVersionActual.Replace('.', ','), CultureInfo.InvariantCulture) < Convert.ToDecimal(lstrVersionNueva.Replace('.', ','), CultureInfo.InvariantCulture);
+            return !String.IsNullOrEmpty(lstrVersionNueva) && CompararVersiones(lstrVersionActual, lstrVersionNueva) < 0;
+        }
+
+        // Compara dos versiones segmento a segmento; los segmentos que faltan cuentan como 0.
+        private static Int32 CompararVersiones(String pVersion1, String pVersion2)
+        {
+            String[] partes1 = pVersion1.Split('.');
+            String[] partes2 = pVersion2.Split('.');
+            for (Int32 i = 0; i < Math.Max(partes1.Length, partes2.Length); i++)
+            {
+                Decimal parte1 = i < partes1.Length ? Convert.ToDecimal(partes1[i], CultureInfo.InvariantCulture) : 0;
+                Decimal parte2 = i < partes2.Length ? Convert.ToDecimal(partes2[i], CultureInfo.InvariantCulture) : 0;
+                if (parte1 != parte2) return parte1.CompareTo(parte2);
+            }
+            return 0;
         }
 
         /// <summary>
