@@ -114,7 +114,7 @@ namespace HAPF00.Presentacion
                 if (HAPDeclaracion.Carpeta00.estado.nomTabla == "THAPF0LQ" || HAPDeclaracion.Carpeta00.estado.nomTabla == "THAPFAUX")
                 {
                     /* Contribuyentes activos */
-                    indice = 8;
+                    indice = 9;
                     iIndicadorPersonaFisica = HAPUtils.NumeroContribuyentes(HAPDeclaracion.ListaContribuyentes);
                 }
                 else if (HAPDeclaracion.Carpeta00.estado.nomTabla == "THAPF0DE")
@@ -176,7 +176,7 @@ namespace HAPF00.Presentacion
                             {
                                 iPosicionAmpliada = iCampo; 
                                 // iCampo is reduced modulo 9 only for the existence test against
-                                // indice, which is 8 for these tables. The actual row index is
+                                // indice, which is 9 for these tables. The actual row index is
                                 // iPosicionAmpliada, and it is restored inside the "iCampo <
                                 // indice" branch.
                                 iCampo %= 9;
@@ -342,6 +342,7 @@ namespace HAPF00.Presentacion
             }
             catch (Exception ex)
             {
+                HAPDeclaracion.CargandoPantalla = false;
                 MessageBox.Show(ex.Message + Environment.NewLine + "Hapf00UtilFunciones.CargarPantalla", HAPPuente.ObtenerLiteral("litError"),
                     MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return false;
@@ -447,6 +448,8 @@ namespace HAPF00.Presentacion
                     ENEstado estado = new ENEstado();
                     Collection<Dictionary<string, object>> aux = HAPDeclaracion.TablaActual;
                     HAPDeclaracion.Carpeta00.estado.CopiarEstado(estado);
+                    try
+                    {
                     HAPDeclaracion.Carpeta00.estado.BorrarEstado();
                     HAPDeclaracion.Carpeta00.estado.nomTabla = "THAPF0FA";
                     // numPer1 3 through numPer2 97 selects the relative records of the family
@@ -471,8 +474,12 @@ namespace HAPF00.Presentacion
                             DatosAMostrar.Add(item);
                         }
                     }
+                    }
+                    finally
+                    {
                     estado.CopiarEstado(HAPDeclaracion.Carpeta00.estado);
                     HAPDeclaracion.TablaActual = aux;
+                    }
                 }
                 else if (pCcontrol.Name == "dgv1OtrasPersonas")
                 {
