@@ -89,7 +89,7 @@ namespace HAPF00.Presentacion
                                         // PresentacionException.
                                         if (_nomcam.Substring(0, 3) == "DNI")
                                         {
-                                            Hapf00UtilPuente.ModificarCampoDNI(nombreTabla, _registro, _nomcam, _filaPintada.Cells[i].Value.ToString());
+                                            Hapf00UtilPuente.ModificarCampoDNI(nombreTabla, _registro, _nomcam, _filaPintada.Cells[i].Value != null ? _filaPintada.Cells[i].Value.ToString() : string.Empty);
                                         }
                                         else if (_nomcam.Substring(0, 3) == "FEC")
                                         {

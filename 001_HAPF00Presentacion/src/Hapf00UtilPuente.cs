@@ -1191,7 +1191,7 @@ namespace HAPF00.Presentacion
                                     }
                                     else if (nomCampo.Substring(0, 3) == "DNI")
                                     {
-                                        ModificarCampoDNI(Hapf00Declaraciones.Carpeta00.estado.nomTabla, thapfaux, nomCampo, r.Cells[c].Value.ToString());
+                                        ModificarCampoDNI(Hapf00Declaraciones.Carpeta00.estado.nomTabla, thapfaux, nomCampo, r.Cells[c].Value != null ? r.Cells[c].Value.ToString() : string.Empty);
                                     }
                                     else
                                     {
