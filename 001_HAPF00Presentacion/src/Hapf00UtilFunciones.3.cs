@@ -156,16 +156,15 @@ namespace HAPF00.Presentacion
                             {
                                 if (Dgv[4, j].Value.ToString().Substring(3, 1) == "1")
                                 {
-                                    nom_Col = Dgv[4, j].Value.ToString().Substring(4).ToUpper(CultureInfo.CurrentCulture);
+                                    nom_Col = Dgv[4, j].Value.ToString().Split('+')[0].Substring(4).ToUpper(CultureInfo.CurrentCulture);
 
                                     // If the expression contains '+', a second field name is taken
-                                    // from characters 11 to 16. This assumes a fixed layout: a
-                                    // 4-character prefix, a 6-character name, '+', and then the
-                                    // second name with its own prefix. Only the first two fields
+                                    // from the part after '+', past its prefix. Each part has a
+                                    // 4-character prefix before its name. Only the first two fields
                                     // are added together.
                                     if (Dgv[4, j].Value.ToString().IndexOf('+') != -1)
                                     {
-                                        nom_Col_1 = Dgv[4, j].Value.ToString().Substring(11, 6).ToUpper(CultureInfo.CurrentCulture);
+                                        nom_Col_1 = Dgv[4, j].Value.ToString().Split('+')[1].Substring(4).ToUpper(CultureInfo.CurrentCulture);
                                         strSuma = (HAPFUtilFunciones.Val(tablaGrid[i][nom_Col])
                                             + HAPFUtilFunciones.Val(tablaGrid[i][nom_Col_1])).ToString(CultureInfo.CurrentCulture);
                                     }
