@@ -359,6 +359,7 @@ namespace HAPF00.Presentacion
         static public short VolcarDiccionariosATablasPatrimonio()
         {
             short result = 0;
+            string numCarBorrar = null;
             try
             {
                 Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
@@ -386,7 +387,7 @@ namespace HAPF00.Presentacion
                     //Borrar siempre, todas menos la 11111111111111111
                     if (Hapf00Declaraciones.Carpeta00.estado.numCar != "11111111111111111")
                     {
-                        BorradoCarpetaTablasDatosPatrimonio(Hapf00Declaraciones.Carpeta00.estado.numCar, false);
+                        numCarBorrar = Hapf00Declaraciones.Carpeta00.estado.numCar;
                     }
                 }
 
@@ -443,6 +444,10 @@ namespace HAPF00.Presentacion
                 }
                 // Every table in the new Carpeta is inserted in one call with mode "A" into
                 // "BdDatosRentaPatri". Result becomes 1 only if this call does not throw.
+                if (numCarBorrar != null)
+                {
+                    BorradoCarpetaTablasDatosPatrimonio(numCarBorrar, false);
+                }
                 HAPFopLocator.GetInstance().DatosDAO.InsertarRegistro(carpeta, Hapf00Declaraciones.ParametrosGenerales.DefCarpeta, "A", "BdDatosRentaPatri");//Se cambia de tabla al salir
                 result = 1;
             }
