@@ -527,12 +527,12 @@ namespace HAPF00.Presentacion
         private static bool AsignarCarpetaImagenRenta(bool pbolVieneDeAuto)
         {
             bool bCarPanyImagen = false;
-            TimeSpan tTime;
+            DateTime tTime;
             short lnumper = Hapf00Declaraciones.Carpeta00.estado.numPer1;
             short lnumdec = Hapf00Declaraciones.Carpeta00.estado.numDec;
             try
             {
-                tTime = DateTime.Now.TimeOfDay;
+                tTime = DateTime.Now;
                 while (true)
                 {
                     try
@@ -596,9 +596,9 @@ namespace HAPF00.Presentacion
                         // failures, message 51 asks the user whether to go on. Yes restarts the
                         // five-second window; any other answer leaves the loop, so the method
                         // returns false.
-                        if ((DateTime.Now.TimeOfDay.TotalSeconds - tTime.TotalSeconds) >= 5)
+                        if ((DateTime.Now - tTime).TotalSeconds >= 5)
                             if (MsgError(51) == System.Windows.Forms.DialogResult.Yes)
-                                tTime = DateTime.Now.TimeOfDay;
+                                tTime = DateTime.Now;
                             else
                                 break;
                         continue;

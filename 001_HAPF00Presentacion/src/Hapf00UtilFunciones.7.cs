@@ -22,7 +22,7 @@ namespace HAPF00.Presentacion
         private static bool AsignarCarpetaImagenPatr()
         {
             bool AsignarCarpetaImagen = false;
-            TimeSpan Hora = new TimeSpan();
+            DateTime Hora = new DateTime();
 
             Int16 numPer1 = Hapf00Declaraciones.Carpeta00.estado.numPer1;
             Int16 numDec = Hapf00Declaraciones.Carpeta00.estado.numDec;
@@ -31,7 +31,7 @@ namespace HAPF00.Presentacion
 
                 // The time is recorded so that failures are retried silently for 5 seconds before
                 // the user is asked whether to keep trying.
-                Hora = DateTime.Now.TimeOfDay;
+                Hora = DateTime.Now;
                 while (true)
                 {
                     try
@@ -81,12 +81,11 @@ namespace HAPF00.Presentacion
                     }
                     catch (Exception)
                     {
-                        // This compares only the time of day, so a retry that crosses midnight
-                        // gives a negative difference and keeps looping without asking until 5
-                        // seconds have passed in the new day.
-                        if (DateTime.Now.TimeOfDay.TotalSeconds - Hora.TotalSeconds >= 5)
+                        // This compares the full date and time, so a retry that crosses midnight
+                        // still asks the user once 5 seconds have passed.
+                        if ((DateTime.Now - Hora).TotalSeconds >= 5)
                             if (MsgError((short)51) == System.Windows.Forms.DialogResult.Yes)
-                                Hora = DateTime.Now.TimeOfDay;
+                                Hora = DateTime.Now;
                             else break;
                     }
                 }
@@ -496,8 +495,8 @@ namespace HAPF00.Presentacion
                 }
                 // Non-success HTTP statuses throw a WebException, so they end up as false through
                 // the catch block.
-                System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
-                return response.StatusCode == System.Net.HttpStatusCode.OK;
+                using (System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse())
+                    return response.StatusCode == System.Net.HttpStatusCode.OK;
             }
             catch (Exception e)
             {
