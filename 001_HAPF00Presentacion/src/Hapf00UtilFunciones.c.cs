@@ -562,7 +562,7 @@ namespace HAPF00.Presentacion
 
                                 if (Hapf00Puente.NumeroRegistrosTabla(Hapf00Declaraciones.Carpeta00.thapf0DE) != 0)
                                 {
-                                    Hapf00Declaraciones.Carpeta00.estado.numCar = "THAPF0DE";
+                                    Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0DE";
                                     registroDE = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0DE);
 
                                     if ((registroDE["TIPDEC"].ToString() != "I") || ((string.IsNullOrEmpty(registroDE["PROPUE"].ToString()) && realF == "S")))
