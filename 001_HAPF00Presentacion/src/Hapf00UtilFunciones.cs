@@ -429,7 +429,7 @@ namespace HAPF00.Presentacion
                     vPatrAdicional[fil] = -1;
 
                 // CargandoPantalla stays true while the controls are written. Every exit from this
-                // method sets it back to false, except the outer catch.
+                // method sets it back to false.
                 Hapf00Declaraciones.CargandoPantalla = true;
                 //Borramos los controles de la pantalla.
                 LimpiarPantalla(pForm.Controles);
@@ -514,10 +514,10 @@ namespace HAPF00.Presentacion
                                Hapf00Declaraciones.Carpeta00.estado.nomTabla == DefCons.nomTHAPFAUX)
                             {
                                 vPPosic = index2;
-                                // index2 is cut to the range 0..8 only for the range test below.
+                                // index2 is cut to the range 0..7 only for the range test below.
                                 // When the test passes, the actual record index is then taken from
                                 // vPPosic.
-                                index2 = (index2 % 9);
+                                index2 = (index2 % 8);
 
                                 // For THAPF0LQ and THAPFAUX, vPPosic is the control's Index, and
                                 // the controls come in groups of 8. With 3 contributors
@@ -691,6 +691,7 @@ namespace HAPF00.Presentacion
             }
             catch (Exception ex)
             {
+                Hapf00Declaraciones.CargandoPantalla = false;
                 MessageBox.Show(ex.Message + System.Environment.NewLine + "Hapf00UtilFunciones.CargarPantalla",
                                 Hapf00Puente.ObtenerLiteral("litError"),
                                 MessageBoxButtons.OK,
