@@ -586,9 +586,8 @@ namespace HAPF00.Presentacion
                 else
                 {
                     validacion = cteValidarFallecido;
-                    // The result of the recursive resend is ignored. This call then goes on to its
-                    // own checks using its own buffer.
-                    LlamarHost(filaActual, arrDatosHost, validacion, cadenaEnvio, cadenaBuffer, pDatosSalida); 
+                    // The result of the recursive resend is returned as the result of this call.
+                    return LlamarHost(filaActual, arrDatosHost, validacion, cadenaEnvio, cadenaBuffer, pDatosSalida); 
                 }
             }
             else if (cadenaBuffer.Substring(11, 3) == cteAnularSaldo)
@@ -622,7 +621,7 @@ namespace HAPF00.Presentacion
                     // Sending again with 0099 asks the host to skip validation for a deceased
                     // taxpayer.
                     validacion = cteNoValidar;
-                    LlamarHost(filaActual, arrDatosHost, validacion, cadenaEnvio, cadenaBuffer, pDatosSalida); 
+                    return LlamarHost(filaActual, arrDatosHost, validacion, cadenaEnvio, cadenaBuffer, pDatosSalida); 
                 }
             }
             else if (cadenaBuffer.Substring(11, 3) == cteProblemaCuentasRentafacil)
