@@ -517,10 +517,10 @@ namespace HAPF00.Presentacion
                 {
                     if (sCampo[i].Length != 0)
                     {
-                        // Without "Index" in pCampo, the screen counts as one record. Otherwise
-                        // each control whose name contains the whole pCampo and whose trimmed text
+                        // Without "Index" in the part, the screen counts as one record. Otherwise
+                        // each control whose name contains the part and whose trimmed text
                         // is neither empty nor "0" adds one.
-                        if (pCampo.IndexOf("Index") == -1)
+                        if (sCampo[i].IndexOf("Index") == -1)
                         {
                             iDato = 1;
                         }
@@ -528,7 +528,7 @@ namespace HAPF00.Presentacion
                         {
                             foreach (Control ctrl in pForm.Controles)
                             {
-                                if ((ctrl.Name.IndexOf(pCampo) != -1) && (!string.IsNullOrEmpty(ctrl.Text.Trim()) && ctrl.Text.Trim() != "0"))
+                                if ((ctrl.Name.IndexOf(sCampo[i]) != -1) && (!string.IsNullOrEmpty(ctrl.Text.Trim()) && ctrl.Text.Trim() != "0"))
                                 {
                                     iDato++;
                                 }
@@ -565,7 +565,7 @@ namespace HAPF00.Presentacion
 
                 int iPos = 0;
                 // Same rule as the PantallaMarco overload. The '+' split decides how many passes
-                // run, and each pass matches the whole pCampo.
+                // run, and each pass matches its own part.
                 iPos = pCampo.IndexOf('+');
                 if (iPos >= 0)
                 {
@@ -584,7 +584,7 @@ namespace HAPF00.Presentacion
                     {
                         // Names without "Index" mean a single record. Otherwise non-blank, non-"0"
                         // matching controls are counted.
-                        if (pCampo.IndexOf("Index") == -1)
+                        if (sCampo[i].IndexOf("Index") == -1)
                         {
                             iDato = 1;
                         }
@@ -592,7 +592,7 @@ namespace HAPF00.Presentacion
                         {
                             foreach (Control ctrl in ((FormBase)pForm).Controles)
                             {
-                                if ((ctrl.Name.IndexOf(pCampo) != -1) && (!string.IsNullOrEmpty(ctrl.Text.Trim()) && ctrl.Text.Trim() != "0"))
+                                if ((ctrl.Name.IndexOf(sCampo[i]) != -1) && (!string.IsNullOrEmpty(ctrl.Text.Trim()) && ctrl.Text.Trim() != "0"))
                                 {
                                     iDato++;
                                 }
@@ -841,7 +841,7 @@ namespace HAPF00.Presentacion
                                 // the grid routine's changes to estado.tipo do not outlive this
                                 // call.
                                 short iTipo = Hapf00Declaraciones.Carpeta00.estado.tipo;
-                                iTipo = 0;
+                                Hapf00Declaraciones.Carpeta00.estado.tipo = 0;
                                 
                                 // Only the first grid found on the carers screen is saved; the
                                 // loop breaks after it.
@@ -1058,7 +1058,7 @@ namespace HAPF00.Presentacion
                             {
                                 // estado.tipo is reset to 0 around the carers grid save.
                                 short iTipo = Hapf00Declaraciones.Carpeta00.estado.tipo;
-                                iTipo = 0;
+                                Hapf00Declaraciones.Carpeta00.estado.tipo = 0;
                                 Hapf00UtilFunciones.GuardarGridCuidadoresConvividores((SortedDataGridView)ctrl);
 
                                 Hapf00Declaraciones.Carpeta00.estado.tipo = iTipo;
@@ -1200,7 +1200,7 @@ namespace HAPF00.Presentacion
                                             // Date cells are parsed with the current culture. An
                                             // empty or null cell converts to the DateTime default,
                                             // which is then stored as empty.
-                                            DateTime dTFecha = Convert.ToDateTime(r.Cells[c].Value, CultureInfo.CurrentCulture);
+                                            DateTime dTFecha = (r.Cells[c].Value as string) == string.Empty ? DateTime.MinValue : Convert.ToDateTime(r.Cells[c].Value, CultureInfo.CurrentCulture);
                                             string sFecha = dTFecha.ToString("yyyy-MM-dd", CultureInfo.CurrentCulture);
                                             if (sFecha == "0001-01-01")
                                                 sFecha = string.Empty;
