@@ -79,7 +79,7 @@ namespace HAPF00.Presentacion
                 // both sides of the test are the same call. Otherwise the stored code is copied.
                 if (!cbo1REGECO.Enabled)
                     txt1REGECOIndex1.Text = String.Empty;
-                if (String.IsNullOrEmpty(cbo1REGECO.TextBD()) || String.IsNullOrEmpty(cbo1REGECO.TextBD()))
+                else if (String.IsNullOrEmpty(cbo1REGECO.TextBD()) || String.IsNullOrEmpty(cbo1REGECO.TextBD()))
                     txt1REGECOIndex1.Text = String.Empty;
                 else
                     txt1REGECOIndex1.Text = cbo1REGECO.TextBD();
