@@ -151,7 +151,7 @@ namespace HAPF00.Presentacion
             
             Hapf00UtilFunciones.Inicializar(this);
 
-            if (txt1RELACI.Text == "XD" && txt1RELACI.Text == "XC")
+            if (txt1RELACI.Text == "XD" || txt1RELACI.Text == "XC")
             {
                 PintarPantallaHijosNoConviven();
             }
