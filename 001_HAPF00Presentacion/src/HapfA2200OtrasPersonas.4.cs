@@ -1267,6 +1267,7 @@ namespace HAPF00.Presentacion
                 string[] arrayAux = new string[1];
                 arrayAux[0] = "'" + lblPariente.Text + "'";
                 Hapf00UtilFunciones.MsgError(229, arrayAux);
+                return retorno;
             }
 
             if (!string.IsNullOrEmpty(txt1FECNAC.Text))
