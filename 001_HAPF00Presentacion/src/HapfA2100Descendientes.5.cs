@@ -926,6 +926,7 @@ namespace HAPF00.Presentacion
         catch ( Exception ex )
         {
           HAPF00UtilErrores.TratamientoError ( ex ) ;
+          return resultado ;
         }
         finally
         {
