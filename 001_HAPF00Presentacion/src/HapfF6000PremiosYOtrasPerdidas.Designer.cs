@@ -139,6 +139,8 @@ namespace HAPF00.Presentacion
 
                     #region Reset Otras
                     tlpPerdidas.Enabled = false;
+                    txt1PEBIGI.Text = string.Empty;
+                    txt1GABIGI.Text = string.Empty;
                     lblPerdida.Obligatorio = false;
                     lblPerdida.Enabled = false;
 

@@ -289,6 +289,23 @@ namespace HAPF00.Tests.Presentacion
         }
 
         [Fact]
+        public void PremiosYOtrasPerdidas_AlPasarDeOtrasPerdidasAPremioEnMetalicoNoSeGuardaLaPerdida()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco premios = Abrir(ventana, 706);
+                Assert.IsType<HapfF6000PremiosYOtrasPerdidas>(premios);
+                Teclear(premios, "txt1IDENTI", "PREMIO", "cbo1TIPELE", Hapf00Puente.ObtenerLiteral("HAPFF6000_t03"), "txt1PEBIGI", "500");
+                Guardar(premios, "cbo1TIPELE", Hapf00Puente.ObtenerLiteral("HAPFF6000_t01"), "txt1GANELE", "1000");
+
+                Dictionary<string, object> premio = Registros("THAPF0GP", 6).Single();
+                Assert.Equal("1", premio["TIPELE"].ToString());
+                Assert.Equal(1000m, Decimal(premio, "GANELE"));
+                Assert.Equal(0m, Decimal(premio, "PEBIGI"));
+            });
+        }
+
+        [Fact]
         public void PerdidasEjerciciosAnteriores_SeGuardanEnThapf0coYSeCompensan()
         {
             EnVentana(ventana =>
