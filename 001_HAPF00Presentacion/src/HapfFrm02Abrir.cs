@@ -1717,16 +1717,16 @@ namespace HAPF00.Presentacion
                         // The FEN and FGR text comes from CompFecha and is re-parsed with the
                         // current culture, then sent as yyyy-MM-dd. Empty cells are sent as empty
                         // strings.
-                        if (!string.IsNullOrEmpty(reg.Cells["FEN"].Value.ToString())) pstrFechaEnvio = Convert.ToDateTime(reg.Cells["FEN"].Value.ToString(), CultureInfo.CurrentCulture).ToString("yyyy-MM-dd");
+                        if (msg0Declaraciones.Columns.Contains("FEN") && !string.IsNullOrEmpty(reg.Cells["FEN"].Value.ToString())) pstrFechaEnvio = Convert.ToDateTime(reg.Cells["FEN"].Value.ToString(), CultureInfo.CurrentCulture).ToString("yyyy-MM-dd");
 
                         string pstrFechaGrabacion = string.Empty;
-                        if (!string.IsNullOrEmpty(reg.Cells["FGR"].Value.ToString())) pstrFechaGrabacion = Convert.ToDateTime(reg.Cells["FGR"].Value.ToString(), CultureInfo.CurrentCulture).ToString("yyyy-MM-dd");
+                        if (msg0Declaraciones.Columns.Contains("FGR") && !string.IsNullOrEmpty(reg.Cells["FGR"].Value.ToString())) pstrFechaGrabacion = Convert.ToDateTime(reg.Cells["FGR"].Value.ToString(), CultureInfo.CurrentCulture).ToString("yyyy-MM-dd");
 
                         // Borrador is true only for "S". An empty puesto is sent as 0.
                         paramDeclaraciones.Add(
                             new IDeclaracion
                             {
-                                Borrador = reg.Cells["BOR"].Value.ToString() != "S" ? false : true,
+                                Borrador = !msg0Declaraciones.Columns.Contains("BOR") || reg.Cells["BOR"].Value.ToString() != "S" ? false : true,
                                 FechaEnvio = pstrFechaEnvio,
                                 FechaGrabacion = pstrFechaGrabacion,
                                 Nif = reg.Cells["DNI"].Value.ToString(),
