@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.ServiceModel;
 using System.Text;
 using System.Windows.Forms;
 using HAPF00.Logica;
@@ -680,9 +681,9 @@ namespace HAPF00.Presentacion
 
                     if (obteniendoDatos && ValidarRangoFechas())
                     {
-                        // Rows are reloaded only when the grid is empty; a failed validation
-                        // clears it, so the next accepted date reloads.
-                        if (grdDeclaraciones.Rows.Count == 0)
+                        // Rows are reloaded when the grid is empty, or always when reobtaining,
+                        // since the listed returns depend on the date.
+                        if (grdDeclaraciones.Rows.Count == 0 || reobtenerLotes)
                             CargarGridConCarpetas();
                         CalculaFichero();
                         correcto = true;
@@ -1029,7 +1030,15 @@ namespace HAPF00.Presentacion
                     {
                         mensaje = excepcion.Message;
                     }
-                    // Codes 1 to 89, or a PresentacionException from the call, are logged and the
+                    catch (CommunicationException excepcion)
+                    {
+                        mensaje = excepcion.Message;
+                    }
+                    catch (TimeoutException excepcion)
+                    {
+                        mensaje = excepcion.Message;
+                    }
+                    // Codes 1 to 89, or a caught exception from the call, are logged and the
                     // user is asked whether to go on. On Yes every declaration is marked "E" and
                     // nothing is stored through GuardarRV.
                     if (!String.IsNullOrEmpty(mensaje) || (result > 0 && result < 90))
