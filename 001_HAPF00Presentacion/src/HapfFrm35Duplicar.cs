@@ -354,10 +354,10 @@ namespace HAPF00.Presentacion
                                 Hapf00Declaraciones.Carpeta00.estado.nomTabla = pNomTabla;
                                 Hapf00Declaraciones.Carpeta00.estado.numSec = numSec;
 
-                                // This is reassigned on every removed TIPO 1 record. After the
-                                // loop it holds the result for the last one handled, which is the
-                                // lowest index because the walk runs backwards.
-                                esvivhab = Hapf00UtilFunciones.EsviviendaHabitual();
+                                // This is set when any removed TIPO 1 record is the habitual
+                                // dwelling, and it stays set for the rest of the loop.
+                                if (Hapf00UtilFunciones.EsviviendaHabitual())
+                                    esvivhab = true;
                             }
 
                         EliminarRegistrosRelacionados0TL(pNomTabla, tipo, numSec);
