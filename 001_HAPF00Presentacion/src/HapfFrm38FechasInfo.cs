@@ -363,7 +363,7 @@ namespace HAPF00.Presentacion
                 // earlier value to be returned.
                 this.fecha = "";
 
-                if (tipo == TipoAceptarVolver2)
+                if (tipo == TipoAceptarVolver2 && dni != "")
                 {
                     if (this.txt0FecNaci.Text == "")
                     {
