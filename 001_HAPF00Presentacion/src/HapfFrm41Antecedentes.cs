@@ -4003,7 +4003,7 @@ namespace HAPF00.Presentacion
                     HAPFUtilFunciones.Val(Hapf00Puente.ValorCampo(Hapf00Declaraciones.Carpeta00.thapf0CP, "ORIGEN")) == 500)
                 {
                     FormLlamante.MostrarMenuRenta(true);
-                    Hapf00Declaraciones.Carpeta00.estado.numCar = string.Empty;
+                    estadoAnterior.numCar = string.Empty;
 
                     Hapf00UtilFunciones.CargarMarco(FormLlamante, 1);
                 }
@@ -4340,8 +4340,11 @@ namespace HAPF00.Presentacion
                         }
                         break;
                     case "PT":
-                        lblContruyendo.Visible = true;
-                        CargarPantalla();
+                        Invoke((MethodInvoker)delegate
+                        {
+                            lblContruyendo.Visible = true;
+                            CargarPantalla();
+                        });
 
                         if (!Hapf00Funciones.EliminarAntecedentes()) return;
 
