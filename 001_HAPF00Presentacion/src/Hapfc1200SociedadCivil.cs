@@ -570,7 +570,7 @@ namespace HAPF00.Presentacion
                     if (!valCorrecto)
                     {
                         sdg[e.ColumnIndex, e.RowIndex].Value = string.Empty;
-                        sdg.CurrentCell = sdg[e.ColumnIndex, e.RowIndex];
+                        sdg.BeginInvoke(new MethodInvoker(() => sdg.CurrentCell = sdg[e.ColumnIndex, e.RowIndex]));
                     }
 
                 }
