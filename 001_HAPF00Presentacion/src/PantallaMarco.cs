@@ -99,9 +99,9 @@ namespace HAPF00.Presentacion {
                     // The composed title passes through the Mono correction before being assigned
                     // to the host window.
                     Hapf00UtilFunciones.CorregirCadenaMono(ref str);
-                    // The title is written through FormLlamante rather than frmHijo, so
-                    // FormLlamante must already be set by the time Text is assigned.
-                    this.FormLlamante.Text = str;
+                    // The title is written through the checked parent form, so it works even
+                    // before FormLlamante is captured on load.
+                    frmHijo.Text = str;
                 }
                 base.Text = value;
             }
