@@ -177,9 +177,9 @@ namespace HAPF00.Presentacion
         **/
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Tab)
+            if (e.KeyCode == Keys.Tab && this.CurrentCell != null)
             {
-                // CurrentCell must not be null here, otherwise Tab throws.
+                // Without a current cell, Tab is left to the base handler.
                 int curColIx = this.CurrentCell.ColumnIndex;
                 int currentRow = this.CurrentCell.RowIndex;
                 bool isSetCell = true;
@@ -200,10 +200,14 @@ namespace HAPF00.Presentacion
                             else if (currentRow < (this.Rows.Count - 1))
                             {
                                 // From the last column, the search jumps to column 0 of the next
-                                // row. On the last cell of the last row neither branch runs, so
-                                // the current cell itself is checked and can be chosen again.
+                                // row. On the last cell of the last row the search stops here and
+                                // wraps to the top of the grid below.
                                 currRow = currentRow + 1;
                                 isSetCell = false;
+                            }
+                            else
+                            {
+                                break;
                             }
                         }
 

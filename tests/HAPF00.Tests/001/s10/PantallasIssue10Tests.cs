@@ -484,6 +484,27 @@ namespace HAPF00.Tests.Presentacion
         }
 
         [Fact]
+        public void RejillaSinCeldaActual_ElTabuladorNoFalla()
+        {
+            Programa.EnHiloUI(() =>
+            {
+                using (Form ventana = new Form())
+                using (SortedDataGridView rejilla = new SortedDataGridView { AllowUserToAddRows = false })
+                {
+                    rejilla.Columns.Add("IDENTI", "IDENTI");
+                    ventana.Controls.Add(rejilla);
+                    ventana.Show();
+                    Assert.Null(rejilla.CurrentCell);
+
+                    typeof(SortedDataGridView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(rejilla, new object[] { new KeyEventArgs(Keys.Tab) });
+
+                    Assert.Null(rejilla.CurrentCell);
+                }
+            });
+        }
+
+        [Fact]
         public void ArrendamientosLocales_ElDialogoGuardaLosLocalesDeLaActividad()
         {
             EnVentana(ventana =>
