@@ -281,13 +281,13 @@ namespace HAPF00.Presentacion
 					ComprobarSigno(ref values);
 					break;
 				case TBFormats.DecimalSinSigno:
-					values = "1234567890," + controlKeys;			
+					values = "1234567890" + controlKeys;			
 					if (m.WParam == (IntPtr)46)//Comprobamos el separador decimal
 						m.WParam = (IntPtr)(int)DecSeparator;
 					ComprobarComa(ref values);
 					break;
 				case TBFormats.DecimalConSigno:
-					values = "1234567890," + controlKeys;
+					values = "1234567890" + controlKeys;
 					if (m.WParam == (IntPtr)46)//Comprobamos el separador decimal
 						m.WParam = (IntPtr)(int)DecSeparator;
 					ComprobarComa(ref values);
@@ -911,11 +911,12 @@ namespace HAPF00.Presentacion
 			Type myType = System.Type.GetType(this.GetType().AssemblyQualifiedName);
 			TextBoxConFormato clon =
 				(TextBoxConFormato) Activator.CreateInstance(myType);
-			foreach (FieldInfo fi in this.GetType().GetFields()) 
+			for (Type t = this.GetType(); t != typeof(TextBoxConFormato).BaseType; t = t.BaseType)
+			foreach (FieldInfo fi in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) 
 			{
 				valor = fi.GetValue(this); 
 				// Set value of field in cloned type 
-				clon.GetType().GetField(fi.Name).SetValue(clon, valor); 
+				fi.SetValue(clon, valor); 
 			}
 			return clon;
 		}
@@ -1019,15 +1020,16 @@ namespace HAPF00.Presentacion
 				default:
 					strValor = this.Text.ToCharArray();
 					strnumber = "";
+					bool bolImporte = vFormat == TBFormats.Importe || vFormat == TBFormats.ImporteConSigno || vFormat == TBFormats.Porcentaje;
 					for (int i=0;i<strValor.Length;i++)
 					{
 						//Comprobamos el separador decimal
-						if (strValor[i] == '.')
+						if (strValor[i] == '.' && !bolImporte)
 							strValor[i] = ',';
 						strnumber += strValor[i];
 					}
 					valor =
-						double.Parse(strnumber,NumberStyles.Float ,System.Globalization.CultureInfo.CurrentCulture);
+						double.Parse(strnumber,bolImporte ? NumberStyles.Float | NumberStyles.AllowThousands : NumberStyles.Float ,System.Globalization.CultureInfo.CurrentCulture);
 					break;
 			}
 			return valor;
