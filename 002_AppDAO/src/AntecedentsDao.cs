@@ -27,6 +27,8 @@ namespace HAPF00.DAO
         /// <param name="pSalida">Datos de salida del procedimiento</param>
         public Boolean SubmitAntecedents(HapfDaoConexionDB2 db2, HAPF00.Negocio.HAPF00Entrada pEntrada, bool pRellamada, string pUsuarioRed, HAPF00.Negocio.Hapf00SalidaProcAlma pSalida)        
               {
+            DB2Command cmd = null;
+            DB2DataAdapter adapter = null;
             // False is returned for every rejection code; true only when a first call commits its
             // rows, or when a recursive recall returns true.
             Boolean respuesta = false;                
@@ -41,7 +43,7 @@ namespace HAPF00.DAO
                 string XHAPF002 = "XHAPF002";
                 DataTable table = new DataTable();
             
-                DB2Command cmd = new DB2Command();
+                cmd = new DB2Command();
                 DB2Parameter param = new DB2Parameter();
                 cmd.Connection = db2.Conexion;
                 cmd.CommandText = XHAPF002;
@@ -54,7 +56,7 @@ namespace HAPF00.DAO
                 // rows. That path commits as well.
                 cmd.Transaction = db2.Conexion.BeginTransaction();
 
-                DB2DataAdapter adapter = new DB2DataAdapter(cmd);
+                adapter = new DB2DataAdapter(cmd);
                 // Lanzamos la ejecución del stored procedure
                 adapter.Fill(table);
                 string resultSP = Convert.ToString(cmd.Parameters["@SPROCODERR"].Value, System.Globalization.CultureInfo.CurrentCulture);
@@ -145,6 +147,15 @@ namespace HAPF00.DAO
                 }
             finally
                 { 
+                if (adapter != null)
+                    adapter.Dispose();
+                if (cmd != null)
+                    {
+                    // Disposing a transaction that is still pending rolls it back
+                    if (cmd.Transaction != null)
+                        cmd.Transaction.Dispose();
+                    cmd.Dispose();
+                    }
                 }
             }
         #region Métodos privados

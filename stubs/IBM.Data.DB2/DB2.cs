@@ -35,7 +35,7 @@ namespace IBM.Data.DB2
 
         public DB2Transaction BeginTransaction()
         {
-            return new DB2Transaction(Interna.BeginTransaction());
+            return new DB2Transaction(Interna.BeginTransaction(), this);
         }
     }
 
@@ -43,10 +43,16 @@ namespace IBM.Data.DB2
     {
         internal readonly MySqlTransaction Interna;
 
-        internal DB2Transaction(MySqlTransaction pInterna)
+        private readonly DB2Connection conexion;
+
+        internal DB2Transaction(MySqlTransaction pInterna, DB2Connection pConexion)
         {
             Interna = pInterna;
+            conexion = pConexion;
         }
+
+        /// <summary>The connection while the transaction is pending; null once it is committed or rolled back.</summary>
+        public DB2Connection Connection { get { return Interna.Connection == null ? null : conexion; } }
 
         public void Commit()
         {
@@ -56,6 +62,11 @@ namespace IBM.Data.DB2
         public void Rollback()
         {
             Interna.Rollback();
+        }
+
+        public void Dispose()
+        {
+            Interna.Dispose();
         }
     }
 
@@ -123,6 +134,8 @@ namespace IBM.Data.DB2
             return -1;
         }
 
+        public void Dispose() { }
+
         /// <summary>Runs the command on MariaDB and hands back its result sets, its output parameters set.</summary>
         internal DataSet Ejecutar()
         {
@@ -182,6 +195,8 @@ namespace IBM.Data.DB2
         {
             comando = pComando;
         }
+
+        public void Dispose() { }
 
         public int Fill(DataSet pDatos)
         {
