@@ -42,12 +42,13 @@ namespace HAPF00.DAO
             int respuesta = 0;
             string XHAPF008 = "XHAPF008";
             DB2DataReader dr = null;
+            DB2Command cmd = null;
             var errorMsg = "";
             
             try
             {
                 // Llamada a BBDD
-                DB2Command cmd = new DB2Command();
+                cmd = new DB2Command();
                 DB2Parameter param = new DB2Parameter();
                 cmd.Connection = db2.Conexion;
                 cmd.CommandText = XHAPF008;
@@ -100,6 +101,10 @@ namespace HAPF00.DAO
             }
             finally
             {
+                if (dr != null)
+                    dr.Close();
+                if (cmd != null)
+                    cmd.Dispose();
                 if (errorMsg.Length > 0)
                 {
                     errorMsg = errorMsg + Environment.NewLine + "HAPF00DAOXhapf008.Xhapf008@@"
