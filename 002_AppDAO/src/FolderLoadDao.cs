@@ -63,6 +63,7 @@ namespace HAPF00.DAO
                     if (codigoError == 1)
                     {
                         pTextoError = "Mensaje: " + cmd.Parameters["@SPROMENSAJE"].Value.ToString().Trim();
+                        dr.Close();
                         return null;
                     }
                     string msg = "Error: " + codigoError + " | Código: " + cmd.Parameters["@SPROSQLCODE"].Value.ToString().Trim() + " | Tabla: " + cmd.Parameters["@SPROSQLTABL"].Value.ToString().Trim() + " | Acción: " + cmd.Parameters["@SPROSQLACCI"].Value.ToString().Trim();
@@ -245,6 +246,7 @@ namespace HAPF00.DAO
                         aDescTabla = Hapf00Declaraciones.Carpeta00.GetTabla(nomTabla);
                         aDescTablaPais = Hapf00Declaraciones.ParametrosGenerales.DefCarpeta.GetTabla(nomTabla);
                         Hapf00Declaraciones.TablaActual = HAPFUtilFunciones.ToCollection((Dictionary<string, object>[])HAPFUtilDiccionario.TablaCorrespondiente(aDescTabla));
+                        corele = Hapf00Declaraciones.TablaActual.Count;
                         corelt = Hapf00Declaraciones.TablaActual.Count + 1;
                         HAPFUtilFunciones.CrearRegistros(Hapf00Declaraciones.ParametrosGenerales, aDescTabla, Hapf00Declaraciones.Carpeta00.estado, corelt, ref Hapf00Declaraciones.TablaActual);
 
@@ -278,6 +280,7 @@ namespace HAPF00.DAO
                         aDescTabla = Hapf00Declaraciones.Carpeta00.GetTabla(nomTabla);
                         aDescTablaPais = Hapf00Declaraciones.ParametrosGenerales.DefCarpeta.GetTabla(nomTabla);
                         Hapf00Declaraciones.TablaActual = HAPFUtilFunciones.ToCollection((Dictionary<string, object>[])HAPFUtilDiccionario.TablaCorrespondiente(aDescTabla));
+                        corele = Hapf00Declaraciones.TablaActual.Count;
                         corelt = Hapf00Declaraciones.TablaActual.Count + 1;
                         HAPFUtilFunciones.CrearRegistros(Hapf00Declaraciones.ParametrosGenerales, aDescTabla, Hapf00Declaraciones.Carpeta00.estado, corelt, ref Hapf00Declaraciones.TablaActual);
 
@@ -306,6 +309,7 @@ namespace HAPF00.DAO
                         aDescTabla = Hapf00Declaraciones.Carpeta00.GetTabla(nomTabla);
                         aDescTablaPais = Hapf00Declaraciones.ParametrosGenerales.DefCarpeta.GetTabla(nomTabla);
                         Hapf00Declaraciones.TablaActual = HAPFUtilFunciones.ToCollection((Dictionary<string, object>[])HAPFUtilDiccionario.TablaCorrespondiente(aDescTabla));
+                        corele = Hapf00Declaraciones.TablaActual.Count;
                         corelt = Hapf00Declaraciones.TablaActual.Count + 1;
                         HAPFUtilFunciones.CrearRegistros(Hapf00Declaraciones.ParametrosGenerales, aDescTabla, Hapf00Declaraciones.Carpeta00.estado, corelt, ref Hapf00Declaraciones.TablaActual);
 
@@ -334,6 +338,7 @@ namespace HAPF00.DAO
                         aDescTabla = Hapf00Declaraciones.Carpeta00.GetTabla(nomTabla);
                         aDescTablaPais = Hapf00Declaraciones.ParametrosGenerales.DefCarpeta.GetTabla(nomTabla);
                         Hapf00Declaraciones.TablaActual = HAPFUtilFunciones.ToCollection((Dictionary<string, object>[])HAPFUtilDiccionario.TablaCorrespondiente(aDescTabla));
+                        corele = Hapf00Declaraciones.TablaActual.Count;
                         corelt = Hapf00Declaraciones.TablaActual.Count + 1;
                         HAPFUtilFunciones.CrearRegistros(Hapf00Declaraciones.ParametrosGenerales, aDescTabla, Hapf00Declaraciones.Carpeta00.estado, corelt, ref Hapf00Declaraciones.TablaActual);
 
