@@ -71,7 +71,15 @@ namespace HAPF00.DAO
                 DB2DataAdapter adap = new DB2DataAdapter(comando);
 
                 // Ejecutar procedimiento y rellenar datos
-                adap.Fill(datos);
+                try
+                {
+                    adap.Fill(datos);
+                }
+                catch
+                {
+                    comando.Transaction.Rollback();
+                    throw;
+                }
 
                 // Pasar parámetro de salida
                 pSalida.CodigoError = Convert.ToInt32(comando.Parameters["@SPROERROR"].Value, CultureInfo.CurrentCulture);
@@ -180,7 +188,15 @@ namespace HAPF00.DAO
 
                 comando.Transaction = db2.Conexion.BeginTransaction();
                 DB2DataAdapter adap = new DB2DataAdapter(comando);
-                adap.Fill(datos);
+                try
+                {
+                    adap.Fill(datos);
+                }
+                catch
+                {
+                    comando.Transaction.Rollback();
+                    throw;
+                }
 
                 int error = Convert.ToInt32(comando.Parameters["@SPROERROR"].Value, CultureInfo.CurrentCulture);
 
