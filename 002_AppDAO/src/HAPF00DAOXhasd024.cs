@@ -189,7 +189,15 @@ namespace HAPF00.DAO
                 // Each call opens and settles its own transaction on the shared connection,
                 // committing only when the status is 0.
                 cmd.Transaction = db2.Conexion.BeginTransaction();
-                cmd.ExecuteNonQuery();
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                catch
+                {
+                    cmd.Transaction.Rollback();
+                    throw;
+                }
 
                 int codigoError = Convert.ToInt32(cmd.Parameters["@SPROERROR"].Value, CultureInfo.CurrentCulture);
                 if (codigoError != 0)
