@@ -33,6 +33,7 @@ namespace HAPF00.DAO
         {
             // True only for code 0; codes 1 to 5 return false, and unlisted codes throw.
             bool resultado = false;
+            DB2Transaction transaccion = null;
 
             try
             {
@@ -71,7 +72,7 @@ namespace HAPF00.DAO
                 // A 604-character output is registered here, but the method never reads it back.
                 comando.Parameters.Add(db2.AnadirParametro("@SPROSALIDA", DB2Type.Char, string.Empty, 604, ParameterDirection.Output));
 
-                comando.Transaction = db2.Conexion.BeginTransaction();
+                comando.Transaction = transaccion = db2.Conexion.BeginTransaction();
 
                 // Crear adaptador
                 DB2DataAdapter adap = new DB2DataAdapter(comando);
@@ -126,6 +127,10 @@ namespace HAPF00.DAO
             }
             catch (Exception ex)
             {
+                if (transaccion != null && transaccion.Connection != null)
+                {
+                    transaccion.Rollback();
+                }
                 throw new DAOException(ex);
             }
         }
