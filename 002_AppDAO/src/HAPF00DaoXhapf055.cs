@@ -77,16 +77,28 @@ namespace HAPF00.DAO
                 // Crear adaptador
                 DB2DataAdapter adap = new DB2DataAdapter(comando);
 
-                // Ejecutar procedimiento y rellenar datos
-                adap.Fill(datos);
+                string error;
+                int sqlCode;
+                string sqlTabla;
+                string sqlAccio;
+                try
+                {
+                    // Ejecutar procedimiento y rellenar datos
+                    adap.Fill(datos);
 
-                // Pasar parámetros de salida
-                string error = Convert.ToString(comando.Parameters["@SPROERROR"].Value, CultureInfo.CurrentCulture).Trim();
-                // Converted to an int here, so a non-numeric SQL code throws before the switch
-                // runs and nothing is committed or rolled back by this method.
-                int sqlCode = Convert.ToInt32(comando.Parameters["@SPROSQLCODE"].Value, CultureInfo.CurrentCulture);
-                string sqlTabla = Convert.ToString(comando.Parameters["@SPROSQLTABL"].Value, CultureInfo.CurrentCulture).Trim();
-                string sqlAccio = Convert.ToString(comando.Parameters["@SPROSQLACCI"].Value, CultureInfo.CurrentCulture).Trim();
+                    // Pasar parámetros de salida
+                    error = Convert.ToString(comando.Parameters["@SPROERROR"].Value, CultureInfo.CurrentCulture).Trim();
+                    // Converted to an int here, so a non-numeric SQL code throws before the switch
+                    // runs and the transaction is rolled back.
+                    sqlCode = Convert.ToInt32(comando.Parameters["@SPROSQLCODE"].Value, CultureInfo.CurrentCulture);
+                    sqlTabla = Convert.ToString(comando.Parameters["@SPROSQLTABL"].Value, CultureInfo.CurrentCulture).Trim();
+                    sqlAccio = Convert.ToString(comando.Parameters["@SPROSQLACCI"].Value, CultureInfo.CurrentCulture).Trim();
+                }
+                catch
+                {
+                    comando.Transaction.Rollback();
+                    throw;
+                }
 
                 // Tratar el código de error
                 switch (error)
@@ -217,9 +229,8 @@ namespace HAPF00.DAO
                     registro.ImpPrincipal = Convert.ToDecimal(row[4], CultureInfo.CurrentCulture);
                     registro.Amortizacion = Convert.ToDecimal(row[5], CultureInfo.CurrentCulture);
                     registro.Intereses = Convert.ToDecimal(row[6], CultureInfo.CurrentCulture);
-                    // Unlike the housing mapper, this check does not trim, so a date made only of
-                    // spaces goes on to the parser and throws.
-                    if (string.IsNullOrEmpty(Convert.ToString(row[7], CultureInfo.CurrentCulture)))
+                    // As in the housing mapper, a blank date after trimming gives null.
+                    if (string.IsNullOrEmpty(Convert.ToString(row[7], CultureInfo.CurrentCulture).Trim()))
                         registro.FecConcesion = null;
                     else
                         registro.FecConcesion = Convert.ToDateTime(row[7], CultureInfo.CreateSpecificCulture("es-ES"));
