@@ -162,7 +162,8 @@ namespace HAPF00.DAO
             }
             finally
             {
-
+                if (dr != null && !dr.IsClosed)
+                    dr.Close();
             }
         }
     }
