@@ -190,6 +190,7 @@ namespace HAPF00.DAO
         {
             String mNameStoreProcedure = "XHASD022";
             String mensajeError = String.Empty;
+            DB2Transaction db2Transaccion = null;
             try
             {
                 DB2Command db2Comando = new DB2Command();
@@ -237,9 +238,9 @@ namespace HAPF00.DAO
                 db2Comando.Parameters.Add(db2.AnadirParametro("@SPROSQLCODE", DB2Type.SmallInt, string.Empty, 4, ParameterDirection.Output));
 
                 // The transaction begins only after all the parameters are set, just before the
-                // procedure runs. Whether it is committed or rolled back depends solely on
-                // @SPROERROR.
-                db2Comando.Transaction = db2.Conexion.BeginTransaction();
+                // procedure runs. Whether it is committed or rolled back depends on @SPROERROR,
+                // and any exception rolls it back.
+                db2Comando.Transaction = db2Transaccion = db2.Conexion.BeginTransaction();
                 
                 db2Comando.ExecuteNonQuery();
                 Int32 pRetorno0kAvisoError = Convert.ToInt32(db2Comando.Parameters["@SPROERROR"].Value, CultureInfo.CurrentCulture);
@@ -254,6 +255,7 @@ namespace HAPF00.DAO
                         // A warning undoes the changes but does not count as a failure. The caller
                         // only sees the message in pTextoError.
                         db2Comando.Transaction.Rollback();
+                        db2Transaccion = null;
                         pTextoError = "Mensaje: " + db2Comando.Parameters["@SPROMENSA"].Value.ToString().Trim();
                     }
                     else//Hay error
@@ -261,6 +263,7 @@ namespace HAPF00.DAO
                         // The rollback happens before the throw, so nothing is left pending. The
                         // exception is caught below and logged, and pTextoError stays unchanged.
                         db2Comando.Transaction.Rollback(); 
+                        db2Transaccion = null;
                         String textoError="";
                         textoError = "Error: " + pRetorno0kAvisoError + " | Código: " + db2Comando.Parameters["@SPROSQLCODE"].Value.ToString().Trim() + " | Tabla: " + db2Comando.Parameters["@SPROSQLTABL"].Value.ToString().Trim() + " | Acción: " + db2Comando.Parameters["@SPROSQLACCI"].Value.ToString().Trim();
                         throw new Exception(textoError);
@@ -270,6 +273,7 @@ namespace HAPF00.DAO
                 {//Todo Ok
                     // The changes are committed only when the flag is exactly 0.
                     db2Comando.Transaction.Commit(); 
+                    db2Transaccion = null;
                    
                 }
             }
@@ -283,6 +287,10 @@ namespace HAPF00.DAO
             catch (Exception e)
             {
                 mensajeError = e.Message;
+                if (db2Transaccion != null)
+                {
+                    db2Transaccion.Rollback();
+                }
             }
             finally
             {                                
