@@ -37,6 +37,7 @@ namespace HAPF00.DAO
             pError = false;
             string strNombreDb2 = "XHFPT009";
             string strDescError = string.Empty;
+            DB2Transaction transaccion = null;
 
             try
             {
@@ -65,7 +66,7 @@ namespace HAPF00.DAO
 
                 // The transaction starts only after every parameter is built, so a failure while
                 // building them leaves nothing to undo.
-                cmdDB2.Transaction = db2.Conexion.BeginTransaction();
+                cmdDB2.Transaction = transaccion = db2.Conexion.BeginTransaction();
                 cmdDB2.ExecuteNonQuery();
 
                 // The one-character error flag comes back as text and is read as a number: 0 means
@@ -82,6 +83,7 @@ namespace HAPF00.DAO
                     if (iRetorno == 1)
                     {
                         cmdDB2.Transaction.Rollback();
+                        transaccion = null;
                         pTextoError = "Mensaje: " +
                                       cmdDB2.Parameters["@SPROMENSAJE"].Value.ToString().Trim();
                     }
@@ -91,6 +93,7 @@ namespace HAPF00.DAO
                         // and action are then joined as "Error: n | Código: … | Tabla: … | Acción:
                         // …".
                         cmdDB2.Transaction.Rollback();
+                        transaccion = null;
                         string strErrorDb2 = "Error: " +
                                              iRetorno + " | " +
                                              "C\xf3digo: " +
@@ -110,6 +113,7 @@ namespace HAPF00.DAO
                 {
                     // Commit happens only when the flag is 0, and only then is pSalida filled.
                     cmdDB2.Transaction.Commit();
+                    transaccion = null;
                     pSalida = cmdDB2.Parameters["@SPROSALIDA"].Value.ToString().Trim();
 
                 }
@@ -125,6 +129,11 @@ namespace HAPF00.DAO
             }
             catch (Exception e)
             {
+                pError = true;
+                if (transaccion != null)
+                {
+                    transaccion.Rollback();
+                }
                 strDescError = e.Message;
             }
             finally
