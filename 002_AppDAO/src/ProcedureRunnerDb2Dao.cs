@@ -32,6 +32,7 @@ namespace HAPF00.DAO
             // Only a 0 error code from the procedure sets this to true; code 3 returns false with
             // a message, any other code throws.
             Boolean respuesta = false;
+            DB2Transaction transaccion = null;
             
             try
             {
@@ -54,9 +55,10 @@ namespace HAPF00.DAO
                 cmd.Parameters.Add(db2.AnadirParametro("@SPROSQLACCI", DB2Type.Char, string.Empty, 20, ParameterDirection.Output));
                 cmd.Parameters.Add(db2.AnadirParametro("@SPROSALIDA", DB2Type.VarChar, string.Empty, 500, ParameterDirection.Output));
 
-                // The transaction is started on the caller's connection and is neither committed
-                // nor rolled back here, so ending it is left to whoever owns the connection.
-                cmd.Transaction = db2.Conexion.BeginTransaction(); 
+                // The transaction is started on the caller's connection; it is committed when the
+                // procedure returns code 0 and rolled back in every other case.
+                transaccion = db2.Conexion.BeginTransaction();
+                cmd.Transaction = transaccion; 
                 
                 DB2DataAdapter adapter = new DB2DataAdapter(cmd);
                 // Lanzamos la ejecución del stored procedure
@@ -86,14 +88,22 @@ namespace HAPF00.DAO
                             + " | Acción: " + cmd.Parameters["@SPROSQLACCI"].Value.ToString().Trim();
                             throw new DAOException(pSalida.TextoError);
                 }
+                if (respuesta)
+                    transaccion.Commit();
+                else
+                    transaccion.Rollback();
             return respuesta;
         }
         catch (DAOException)
         {
+            if (transaccion != null && transaccion.Connection != null)
+                transaccion.Rollback();
             throw;
         }
         catch (Exception ex)
         {
+            if (transaccion != null && transaccion.Connection != null)
+                transaccion.Rollback();
             throw new DAOException(ex);
         }
     }
