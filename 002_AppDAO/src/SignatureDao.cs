@@ -75,7 +75,7 @@ namespace HAPF00.DAO
                 // The timestamp goes in as text. The format yields 10 date characters, 1
                 // separator, 8 time characters, a dot and 6 fractional digits, which is 26
                 // characters and matches the declared size.
-                db2Comando.Parameters.Add(db2.AnadirParametro("@EPROFECFIRM", DB2Type.Timestamp, fecFirm.ToString("yyyy-MM-dd-hh.mm.ss.ffffff"), 26, ParameterDirection.Input));
+                db2Comando.Parameters.Add(db2.AnadirParametro("@EPROFECFIRM", DB2Type.Timestamp, fecFirm.ToString("yyyy-MM-dd-HH.mm.ss.ffffff"), 26, ParameterDirection.Input));
                 db2Comando.Parameters.Add(db2.AnadirParametro("@EPROSTRWHAT", DB2Type.Char, strWhat, 50, ParameterDirection.Input));
                 db2Comando.Parameters.Add(db2.AnadirParametro("@EPROSTRWHO", DB2Type.Char, strWho, 110, ParameterDirection.Input));
                 db2Comando.Parameters.Add(db2.AnadirParametro("@EPROSTRWHY", DB2Type.Char, strWhy, 225, ParameterDirection.Input));

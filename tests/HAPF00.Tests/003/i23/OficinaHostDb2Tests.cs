@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Data;
 using System.Linq;
 using HAPF00.Logica;
 using HAPF00.Negocio;
 using HAPF00.Presentacion;
 using HAPF00.Tests.DAO;
 using HAPF00.Tests.Presentacion;
+using IBM.Data.DB2;
 using Xunit;
 
 namespace HAPF00.Tests.Logica
@@ -98,6 +100,28 @@ namespace HAPF00.Tests.Logica
                 Assert.Equal("DECLARACION PRESENTADA EN OFICINA", texto);
                 Assert.Equal(0, Hapf00Funciones.LlamarXhapf008("20170000100000001", 2, out estado, out texto));
                 Assert.Equal(13, estado);
+            });
+        }
+
+        [Fact]
+        public void Db2_UnaFirmaDeLaTardeSeGuardaConSuHora()
+        {
+            EnOficina(() =>
+            {
+                // XHAPF063 keeps the signing moment as given, on the 24-hour clock.
+                Assert.True(Hapf00Funciones.LlamarXhapf063(1, 20170000100000063m, 1, new DateTime(2017, 6, 30, 16, 45, 10), "QUE", "QUIEN", "POR QUE", "TEXTO", new byte[] { 1 }, new byte[] { 2 }, "N"));
+                FensaFen.DAO.HapfDaoConexionDB2 db2 = new FensaFen.DAO.HapfDaoConexionDB2();
+                db2.AbrirConexion("A");
+                try
+                {
+                    DB2DataReader firmas = new DB2Command { Connection = db2.Conexion, CommandText = "SELECT FECFIRM FROM DOCUMENTOS_FIRMADOS WHERE NUMCAR = 20170000100000063", CommandType = CommandType.Text }.ExecuteReader();
+                    Assert.True(firmas.Read());
+                    Assert.Equal(new DateTime(2017, 6, 30, 16, 45, 10), firmas[0]);
+                }
+                finally
+                {
+                    db2.CerrarConexion();
+                }
             });
         }
     }
