@@ -590,7 +590,7 @@ namespace HAPF00.Logica
                     pValor = pContenido.Substring(inicio, longitud - inicio).Trim();
                     if (parteDecimal > 0)
                     {
-                        pValor = pValor.Substring(0, parteEntera) + "," + pValor.Substring(pValor.Length - parteDecimal);
+                        pValor = pValor.Substring(0, pValor.Length - parteDecimal) + "," + pValor.Substring(pValor.Length - parteDecimal);
                     }
 
                     inicio = longitud;
@@ -1270,6 +1270,7 @@ namespace HAPF00.Logica
                 {
                     result = false;
                     HAPF00DeclaracionesValvator.comunica.fCerrarComunicaciones();
+                    return result;
                 }
 
                 if (HAPF00DeclaracionesValvator.comunica.GetError == 0)

@@ -65,6 +65,24 @@ namespace HAPF00.Tests.Logica
         }
 
         [Fact]
+        public void Host_SinEntrarEnElHostNoSeDaPorBorradaLaCarpeta()
+        {
+            EnOficina(() =>
+            {
+                Hapf00Declaraciones.UsuarioHost = "usu01";
+                Hapf00Declaraciones.ClaveHost = "host01";
+                Hapf00Declaraciones.CodTecnico = "1";
+                Assert.True(new HAPFHostOp().InicializarClaseComunicaciones());
+                Assert.True(HAPF00Host.ObtenerDatosDni("12345678Z", new Hapf00SalidaProcAlma()));
+
+                // A wrong password: the sign-on fails, so the deletion is not reported as done.
+                Hapf00Declaraciones.ClaveHost = "mala";
+                Assert.False(new HAPFHostOp().InicializarClaseComunicaciones());
+                Assert.False(HAPF00Host.TransBorrarCarpeta("0", "12345678", "Z", "20179999999999999", new Hapf00SalidaProcAlma()));
+            });
+        }
+
+        [Fact]
         public void Db2_LosCodigosDeLosProcedimientosLleganAlMensajeDeSuLlamador()
         {
             EnOficina(() =>
