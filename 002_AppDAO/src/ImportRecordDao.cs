@@ -261,7 +261,7 @@ namespace HAPF00.DAO
                     else//Hay error
                     {
                         // The rollback happens before the throw, so nothing is left pending. The
-                        // exception is caught below and logged, and pTextoError stays unchanged.
+                        // exception is caught below, logged and handed back in pTextoError.
                         db2Comando.Transaction.Rollback(); 
                         db2Transaccion = null;
                         String textoError="";
@@ -287,6 +287,7 @@ namespace HAPF00.DAO
             catch (Exception e)
             {
                 mensajeError = e.Message;
+                pTextoError = e.Message;
                 if (db2Transaccion != null)
                 {
                     db2Transaccion.Rollback();

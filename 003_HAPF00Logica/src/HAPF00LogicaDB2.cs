@@ -171,9 +171,10 @@ namespace HAPF00.Logica
             }
             catch (Exception ex)
             {
-                // The exception is swallowed after logging. Nothing here writes pTextoError, so on
-                // this path it keeps its previous value.
+                // The exception is swallowed after logging. pTextoError receives the exception
+                // message so the caller can detect the failure.
                 HAPF00UtilErrores.TratamientoError(ex, string.Empty, false, false, false);
+                pTextoError = ex.Message;
             }
             finally
             {
@@ -267,9 +268,10 @@ namespace HAPF00.Logica
             }
             catch (Exception ex)
             {
-                // The exception is logged only. pTextoError is not set on this path, so callers
-                // cannot detect the failure from it.
+                // The exception is logged. pTextoError receives the exception message so callers
+                // can detect the failure from it.
                 HAPF00UtilErrores.TratamientoError(ex, string.Empty, false, false, false);
+                pTextoError = ex.Message;
             }
             finally
             {
@@ -453,9 +455,10 @@ namespace HAPF00.Logica
             }
             catch (Exception ex)
             {
-                // The exception is logged and swallowed. This path does not set pError, so the
-                // caller sees whatever value it had before.
+                // The exception is logged and swallowed. This path sets pError so the caller sees
+                // the failure.
                 HAPF00UtilErrores.TratamientoError(ex, string.Empty, false, false, false);
+                pError = true;
             }
             finally
             {
