@@ -351,8 +351,9 @@ namespace HAPF00.Logica
 
                 DataSet dataset = HAPFopLocator.GetInstance().DatosDAO.Consultar(rdosqlS, columnasSql, parametrosSql, "A", "BdDatosRentaPatri");
 
-                // COUNT(*) always returns one row, so this is true even when the count is 0.
-                if (dataset != null && dataset.Tables.Count > 0 && dataset.Tables[0].Rows.Count > 0)
+                // COUNT(*) always returns one row, so the count value itself is checked.
+                if (dataset != null && dataset.Tables.Count > 0 && dataset.Tables[0].Rows.Count > 0 &&
+                    Convert.ToInt32(dataset.Tables[0].Rows[0][0], CultureInfo.CurrentCulture) > 0)
                 {
                     estanRegistrados = true;
                 }
@@ -1033,7 +1034,7 @@ namespace HAPF00.Logica
                             // With pbolAbrir, the real ESTCIV of persons 1 and 2 is kept in AUX,
                             // and P in FA is shown as C. The closing branch puts P back from AUX.
                             if (fila["ESTCIV"].ToString() == "P")
-                                Hapf00Puente.ModificarCampo("THAPFAUX", fila, "ESTCIV", "C");
+                                Hapf00Puente.ModificarCampo("THAPF0FA", fila, "ESTCIV", "C");
                         }
                     }
                 }
@@ -1055,7 +1056,7 @@ namespace HAPF00.Logica
                             item = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0FA);
 
                             if (fila["ESTCIV"].ToString() == "P")
-                                Hapf00Puente.ModificarCampo("THAPF0FA", fila, "ESTCIV", "P");
+                                Hapf00Puente.ModificarCampo("THAPF0FA", item, "ESTCIV", "P");
 
                             
                         }
@@ -1850,10 +1851,13 @@ namespace HAPF00.Logica
                 }
 
 
-                // A fictitious DNI exits here with sal still true. The error code has already been
+                // A fictitious DNI exits here with false. The error code has already been
                 // set in pDatosSalida by ValidarDnisFicticiosFamilia.
                 if (!ValidarDnisFicticiosFamilia( pDatosSalida))
+                {
+                    sal = false;
                     return sal;
+                }
 
                 
                 //Comprueba que los familiares tienen fecha de nacimiento
