@@ -75,10 +75,11 @@ namespace HAPF00.Logica
 
                             #endregion
 
-                            // The counter restarts from the current record count on each row, so
-                            // the next element number is one past however many records exist, not
-                            // the highest NUMELE stored.
-                            numeroEleementos = Convert.ToInt16(lDatosTablaAnterior.Length, CultureInfo.CurrentCulture);
+                            // The counter restarts from the highest NUMELE stored on each row, so
+                            // the next element number is one past it.
+                            numeroEleementos = 0;
+                            foreach (Dictionary<string, object> lDatoNumero in lDatosTablaAnterior)
+                                numeroEleementos = Math.Max(numeroEleementos, Convert.ToInt16(lDatoNumero["NUMELE"], CultureInfo.CurrentCulture));
 
                             if (lDatosTablaAnterior.Length == 6)
                             {
@@ -170,6 +171,7 @@ namespace HAPF00.Logica
                                     ModificarCampoPrecrea("THAPF0GP", lFilaElemento, "IDENTI", Convert.ToString(lFila["ENTDEC"], CultureInfo.CurrentCulture));
                                     ModificarCampoPrecrea("THAPF0GP", lFilaElemento, "GABIGI", Convert.ToString(lFila["IMPSUB"], CultureInfo.CurrentCulture));
                                     ModificarCampoPrecrea("THAPF0GP", lFilaElemento, "TIPELE", "3");
+                                    ModificarCampoPrecrea("THAPF0GP", lFilaElemento, "PORCEN", Convert.ToString(lFila["PORPAR"], CultureInfo.CurrentCulture));
                                 }
                             }
                         }
