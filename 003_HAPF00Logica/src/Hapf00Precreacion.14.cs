@@ -75,11 +75,11 @@ namespace HAPF00.Logica
                 {
                     pDatosSalida.CodigoMensajeError = 396;
                     HAPF00.Utilidades.HAPF00UtilErrores.TratamientoError(pDatosSalida.TextoError, false, false);
-                    return bOk;
+                    return false;
                 }
                 
                 //Ejecutar la sql que rellenará la salida
-                if (Hapf00Funciones.RellenarTablaTHAPF0AA((Collection<Hapf00DatosAntecedentes>)pDatosSalida.DatosResultado) == false) return bOk;
+                if (Hapf00Funciones.RellenarTablaTHAPF0AA((Collection<Hapf00DatosAntecedentes>)pDatosSalida.DatosResultado) == false) return false;
 
 
 
