@@ -202,7 +202,7 @@ namespace HAPF00.Logica
                                 ModificarCampoPrecrea("THAPF0TR", lDatos, "RETDIN", Convert.ToString(lRegistroPago["RETENC"], CultureInfo.CurrentCulture));
                                 ModificarCampoPrecrea("THAPF0TR", lDatos, "RINDIN", Convert.ToString(lRegistroPago["PERCEP"], CultureInfo.CurrentCulture));
                                 ModificarCampoPrecrea("THAPF0TR", lDatos, "SEGSOC", Convert.ToString(lRegistroPago["GASTOS"], CultureInfo.CurrentCulture));
-                                ModificarCampoPrecrea("THAPF0TR", lDatos, "NIFPAG", Convert.ToString(lRegistroPago["NIFPAG"], CultureInfo.CurrentCulture));
+                                ModificarCampoPrecrea("THAPF0TR", lDatos, "NIFPAG", Hapf00UtilFuncionesGenerales.ConvierteLetra(Convert.ToString(lRegistroPago["NIFPAG"], CultureInfo.CurrentCulture)));
                                 // Stores the normalised DNI, not the raw host value, so that later
                                 // filters built the same way find this row.
                                 ModificarCampoPrecrea("THAPF0TR", lDatos, "DNIPAG", lAux);
