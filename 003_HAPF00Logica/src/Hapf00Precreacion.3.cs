@@ -339,11 +339,14 @@ namespace HAPF00.Logica
                                                 "THAPF0RD", registro, "SITCON",
                                                 tipo == EnumTHAPF0RD.PlanPPrecC00 ? "3" : string.Empty);
 
-                                            // Both counters advance only when an M00 row is
-                                            // created.
+                                            // Each counter advances only when a row of its own
+                                            // type is created.
                                             if (tipo == EnumTHAPF0RD.PlanPPrecM00)
                                             {
                                                 numAportContrApo++;
+                                            }
+                                            else
+                                            {
                                                 numAportContrAhorro++;
                                             }
                                         }
