@@ -112,7 +112,7 @@ namespace HAPF00.Logica
                                 ++creados;
                                 // numEle selects which element Tabla returns, so the counter has
                                 // to be set before that call.
-                                Hapf00Declaraciones.Carpeta00.estado.numEle = creados;
+                                Hapf00Declaraciones.Carpeta00.estado.numEle = (short)(valDeclaracion.Length + 1);
                                 Dictionary<string, object> dictionaryNuevo = new Dictionary<string, object>();
                                 dictionaryNuevo = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0GP);
                                 decimal gabide = Convert.ToDecimal(accion["IMPOPE"], CultureInfo.CurrentCulture) /
@@ -271,9 +271,10 @@ namespace HAPF00.Logica
                             // type 3 rows and none matched the issuer.
                             if ((valDeclaracion.Length == 12) && (encontrado == false))
                             {
-                                for (int i = valDeclaracion.Length; i == 1; i--)
+                                for (int i = valDeclaracion.Length - 1; i == valDeclaracion.Length - 1; i--)
                                 {
                                     Dictionary<string, object> dictionary = valDeclaracion[i];
+                                    encontrado = true;
                                     decimal ganele = Convert.ToDecimal(accion["NUMACT"], CultureInfo.CurrentCulture);
                                     if (ganele < 1) ganele = Convert.ToDecimal(dictionary["GANELE"], CultureInfo.CurrentCulture) + 1;
                                     else ganele = ganele + Convert.ToDecimal(dictionary["GANELE"], CultureInfo.CurrentCulture);
@@ -288,15 +289,15 @@ namespace HAPF00.Logica
                                 }
                             }
 
-                            // A new row is created for every unmatched issuer, whatever the number
-                            // of existing rows.
+                            // A new row is created for every issuer still unmatched, that is, one
+                            // not added to the "others" row above.
                             if (encontrado == false)
                             {
                                 ++creados;
                                 // tipo is set again because Tabla reads it together with numEle to
                                 // build the new element.
                                 Hapf00Declaraciones.Carpeta00.estado.tipo = 3;
-                                Hapf00Declaraciones.Carpeta00.estado.numEle = creados;
+                                Hapf00Declaraciones.Carpeta00.estado.numEle = (short)(valDeclaracion.Length + 1);
                                 Dictionary<string, object> dictionaryNuevo = new Dictionary<string, object>();
                                 dictionaryNuevo = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0GP);
 
