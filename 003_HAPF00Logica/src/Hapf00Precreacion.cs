@@ -347,7 +347,7 @@ namespace HAPF00.Logica
                                                 if (HAPFUtilFunciones.Val(reg0["CODDNIP"])
                                                     == HAPFUtilFunciones.Val(codigoUNIF))
                                                 {
-                                                    if (Convert.ToString(reg0["CODCTRP"], CultureInfo.CurrentCulture)
+                                                    if (Convert.ToString(reg0["CODCTRP"], CultureInfo.CurrentCulture).Trim()
                                                         == codigoControl.Trim())
                                                     {
                                                         // Only the first matching record is updated, and the
