@@ -32,54 +32,63 @@ namespace HAPF00.Negocio
             fechavolcado = string.Empty;
         }
 
+        [DataMemberAttribute]
         public string Dni
         {
             get { return dni; }
             set { dni = value; }
         }
 
+        [DataMemberAttribute]
         public string Numdec
         {
             get { return numdec; }
             set { numdec = value; }
         }
 
+        [DataMemberAttribute]
         public string Result
         {
             get { return result; }
             set { result = value; }
         }
 
+        [DataMemberAttribute]
         public string Fecenv
         {
             get { return fecenv; }
             set { fecenv = value; }
         }
 
+        [DataMemberAttribute]
         public string Puesto
         {
             get { return puesto; }
             set { puesto = value; }
         }
 
+        [DataMemberAttribute]
         public string Observaciones
         {
             get { return observaciones; }
             set { observaciones = value; }
         }
 
+        [DataMemberAttribute]
         public string Aparcada
         {
             get { return aparcada; }
             set { aparcada = value; }
         }
 
+        [DataMemberAttribute]
         public string Fechagrabacion
         {
             get { return fechagrabacion; }
             set { fechagrabacion = value; }
         }
 
+        [DataMemberAttribute]
         public string Fechavolcado
         {
             get { return fechavolcado; }
