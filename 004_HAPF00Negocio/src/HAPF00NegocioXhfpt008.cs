@@ -26,30 +26,35 @@ namespace HAPF00.Negocio
             listaThfptval = new Collection<Thfptval>();
         }
 
+        [DataMemberAttribute]
         public Collection<Thfpt0DE> ListaThfpt0de
         {
             get { return listaThfpt0de; }
             set { listaThfpt0de = value; }
         }
 
+        [DataMemberAttribute]
         public Collection<Thfpt0TL> ListaThfpt0tl
         {
             get { return listaThfpt0tl; }
             set { listaThfpt0tl = value; }
         }
 
+        [DataMemberAttribute]
         public Collection<Thfptper> ListaThfptper
         {
             get { return listaThfptper; }
             set { listaThfptper = value; }
         }
 
+        [DataMemberAttribute]
         public Collection<Thfptbie> ListaThfptbie
         {
             get { return listaThfptbie; }
             set { listaThfptbie = value; }
         }
 
+        [DataMemberAttribute]
         public Collection<Thfptval> ListaThfptval
         {
             get { return listaThfptval; }
