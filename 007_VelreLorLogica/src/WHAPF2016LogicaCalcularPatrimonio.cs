@@ -309,7 +309,7 @@ namespace VelreLor.Logica
 
                 // Error 113 is only recorded in sNumeroErrorCalculo. The calculation carries on
                 // and does not throw.
-                if (Convert.ToString(elThfpt0DE["STTCOM"]) == "S" && Convert.ToDecimal(elThfpt0DE["IMPOR66"]) < 0)
+                if (Convert.ToString(elThfpt0DE["STTCOM"]) == "S" && Convert.ToDecimal(elThfpt0DE["IMPOR62"]) < 0)
                 {
                     // Compensac.cuota viv.  Inv.Nva. Constr.   ERROR No hay inversión negativa
                     sNumeroErrorCalculo = 113;

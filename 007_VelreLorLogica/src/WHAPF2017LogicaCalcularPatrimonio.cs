@@ -288,9 +288,7 @@ namespace VelreLor.Logica
                 else HAPFUtilCalculo.Calcula("STTCOM", "N", eParametrosGenerales, sNombreTablaTHFPTBIE, sRegistroTHFPTBIE);
 
 
-                // IMPOR66 is set to zero or more just above, so this condition cannot be true as
-                // written.
-                if ((Convert.ToString(sRegistroTHFPT0DE["STTCOM"])) == "S" && (Convert.ToDecimal(sRegistroTHFPT0DE["IMPOR66"]) < 0))
+                if ((Convert.ToString(sRegistroTHFPT0DE["STTCOM"])) == "S" && (Convert.ToDecimal(sRegistroTHFPT0DE["IMPOR62"]) < 0))
                 {
                     sNumeroErrorCalculo = 113;
                 }
