@@ -657,14 +657,14 @@ namespace VelreLor.Logica
 
                     decimal vImp4 = HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, vCondic, pTabla0TR, pEstado, "RINDIN", ref pTablaActual) + HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, vCondic, pTabla0TR, pEstado, "RINESP", ref pTablaActual) + HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, vCondic, pTabla0TR, pEstado, "RINCAP", ref pTablaActual) + HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, vCondic, pTabla0TR, pEstado, "RINMPS", ref pTablaActual) - HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, vCondic, pTabla0TR, pEstado, "SEGSOC", ref pTablaActual) - HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, vCondic, pTabla0TR, pEstado, "MUTUAL", ref pTablaActual) + Convert.ToDecimal(vTablaTecnica["NETACT"]) + Convert.ToDecimal(vTablaTecnica["NETCAI"]) + Convert.ToDecimal(vTablaTecnica["NETCAM"]) + Convert.ToDecimal(vTablaTecnica["IMPOR5"]) + Convert.ToDecimal(vTablaTecnica["IMPOR6"]) + Convert.ToDecimal(vTablaTecnica["IMPREN"]) + Convert.ToDecimal(vTablaTecnica["BIGGAP"]) + Convert.ToDecimal(vTablaTecnica["BIEGAP"]);
 
-                    // ORGPOL is capped at TOPE_ORGPOL × vImp4, but only when vImp1 > vImp2.
-                    // Example with illustrative values: TOPE_ORGPOL 0.25, vImp4 8000 and vImp3
+                    // ORGPOL is capped at TOPE_ORGPOL × vImp2, but only when vImp1 > vImp4.
+                    // Example with illustrative values: TOPE_ORGPOL 0.25, vImp2 8000 and vImp3
                     // 3000 give a cap of 2000 and ORGPOL 2000. With vImp3 1500, ORGPOL stays 1500.
-                    if (vImp1 > vImp2 && vImp3 > pParametrosGenerales.Constantes["TOPE_ORGPOL"] * vImp4) HAPFUtilCalculo.Calcula("ORGPOL", pParametrosGenerales.Constantes["TOPE_ORGPOL"] * vImp4, pParametrosGenerales, vNomTabla, vRegOriginal);
-                    if (vImp1 > vImp2 && vImp3 <= pParametrosGenerales.Constantes["TOPE_ORGPOL"] * vImp4) HAPFUtilCalculo.Calcula("ORGPOL", vImp3, pParametrosGenerales, vNomTabla, vRegOriginal);
-                    // When vImp1 <= vImp2, the summed ORGPOL is kept with no cap. The three
+                    if (vImp1 > vImp4 && vImp3 > pParametrosGenerales.Constantes["TOPE_ORGPOL"] * vImp2) HAPFUtilCalculo.Calcula("ORGPOL", pParametrosGenerales.Constantes["TOPE_ORGPOL"] * vImp2, pParametrosGenerales, vNomTabla, vRegOriginal);
+                    if (vImp1 > vImp4 && vImp3 <= pParametrosGenerales.Constantes["TOPE_ORGPOL"] * vImp2) HAPFUtilCalculo.Calcula("ORGPOL", vImp3, pParametrosGenerales, vNomTabla, vRegOriginal);
+                    // When vImp1 <= vImp4, the summed ORGPOL is kept with no cap. The three
                     // conditions between them cover every case, so ORGPOL is always rewritten.
-                    if (vImp1 <= vImp2) HAPFUtilCalculo.Calcula("ORGPOL", vImp3, pParametrosGenerales, vNomTabla, vRegOriginal);
+                    if (vImp1 <= vImp4) HAPFUtilCalculo.Calcula("ORGPOL", vImp3, pParametrosGenerales, vNomTabla, vRegOriginal);
 
                     /// DIFER
                     HAPFUtilCalculo.Calcula("DIFER", Convert.ToDecimal(vTablaTecnica["RENINT"]) - Convert.ToDecimal(vTablaTecnica["SEGSOC"]) - Convert.ToDecimal(vTablaTecnica["MUTUAL"]) - Convert.ToDecimal(vTablaTecnica["ORGPOL"]), pParametrosGenerales, vNomTabla, vRegOriginal);

@@ -49,6 +49,25 @@ namespace VelreLor.Tests
                 new[] { Convert.ToDecimal(liquidacion["DEDALQ"]), Convert.ToDecimal(liquidacion["DEDPPR"]), Convert.ToDecimal(liquidacion["DEDDON"]), Convert.ToDecimal(liquidacion["CUOLIQ"]) });
         }
 
+        // The only job pays 1000 to a professional body: it is capped at TOPE_ORGPOL (0.02) of its gross 30000 = 600,
+        // and the net income is 30000 - 600.
+        [Fact]
+        public void CalculaResumenIndividualB_2016_LaCuotaColegialSeLimitaAlTopeDelIntegro()
+        {
+            DeclaracionPrueba declaracion = new DeclaracionPrueba();
+            declaracion.DeclaranteConTrabajo("30000", "0", "0");
+            declaracion.Registro("THAPF0TR", e => { e.numPer1 = 1; e.numSec = 1; }, "ORGPOL", "1000");
+            Dictionary<string, object> liquidacion = declaracion.Registro("THAPF0LQ", e => e.numDec = 1);
+            declaracion.Carpeta.estado.numPer1 = 1;
+            AvisoError error = new AvisoError();
+            Collection<AvisoError> avisos = new Collection<AvisoError>();
+
+            Assert.True(new WHAPF2016LogicaCalculoBTrabajo().CalculaResumenIndividualB(DeclaracionPrueba.ParametrosGenerales, declaracion.Carpeta.thapf0LQ,
+                declaracion.Carpeta.thapf0TR, declaracion.Carpeta.thapf0FA, declaracion.Carpeta.thapf0MO, declaracion.Carpeta.estado, ref declaracion.TablaActual, ref error, ref avisos));
+
+            Assert.Equal(new[] { 600m, 29400m }, new[] { Convert.ToDecimal(liquidacion["ORGPOL"]), Convert.ToDecimal(liquidacion["DIFER"]) });
+        }
+
         [Fact]
         public void CalculaResumenConjuntaG_2016_SumaLasRentasImputadasDeLosMiembros()
         {
