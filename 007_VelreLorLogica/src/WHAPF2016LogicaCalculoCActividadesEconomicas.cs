@@ -1231,6 +1231,8 @@ namespace VelreLor.Logica
 
                 //CALCULO I1000
                 bRetorno = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI1000(pParametrosGenerales, pTabla0LQ, pTabla0CO, pEstado, ref pTablaActual, ref pError, ref pAvisos);
+                if (!bRetorno)
+                    return bRetorno;
 
                 bRetorno = true;
             }
@@ -1303,6 +1305,9 @@ namespace VelreLor.Logica
                 bRetorno = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI1000(pParametrosGenerales, pTabla0LQ, pTabla0CO, pEstado, ref pTablaActual, ref pError, ref pAvisos);
 
                 
+                if (!bRetorno)
+                    return bRetorno;
+
                 bRetorno = true;
             }
             catch (FaultException<ValidationFault> exV)

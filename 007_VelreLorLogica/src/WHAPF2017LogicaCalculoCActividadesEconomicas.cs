@@ -1380,6 +1380,8 @@ namespace VelreLor.Logica
 
                 //REGLA 9.4 HOJA FINAL
                 retorno = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI1000(pParametrosGenerales, pTabla0LQ, pTabla0CO, pEstado, ref pTablaActual, ref pError, ref pAvisos);
+                if (!retorno)
+                    return retorno;
 
 
                 retorno = true;
@@ -1461,6 +1463,8 @@ namespace VelreLor.Logica
 
                 //REGLA 9.4 HOJA FINAL
                 retorno = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI1000(pParametrosGenerales, pTabla0LQ, pTabla0CO, pEstado, ref pTablaActual, ref pError, ref pAvisos);
+                if (!retorno)
+                    return retorno;
 
 
                 retorno = true;
