@@ -563,9 +563,9 @@ namespace VelreLor.Logica
 							// RENINT is recalculated as REPINV minus the PORCEN_BONIF reduction
 							// and replaces the value entered.
 							HAPFUtilCalculo.Calcula("RENINT",Convert.ToDecimal(regTablaMO["REPINV"])-Convert.ToDecimal(regTablaMO["IMPGAS"]), pParametrosGenerales, strTablaMO, TablaMO);
-							// Only the first insurance-distribution row is recalculated. The loop
-							// stops at the first match.
-							break;
+							// Every insurance-distribution row is recalculated. The loop
+							// goes on to the next row.
+							continue;
 						} 
 					}
 
