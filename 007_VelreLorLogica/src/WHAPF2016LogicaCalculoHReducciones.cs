@@ -42,7 +42,7 @@ namespace VelreLor.Logica {
                     if ((Convert.ToString(dRD["INCJUD"]) != "S")
                             && (((Convert.ToDecimal(dRD["PORMIN"]) < pParametrosGenerales.Constantes["TOPE_DISCAPACIDAD"]) && (Convert.ToString(dRD["MINPSI"]) != "S"))
                                 || ((Convert.ToDecimal(dRD["PORMIN"]) < pParametrosGenerales.Constantes["TOPE_DISCAPACIDAD_2"]) && (Convert.ToString(dRD["MINPSI"]) == "S")))
-                            && (Convert.ToInt16(dRD["SITCON"]) == 0)) {
+                            && (HAPFUtilFunciones.Val(dRD["SITCON"].ToString()) == HAPFUtilFunciones.Val(0))) {
                         pError.Codigo = 8021;               //Sentencia judicial de incapacidad especial en vigor, o porcentaje de discapacidad igual o superior a: XX%, o acreditar persona con discapacidad e incapacidad permanente que le incapacite para trabajar, o ser mutilado o gran invalido en vigor para S/N.
                         HAPFUtilFunciones.TratamientoErrores(pError, pAvisos, pParametrosGenerales.Recursos);
                         // Returns false with the error already recorded, so the percentage check
