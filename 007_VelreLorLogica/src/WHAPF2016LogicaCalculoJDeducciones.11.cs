@@ -559,7 +559,7 @@ namespace VelreLor.Logica
           switch (HAPFUtilDiccionario.ValorCampo(
             pParametrosGenerales,
             pTabla0FA,
-            "FECNAC",
+            "RELACI",
             pEstado,
             ref pTablaActual))
           {
