@@ -58,8 +58,8 @@ namespace VelreLor.Logica
               ref pTablaActual);
 
             // Convert.ToDateTime parses with the current culture. A bad date throws and ends up in
-            // the generic catch, which turns it into a fault.
-            DateTime lFecNac = Convert.ToDateTime(lTabla0FA["FECNAC"]);
+            // the generic catch, which turns it into a fault. An empty date counts as before any death.
+            DateTime lFecNac = Convert.ToString(lTabla0FA["FECNAC"]) == "" ? DateTime.MinValue : Convert.ToDateTime(lTabla0FA["FECNAC"]);
 
             switch (Convert.ToString(lTabla0FA["RELACI"]))
             {

@@ -196,6 +196,7 @@ public partial class WHAPF2016LogicaCalculoJDeducciones : WHAPFAbsLogicaCalculoJ
                 {
                     vDeduccionFecNacimiento = new DateTime(FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual + 1, 1, 1);
                     vMenorFecNacimiento = Convert.ToDateTime("01/01/1900");
+                    vNumPerSeleccionado = vListaNumPerEtiqueta[0];
                     foreach (short vNumPerEtiquetaActual in vListaNumPerEtiqueta)
                     {
                         if (vNumPerEtiquetaActual != 0)
@@ -203,9 +204,12 @@ public partial class WHAPF2016LogicaCalculoJDeducciones : WHAPFAbsLogicaCalculoJ
                             // FECNAC is read through the shared state cursor, so numPer1 must
                             // point at the candidate before ValorCampo is called.
                             pEstado.numPer1 = vNumPerEtiquetaActual;
-                            System.DateTime vFecNacimiento = Convert.ToDateTime(FensaFen.Utilidades.HAPFUtilDiccionario
+                            object vValorFecNacimiento = FensaFen.Utilidades.HAPFUtilDiccionario
                                                                 .ValorCampo(pParametrosGenerales, pTabla0FA, "FECNAC",
-                                                                        pEstado, ref pTablaActual));
+                                                                        pEstado, ref pTablaActual);
+                            if (Convert.ToString(vValorFecNacimiento) == "")
+                                continue;
+                            System.DateTime vFecNacimiento = Convert.ToDateTime(vValorFecNacimiento);
                             if (vFecNacimiento.CompareTo(vMenorFecNacimiento) > 0 
                                     && vFecNacimiento.CompareTo(vDeduccionFecNacimiento) < 0)
                             {
@@ -330,6 +334,8 @@ public partial class WHAPF2016LogicaCalculoJDeducciones : WHAPFAbsLogicaCalculoJ
                         // Se averigua si hay que sumar la cantidad adicional del mínimo por descendiente
                         if (vTablaFAActual["FECNAC"].ToString() == "")
                             vDescendienteBrutoActual.DedDesFecNac = vDescendienteBrutoActual.DedDesBruta;
+                        else
+                        {
                         
                         // Se calcula en función de la fecha de nacimiento a partir del cálculo del DedDesBruta
                         DateTime vFecAux = new DateTime(FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual - 5, 1, 1);
@@ -400,6 +406,8 @@ public partial class WHAPF2016LogicaCalculoJDeducciones : WHAPFAbsLogicaCalculoJ
                                 && !(Convert.ToDateTime(vTablaFAActual["FECFAL"]).CompareTo(vFecAux) > 0))
                                 vDescendienteBrutoActual.DedDesFecNac = vDescendienteBrutoActual.DedDesBruta + 
                                                                             (Decimal)pParametrosGenerales.Constantes["DEDDES_COMP_6_16"];
+                        }
+
                         }
 
                         // DedDesFall takes the age- and death-adjusted amount. DedDesPrevio below

@@ -116,13 +116,17 @@ namespace VelreLor.Logica
                         // the latest date below the bound, so the list ends up youngest first.
                         DateTime vMaximo = new DateTime(HAPFDeclaraciones.AnnyoActual + 1, 1, 1);
                         DateTime vdFecMinima = Convert.ToDateTime("01/01/1900");
+                        vitipoHijo = vlistaNumPer[0];
                         foreach (short viNumPer in vlistaNumPer)
                         {
                             if (viNumPer != 0)
                             {
                                 pEstado.numPer1 = viNumPer;
 
-                                DateTime vFechaNacimiento = Convert.ToDateTime(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FECNAC", pEstado, ref pTablaActual));
+                                object vValorFechaNacimiento = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FECNAC", pEstado, ref pTablaActual);
+                                if (Convert.ToString(vValorFechaNacimiento) == "")
+                                    continue;
+                                DateTime vFechaNacimiento = Convert.ToDateTime(vValorFechaNacimiento);
 
                                 //Comparamos las fechas
                                 if (vFechaNacimiento.CompareTo(vdFecMinima) > 0 && vFechaNacimiento.CompareTo(vMaximo) < 0)
@@ -140,7 +144,7 @@ namespace VelreLor.Logica
 
                         // Removing the chosen number makes the next pass pick the next one. Remove
                         // drops only the first match; if no date qualified in a pass, vitipoHijo
-                        // still holds the previous pick, so the same number can be added twice.
+                        // is the first number left in the list.
                         vlistaNumPer.Remove(vitipoHijo);
                     }
 
