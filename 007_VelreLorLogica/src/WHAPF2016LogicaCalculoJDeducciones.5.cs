@@ -384,12 +384,12 @@ namespace VelreLor.Logica
                     lTablaAUX = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTablaAux, pEstado, ref pTablaActual);
 
                     pEstado.numPer1 = 0;
-                    // Both conditions are on NUMPER: it must equal "99" and must differ from "0".
+                    // Both conditions are on NUMPER: it must differ from "99" and must differ from "0".
                     // How they combine is up to SumatorioCond.
                     Collection<Condicion> lCondiciones = new Collection<Condicion>();
                     Condicion lCondicion = new Condicion();
                     lCondicion.Campo = "NUMPER";
-                    lCondicion.Relacion = ERelacionCondicion.Igual;
+                    lCondicion.Relacion = ERelacionCondicion.Distinto;
                     lCondicion.Valor = "99";
                     lCondiciones.Add(lCondicion);
                     Condicion lCondicion2 = new Condicion();
