@@ -352,7 +352,7 @@ namespace VelreLor.Logica
                 }
                 else
                 {
-                    HAPFUtilCalculo.Calcula("DINV00", 0, pParametrosGenerales, strTabAux, dRegistrosAux);
+                    HAPFUtilCalculo.Calcula("IMPOR12", 0, pParametrosGenerales, strTabAux, dRegistrosAux);
                 }
 
                 bRetorno = true;
