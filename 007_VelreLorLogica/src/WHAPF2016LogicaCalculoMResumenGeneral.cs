@@ -517,7 +517,10 @@ namespace VelreLor.Logica
                 
                 if (pParametrosCalculo.InicioCalculoResumen <= 3 && pParametrosCalculo.FinCalculoResumen > 3)
                 {
-                    LlamadaCalculoResumen(pParametrosGenerales, pCarpeta, "F0000", pListaContribuyentes, ref pTablaActual, ref pError, ref pAvisos);
+                    string wNomTabla = pCarpeta.estado.nomTabla;
+                    pCarpeta.estado.nomTabla = "THAPF0LQ";
+                    if (!LlamadaCalculoResumen(pParametrosGenerales, pCarpeta, "F0000", pListaContribuyentes, ref pTablaActual, ref pError, ref pAvisos)) { return resultado; }
+                    pCarpeta.estado.nomTabla = wNomTabla;
                 }
 
                 if (pParametrosCalculo.InicioCalculoResumen <= 4 && pParametrosCalculo.FinCalculoResumen > 4)
@@ -525,6 +528,7 @@ namespace VelreLor.Logica
                     // Inside stage 4 the order is: compensations I3000, RCAPGANPOS, BASIMP, then
                     // RETPRE before I4000 and BASIMA, because BASIMA reads RETPRE.
                     resultado = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI3000(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual, ref pError, ref pAvisos);
+                    if (!resultado) { return resultado; }
                     /// Rentas generales
                     resultado = CalculoBase(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.thapf0CM, pCarpeta.thapf0MO, pCarpeta.thapf0GP, pCarpeta.thapfAUX, pListaContribuyentes, pCarpeta.estado, "RCAPGANPOS", ref pTablaActual);
                     resultado = CalculoBase(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.thapf0CM, pCarpeta.thapf0MO, pCarpeta.thapf0GP, pCarpeta.thapfAUX, pListaContribuyentes, pCarpeta.estado, "BASIMP", ref pTablaActual);
@@ -538,7 +542,7 @@ namespace VelreLor.Logica
                 {
                     // The reductions (H0000) must run before BLIQGE in stage 6, because BLIQGE
                     // reads TOTRED.
-                    LlamadaCalculoResumen(pParametrosGenerales, pCarpeta, "H0000", pListaContribuyentes, ref pTablaActual, ref pError, ref pAvisos);
+                    if (!LlamadaCalculoResumen(pParametrosGenerales, pCarpeta, "H0000", pListaContribuyentes, ref pTablaActual, ref pError, ref pAvisos)) { return false; }
                 }
 
                 if (pParametrosCalculo.InicioCalculoResumen <= 6 && pParametrosCalculo.FinCalculoResumen > 6)

@@ -679,7 +679,10 @@ namespace VelreLor.Logica
                 // Ganancias y Pérdidas Patrimoniales
                 if(pParametrosCalculo.InicioCalculoResumen <= 3 && pParametrosCalculo.FinCalculoResumen > 3)
                 {
-                    LlamadaCalculoResumen(pParametrosGenerales, pCarpeta, "F0000", pListaContribuyentes, ref pTablaActual, ref pError, ref pAvisos);
+                    String vNomTabla = pCarpeta.estado.nomTabla;
+                    pCarpeta.estado.nomTabla = "THAPF0LQ";
+                    if(!LlamadaCalculoResumen(pParametrosGenerales, pCarpeta, "F0000", pListaContribuyentes, ref pTablaActual, ref pError, ref pAvisos)) return vRetorno;
+                    pCarpeta.estado.nomTabla = vNomTabla;
                 }
                 
                 // Compensaciones
@@ -689,6 +692,7 @@ namespace VelreLor.Logica
                     // just before it. RCAPGANPOS fills the AUX record. BASIMP and RETPRE must
                     // exist before I4000 and before BASIMA, which reads RETPRE.
                     vRetorno    = WHAPFLogicaCalculoICompensaciones.GetInstance().CalculoCompensaciones.CalculaI3000(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.thapf0FA, pCarpeta.estado, ref pTablaActual, ref pError, ref pAvisos);
+                    if(!vRetorno) return vRetorno;
                     vRetorno    = CalculoBase(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.thapf0CM, pCarpeta.thapf0MO, pCarpeta.thapf0GP, pCarpeta.thapfAUX, pListaContribuyentes, pCarpeta.estado, "RCAPGANPOS", ref pTablaActual);
                     
                     vRetorno    = CalculoBase(pParametrosGenerales, pCarpeta.thapf0LQ, pCarpeta.thapf0CM, pCarpeta.thapf0MO, pCarpeta.thapf0GP, pCarpeta.thapfAUX, pListaContribuyentes, pCarpeta.estado, "BASIMP", ref pTablaActual);
@@ -702,7 +706,7 @@ namespace VelreLor.Logica
                 // Reducciones en la Base Imponible
                 if(pParametrosCalculo.InicioCalculoResumen <= 5 && pParametrosCalculo.FinCalculoResumen > 5)
                 {
-                    LlamadaCalculoResumen(pParametrosGenerales, pCarpeta, "H0000", pListaContribuyentes, ref pTablaActual, ref pError, ref pAvisos);
+                    if(!LlamadaCalculoResumen(pParametrosGenerales, pCarpeta, "H0000", pListaContribuyentes, ref pTablaActual, ref pError, ref pAvisos)) return false;
                 }
                 
                 // Liquidación Global
