@@ -265,8 +265,8 @@ namespace VelreLor.Logica
                         ///  aux=
                         ///     NETACT + NETCAM + NETCAI +
                         ///     IMPOR5 + IMPOR6 + IMPREN +
-                        ///     BIEGPS + BIGGAP
-                        decimal aux = Convert.ToDecimal(vTablaTecnica["NETACT"]) + Convert.ToDecimal(vTablaTecnica["NETCAM"]) + Convert.ToDecimal(vTablaTecnica["NETCAI"]) + Convert.ToDecimal(vTablaTecnica["IMPOR5"]) + Convert.ToDecimal(vTablaTecnica["IMPOR6"]) + Convert.ToDecimal(vTablaTecnica["IMPREN"]) + Convert.ToDecimal(vTablaTecnica["BIEGPS"]) + Convert.ToDecimal(vTablaTecnica["BIGGAP"]);
+                        ///     BIEGPS + BIGGPS
+                        decimal aux = Convert.ToDecimal(vTablaTecnica["NETACT"]) + Convert.ToDecimal(vTablaTecnica["NETCAM"]) + Convert.ToDecimal(vTablaTecnica["NETCAI"]) + Convert.ToDecimal(vTablaTecnica["IMPOR5"]) + Convert.ToDecimal(vTablaTecnica["IMPOR6"]) + Convert.ToDecimal(vTablaTecnica["IMPREN"]) + Convert.ToDecimal(vTablaTecnica["BIEGPS"]) + Convert.ToDecimal(vTablaTecnica["BIGGPS"]);
 
                         /// Si aux es mayor que LIM_BASIMP_BON_TR_1 => bonificación BONIF_350
                         if (Convert.ToDecimal(vTablaTecnica["DIFER"]) > 0 && aux > pParametrosGenerales.Constantes["LIM_BASIMP_BON_TR_1"]) vBonif350 = pParametrosGenerales.Constantes["BONIF_350"];

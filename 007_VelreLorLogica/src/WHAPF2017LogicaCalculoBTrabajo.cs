@@ -227,7 +227,7 @@ namespace VelreLor.Logica
 
                     // The base of other income decides which reduction band applies. If it is
                     // above LIM_BASIMP_BON_TR_1, only BONIF_350 is possible, whatever DIFER is.
-                    Decimal ldecBasimpo = Convert.ToDecimal(lreg0LQ["NETACT"]) + Convert.ToDecimal(lreg0LQ["NETCAM"]) + Convert.ToDecimal(lreg0LQ["NETCAI"]) + Convert.ToDecimal(lreg0LQ["IMPOR5"]) + Convert.ToDecimal(lreg0LQ["IMPOR6"]) + Convert.ToDecimal(lreg0LQ["IMPREN"]) + Convert.ToDecimal(lreg0LQ["BIEGPS"]) + Convert.ToDecimal(lreg0LQ["BIGGAP"]);
+                    Decimal ldecBasimpo = Convert.ToDecimal(lreg0LQ["NETACT"]) + Convert.ToDecimal(lreg0LQ["NETCAM"]) + Convert.ToDecimal(lreg0LQ["NETCAI"]) + Convert.ToDecimal(lreg0LQ["IMPOR5"]) + Convert.ToDecimal(lreg0LQ["IMPOR6"]) + Convert.ToDecimal(lreg0LQ["IMPREN"]) + Convert.ToDecimal(lreg0LQ["BIEGPS"]) + Convert.ToDecimal(lreg0LQ["BIGGPS"]);
 
                     // For DIFER above zero these four tests are mutually exclusive, so exactly one
                     // sets ldecBonificacion.
