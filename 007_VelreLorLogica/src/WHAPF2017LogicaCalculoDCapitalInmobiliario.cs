@@ -670,7 +670,7 @@ namespace VelreLor.Logica
             {
                 // The caller's Estado is restored on every exit, including after the lookups above
                 // changed nomTabla and numDec.
-                pEstado.CopiarEstado(tEstado);
+                tEstado.CopiarEstado(pEstado);
 
                 if (mensajeAplicacion != "")
                 {
