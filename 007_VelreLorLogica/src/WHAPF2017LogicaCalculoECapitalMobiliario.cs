@@ -601,9 +601,8 @@ namespace VelreLor.Logica
                 DatosTemp = HAPFUtilDiccionario.TablaSelect(pParametrosGenerales, pTabla0MO, pEstado, ref pTablaActual);
                 foreach (var vFila in DatosTemp)
                 {
-                    // Only tipo CapitalMobiliarioDiferido rows are processed. The break below
-                    // leaves the loop after the first such row, so later deferred rows keep their
-                    // stored values.
+                    // Only tipo CapitalMobiliarioDiferido rows are processed. Every such row is
+                    // recalculated before the deferred total is summed.
                     if (Convert.ToInt16(vFila["TIPO"]) == (short)EnumTipo.CapitalMobiliarioDiferido)
                     {
                         vTablaAux = vFila;
@@ -622,7 +621,7 @@ namespace VelreLor.Logica
                         HAPFUtilCalculo.Calcula("REPINV", (Convert.ToDecimal(vFila["REPNOI"]) - Convert.ToDecimal(vFila["RETATR"])) * Convert.ToDecimal(vFila["PORTIR"]) / Convert.ToDecimal(pParametrosGenerales.Constantes["CIEN"]), pParametrosGenerales, sNomTablaAux, vTablaAux);
                         HAPFUtilCalculo.Calcula("IMPGAS", (Convert.ToDecimal(vFila["REPINV"]) * Convert.ToDecimal(pParametrosGenerales.Constantes["PORCEN_BONIF"])), pParametrosGenerales, sNomTablaAux, vTablaAux);
                         HAPFUtilCalculo.Calcula("RENINT", (Convert.ToDecimal(vFila["REPINV"]) - Convert.ToDecimal(vFila["IMPGAS"])), pParametrosGenerales, sNomTablaAux, vTablaAux);
-                        break;
+                        continue;
                     }
                 }
 
