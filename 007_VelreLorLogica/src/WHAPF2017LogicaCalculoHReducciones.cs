@@ -43,7 +43,7 @@ namespace VelreLor.Logica
                     // threshold, there is no legal incapacity and SITCON is 0. The threshold is
                     // TOPE_DISCAPACIDAD, or TOPE_DISCAPACIDAD_2 when MINPSI is "S". The method
                     // then returns false without raising a fault.
-                    if (Convert.ToString(dic0RD["INCJUD"]) != "S" && ((Convert.ToDecimal(dic0RD["PORMIN"]) < pParametrosGenerales.Constantes["TOPE_DISCAPACIDAD"] && Convert.ToString(dic0RD["MINPSI"]) != "S") || (Convert.ToDecimal(dic0RD["PORMIN"]) < pParametrosGenerales.Constantes["TOPE_DISCAPACIDAD_2"] && Convert.ToString(dic0RD["MINPSI"]) == "S")) && Convert.ToInt16(dic0RD["SITCON"]) == 0)
+                    if (Convert.ToString(dic0RD["INCJUD"]) != "S" && ((Convert.ToDecimal(dic0RD["PORMIN"]) < pParametrosGenerales.Constantes["TOPE_DISCAPACIDAD"] && Convert.ToString(dic0RD["MINPSI"]) != "S") || (Convert.ToDecimal(dic0RD["PORMIN"]) < pParametrosGenerales.Constantes["TOPE_DISCAPACIDAD_2"] && Convert.ToString(dic0RD["MINPSI"]) == "S")) && HAPFUtilFunciones.Val(dic0RD["SITCON"].ToString()) == HAPFUtilFunciones.Val(0))
                     {
                         pError.Codigo = 8021;
                         HAPFUtilFunciones.TratamientoErrores(pError, pAvisos, pParametrosGenerales.Recursos);
@@ -460,10 +460,10 @@ namespace VelreLor.Logica
                     pEstado.numPer1 = numPerTemp;
 
                     // The room left for the beneficiary is TOPE_APORTA_DIS minus their TIPO 3
-                    // total. It is zero once their TIPO 3 plus personal amount reaches the cap.
+                    // total and personal amount. It is zero once their TIPO 3 plus personal amount reaches the cap.
                     if (HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wCondTipo3, pTabla0RD, pEstado, "APORTA", ref pTablaActual) + wrkSPSAPOPrevioTemp < pParametrosGenerales.Constantes["TOPE_APORTA_DIS"])
                     {
-                        wTopeDisponible = pParametrosGenerales.Constantes["TOPE_APORTA_DIS"] - HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wCondTipo3, pTabla0RD, pEstado, "APORTA", ref pTablaActual);
+                        wTopeDisponible = pParametrosGenerales.Constantes["TOPE_APORTA_DIS"] - HAPFUtilCalculo.SumatorioCond(pParametrosGenerales, wCondTipo3, pTabla0RD, pEstado, "APORTA", ref pTablaActual) - wrkSPSAPOPrevioTemp;
                     }
                     else
                     {
