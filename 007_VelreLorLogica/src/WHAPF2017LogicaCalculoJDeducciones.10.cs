@@ -134,6 +134,7 @@ namespace VelreLor.Logica
                     // to zero in an existing THAPF0DD row, so earlier values do not remain there.
                     if (e_Estado.numPer1 != 0)
                     {
+                        pEstado.nomTabla = "THAPF0DD";
                         if (FensaFen.Utilidades.HAPFUtilDiccionario.NumeroRegistrosTabla(pParametrosGenerales, pTabla0DD, pEstado, ref pTablaActual) != 0)
                         {
                             Dictionary<string, object> d_THAPF0DD = FensaFen.Utilidades.HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0DD, pEstado, ref pTablaActual);
