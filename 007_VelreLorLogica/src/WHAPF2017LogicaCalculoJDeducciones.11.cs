@@ -2,6 +2,7 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WCF;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.ServiceModel;
 using VelreLor.Logica;
 using VelreLor.Negocio;
@@ -67,6 +68,13 @@ namespace VelreLor.Logica
             }
             return vResultado;
         }
+        private static DateTime FechaDeTexto(String pFecha)
+        {
+            DateTime vFecha;
+            if (DateTime.TryParseExact(pFecha, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out vFecha))
+                return vFecha;
+            return ToDateTime(pFecha);
+        }
         /// <summary>
         /// Método que, dada una lista de contribuyentes con discapacidad, hace el sumatorio
         /// que hay que aplicar como deducción en función de su relación con el contribuyente y de las
@@ -110,13 +118,13 @@ namespace VelreLor.Logica
                     if (pContribuyentes.IndexOf(vRelacion) >= 0)
                     {
                         // An empty pFecFalDE means no first death date applies. Any non-empty text
-                        // must parse with Convert.ToDateTime. A parse failure lands in the generic
+                        // must parse as YYYYMMDD or with Convert.ToDateTime. A parse failure lands in the generic
                         // catch and is rethrown as a fault.
                         if (pFecFalDE != "")
                         {
                             // A person born after pFecFalDE adds nothing. Being born on that same
                             // date still counts, because the comparison is >= 0.
-                            if (ToDateTime(pFecFalDE).CompareTo(ToDateTime(vDis.DedDisFecNac)) >= 0)
+                            if (FechaDeTexto(pFecFalDE).CompareTo(FechaDeTexto(vDis.DedDisFecNac)) >= 0)
                             {
                                 // The amount is doubled only when pFecFalCO is set and the birth
                                 // date is strictly later than it. For example, with DedDisInd 100,
@@ -125,7 +133,7 @@ namespace VelreLor.Logica
                                 if (pFecFalCO == "")
                                     vResultado = vResultado + vDis.DedDisInd;
                                 else
-                                    if (ToDateTime(pFecFalCO).CompareTo(ToDateTime(vDis.DedDisFecNac)) < 0)
+                                    if (FechaDeTexto(pFecFalCO).CompareTo(FechaDeTexto(vDis.DedDisFecNac)) < 0)
                                     vResultado = vResultado + vDis.DedDisInd * 2;
                                 else
                                     vResultado = vResultado + vDis.DedDisInd;
@@ -138,7 +146,7 @@ namespace VelreLor.Logica
                             if (pFecFalCO == "")
                                 vResultado = vResultado + vDis.DedDisInd;
                             else
-                                if (ToDateTime(pFecFalCO).CompareTo(ToDateTime(vDis.DedDisFecNac)) < 0)
+                                if (FechaDeTexto(pFecFalCO).CompareTo(FechaDeTexto(vDis.DedDisFecNac)) < 0)
                                 vResultado = vResultado + vDis.DedDisInd * 2;
                             else
                                 vResultado = vResultado + vDis.DedDisInd;
@@ -248,9 +256,9 @@ namespace VelreLor.Logica
                 foreach (Discapacitados vDis in pDiscapacitados)
                 {
                     pEstado.numPer1 = vDis.NumPer;
-                    // The FECNAC value read for the current person chooses which death date limits
+                    // The RELACI value read for the current person chooses which death date limits
                     // the deduction.
-                    vElem = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FECNAC", pEstado, ref pTablaActual);
+                    vElem = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "RELACI", pEstado, ref pTablaActual);
                     // Dates are compared as text. This orders them correctly only because both
                     // sides are fixed-width YYYYMMDD digit strings. For example,
                     // "20170301".CompareTo("20170215") > 0. Equal dates count, because the
