@@ -415,8 +415,9 @@ namespace VelreLor.Logica
                         Dictionary<string, object> d_THAPF0FA = new Dictionary<string, object>();
                         d_THAPF0FA = FensaFen.Utilidades.HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
                         // FECNAC and both death dates are parsed with Convert.ToDateTime. An empty
-                        // date string is treated as no death and is never parsed.
-                        DateTime dtFechaNac = Convert.ToDateTime(d_THAPF0FA["FECNAC"]);
+                        // death date is treated as no death and is never parsed; an empty FECNAC
+                        // counts as before any death.
+                        DateTime dtFechaNac = Convert.ToString(d_THAPF0FA["FECNAC"]) == "" ? DateTime.MinValue : Convert.ToDateTime(d_THAPF0FA["FECNAC"]);
                         switch (Convert.ToString(d_THAPF0FA["RELACI"]))
                         {
                             case "OT":
@@ -462,7 +463,7 @@ namespace VelreLor.Logica
                         pEstado.numPer1 = item.NumPer;
                         Dictionary<string, object> d_THAPF0FA = new Dictionary<string, object>();
                         d_THAPF0FA = FensaFen.Utilidades.HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
-                        DateTime dtFechaNac = Convert.ToDateTime(d_THAPF0FA["FECNAC"]);
+                        DateTime dtFechaNac = Convert.ToString(d_THAPF0FA["FECNAC"]) == "" ? DateTime.MinValue : Convert.ToDateTime(d_THAPF0FA["FECNAC"]);
                         if (pOpcion == 1)
                         {
                             if (pFecFalDE != "" && Convert.ToDateTime(pFecFalDE).CompareTo(dtFechaNac) < 0)

@@ -218,6 +218,7 @@ namespace VelreLor.Logica
                         // it.
                         lFNacMasJoven = new DateTime(FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual + 1, 1, 1);
                         lFNacDescendiente = Convert.ToDateTime("01/01/1900");
+                        lNumPerMasJoven = lNumPerCandidatos[0];
 
                         //ordenamos por fecha de nacimiento
                         foreach (Int16 pNumPer in lNumPerCandidatos)
@@ -227,7 +228,10 @@ namespace VelreLor.Logica
                                 // pEstado.numPer1 is overwritten here to read each candidate's
                                 // FECNAC. It is cleared again before the THAPF0LQ lookup.
                                 pEstado.numPer1 = pNumPer;
-                                DateTime lFNac = Convert.ToDateTime(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FECNAC", pEstado, ref pTablaActual));
+                                object lValorFNac = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FECNAC", pEstado, ref pTablaActual);
+                                if (Convert.ToString(lValorFNac) == "")
+                                    continue;
+                                DateTime lFNac = Convert.ToDateTime(lValorFNac);
                                 if ((lFNac.CompareTo(lFNacDescendiente) > 0) && (lFNac.CompareTo(lFNacMasJoven) < 0))
                                 {
                                     lNumPerMasJoven = pNumPer;
@@ -361,6 +365,8 @@ namespace VelreLor.Logica
                             {
                                 pDescendiente.DedDesFecNac = pDescendiente.DedDesBruta;
                             }
+                            else
+                            {
                             //Si no lo tenemos nos quedamos con el bruto
                             DateTime lFechaNacComparar = new DateTime(HAPFDeclaraciones.AnnyoActual - 5, 1, 1);
 
@@ -432,6 +438,7 @@ namespace VelreLor.Logica
                                 }
                             }
                             #endregion
+                            }
 
                             #endregion Hijo nacido en el ejercicio
 

@@ -95,13 +95,17 @@ namespace VelreLor.Logica
                         // is never picked.
                         DateTime ldate = new DateTime(HAPFDeclaraciones.AnnyoActual + 1, 1, 1);
                         DateTime lFechaNac = Convert.ToDateTime("01/01/1900");
+                        lNumPerMayorEdad = lListaNumPer[0];
                         foreach (short lNumper in lListaNumPer)
                         {
                             if (lNumper != 0)
                             {
                                 pEstado.numPer1 = lNumper;
-                                DateTime lFechaHijo = Convert.ToDateTime(HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FECNAC", pEstado,
-                                     ref pTablaActual));
+                                object lValorFechaHijo = HAPFUtilDiccionario.ValorCampo(pParametrosGenerales, pTabla0FA, "FECNAC", pEstado,
+                                     ref pTablaActual);
+                                if (Convert.ToString(lValorFechaHijo) == "")
+                                    continue;
+                                DateTime lFechaHijo = Convert.ToDateTime(lValorFechaHijo);
                                 if (lFechaHijo.CompareTo(lFechaNac) > 0 && lFechaHijo.CompareTo(ldate) < 0)
                                 {
                                     lNumPerMayorEdad = lNumper;

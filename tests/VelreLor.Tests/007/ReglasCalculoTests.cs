@@ -49,6 +49,21 @@ namespace VelreLor.Tests
                 new[] { Convert.ToDecimal(liquidacion["DEDALQ"]), Convert.ToDecimal(liquidacion["DEDPPR"]), Convert.ToDecimal(liquidacion["DEDDON"]), Convert.ToDecimal(liquidacion["CUOLIQ"]) });
         }
 
+        // A disabled child whose birth date was not entered is still the first descendant: the base amount 601,
+        // without the supplements that depend on the age, halved (PORCEN_50) for a child of both parents (HA) in
+        // an individual return.
+        [Fact]
+        public void CalculaResumen_UnHijoDiscapacitadoSinFechaDeNacimientoTieneLaDeduccionBase()
+        {
+            DeclaracionPrueba declaracion = new DeclaracionPrueba();
+            declaracion.DeclaranteConTrabajo("30000", "1900", "5000");
+            declaracion.Registro("THAPF0FA", e => e.numPer1 = 2, "CODDNI", "87654321", "APENOM", "HIJO PRUEBA", "RELACI", "HA", "PORMIN", "33");
+
+            Dictionary<string, object> liquidacion = declaracion.CalculaResumen();
+
+            Assert.Equal(300.50m, Convert.ToDecimal(liquidacion["DESCEN"]));
+        }
+
         // The only job pays 1000 to a professional body: it is capped at TOPE_ORGPOL (0.02) of its gross 30000 = 600,
         // and the net income is 30000 - 600.
         [Fact]
