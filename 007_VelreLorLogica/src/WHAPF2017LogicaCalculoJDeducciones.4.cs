@@ -501,7 +501,7 @@ namespace VelreLor.Logica
                             nodoDed.DedDisPropio = nodoDed.DedDidTipo;
                             nodoDed.DedDisInd = 0;
                             if (Convert.ToString(lNodoNewFA["RENUN"]) == "S")
-                                if (pEstado.numPer1 == nodoDed.NumPer)
+                                if (lEstado.numPer1 == nodoDed.NumPer)
                                 {
                                     HAPFUtilFunciones.SepararNombreApellidos(Convert.ToString(lNodoNewFA["APENOM"]), ref pnob, ref pape, ref sape);
                                     string[] lDatos = (HAPFUtilFunciones.ComponerDni(Convert.ToString(lNodoNewFA["LETNIF"]), Convert.ToString(lNodoNewFA["CODDNI"]), Convert.ToString(lNodoNewFA["CODCTR"])) + "-" + sape + " " + pnob + " " + pape).Split(';');
