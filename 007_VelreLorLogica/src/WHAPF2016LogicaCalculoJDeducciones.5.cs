@@ -97,7 +97,7 @@ namespace VelreLor.Logica
                             {
                                 // This is the filer's birthday falling within AnnyoActual. The
                                 // date is built only to compare it with the date of death.
-                                DateTime lFechaInicioEjercicio = new DateTime(Convert.ToInt32(HAPFDeclaraciones.AnnyoActual), Convert.ToDateTime(lTablaFA["FECNAC"]).Month, Convert.ToDateTime(lTablaFA["FECNAC"]).Day);
+                                DateTime lFechaInicioEjercicio = Convert.ToDateTime(lTablaFA["FECNAC"]).Date.AddYears(Convert.ToInt32(HAPFDeclaraciones.AnnyoActual) - Convert.ToDateTime(lTablaFA["FECNAC"]).Year);
                                 // This check applies only in the year the filer turns 65. If the
                                 // filer died before that birthday, both amounts drop to zero.
                                 if (Convert.ToDateTime(lTablaFA["FECNAC"]).Year == HAPFDeclaraciones.AnnyoActual - 65)
@@ -118,7 +118,7 @@ namespace VelreLor.Logica
                             lImporteDeduccionEdadMayor65[lIndice - 1] = pParametrosGenerales.Constantes["DEDEDAD_75"];
                             if (Convert.ToString(lTablaFA["FECFAL"]) != "")
                             {
-                                DateTime lFechaInicioEjercicio = new DateTime(Convert.ToInt32(HAPFDeclaraciones.AnnyoActual), Convert.ToDateTime(lTablaFA["FECNAC"]).Month, Convert.ToDateTime(lTablaFA["FECNAC"]).Day);
+                                DateTime lFechaInicioEjercicio = Convert.ToDateTime(lTablaFA["FECNAC"]).Date.AddYears(Convert.ToInt32(HAPFDeclaraciones.AnnyoActual) - Convert.ToDateTime(lTablaFA["FECNAC"]).Year);
                                 // This applies only in the year the filer turns 75. If the filer
                                 // died before that birthday, the amounts fall back to the 65 tier
                                 // instead of zero: the phased 65 amount for the individual figure

@@ -136,12 +136,11 @@ namespace VelreLor.Logica
 
                             if (Convert.ToString(vTablaFamilia["FECFAL"]) != "")
                             {
-                                // The anniversary is built in the current return year from the
-                                // birth month and day; a death before that date means the 65th
-                                // birthday was never reached, so nothing is granted. A 29 February
-                                // birth in a non-leap return year makes this constructor throw,
-                                // and the failure is reported as a fault.
-                                DateTime vFechaFal = new DateTime(FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual, Convert.ToDateTime(vTablaFamilia["FECNAC"]).Month, Convert.ToDateTime(vTablaFamilia["FECNAC"]).Day);
+                                // The anniversary is the birth date moved into the current return
+                                // year; a death before that date means the 65th birthday was never
+                                // reached, so nothing is granted. A 29 February birth falls on
+                                // 28 February in a non-leap return year.
+                                DateTime vFechaFal = Convert.ToDateTime(vTablaFamilia["FECNAC"]).Date.AddYears(FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual - Convert.ToDateTime(vTablaFamilia["FECNAC"]).Year);
                                 if (Convert.ToDateTime(vTablaFamilia["FECNAC"]).Year == FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual - 65)
                                     if (Convert.ToDateTime(vTablaFamilia["FECFAL"]).CompareTo(vFechaFal) < 0)
                                     {
@@ -164,7 +163,7 @@ namespace VelreLor.Logica
 
                             if (Convert.ToString(vTablaFamilia["FECFAL"]) != "")
                             {
-                                DateTime vFechaFal = new DateTime(FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual, Convert.ToDateTime(vTablaFamilia["FECNAC"]).Month, Convert.ToDateTime(vTablaFamilia["FECNAC"]).Day);
+                                DateTime vFechaFal = Convert.ToDateTime(vTablaFamilia["FECNAC"]).Date.AddYears(FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual - Convert.ToDateTime(vTablaFamilia["FECNAC"]).Year);
                                 if (Convert.ToDateTime(vTablaFamilia["FECNAC"]).Year == FensaFen.Negocio.HAPFDeclaraciones.AnnyoActual - 75)
                                     if (Convert.ToDateTime(vTablaFamilia["FECFAL"]).CompareTo(vFechaFal) < 0)
                                     {
