@@ -362,6 +362,7 @@ namespace VelreLor.Logica
                                         break;
                                     case 13:
                                         vRetorno    = WHAPFLogicaCalculoFGananciasPerdidas.GetInstance().CalculoFGananciasPerdidas.CalculaF4000(pParametrosGenerales, vReg0GP, pCarpeta.estado, ref pError, ref pAvisos);
+                                        if(!vRetorno) return vRetorno;
                                         break;
                                     // F1000 receives the whole GP and FA tables plus the state
                                     // keyed on the current element, and is called with false as
