@@ -412,9 +412,8 @@ namespace HAPF00.Presentacion
             {
 
                 string linea = "";
-                // The "hh" format gives a 12-hour clock with no AM/PM, so 01:00 and 13:00 print
-                // the same. The timestamp takes 19 characters.
-                linea = RellenaString(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss", CultureInfo.CurrentCulture), 19, ' ');
+                // The "HH" format gives a 24-hour clock. The timestamp takes 19 characters.
+                linea = RellenaString(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.CurrentCulture), 19, ' ');
                 linea += texto;
 
                 string fichero = "TRAZAS_" + HAPF00.Negocio.Hapf00Declaraciones.ListaContribuyentes[0].Dni + ".txt";

@@ -980,7 +980,7 @@ namespace HAPF00.Utilidades
                         // width, and the message plus parameters fill 20000 characters.
                         string linea0_37 = RellenaString("XXXXXXXXXX", 10, ' ');
                         linea0_37 = string.Concat(new object[]{ linea0_37, RellenaString("XXXX", 4, ' '),
-                        RellenaString(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss", CultureInfo.CurrentCulture), 19, ' ')});
+                        RellenaString(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.CurrentCulture), 19, ' ')});
                         linea0_37 += RellenaString(HAPFParametros.Origen.ToString(CultureInfo.CurrentCulture), 4, ' ');
                         linea0_37 += RellenaString(HAPFParametros.Puesto.ToString(CultureInfo.CurrentCulture), 4, ' ');
                         linea0_37 += RellenaString(Hapf00Declaraciones.Carpeta00.estado.numCar, 17, ' ');

@@ -458,7 +458,7 @@ namespace VelreLor.Utilidades
                         HAPFUtilFunciones.ModificarCampo ( pParametrosGenerales , pEstado.nomTabla , itemRegistro , "NUMERR" , Convert.ToString(item.Codigo));
                         // FECPRO is stored as formatted text taken from the local clock at the
                         // time each record is written.
-                        HAPFUtilFunciones.ModificarCampo ( pParametrosGenerales , pEstado.nomTabla , itemRegistro , "FECPRO" , DateTime.Now.ToString ( "dd/MM/yyyy hh:mm:ss" ) );
+                        HAPFUtilFunciones.ModificarCampo ( pParametrosGenerales , pEstado.nomTabla , itemRegistro , "FECPRO" , DateTime.Now.ToString ( "dd/MM/yyyy HH:mm:ss" ) );
                         contadorUnidad ++;
                     }
 
@@ -488,7 +488,7 @@ namespace VelreLor.Utilidades
 
                         HAPFUtilFunciones.ModificarCampo ( pParametrosGenerales , pEstado.nomTabla , itemRegistro , "NUMDEC" , Convert.ToString(pError.NumDec));
                         HAPFUtilFunciones.ModificarCampo ( pParametrosGenerales , pEstado.nomTabla , itemRegistro , "NUMERR" , Convert.ToString(pError.Codigo));
-                        HAPFUtilFunciones.ModificarCampo ( pParametrosGenerales , pEstado.nomTabla , itemRegistro , "FECPRO" , DateTime.Now.ToString ( "dd/MM/yyyy hh:mm:ss" ) );
+                        HAPFUtilFunciones.ModificarCampo ( pParametrosGenerales , pEstado.nomTabla , itemRegistro , "FECPRO" , DateTime.Now.ToString ( "dd/MM/yyyy HH:mm:ss" ) );
                     }
                 }
             }
