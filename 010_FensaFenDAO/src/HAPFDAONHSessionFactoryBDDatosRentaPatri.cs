@@ -47,7 +47,7 @@ namespace FensaFen.DAO
             try
             {
                 // A backup copy is made before any change. It is deleted in the finally block
-                // whether compaction succeeds or fails.
+                // whenever the original file is still present.
                 System.IO.File.Copy(StrOrigenMas_prev, strBaseCopy, true);
 
                 if (System.IO.File.Exists(strOutput))
@@ -76,7 +76,7 @@ namespace FensaFen.DAO
                 }
 
                 // The original is deleted before the copy-back. If the copy fails between these
-                // two steps, the compacted file survives only until the finally block removes it.
+                // two steps, the finally block keeps the backup and the compacted file.
                 System.IO.File.Delete(StrOrigenMas_prev);
                 System.IO.File.Copy(strOutput, StrOrigenMas_prev, true);
             }
@@ -93,8 +93,11 @@ namespace FensaFen.DAO
                 {
                     // Cleanup errors are ignored so that they do not hide the result of the
                     // compaction.
-                    System.IO.File.Delete(strBaseCopy);
-                    System.IO.File.Delete(strOutput);
+                    if (System.IO.File.Exists(StrOrigenMas_prev))
+                    {
+                        System.IO.File.Delete(strBaseCopy);
+                        System.IO.File.Delete(strOutput);
+                    }
                 }
                 catch
                 {
