@@ -83,7 +83,7 @@ namespace FensaFen.DAO
                 db2Command.Parameters.Add(db2.AnadirParametro("@SPROBORRADO", DB2Type.Char, copyEntrada, 52, ParameterDirection.Input));
                 db2Command.Parameters.Add(db2.AnadirParametro("@SPROCODERR", DB2Type.Char, string.Empty, 1, ParameterDirection.Output));
 
-                // The reader is not returned or closed here; it is used only to run the procedure.
+                // The reader is not returned; it is used only to run the procedure and is closed below.
                 dataReader = db2Command.ExecuteReader();
 
                 // The code must be a digit; a blank or non-numeric value makes Convert throw, and
@@ -113,6 +113,8 @@ namespace FensaFen.DAO
             }
             finally
             {
+                if (dataReader != null)
+                    dataReader.Close();
             }
         }
     }

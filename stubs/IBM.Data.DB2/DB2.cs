@@ -185,6 +185,7 @@ namespace IBM.Data.DB2
         public bool Read() { return lector.Read(); }
         public bool NextResult() { return lector.NextResult(); }
         public int GetValues(object[] pValores) { return lector.GetValues(pValores); }
+        public void Close() { lector.Close(); }
     }
 
     public class DB2DataAdapter
