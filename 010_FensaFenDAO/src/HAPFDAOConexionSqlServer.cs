@@ -67,6 +67,7 @@ namespace FensaFen.DAO
         {
             String strConnecion = "";
             String mensajeExcepcion = "";
+            WCorpConexion.IWCorpConexion cliente = null;
             try
             {
                 String HPcfg_Valor = "";
@@ -95,11 +96,14 @@ namespace FensaFen.DAO
                 CanalClienteGenerico<WCorpConexion.IWCorpConexion> canal = new CanalClienteGenerico<WCorpConexion.IWCorpConexion>(strRuta);
 
                 //METODO CREACION INTERFACE SERVICIO
-                WCorpConexion.IWCorpConexion cliente = canal.CreateChannel();
+                cliente = canal.CreateChannel();
 
                 // The service maps the configuration key to the real connection string.
                 strConnecion = cliente.fStrLeerCadenaConexion(HPcfg_Valor.Trim()).Trim();
 
+                ICommunicationObject canalCom = cliente as ICommunicationObject;
+                if (canalCom != null)
+                    canalCom.Close();
 
                 return strConnecion.Trim();
             }
@@ -128,6 +132,10 @@ namespace FensaFen.DAO
 
             finally
             {
+                ICommunicationObject canalAbierto = cliente as ICommunicationObject;
+                if (canalAbierto != null && canalAbierto.State != CommunicationState.Closed)
+                    canalAbierto.Abort();
+
                 // Any message collected in a catch is rethrown here with the method name, so an
                 // error never yields a usable empty string.
                 if (mensajeExcepcion != "")

@@ -66,6 +66,7 @@ namespace FensaFen.DAO
         {
             String strConnecion = "";
             String mensajeExcepcion = "";
+            WCorpConexion.IWCorpConexion cliente = null;
 
             try
             {
@@ -97,11 +98,15 @@ namespace FensaFen.DAO
                 CanalClienteGenerico<WCorpConexion.IWCorpConexion> canal = new CanalClienteGenerico<WCorpConexion.IWCorpConexion>(strRuta);
 
                 //METODO CREACION INTERFACE SERVICIO
-                WCorpConexion.IWCorpConexion cliente = canal.CreateChannel();
+                cliente = canal.CreateChannel();
 
                 // The service turns the configuration key into the real connection string. Both
                 // the key and the result are trimmed.
                 strConnecion = cliente.fStrLeerCadenaConexion(HPcfg_Valor.Trim()).Trim();
+
+                ICommunicationObject canalCom = cliente as ICommunicationObject;
+                if (canalCom != null)
+                    canalCom.Close();
 
                 
                 return strConnecion.Trim();
@@ -137,6 +142,10 @@ namespace FensaFen.DAO
 
             finally
             {
+                ICommunicationObject canalAbierto = cliente as ICommunicationObject;
+                if (canalAbierto != null && canalAbierto.State != CommunicationState.Closed)
+                    canalAbierto.Abort();
+
                 // This runs after the catch blocks, so it replaces their return value with an
                 // exception.
                 if(mensajeExcepcion != "")
