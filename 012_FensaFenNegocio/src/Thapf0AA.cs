@@ -184,17 +184,16 @@ namespace FensaFen.Negocio
             int hash = 31;
             int hashCode = 1;
             hashCode = hash * hashCode + Ejerano.GetHashCode();
-            // A null key string fails here. Key strings must be set before the row goes into a
-            // hashed collection.
-            hashCode = hash * hashCode + Usuario.GetHashCode();
-            hashCode = hash * hashCode + Tipodat.GetHashCode();
-            hashCode = hash * hashCode + Letnif.GetHashCode();
-            hashCode = hash * hashCode + Coddni.GetHashCode();
-            hashCode = hash * hashCode + Codctr.GetHashCode();
-            hashCode = hash * hashCode + Letnifa.GetHashCode();
-            hashCode = hash * hashCode + Coddnia.GetHashCode();
-            hashCode = hash * hashCode + Codctra.GetHashCode();
-            hashCode = hash * hashCode + Codimp.GetHashCode();
+            // A null key string contributes 0, matching Equals, which treats null keys as equal.
+            hashCode = hash * hashCode + (Usuario != null ? Usuario.GetHashCode() : 0);
+            hashCode = hash * hashCode + (Tipodat != null ? Tipodat.GetHashCode() : 0);
+            hashCode = hash * hashCode + (Letnif != null ? Letnif.GetHashCode() : 0);
+            hashCode = hash * hashCode + (Coddni != null ? Coddni.GetHashCode() : 0);
+            hashCode = hash * hashCode + (Codctr != null ? Codctr.GetHashCode() : 0);
+            hashCode = hash * hashCode + (Letnifa != null ? Letnifa.GetHashCode() : 0);
+            hashCode = hash * hashCode + (Coddnia != null ? Coddnia.GetHashCode() : 0);
+            hashCode = hash * hashCode + (Codctra != null ? Codctra.GetHashCode() : 0);
+            hashCode = hash * hashCode + (Codimp != null ? Codimp.GetHashCode() : 0);
             hashCode = hash * hashCode + Numsec.GetHashCode();
             return hashCode;
         }
