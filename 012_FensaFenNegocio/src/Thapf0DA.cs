@@ -124,8 +124,7 @@ namespace FensaFen.Negocio
 		#region Constructors
 
 		/// <summary>
-		/// Leaves every property at its default: numbers are zero and strings null, so Codimp must
-		/// be assigned before this object is hashed.
+		/// Leaves every property at its default: numbers are zero and strings null.
 		/// </summary>
 		public Thapf0DA() { }
 
@@ -165,9 +164,9 @@ namespace FensaFen.Negocio
             int prime = 31;
             int hash = 1;
             hash = prime * hash + this.Ejerano.GetHashCode();
-            // A null Codimp throws NullReferenceException here, although Equals treats two null
-            // Codimp values as equal.
-            hash = prime * hash + this.Codimp.GetHashCode();
+            // A null Codimp contributes zero, matching Equals, which treats two null Codimp values
+            // as equal.
+            hash = prime * hash + (this.Codimp == null ? 0 : this.Codimp.GetHashCode());
             hash = prime * hash + this.Numsec.GetHashCode();
             return hash;
         }
