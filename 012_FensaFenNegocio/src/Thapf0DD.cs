@@ -320,9 +320,9 @@ namespace FensaFen.Negocio
             // insertion into a hashed set or dictionary strands the entry.
             int prime = 31;
             int hash = 1;
-            // Throws NullReferenceException when Numcar is null, which is its state straight after
-            // construction. Assign it before the object goes into any hashed collection.
-            hash = prime * hash + this.Numcar.GetHashCode();
+            // A null Numcar, which is its state straight after construction, contributes 0 to the
+            // hash. Assign it before the object goes into any hashed collection.
+            hash = prime * hash + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             hash = prime * hash + this.Numper.GetHashCode();
             return hash;
         }
