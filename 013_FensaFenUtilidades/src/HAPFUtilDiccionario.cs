@@ -530,8 +530,9 @@ namespace FensaFen.Utilidades
                 {
                     // Keys are trimmed as they are copied. Two keys that differ only in
                     // surrounding spaces collide, and Add throws.
-                    string Campo = pRegistroOrigen.Keys.ElementAt(ind).Trim();
-                    object Valor = pRegistroOrigen[Campo];
+                    string Clave = pRegistroOrigen.Keys.ElementAt(ind);
+                    string Campo = Clave.Trim();
+                    object Valor = pRegistroOrigen[Clave];
                     pRegistroDestino.Add(Campo, Valor);
                 }
             }
@@ -548,7 +549,7 @@ namespace FensaFen.Utilidades
 
         #region Datos
         // Cargar un registro.
-        public static short[] arrClaveListado = new short[3];  // Está puesta en variable global.
+        public static short[] arrClaveListado = new short[4];  // Está puesta en variable global.
         /// <summary> Cargar un registro.
         /// <param name="pParametrosGenerales">Configuración Básica Acceso</param>
         /// <param name="pTabla">Tabla en la cual comprobar</param>    
