@@ -1131,7 +1131,8 @@ namespace FensaFen.Utilidades
                 if (File.Exists(lsRutaFicFinal))
                 {
                     bool NoFinalizado = false;
-                    // Retries the append-mode open until it succeeds; intentos counts the tries.
+                    // Retries the append-mode open up to 20 times, 100 ms apart; intentos counts the
+                    // tries, and the last failure is passed on to the caller.
                     while (!NoFinalizado)
                     {
                         try
@@ -1143,6 +1144,9 @@ namespace FensaFen.Utilidades
                         catch
                         {
                             NoFinalizado = false;
+                            if (intentos >= 20)
+                                throw;
+                            Thread.Sleep(100);
                         }
                     }
                 }

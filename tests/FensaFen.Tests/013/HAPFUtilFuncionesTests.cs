@@ -1,6 +1,9 @@
+using System;
 using System.Globalization;
+using System.IO;
 using System.Resources;
 using System.Threading;
+using System.Threading.Tasks;
 using FensaFen.Negocio;
 using FensaFen.Utilidades;
 using Xunit;
@@ -110,6 +113,36 @@ namespace FensaFen.Tests.Utilidades
             Assert.False(string.IsNullOrEmpty(castellano));
             Assert.False(string.IsNullOrEmpty(euskera));
             Assert.NotEqual(castellano, euskera);
+        }
+    }
+
+    /// <summary>
+    /// The day's error file (HAPF004yyyyMMdd.log) that calculation errors are appended to.
+    /// </summary>
+    public class HAPFUtilFuncionesFicheroErroresTests
+    {
+        [Fact]
+        public void EscribirFicheroErrores_FicheroBloqueado_FallaSinColgarse()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "FensaFenTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            string ruta = HAPFNegocioConfig.PathFicheroErrores;
+            try
+            {
+                HAPFNegocioConfig.PathFicheroErrores = carpeta;
+                string fichero = Path.Combine(carpeta, "HAPF004" + DateTime.Now.ToString("yyyyMMdd") + ".log");
+                using (new FileStream(fichero, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Task escritura = Task.Run(() => HAPFUtilFunciones.EscribirFicheroErrores(new AvisoError { Descripcion = "Error de calculo" }));
+
+                    Assert.Same(escritura, Task.WhenAny(escritura, Task.Delay(30000)).Result);
+                    Assert.True(escritura.IsFaulted);
+                }
+            }
+            finally
+            {
+                HAPFNegocioConfig.PathFicheroErrores = ruta;
+            }
         }
     }
 }
