@@ -20,7 +20,7 @@ namespace HAPF00.Tests.Presentacion
     /// when it is reopened.
     /// </summary>
     [Collection(BasesDeDatosHapf00.Coleccion)]
-    public class PantallasIssue10Tests
+    public class PantallasSeccionesBFTests
     {
         /// <summary>
         /// Runs <paramref name="pPrueba"/> on the program's UI thread with the main window shown and a new return of a

@@ -24,7 +24,7 @@ namespace HAPF00.Tests.Presentacion
         public void Documentacion_Imagen_LoQueDb2YElHostTienenDelContribuyente()
         {
             // The viewer: a script that notes the file it is asked to show.
-            string visor = Path.Combine(Path.GetTempPath(), "i19_visor.sh"), mostrada = visor + ".txt";
+            string visor = Path.Combine(Path.GetTempPath(), "hapf00_visor.sh"), mostrada = visor + ".txt";
             File.WriteAllText(visor, "#!/bin/sh\necho \"$1\" > '" + mostrada + "'\n");
             Process.Start("chmod", "+x " + visor).WaitForExit();
             File.Delete(mostrada);

@@ -8,7 +8,7 @@ using HAPF00.Presentacion;
 using HAPF00.Tests.DAO;
 using Xunit;
 
-namespace HAPF00.Tests.Presentacion.J13c
+namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
     /// Observaciones (M1800) of a new return, from its node of the tree menu: the text is kept in THAPF0TL (TIPO 1)

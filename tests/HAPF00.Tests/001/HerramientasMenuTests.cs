@@ -16,14 +16,14 @@ using HAPF00.Presentacion;
 using HAPF00.Tests.DAO;
 using Xunit;
 
-namespace HAPF00.Tests.Presentacion.J13c
+namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
     /// Herramientas › Desbloquear declaraciones (agency or bank), Compactar Base de Datos and Copia de seguridad,
     /// each from its menu item in the main window, on the data database the program opened.
     /// </summary>
     [Collection(BasesDeDatosHapf00.Coleccion)]
-    public class HerramientasTests
+    public class HerramientasMenuTests
     {
         private const string ConsultaBloqueadas = "SELECT COUNT(*) as Numreg FROM Thapf0CP cp WHERE cp.Statu2= :STATU2";
 
@@ -172,7 +172,7 @@ namespace HAPF00.Tests.Presentacion.J13c
                 Programa.Sql(HAPFNegocioConfig.DatosBDNameNH, "WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 11) " +
                     "INSERT INTO THAPF0DE (NUMCAR, NUMDEC) SELECT 20170001170613100 + i, 1 FROM n");
             };
-            string carpeta = Path.Combine(Path.GetTempPath(), "HAPF00CopiaJ13c" + Guid.NewGuid().ToString("N"));
+            string carpeta = Path.Combine(Path.GetTempPath(), "HAPF00CopiaSeguridad" + Guid.NewGuid().ToString("N"));
             Programa.Ejecutar(programa =>
             {
                 Assert.Contains("Hace 20 días que no hace una copia de seguridad. Le recomendamos hacerla.", programa.Arrancar());

@@ -19,7 +19,7 @@ namespace HAPF00.Tests.Presentacion
     /// the summary figures, and the screen shows the data again when it is reopened.
     /// </summary>
     [Collection(BasesDeDatosHapf00.Coleccion)]
-    public class PantallasIssue11Tests
+    public class PantallasSeccionesGMTests
     {
         /// <summary>
         /// Runs <paramref name="pPrueba"/> with the main window shown and a new return of a declarant (work income with

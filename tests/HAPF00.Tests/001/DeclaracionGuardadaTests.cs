@@ -9,7 +9,7 @@ using HAPF00.Presentacion;
 using HAPF00.Tests.DAO;
 using Xunit;
 
-namespace HAPF00.Tests.Presentacion.I21
+namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
     /// A saved return reopened by Modificar or Consulta after a restart, its summary and sections opened before the

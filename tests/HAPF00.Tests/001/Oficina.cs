@@ -133,7 +133,7 @@ namespace HAPF00.Tests.Presentacion
             {
                 try
                 {
-                    string copia = Path.Combine(Path.GetTempPath(), "i19_" + e.Name);
+                    string copia = Path.Combine(Path.GetTempPath(), "hapf00_" + e.Name);
                     File.Copy(e.FullPath, copia, true);
                     lock (pCopias)
                         if (!pCopias.Contains(copia))
