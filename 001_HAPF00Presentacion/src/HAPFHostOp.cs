@@ -159,7 +159,7 @@ namespace HAPF00.Presentacion
                 }
                 else
                 {
-                    //'/#545 - Error al obtener el entorno en la PC      
+                    //' Error al obtener el entorno en la PC      
                     Hapf00UtilFunciones.MsgError(545);
                     return false;
                 }
@@ -191,7 +191,7 @@ namespace HAPF00.Presentacion
                 }
                 else
                 {
-                    //'/#545 - Error al obtener el entorno en la PC      
+                    //' Error al obtener el entorno en la PC      
                     Hapf00UtilFunciones.MsgError(545);
                     return false;
                 }

@@ -6,7 +6,7 @@
 // (its stand-in, stubs/DB2/XHAPF.sql, through the IBM.Data.DB2 stand-in with WCorpConexion's HAPFDB2 connection
 // string) and hand back its outputs: fXHAPF003 (deleting a user's copy of fiscal data) and fXHFPT005 (the Patrimonio
 // fiscal data of the entry's taxpayers, its rows as the service's XML: z:row elements with the V0AA columns). The other
-// operations are added by the issues whose jobs call them: until then they answer with a fault, as the service does
+// operations answer with a fault, as the service does
 // when its procedure fails.
 using System;
 using System.Data;

@@ -3,8 +3,8 @@
 // Internet service's stand-in makes it (WHAPFI002WCF.ProgramaAyuda: a plain PDF of the text dump of the return's
 // tables, with its errors for an empty or unreadable dump), with a last page of the handwritten signatures the office
 // captured, if any: per person signed, its number, whether it declares (REAL) and whether it hands documents
-// (DOCADJU), and the image of its signature. The other operations are added by the issues whose jobs call them:
-// until then they answer with a fault, as the service does when it fails.
+// (DOCADJU), and the image of its signature. The other operations answer with a
+// fault, as the service does when it fails.
 using System.IO;
 using System.Linq;
 using System.ServiceModel;

@@ -3,7 +3,7 @@
 // (WHAPFI005WCF), a plain PDF of the fiscal data of the taxpayers it is asked for: here those the office's DB2 holds
 // (its stand-in, stubs/DB2/XHAPF.sql, table ANTECEDENTES, of the tax and year asked), one line per row, the kind of
 // data and its fields; Error 20 and its text when one of them has none. AntecedentesV2 is not called by the office's
-// jobs: it answers with a fault, as the service does when it fails.
+// workstations: it answers with a fault, as the service does when it fails.
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace HAPF00.Tests.Presentacion
 {
-    /// <summary>Job 6 of issue 19: Ayuda › Acerca de, offered to office staff, names the program and its version.</summary>
+    /// <summary>Ayuda › Acerca de, offered to office staff, names the program and its version.</summary>
     [Collection(BasesDeDatosHapf00.Coleccion)]
     public class AcercaDeTests
     {

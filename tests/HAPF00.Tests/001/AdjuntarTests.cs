@@ -12,8 +12,8 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Attaching documents to a return (issue 18, step 4) through WHAPFI011. For a private user the program offers
-    /// it only on the receipt screen of a send, which the filing-period check of step 3 keeps from coming: the test
+    /// Attaching documents to a return through WHAPFI011. For a private user the program offers
+    /// it only on the receipt screen of a send, which the filing-period check at sending keeps from coming: the test
     /// opens the receipt screen of a saved return as the accounts screen does after a send, and from there
     /// Adjuntar documentación, which signs in with the certificate and lists the taxpayer's documents.
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Job 3 of issue 19: the taxpayers' fiscal data on an office workstation. Consultas › Antecedentes shows, for the
+    /// The taxpayers' fiscal data on an office workstation. Consultas › Antecedentes shows, for the
     /// open return, what the office's DB2 holds (XHAPF002, then XHAPF003 through WHAPF000) and prints it through
     /// WHAPF005; the fiscal-data screen of a new return offers Precrear (checked first against XHAPF071's Rentafácil
     /// returns) and Rentafácil (the taxpayer's last return on the host, HPA3 and HPA4).

@@ -10,7 +10,7 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Job 5 of issue 19: closing and sending a return from an office workstation. The accounts screen checks a bank
+    /// Closing and sending a return from an office workstation. The accounts screen checks a bank
     /// entity that is not a collaborating one with WCorpODe; the return goes to the host (HPA9, the host stand-in keeps
     /// it); with THAPFPAR 36 = S (Herramientas › Configurar firma digital) the signatures are captured first (the signature pad's stand-in hands back a blank one,
     /// kept by XHAPF063) and the report that WHAPF002 makes carries them; the fiscal data are printed through WHAPF005.

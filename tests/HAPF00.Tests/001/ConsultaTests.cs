@@ -8,7 +8,7 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Job 2 of issue 19: the options that open a return the host holds (HapfFrm18ConsultaDeclaracion): the folders of
+    /// The options that open a return the host holds (HapfFrm18ConsultaDeclaracion): the folders of
     /// the NIF typed come from the host (HPA3), the one opened is downloaded into the local database (HPA4) and the
     /// option's path runs: read-only consultation, modification, a new provisional settlement with its reasons
     /// (XHAPF007), deletion (HPA9 02). A consultation workstation reaches only Consulta General.

@@ -12,7 +12,7 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Job 4 of issue 19: what the office holds of the open return's taxpayer. Consultas › Documentación solicitada
+    /// What the office holds of the open return's taxpayer. Consultas › Documentación solicitada
     /// al contribuyente lists the documents DB2 has asked of each declaration (XHAPF008); Consultas › Imagen lists the
     /// images of the taxpayer's documents the host has (HPD804) and opens one with the image viewer of THAPFPAR 91: a
     /// blank placeholder page, the host stand-in keeping no images.

@@ -11,7 +11,7 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Sending the closed return (issue 18, steps 3 and 5): after the letter, the send dialog signs in with the
+    /// Sending the closed return: after the letter, the send dialog signs in with the
     /// certificate (THAPFPAR 34 = 1; the stand-in's holder, site 1001) and WHAPFI006 keeps the request and the ZIP.
     /// It answers the year of the day it is sent; the program takes only the campaign's year (2018) for a private
     /// user, so the send ends at message 64 and nothing is recorded as sent. Sent again, the service already holds

@@ -9,7 +9,7 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Job 7 of issue 19: attaching and scanning documents on an office workstation (HAPF00032AdjuntarDoc). The scanner
+    /// Attaching and scanning documents on an office workstation (HAPF00032AdjuntarDoc). The scanner
     /// stand-in hands back a blank page into Envios; the documents are kept on the office's SQL Server (PHAPF134
     /// through the framework's SqlClient with the connection string WCorpConexion gives), which can't be had here: the
     /// list and the scan's upload stop at SqlConnection.Open, and the program shows that error.

@@ -10,7 +10,7 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Closing a return out of campaign (issue 18, step 1): the late-filing screen asks WHAPF009_IPresentacion for
+    /// Closing a return out of campaign: the late-filing screen asks WHAPF009_IPresentacion for
     /// the surcharge and the late-payment interest, shows them and carries them into the settlement. The period of
     /// 2017 ended on 2018-07-02 (the stand-in's settings); paid today, more than 12 months later: 20% and interest at
     /// 3.75% a year from 2019-07-02.

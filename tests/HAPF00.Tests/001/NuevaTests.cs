@@ -9,7 +9,7 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Job 1 of issue 19: Archivo › Autoliquidación Renta › Nueva on a full-access office workstation. The fiscal data
+    /// Archivo › Autoliquidación Renta › Nueva on a full-access office workstation. The fiscal data
     /// of the NIFs typed come from DB2 (XHAPF002), the names and addresses from the host (HP1704), the family's census
     /// check from DB2 (XHAPF042) when the family screen is left. Out of campaign (the shipped dates) Origen 3 refuses a
     /// new return; Origen 4 goes on.

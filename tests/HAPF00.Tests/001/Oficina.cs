@@ -13,7 +13,7 @@ using IBM.Data.DB2;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// The office staff's Renta jobs (issue 19), on top of the shared Programa and the runners of issues 18 and 23,
+    /// The office staff's Renta tasks, on top of the shared Programa and the closing (Cierre) and office (OficinaTests) runners,
     /// against the stand-ins of the office's host and intranet services (the services stand-in) and of its DB2 (MariaDB
     /// with stubs/DB2/XHAPF.sql), which .ci/run starts.
     /// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 namespace HAPF00.Tests.Presentacion
 {
     /// <summary>
-    /// Payment of a return with an amount to pay (issue 18, step 2) through WHAPFI003, a billing service: its
+    /// Payment of a return with an amount to pay through WHAPFI003, a billing service: its
     /// stand-in registers each request and never takes a payment; only the test marks one as made.
     /// </summary>
     [Collection(BasesDeDatosHapf00.Coleccion)]
