@@ -113,7 +113,7 @@ namespace HAPF00.Presentacion
                 if (dte == DateTime.MinValue)
                     ctl.Text = string.Empty;
                 else
-                    ctl.Text = Hapf00UtilFunciones.FechaFormateada4(dte);
+                    ctl.Text = Hapf00UtilFunciones.FechaConAnyoCompleto(dte);
             }
             else
                 ctl.Text = string.Empty;

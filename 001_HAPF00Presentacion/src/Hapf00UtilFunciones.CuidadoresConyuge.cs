@@ -19,7 +19,6 @@ using CP = FensaFen.Negocio.Carpeta;
 using Infragistics.Win;
 using System.Windows.Forms;
 using uwg = Infragistics.Win.UltraWinGrid;
-using MAF = FensaFen.Utilidades.HAPFUtilFunCuCv;
 using Declaraciones = HAPF00.Negocio.Hapf00Declaraciones;
 
 namespace HAPF00.Presentacion
@@ -138,7 +137,7 @@ namespace HAPF00.Presentacion
                 // NUMPER numbers are handed out from the first free one in the family table, so
                 // new people get consecutive numbers, e.g. a first free 5 gives 5, 6, 7 to three
                 // new rows; rows that already carry a NUMPER keep it.
-                Int16 _num = MAF.NumperLibreFA(Declaraciones.Carpeta00.thapf0FA);
+                Int16 _num = HAPFUtilFunCuCv.NumperLibreFA(Declaraciones.Carpeta00.thapf0FA);
 
                 foreach (Dictionary<string, object> _fam in _familiaresNuevos)
                 {

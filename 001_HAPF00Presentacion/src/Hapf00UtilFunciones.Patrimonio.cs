@@ -67,7 +67,7 @@ namespace HAPF00.Presentacion
                 return false;
             }
         }
-        static public String FormatearFecha2(String pFecha)
+        static public String FormatearFechaBD(String pFecha)
         {
             try
             {

@@ -37,7 +37,7 @@ namespace HAPF00.Presentacion
                     // Si la tabla THAPF0DE está vacía, se genera el registro predeterminado incluyendo el IBAN recuperado de THAPF0TL.
                     diccionarioEstado = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0DE);
 
-                    // The estado is saved from the new header row before GenererIbanDesdeTL
+                    // The estado is saved from the new header row before GenerarIbanDesdeTL
                     // changes the selector. That helper restores only its own copy.
                     HAPFUtilFunciones.GuardarEstado(Hapf00Declaraciones.ParametrosGenerales, Hapf00Declaraciones.Carpeta00.estado,
                         diccionarioEstado);
@@ -45,9 +45,9 @@ namespace HAPF00.Presentacion
                     // NUMDEC is parsed with the invariant culture because it is a stored key, not
                     // a displayed number. It picks which declaration's type-28 TL row supplies the
                     // account.
-                    GenererIbanDesdeTL(short.Parse(diccionarioEstado["NUMDEC"].ToString(), CultureInfo.InvariantCulture), pCuenta);
+                    GenerarIbanDesdeTL(short.Parse(diccionarioEstado["NUMDEC"].ToString(), CultureInfo.InvariantCulture), pCuenta);
 
-                    // The account fields are written after GenererIbanDesdeTL. That call resets
+                    // The account fields are written after GenerarIbanDesdeTL. That call resets
                     // Banco, Sucursal, Control and Cuenta to zero or empty first, so a missing or
                     // short IBAN still writes zeros rather than stale values.
                     Hapf00Puente.ModificarCampo("THAPF0DE", diccionarioEstado, "CCCENT",
@@ -161,7 +161,7 @@ namespace HAPF00.Presentacion
         /// </summary>
         /// <param name="numDec">Número de declaración</param>
         /// <param name="pCuenta">Cuenta que recibe los datos de la CCC</param>
-        private static void GenererIbanDesdeTL(short numDec, RegistroDE pCuenta)
+        private static void GenerarIbanDesdeTL(short numDec, RegistroDE pCuenta)
         {
             // Snapshot of the shared estado, restored in finally even when parsing fails.
             Estado estadoActual = new Estado();

@@ -319,7 +319,7 @@ namespace HAPF00.Presentacion
         /// solución es pasarle a la base de datos el formato "dd/MM/yyyy".    
         /// </summary>
         /// <param name="fecha">fecha recibida</param>        
-        public static string FechaFormateada4(DateTime fecha)
+        public static string FechaConAnyoCompleto(DateTime fecha)
         {
             try
             {

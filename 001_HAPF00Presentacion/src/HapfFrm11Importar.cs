@@ -445,7 +445,7 @@ namespace HAPF00.Presentacion
                                         // VALPAR is likewise held in hundredths and divided by
                                         // 100, while PORTIT is copied unchanged.
                                         entidad1.Valpar = Convert.ToDouble(row["VALPAR"], CultureInfo.CurrentCulture) / 100;
-                                        entidad1.Feccon = Hapf00UtilFunciones.FormatearFecha2(row["feccon"].ToString().Trim());
+                                        entidad1.Feccon = Hapf00UtilFunciones.FormatearFechaBD(row["feccon"].ToString().Trim());
                                         objeto = session.Get("Thfptwbi", entidad1);
                                         if (objeto != null) session.Evict(objeto);
                                         accesoDatos.Insertar(entidad1, session);
