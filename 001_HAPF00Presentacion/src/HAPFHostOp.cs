@@ -150,7 +150,7 @@ namespace HAPF00.Presentacion
 
                 // The buffer size of 8 truncates longer values; zero means the key is missing or
                 // empty.
-                iFuntionOk = (uint)(LeerIni("CONFIGURACION", "ENTORNO", "", _spcon, 8, sRutaIni));
+                iFuntionOk = LeerIni("CONFIGURACION", "ENTORNO", "", _spcon, 8, sRutaIni);
 
                 if (iFuntionOk != 0)
                 {
@@ -171,7 +171,7 @@ namespace HAPF00.Presentacion
                 {
                     _spcon = new StringBuilder(new string(' ', 8));
                     // D reads the DESARROLLO section; E and P share LOCAL.
-                    iFuntionOk = (uint)LeerIni("DESARROLLO", "LUA", "", _spcon, 8, sRutaIni);//'Get Lua from my .INI file
+                    iFuntionOk = LeerIni("DESARROLLO", "LUA", "", _spcon, 8, sRutaIni);//'Get Lua from my .INI file
                 }
                 else if ((_spcon.ToString().Trim() == "E") || (_spcon.ToString().Trim() == "P"))
                 {

@@ -1001,7 +1001,7 @@ namespace HAPF00.Presentacion
                         // dialog.
                         Hapf00Declaraciones.ParametrosGenerales.ESConsulta = !(btnAceptar.Visible);
 
-                        Hapf00Puente.VolcarATablaActual((Dictionary<string, object>[])Hapf00Puente.TablaSelect(Hapf00Declaraciones.Carpeta00.thapf0FA));
+                        Hapf00Puente.VolcarATablaActual(Hapf00Puente.TablaSelect(Hapf00Declaraciones.Carpeta00.thapf0FA));
 
                         Hapf00UtilPuente.GuardarPantalla(this, 1, false);
 
@@ -1056,7 +1056,7 @@ namespace HAPF00.Presentacion
 
             // The search starts at row 2, so the first two grid rows are never matched. Because of
             // that, 0 can serve as the "not found" marker.
-            for (fila = (short)2; fila < dgv1OtrasPersonas.Rows.Count; fila++)
+            for (fila = 2; fila < dgv1OtrasPersonas.Rows.Count; fila++)
             {
                 if (Convert.ToInt16(dgv1OtrasPersonas.Rows[fila].Cells[0].Value, CultureInfo.CurrentCulture) == pNumper)
                 {

@@ -54,7 +54,7 @@ namespace HAPF00.Logica
 
                         //// tratamiento del estado 
                         Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
-                        short numeroEleementos = 0;
+                        short numeroElementos = 0;
 
                         //// recorrer coleccion           
                         foreach (Dictionary<string, object> lFila in lColeccionTablas)
@@ -77,9 +77,9 @@ namespace HAPF00.Logica
 
                             // The counter restarts from the highest NUMELE stored on each row, so
                             // the next element number is one past it.
-                            numeroEleementos = 0;
+                            numeroElementos = 0;
                             foreach (Dictionary<string, object> lDatoNumero in lDatosTablaAnterior)
-                                numeroEleementos = Math.Max(numeroEleementos, Convert.ToInt16(lDatoNumero["NUMELE"], CultureInfo.CurrentCulture));
+                                numeroElementos = Math.Max(numeroElementos, Convert.ToInt16(lDatoNumero["NUMELE"], CultureInfo.CurrentCulture));
 
                             if (lDatosTablaAnterior.Length == 6)
                             {
@@ -101,31 +101,31 @@ namespace HAPF00.Logica
                                 // entity, percentage and element type 3 are all equal; any
                                 // difference creates a new element.
                                 lCondicion.Campo = "NUMPER";
-                                lCondicion.Relacion = (int)Relacion.Igual;
+                                lCondicion.Relacion = Relacion.Igual;
                                 lCondicion.Valor = Convert.ToString(Hapf00Declaraciones.Carpeta00.estado.numPer1, CultureInfo.CurrentCulture);
                                 lCondiciones.Add(lCondicion);
 
                                 lCondicion = new Condicion();
                                 lCondicion.Campo = "TIPO";
-                                lCondicion.Relacion = (int)Relacion.Igual;
+                                lCondicion.Relacion = Relacion.Igual;
                                 lCondicion.Valor = Convert.ToString(Hapf00Declaraciones.Carpeta00.estado.tipo, CultureInfo.CurrentCulture);
                                 lCondiciones.Add(lCondicion);
 
                                 lCondicion = new Condicion();
                                 lCondicion.Campo = "IDENTI";
-                                lCondicion.Relacion = (int)Relacion.Igual;
+                                lCondicion.Relacion = Relacion.Igual;
                                 lCondicion.Valor = Convert.ToString(lFila["ENTDEC"], CultureInfo.CurrentCulture);
                                 lCondiciones.Add(lCondicion);
 
                                 lCondicion = new Condicion();
                                 lCondicion.Campo = "PORCEN";
-                                lCondicion.Relacion = (int)Relacion.Igual;
+                                lCondicion.Relacion = Relacion.Igual;
                                 lCondicion.Valor = Convert.ToString(lFila["PORPAR"], CultureInfo.CurrentCulture);
                                 lCondiciones.Add(lCondicion);
 
                                 lCondicion = new Condicion();
                                 lCondicion.Campo = "TIPELE";
-                                lCondicion.Relacion = (int)Relacion.Igual;
+                                lCondicion.Relacion = Relacion.Igual;
                                 // Element type 3 is written both here as a match condition and on
                                 // insert below, so the two literals must be kept equal or repeat
                                 // runs will duplicate records.
@@ -158,12 +158,12 @@ namespace HAPF00.Logica
                                 //// introducir registro
                                 if (!modificado)
                                 {
-                                    numeroEleementos += 1;
+                                    numeroElementos += 1;
 
                                     // The element number must be set on the shared state before
                                     // the row is created, because the bridge keys the new row on
                                     // that state.
-                                    Hapf00Declaraciones.Carpeta00.estado.numEle = numeroEleementos;
+                                    Hapf00Declaraciones.Carpeta00.estado.numEle = numeroElementos;
 
                                     Dictionary<string, object> lFilaElemento = new Dictionary<string, object>();
                                     lFilaElemento = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0GP);
@@ -231,7 +231,7 @@ namespace HAPF00.Logica
 
                         //// tratamiento del estado 
                         Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
-                        short numeroEleementos = 0;
+                        short numeroElementos = 0;
 
                         //// recorrer coleccion           
                         foreach (Dictionary<string, object> lFila in lColeccionTablas)
@@ -265,13 +265,13 @@ namespace HAPF00.Logica
                                     // returned, which assumes the select returns records in
                                     // element order. Example: records numbered 1, 2 and 4 give a
                                     // new element 5.
-                                    numeroEleementos = Convert.ToInt16(lDatosTablaAnterior[lDatosTablaAnterior.Length - 1]["NUMELE"], CultureInfo.CurrentCulture);
+                                    numeroElementos = Convert.ToInt16(lDatosTablaAnterior[lDatosTablaAnterior.Length - 1]["NUMELE"], CultureInfo.CurrentCulture);
                                 }
 
                                 //// introducir registro
-                                numeroEleementos += 1;
+                                numeroElementos += 1;
 
-                                Hapf00Declaraciones.Carpeta00.estado.numEle = numeroEleementos;
+                                Hapf00Declaraciones.Carpeta00.estado.numEle = numeroElementos;
 
                                 Dictionary<string, object> lFilaElemento = new Dictionary<string, object>();
                                 lFilaElemento = Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0CI);

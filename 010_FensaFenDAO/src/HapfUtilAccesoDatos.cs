@@ -39,7 +39,7 @@ namespace HapfUtilidades
                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "z:row" && reader.HasAttributes)
                 {
                     lDatosAntecedentes.Add(new HapfDatosAntecedentes(
-                        (int)HAPFDeclaraciones.AnnyoActual,
+                        HAPFDeclaraciones.AnnyoActual,
                         reader.GetAttribute("V0AAUSUARIO").Trim(),
                         "",
                         reader.GetAttribute("V0AALETNIF").Trim(),

@@ -66,7 +66,7 @@ namespace HAPF00.Tests.Presentacion
                     + "</requerimiento><fechaIngreso>" + c[0] + "</fechaIngreso><cuota>" + c[1] + "</cuota></datosDeclaracion>")) + "</datosFichero>";
 
                 string respuesta = Hapf00UtilFunciones.ObtenerCalculoExtemporaneaWS(peticion);
-                string asmx = new HAPF00.Presentacion.WHAPFI009.Service { Url = HAPFParametros.UrlServCalcExtemporaneas }.CalculoExtemporaneas(6, "usrWeb+0002", (short)HAPFDeclaraciones.AnnyoActual, peticion);
+                string asmx = new HAPF00.Presentacion.WHAPFI009.Service { Url = HAPFParametros.UrlServCalcExtemporaneas }.CalculoExtemporaneas(6, "usrWeb+0002", HAPFDeclaraciones.AnnyoActual, peticion);
 
                 Assert.Equal(respuesta, asmx);
                 XElement datos = XElement.Parse(respuesta);
