@@ -112,8 +112,9 @@ namespace VelreLor.Logica
                     {
 
                         // The upper bound starts at 1 January of the year after the current one,
-                        // so any birth date up to the end of this year qualifies. Each pass keeps
-                        // the latest date below the bound, so the list ends up youngest first.
+                        // so any birth date up to the end of this year qualifies. Each pass lowers
+                        // the bound to every earlier date it meets, so it keeps the earliest date
+                        // and the list ends up oldest first.
                         DateTime vMaximo = new DateTime(HAPFDeclaraciones.AnnyoActual + 1, 1, 1);
                         DateTime vdFecMinima = Convert.ToDateTime("01/01/1900");
                         vitipoHijo = vlistaNumPer[0];
@@ -165,7 +166,7 @@ namespace VelreLor.Logica
                         pEstado.numPer1 = vAlimentosHijos.NumPer;
                         Dictionary<string, object> vFilaHijo = HAPFUtilDiccionario.Tabla(pParametrosGenerales, pTabla0FA, pEstado, ref pTablaActual);
 
-                        // The limit depends on the position in the youngest-first order. Positions
+                        // The limit depends on the position in the oldest-first order. Positions
                         // 0 to 3 get the first four limits, and every child from the fifth on gets
                         // the fifth limit.
                         if (viVueltaVuelta == 0)
