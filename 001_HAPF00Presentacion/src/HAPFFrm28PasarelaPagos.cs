@@ -1691,7 +1691,7 @@ namespace HAPF00.Presentacion {
         /// </summary>
         /// 
         private bool ValidarReferencia() {
-            bool falla = false;
+            bool vigente = false;
             try {
                 string nif;
 
@@ -1707,8 +1707,8 @@ namespace HAPF00.Presentacion {
                             // NumCarGuardada is set before ComprobarIdentificacion, which reads it
                             // to find the stored records of this folder.
                             Hapf00Declaraciones.NumCarGuardada = Convert.ToString(this.dgv0Declaraciones.Rows[indiceFilas].Cells["NUMCAR"].Value, CultureInfo.CurrentCulture);
-                            falla = ComprobarIdentificacion(sNumDec, nif);
-                            if (!falla) {
+                            vigente = ComprobarIdentificacion(sNumDec, nif);
+                            if (!vigente) {
                                 break;
                             }
                         }
@@ -1717,7 +1717,7 @@ namespace HAPF00.Presentacion {
             } catch (Exception tratamientoExcepciones) {
                 HAPF00UtilErrores.TratamientoError(tratamientoExcepciones);
             }
-            return falla ;
+            return vigente ;
         }
 
         /// <summary>

@@ -270,15 +270,15 @@ namespace HAPF00.Presentacion
                     mnuPEConfiguracion.Visible = false;
 
                     //Verificamos el tipo acceso
-                    Boolean errPuesto = false;
+                    Boolean puestoOk = false;
                     String textoretorno = "";
                     String tipoaccesotmp = "";
 
                     try
                     {
-                        // The access type is looked up with the workstation parameter. errPuesto
+                        // The access type is looked up with the workstation parameter. puestoOk
                         // and textoretorno return the outcome and the error text.
-                        tipoaccesotmp = Hapf00UtilAccesoDatos.TipoAccesoPuesto(ref errPuesto, ref textoretorno,
+                        tipoaccesotmp = Hapf00UtilAccesoDatos.TipoAccesoPuesto(ref puestoOk, ref textoretorno,
                                                         HAPFParametros.Puesto);
                         TipoAcceso = tipoaccesotmp;
                     }
@@ -286,11 +286,11 @@ namespace HAPF00.Presentacion
                     {
                         // A lookup exception is reported and clears the success flag, so the
                         // check below stops the menu setup.
-                        errPuesto = false;
+                        puestoOk = false;
                         HAPF00UtilErrores.TratamientoError(exc);
                     }
 
-                    if (!errPuesto)
+                    if (!puestoOk)
                     {
                         throw new Exception("Error al consultar los permisos del puesto. Código de error: " + textoretorno);
                     }
