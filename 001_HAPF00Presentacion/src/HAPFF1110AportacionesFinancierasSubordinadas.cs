@@ -349,8 +349,7 @@ namespace HAPF00.Presentacion
                         // Percentages over 100 are reset to 100,00, and the cell is made current
                         // again after the message.
                         sdg1AportacionesFinancieras[e.ColumnIndex, e.RowIndex].Value = cien;
-                        int colP = e.ColumnIndex, filaP = e.RowIndex;
-                        sdg1AportacionesFinancieras.BeginInvoke(new MethodInvoker(delegate { sdg1AportacionesFinancieras.CurrentCell = sdg1AportacionesFinancieras[colP, filaP]; }));
+                        sdg1AportacionesFinancieras.BeginInvoke(new MethodInvoker(delegate { sdg1AportacionesFinancieras.CurrentCell = sdg1AportacionesFinancieras[e.ColumnIndex, e.RowIndex]; }));
                     }
                     else // Comprueba = 0                    
                         if (HAPFUtilFunciones.Val(sdg1AportacionesFinancieras[e.ColumnIndex, e.RowIndex].Value) == 0)
