@@ -1,6 +1,8 @@
 using System;
+using System.Configuration;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
 using FensaFen.Negocio;
 using HAPF00.Presentacion;
@@ -66,7 +68,12 @@ namespace HAPF00.Tests.Presentacion
                     + "</requerimiento><fechaIngreso>" + c[0] + "</fechaIngreso><cuota>" + c[1] + "</cuota></datosDeclaracion>")) + "</datosFichero>";
 
                 string respuesta = Hapf00UtilFunciones.ObtenerCalculoExtemporaneaWS(peticion);
+                // Under Mono, in the test runner's AppDomain, the asmx client's call swaps ConfigurationManager's
+                // configuration system for System.Web's, which has none of the program's appSettings: it is put back.
+                FieldInfo sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+                object configuracion = sistema.GetValue(null);
                 string asmx = new HAPF00.Presentacion.WHAPFI009.Service { Url = HAPFParametros.UrlServCalcExtemporaneas }.CalculoExtemporaneas(6, "usrWeb+0002", HAPFDeclaraciones.AnnyoActual, peticion);
+                sistema.SetValue(null, configuracion);
 
                 Assert.Equal(respuesta, asmx);
                 XElement datos = XElement.Parse(respuesta);
