@@ -44,7 +44,11 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal("0", Cierre.Dato("SELECT COUNT(*) FROM Thapf0CP"));
                 XElement carpeta = Oficina.CarpetasDelHost("012345678Z").Last();
                 Assert.Contains(carpeta.Elements("Bloque"), b => b.Value.StartsWith("THAPF0FA") && b.Value.Contains("GARCIA,LOPEZ,ANA") && b.Value.Contains("PEREZ,MARTIN,JON"));
-                string[] textos = informes.Select(Oficina.Texto).ToArray();
+                // The copies are taken on the watcher's events, the last one maybe still under way.
+                Oficina.Esperar(() => { lock (informes) return informes.Select(Oficina.Texto).Any(t => t.Contains("Firma de la persona 1")); });
+                string[] textos;
+                lock (informes)
+                    textos = informes.Select(Oficina.Texto).ToArray();
                 Assert.Contains(textos, t => t.Contains("THAPF0DE") && t.Contains("Firma de la persona 1 (declara: S"));
                 Assert.Contains(textos, t => t.Contains("NIF 012345678Z") && t.Contains("ES7620770024003102575766"));
             });
