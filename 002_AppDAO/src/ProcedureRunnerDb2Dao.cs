@@ -96,15 +96,17 @@ namespace HAPF00.DAO
         }
         catch (DAOException)
         {
-            if (transaccion != null && transaccion.Connection != null)
-                transaccion.Rollback();
             throw;
         }
         catch (Exception ex)
         {
+            throw new DAOException(ex);
+        }
+        finally
+        {
+            // A transaction still pending (the procedure or its outputs failed) is rolled back.
             if (transaccion != null && transaccion.Connection != null)
                 transaccion.Rollback();
-            throw new DAOException(ex);
         }
     }
     }
