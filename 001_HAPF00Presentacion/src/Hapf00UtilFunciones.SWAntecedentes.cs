@@ -641,15 +641,16 @@ namespace HAPF00.Presentacion
                     CursorDefecto();
                     Collection<string> listaSexosValidar = new Collection<string>();
                     Collection<string> listaFechasNaceValidar = new Collection<string>();
+                    Collection<short> listaPosicionesValidar = new Collection<short>();
                     short posicion = 0;
-                    // posicion only advances on taxpayers whose date is wrong, so the date read is
-                    // the one at the position of that entry in the error list, not at the XML
-                    // node's own index.
+                    // posicion advances on every taxpayer of the answer, so the date read, and
+                    // the one written back below, is that of the taxpayer whose date is wrong.
                     foreach (XmlNode xnContribuyente in xmlRetorno.GetElementsByTagName("Contribuyentes").Item(0).ChildNodes)
                     {
                         if (xnContribuyente.SelectSingleNode("fechaNacimientoErronea").ChildNodes.Item(0).Value == "S")
                         {
                             listaSexosValidar.Add(xnContribuyente.SelectSingleNode("Usuario").ChildNodes.Item(0).Value);
+                            listaPosicionesValidar.Add(posicion);
                             if (Hapf00Declaraciones.ESEuskera)
                             {
                                 listaFechasNaceValidar.Add(string.Format(CultureInfo.CurrentCulture, "{0:yyyy-MM-dd}", Convert.ToDateTime(pContribuyentes[posicion].FecNac).Date));
@@ -658,9 +659,9 @@ namespace HAPF00.Presentacion
                             {
                                 listaFechasNaceValidar.Add(string.Format(CultureInfo.CurrentCulture, "{0:dd-MM-yyyy}", Convert.ToDateTime(pContribuyentes[posicion].FecNac).Date));
                             }
-
-                            posicion++;
                         }
+
+                        posicion++;
                     }
 
                     bool errorPorConfirmar = false;
@@ -705,11 +706,11 @@ namespace HAPF00.Presentacion
                             {
                                 if (Hapf00Declaraciones.ESEuskera)
                                 {
-                                    pContribuyentes[posicion].FecNac = string.Format(CultureInfo.CurrentCulture, "{0:yyyy-MM-dd}", Convert.ToDateTime(listaFechasNaceValidar[posicion]).Date);
+                                    pContribuyentes[listaPosicionesValidar[posicion]].FecNac = string.Format(CultureInfo.CurrentCulture, "{0:yyyy-MM-dd}", Convert.ToDateTime(listaFechasNaceValidar[posicion]).Date);
                                 }
                                 else
                                 {
-                                    pContribuyentes[posicion].FecNac = string.Format(CultureInfo.CurrentCulture, "{0:dd-MM-yyyy}", Convert.ToDateTime(listaFechasNaceValidar[posicion]).Date);
+                                    pContribuyentes[listaPosicionesValidar[posicion]].FecNac = string.Format(CultureInfo.CurrentCulture, "{0:dd-MM-yyyy}", Convert.ToDateTime(listaFechasNaceValidar[posicion]).Date);
                                 }
                             }
 

@@ -136,6 +136,30 @@ namespace HAPF00.Tests.Presentacion
         }
 
         [Fact]
+        public void FechaDeNacimientoErroneaDelConyuge_SeMuestraYSeCorrigeLaSuya()
+        {
+            DatosFiscales.Ejecutar(programa =>
+            {
+                string[] mostrada = null;
+                programa.Acciones.Enqueue(fechas =>
+                {
+                    mostrada = new[] { Programa.Campo<Control>(fechas, "txt0DniTitular").Text, Programa.Campo<Control>(fechas, "txt0FecNaciTitular").Text };
+                    Programa.Escribir(Programa.Campo<Control>(fechas, "txt0FecNaciTitular"), "30/09/1973");
+                    Programa.Pulsar(Programa.Campo<Control>(fechas, "btnAceptar"));
+                });
+                HAPF00Contribuyente declarante = new HAPF00Contribuyente { Dni = "30000001C", CodRel = 1, Password = "clave1", FecNac = "12/04/1975" };
+                HAPF00Contribuyente conyuge = new HAPF00Contribuyente { Dni = "30000002K", CodRel = 2, Password = "clave2", FecNac = "01/01/1973" };
+
+                HAPF00SalidaSwAntecedentes salida = Hapf00UtilFunciones.SWAntecedentes(new System.Collections.ObjectModel.Collection<HAPF00Contribuyente> { declarante, conyuge }, 3, string.Empty, string.Empty, false, string.Empty);
+
+                // Only the spouse's date is wrong: the form shows the spouse's, and the one typed goes to the spouse.
+                Assert.Equal(new[] { "30000002K", "01/01/1973" }, mostrada);
+                Assert.True(salida.TodoOk);
+                Assert.Equal(new[] { "1975-04-12", "30-09-1973" }, new[] { declarante.FecNac, conyuge.FecNac });
+            });
+        }
+
+        [Fact]
         public void FicheroGuardado_DaLaMismaDeclaracionDesdeLaCarpetaEscrita()
         {
             string carpeta = Path.Combine(Path.GetTempPath(), "HAPF00DatosFiscales" + System.Guid.NewGuid().ToString("N"));
