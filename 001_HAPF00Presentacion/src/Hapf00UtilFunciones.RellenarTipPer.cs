@@ -332,9 +332,9 @@ namespace HAPF00.Presentacion
                                 }
                                 else
                                 {
-                                    // In this branch CODREL is already 0, and 0 never equals "6",
-                                    // so the reset to TIPPER 5 and REAL N always runs.
-                                    if (lTdPersonales["CODREL"].ToString() != "6")
+                                    // TIPPER 6 is kept as it is; every other value is reset to 5 and
+                                    // not real.
+                                    if (lTdPersonales["TIPPER"].ToString() != "6")
                                     {
                                         Hapf00Puente.ModificarCampo("THAPF0FA", lTdPersonales, "TIPPER", "5");
                                         Hapf00Puente.ModificarCampo("THAPF0FA", lTdPersonales, "REAL", "N");

@@ -52,6 +52,32 @@ namespace HAPF00.Tests.Presentacion
         }
 
         /// <summary>
+        /// The persons' TIPPER and REAL filled for the joint return on the office workstation: the representative
+        /// typed on the family screen (person 98, TIPPER 6) stays the representative.
+        /// </summary>
+        [Fact]
+        public void Conjunta_ElRepresentanteSigueSiendoRepresentante()
+        {
+            Oficina.Ejecutar("4", "1", programa =>
+            {
+                programa.NuevaDeclaracionOficina("12345678Z", "87654321X");
+                programa.Pulsar("btnAlta");
+                Assert.True(programa.Escribir("cbo1REGECO", Hapf00Puente.ObtenerLiteral("A1000_t6")));
+                programa.EscribirPersona(0, "12345678Z", "ANA", "GARCIA", "LOPEZ", "15/03/1970", "Mujer");
+                programa.EscribirPersona(1, "87654321X", "JON", "PEREZ", "MARTIN", "02/11/1968", "Varón");
+                Assert.True(programa.Escribir("txt0CodNIFR", "30123456B"), Programa.Errores);
+                programa.Nodo(3);
+                Hapf00Declaraciones.ListaContribuyentes = Hapf00Puente.GenerarListaContribuyentes();
+
+                Assert.True(Hapf00UtilFunciones.RellenarTipPer(false));
+
+                System.Collections.Generic.Dictionary<string, object> representante = FensaFen.Utilidades.HAPFUtilDiccionario.TablaCorrespondiente(Hapf00Declaraciones.Carpeta00.thapf0FA)
+                    .Single(f => System.Convert.ToInt32(f["NUMPER"]) == 98);
+                Assert.Equal(new[] { "6", "S" }, new[] { System.Convert.ToString(representante["TIPPER"]), System.Convert.ToString(representante["REAL"]) });
+            });
+        }
+
+        /// <summary>
         /// A NIF that DB2 has no fiscal data of (XHAPF002 code 3): messages 269 and 271, and the return opens on the
         /// family screen with only the NIF typed. In Origen 3 the campaign check refuses the new return (258).
         /// </summary>
