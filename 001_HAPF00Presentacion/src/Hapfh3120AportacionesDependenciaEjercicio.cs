@@ -377,19 +377,15 @@ namespace HAPF00.Presentacion
         {
             this.ComprobarDependencia();
 
-            // Only the unflagged case touches the fields, and there it always enables them. A
-            // flagged person's fields keep whatever Enabled state they had.
-            if (!bloqueado)
+            // A flagged person's fields are disabled and an unflagged person's enabled.
+            for (int indice = 0; indice < 6; indice++)
             {
-                for (int indice = 0; indice < 6; indice++)
-                {
-                    TextBoxConFormato txt1APORTA;
-                    TextBoxConFormato txt1DNIPER;
-                    DameTextosAportacion(indice, out txt1DNIPER, out txt1APORTA);
+                TextBoxConFormato txt1APORTA;
+                TextBoxConFormato txt1DNIPER;
+                DameTextosAportacion(indice, out txt1DNIPER, out txt1APORTA);
 
-                    txt1APORTA.Enabled = !bloqueado;
-                    txt1DNIPER.Enabled = !bloqueado;
-                }
+                txt1APORTA.Enabled = !bloqueado;
+                txt1DNIPER.Enabled = !bloqueado;
             }
         }
 

@@ -129,6 +129,24 @@ namespace HAPF00.Tests.Presentacion
         }
 
         [Fact]
+        public void AportacionesDependencia_ElConyugeConDiscapacidadQuedaConLosCamposBloqueados()
+        {
+            EnVentana(ventana =>
+            {
+                PantallaMarco aportaciones = Abrir(ventana, 905);
+                Assert.True(Buscar(aportaciones, "txt1APORTAIndex0").Enabled);
+
+                // The spouse's 70 % disability makes a dependency-disability case: message 276 and back to H2200.
+                ((TabControlContribuyentes)Buscar(aportaciones, "tabControlContribuyentes")).Tabs.SelectedIndex = 1;
+                Application.DoEvents();
+
+                Assert.IsType<HAPFH2200AportacionesMutualidades>(ventana.PantallaMarco);
+                Assert.False(Buscar(aportaciones, "txt1APORTAIndex0").Enabled);
+                Assert.False(Buscar(aportaciones, "txt1DNIPERIndex0").Enabled);
+            });
+        }
+
+        [Fact]
         public void AportacionesConyuge_SeGuardanComoTipo6YReducenSpscon()
         {
             EnVentana(ventana =>
