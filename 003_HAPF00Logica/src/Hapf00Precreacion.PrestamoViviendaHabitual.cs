@@ -484,7 +484,7 @@ namespace HAPF00.Logica {
 				if (!Hapf00Puente.Casado(true)) {
 					Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0RD";
 					Hapf00Declaraciones.Carpeta00.estado.tipo = 16;
-					Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+					Hapf00Puente.BorrarRegistros(Hapf00Declaraciones.Carpeta00.thapf0RD);
 				}
 			}
 			catch (LogicaException) {
@@ -515,7 +515,7 @@ namespace HAPF00.Logica {
 				if (!Hapf00Puente.Casado(true)) {
 					Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0RD";
 					Hapf00Declaraciones.Carpeta00.estado.tipo = 6;
-					Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+					Hapf00Puente.BorrarRegistros(Hapf00Declaraciones.Carpeta00.thapf0RD);
 				}
 			}
 			catch (LogicaException) {
