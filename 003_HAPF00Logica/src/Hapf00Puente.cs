@@ -160,9 +160,9 @@ namespace HAPF00.Logica
         public static Dictionary<string, object>[] TablaSelectCond(Collection<Dictionary<string, object>[]> pTabla, Collection<Condicion> pCondiciones)
         {
             if (Hapf00Declaraciones.ParametrosGenerales.ESListado) Hapf00Declaraciones.ParametrosGenerales.ESConjunta = ((Collection<Dictionary<string, object>[]>)Hapf00Declaraciones.Carpeta00.thapf0CP)[0][0]["TIPDEC"].ToString() == "C"; else Hapf00Declaraciones.ParametrosGenerales.ESConjunta = false;
-            // The call passes the same arguments as TablaSelect, so pCondiciones does not reach
-            // the helper.
-            return HAPFUtilDiccionario.TablaSelect(Hapf00Declaraciones.ParametrosGenerales, pTabla, Hapf00Declaraciones.Carpeta00.estado, ref Hapf00Declaraciones.TablaActual);
+            // Of the records TablaSelect returns for the current estado, only those that pass
+            // every condition in pCondiciones are kept, as SumatorioCond filters them.
+            return Array.FindAll(HAPFUtilDiccionario.TablaSelect(Hapf00Declaraciones.ParametrosGenerales, pTabla, Hapf00Declaraciones.Carpeta00.estado, ref Hapf00Declaraciones.TablaActual), registro => HAPFUtilCalculo.RegistroValido(Hapf00Declaraciones.ParametrosGenerales, Hapf00Declaraciones.Carpeta00.estado, registro, pCondiciones));
         }
         public static void ModificarCampo(string pTabla, Dictionary<string, object> pRegistro, string pCampo, string pValor)
         {

@@ -71,6 +71,22 @@ namespace HAPF00.Tests.Logica
             Hapf00Puente.ModificarCampo("THAPF0RD", Hapf00Puente.Tabla(Hapf00Declaraciones.Carpeta00.thapf0RD), "APORTA", pImporte);
         }
 
+        [Fact]
+        public void TablaSelectCond_DevuelveSoloLosRegistrosQueCumplenLasCondiciones()
+        {
+            CarpetaConDeclarante("S");
+            Aportacion(5, "1000");
+            Aportacion(6, "300");
+            Hapf00Declaraciones.Carpeta00.estado.BorrarEstado();
+            Hapf00Declaraciones.Carpeta00.estado.nomTabla = "THAPF0RD";
+            Hapf00Declaraciones.Carpeta00.estado.numPer1 = 1;
+
+            Dictionary<string, object>[] conyuge = Hapf00Puente.TablaSelectCond(Hapf00Declaraciones.Carpeta00.thapf0RD,
+                new Collection<Condicion> { new Condicion { Campo = "TIPO", Relacion = 1, Valor = "6" } });
+
+            Assert.Equal(new[] { "300" }, System.Array.ConvertAll(conyuge, r => r["APORTA"].ToString()));
+        }
+
         // Without a spouse the pre-filling removes the spouse's excess contributions (type 16) and the pension plan
         // contributions in the spouse's favour (type 6); the declarant's own (type 5) stay.
         [Fact]
