@@ -397,12 +397,12 @@ namespace VelreLor.Logica
                 pEstado.numDec = 0;
 
                 // Together these two conditions take every THAPF0LQ record with NUMDEC from 0 to
-                // 99 inclusive. NETCAM of the joint record becomes the sum over all of them, and
-                // that sum includes its own previous value if it is stored in the same table.
+                // 98. NETCAM of the joint record becomes the sum over them, so the joint record's
+                // own previous value (NUMDEC 99) is left out.
                 Collection<Condicion> ColeccionCondiciones = new Collection<Condicion>();
                 Condicion vCondicion = new Condicion();
                 vCondicion.Campo = "NUMDEC";
-                vCondicion.Relacion = (short)Relaciones.MenorIgual;
+                vCondicion.Relacion = (short)HAPFEnumTipoComparacion.Menorque;
                 vCondicion.Valor = "99";
                 ColeccionCondiciones.Add(vCondicion);
                 vCondicion = new Condicion();

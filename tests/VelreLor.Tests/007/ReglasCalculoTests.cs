@@ -98,5 +98,22 @@ namespace VelreLor.Tests
 
             Assert.Equal(350m, Convert.ToDecimal(conjunta["IMPREN"]));
         }
+
+        // Calculated a second time, the joint record (NUMDEC 99) already holds the 350 of the first run.
+        [Fact]
+        public void CalculaResumenConjuntaE_SumaElCapitalMobiliarioDeLosMiembros()
+        {
+            DeclaracionPrueba declaracion = new DeclaracionPrueba();
+            declaracion.Registro("THAPF0LQ", e => e.numDec = 1, "NETCAM", "100");
+            declaracion.Registro("THAPF0LQ", e => e.numDec = 2, "NETCAM", "250");
+            Dictionary<string, object> conjunta = declaracion.Registro("THAPF0LQ", e => e.numDec = 99, "NETCAM", "350");
+            AvisoError error = new AvisoError();
+            Collection<AvisoError> avisos = new Collection<AvisoError>();
+
+            Assert.True(new WHAPF2017LogicaCalculoECapitalMobiliario().CalculaResumenConjuntaE(DeclaracionPrueba.ParametrosGenerales, declaracion.Carpeta.thapf0LQ,
+                declaracion.Carpeta.thapf0CM, declaracion.Carpeta.thapf0MO, declaracion.Carpeta.estado, ref declaracion.TablaActual, ref error, ref avisos));
+
+            Assert.Equal(350m, Convert.ToDecimal(conjunta["NETCAM"]));
+        }
     }
 }
