@@ -10,8 +10,7 @@ namespace FensaFen.Negocio
 	public class Thfpt0DE 
 	{
 		/// <summary>
-		/// Numcar must be non-null before the object is hashed. GetHashCode calls
-		/// Numcar.GetHashCode() directly, so a null value throws a NullReferenceException.
+		/// A null Numcar adds 0 to the hash, so a new record can be hashed before it is set.
 		/// </summary>
 		public virtual  System.String Numcar { get; set; }
 		public virtual  System.String Fecenv { get; set; }
@@ -215,7 +214,7 @@ namespace FensaFen.Negocio
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Numcar.GetHashCode();
+            result = (prime * result) + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             return result;
         }
 		
@@ -251,13 +250,13 @@ namespace FensaFen.Negocio
         /// The hash is built as ((((31 + h(Numcar)) * 31 + Numdec) * 31 + Tipo) * 31 + Numsec). For
         /// example, h = 1, Numdec = 2, Tipo = 3, Numsec = 4 gives ((32 * 31 + 2) * 31 + 3) * 31 + 4
         /// = 955,622. Intermediate products may overflow int. In the default unchecked context they
-        /// wrap silently and do not throw. Numcar must be non-null.
+        /// wrap silently and do not throw. A null Numcar counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Numcar.GetHashCode();
+            result = (prime * result) + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             result = (prime * result) + this.Numdec.GetHashCode();
             result = (prime * result) + this.Tipo.GetHashCode();
             result = (prime * result) + this.Numsec.GetHashCode();
@@ -321,13 +320,13 @@ namespace FensaFen.Negocio
             else return false;
         }
         /// <summary>
-        /// Same prime-31 scheme as Equals' key fields, in the same order. Numcar must be non-null.
+        /// Same prime-31 scheme as Equals' key fields, in the same order. A null Numcar counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Numcar.GetHashCode();
+            result = (prime * result) + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             result = (prime * result) + this.Tipo.GetHashCode();
             result = (prime * result) + this.Numsec.GetHashCode();
             return result;
@@ -361,13 +360,13 @@ namespace FensaFen.Negocio
             else return false;
         }
         /// <summary>
-        /// Fecha must be non-null or hashing throws.
+        /// A null Fecha counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Fecha.GetHashCode();
+            result = (prime * result) + (this.Fecha == null ? 0 : this.Fecha.GetHashCode());
             result = (prime * result) + this.Puesto.GetHashCode();
             return result;
         }
@@ -417,7 +416,7 @@ namespace FensaFen.Negocio
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Numcar.GetHashCode();
+            result = (prime * result) + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             result = (prime * result) + this.Numper.GetHashCode();
             return result;
         }
@@ -453,13 +452,13 @@ namespace FensaFen.Negocio
             else return false;
         }
         /// <summary>
-        /// Numcar must be non-null before hashing.
+        /// A null Numcar counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Numcar.GetHashCode();
+            result = (prime * result) + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             result = (prime * result) + this.Tipo.GetHashCode();
             result = (prime * result) + this.Numsec.GetHashCode();
             return result;
@@ -495,15 +494,15 @@ namespace FensaFen.Negocio
             else return false;
         }
         /// <summary>
-        /// Letnif, Coddni and Codctr must all be non-null, or GetHashCode throws.
+        /// A null Letnif, Coddni or Codctr counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Letnif.GetHashCode();
-            result = (prime * result) + this.Coddni.GetHashCode();
-            result = (prime * result) + this.Codctr.GetHashCode();
+            result = (prime * result) + (this.Letnif == null ? 0 : this.Letnif.GetHashCode());
+            result = (prime * result) + (this.Coddni == null ? 0 : this.Coddni.GetHashCode());
+            result = (prime * result) + (this.Codctr == null ? 0 : this.Codctr.GetHashCode());
             result = (prime * result) + this.Tipbien.GetHashCode();
             result = (prime * result) + this.Numord.GetHashCode();
             return result;
@@ -559,15 +558,15 @@ namespace FensaFen.Negocio
             else return false;
         }
         /// <summary>
-        /// All three string key fields must be non-null before the object is hashed.
+        /// A null string key field counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Letnif.GetHashCode();
-            result = (prime * result) + this.Coddni.GetHashCode();
-            result = (prime * result) + this.Codctr.GetHashCode();
+            result = (prime * result) + (this.Letnif == null ? 0 : this.Letnif.GetHashCode());
+            result = (prime * result) + (this.Coddni == null ? 0 : this.Coddni.GetHashCode());
+            result = (prime * result) + (this.Codctr == null ? 0 : this.Codctr.GetHashCode());
             return result;
         }
 		
@@ -599,16 +598,16 @@ namespace FensaFen.Negocio
             else return false;
         }
         /// <summary>
-        /// Six fields are folded in. Overflow wraps in an unchecked context. The three strings must
-        /// be non-null.
+        /// Six fields are folded in. Overflow wraps in an unchecked context. A null string counts
+        /// as 0.
         /// </summary>
         public override int GetHashCode()
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Letnif.GetHashCode();
-            result = (prime * result) + this.Coddni.GetHashCode();
-            result = (prime * result) + this.Codctr.GetHashCode();
+            result = (prime * result) + (this.Letnif == null ? 0 : this.Letnif.GetHashCode());
+            result = (prime * result) + (this.Coddni == null ? 0 : this.Coddni.GetHashCode());
+            result = (prime * result) + (this.Codctr == null ? 0 : this.Codctr.GetHashCode());
             result = (prime * result) + this.Numdec.GetHashCode();
             result = (prime * result) + this.Tipo.GetHashCode();
             result = (prime * result) + this.Numsec.GetHashCode();
@@ -646,15 +645,15 @@ namespace FensaFen.Negocio
             else return false;
         }
         /// <summary>
-        /// Letnif, Coddni and Codctr must be non-null before hashing.
+        /// A null Letnif, Coddni or Codctr counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Letnif.GetHashCode();
-            result = (prime * result) + this.Coddni.GetHashCode();
-            result = (prime * result) + this.Codctr.GetHashCode();
+            result = (prime * result) + (this.Letnif == null ? 0 : this.Letnif.GetHashCode());
+            result = (prime * result) + (this.Coddni == null ? 0 : this.Coddni.GetHashCode());
+            result = (prime * result) + (this.Codctr == null ? 0 : this.Codctr.GetHashCode());
             result = (prime * result) + this.Tipbien.GetHashCode();
             result = (prime * result) + this.Numord.GetHashCode();
             return result;

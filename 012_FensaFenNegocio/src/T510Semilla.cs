@@ -168,7 +168,7 @@ namespace FensaFen.Negocio
 	}
 
 	/// <summary>
-	/// Both Letnif and Coddni take part in equality and must be non-null before hashing.
+	/// Both Letnif and Coddni take part in equality and hashing; a null one counts as 0 in the hash.
 	/// </summary>
 	[System.Serializable]
 	public class Thapf0PC 
@@ -188,8 +188,8 @@ namespace FensaFen.Negocio
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Letnif.GetHashCode();
-            result = (prime * result) + this.Coddni.GetHashCode();
+            result = (prime * result) + (this.Letnif == null ? 0 : this.Letnif.GetHashCode());
+            result = (prime * result) + (this.Coddni == null ? 0 : this.Coddni.GetHashCode());
             return result;
         }
 		
@@ -253,16 +253,16 @@ namespace FensaFen.Negocio
             else return false;
         }
         /// <summary>
-        /// Impuesto, Fecini and Fecfin must be non-null or hashing throws.
+        /// A null Impuesto, Fecini or Fecfin counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             const int prime = 31;
             int result = 1;
-            result = (prime * result) + this.Impuesto.GetHashCode();
+            result = (prime * result) + (this.Impuesto == null ? 0 : this.Impuesto.GetHashCode());
             result = (prime * result) + this.Origen.GetHashCode();
-            result = (prime * result) + this.Fecini.GetHashCode();
-            result = (prime * result) + this.Fecfin.GetHashCode();
+            result = (prime * result) + (this.Fecini == null ? 0 : this.Fecini.GetHashCode());
+            result = (prime * result) + (this.Fecfin == null ? 0 : this.Fecfin.GetHashCode());
             return result;
         }
 		

@@ -152,8 +152,8 @@ namespace  FensaFen.Negocio
         {
             int hash = 31;
             int hashCode = 1;
-            // Numcar is a string and must be non-null here. The int keys cannot be null.
-            hashCode = hash * hashCode + Numcar.GetHashCode();
+            // Numcar is a string and a null one counts as 0. The int keys cannot be null.
+            hashCode = hash * hashCode + (Numcar != null ? Numcar.GetHashCode() : 0);
             hashCode = hash * hashCode + Numper.GetHashCode();
             hashCode = hash * hashCode + Numact.GetHashCode();
             hashCode = hash * hashCode + Numele.GetHashCode();

@@ -756,7 +756,7 @@ namespace  FensaFen.Negocio
             int hashCode = 1;
             // With Numcar hash h, Numper p and Numact a, the result is 29791 + 961h + 31p + a,
             // wrapping silently on overflow.
-            hashCode = hash * hashCode + Numcar.GetHashCode();
+            hashCode = hash * hashCode + (Numcar != null ? Numcar.GetHashCode() : 0);
             hashCode = hash * hashCode + Numper.GetHashCode();
             hashCode = hash * hashCode + Numact.GetHashCode();
             return hashCode;

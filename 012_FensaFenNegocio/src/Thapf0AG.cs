@@ -152,8 +152,8 @@ namespace  FensaFen.Negocio
         {
             int hash = 31;
             int hashCode = 1;
-            // A null Numcar fails here even though Equals accepts it.
-            hashCode = hash * hashCode + Numcar.GetHashCode();
+            // A null Numcar counts as 0, as Equals accepts it.
+            hashCode = hash * hashCode + (Numcar != null ? Numcar.GetHashCode() : 0);
             hashCode = hash * hashCode + Numper.GetHashCode();
             hashCode = hash * hashCode + Numact.GetHashCode();
             hashCode = hash * hashCode + Numele.GetHashCode();

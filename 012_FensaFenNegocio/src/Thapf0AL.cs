@@ -210,8 +210,8 @@ namespace  FensaFen.Negocio
         {
             int hash = 31;
             int hashCode = 1;
-            // Numcar must be non-null before hashing.
-            hashCode = hash * hashCode + Numcar.GetHashCode();
+            // A null Numcar counts as 0.
+            hashCode = hash * hashCode + (Numcar != null ? Numcar.GetHashCode() : 0);
             hashCode = hash * hashCode + Numper.GetHashCode();
             hashCode = hash * hashCode + Numact.GetHashCode();
             return hashCode;

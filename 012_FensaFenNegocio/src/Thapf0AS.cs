@@ -104,13 +104,13 @@ namespace  FensaFen.Negocio
         }
 
         /// <summary>
-        /// Must list the same five fields as Equals. Numcar must be non-null.
+        /// Must list the same five fields as Equals. A null Numcar counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             int hash = 31;
             int hashCode = 1;
-            hashCode = hash * hashCode + Numcar.GetHashCode();
+            hashCode = hash * hashCode + (Numcar != null ? Numcar.GetHashCode() : 0);
             hashCode = hash * hashCode + Numper.GetHashCode();
             hashCode = hash * hashCode + Numact.GetHashCode();
             hashCode = hash * hashCode + Tipo.GetHashCode();

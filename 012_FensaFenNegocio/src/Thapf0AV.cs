@@ -61,14 +61,14 @@ namespace  FensaFen.Negocio
         }
 
         /// <summary>
-        /// Uses the two Equals fields. Both must be non-null strings.
+        /// Uses the two Equals fields. A null one counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
             int hash = 31;
             int hashCode = 1;
-            hashCode = hash * hashCode + Letnif.GetHashCode();
-            hashCode = hash * hashCode + Coddni.GetHashCode();
+            hashCode = hash * hashCode + (Letnif != null ? Letnif.GetHashCode() : 0);
+            hashCode = hash * hashCode + (Coddni != null ? Coddni.GetHashCode() : 0);
             return hashCode;
         }
 

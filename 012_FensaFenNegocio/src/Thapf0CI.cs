@@ -242,7 +242,7 @@ namespace FensaFen.Negocio
         }
 
         /// <summary>
-        /// Uses the same four fields as Equals. A null Numcar throws here.
+        /// Uses the same four fields as Equals. A null Numcar counts as 0.
         /// </summary>
         public override int GetHashCode()
         {
@@ -250,7 +250,7 @@ namespace FensaFen.Negocio
             int hashCode = 1;
             // With Numcar hash h, the first step gives 31*1 + h = 31 + h, and each later field
             // multiplies the running value by 31 first.
-            hashCode = hash * hashCode + Numcar.GetHashCode();
+            hashCode = hash * hashCode + (Numcar != null ? Numcar.GetHashCode() : 0);
             hashCode = hash * hashCode + Numper.GetHashCode();
             hashCode = hash * hashCode + Tipo.GetHashCode();
             hashCode = hash * hashCode + Numele.GetHashCode();

@@ -302,7 +302,7 @@ namespace FensaFen.Negocio
         {
             int hash = 31;
             int hashCode = 1;
-            hashCode = hash * hashCode + Numcar.GetHashCode();
+            hashCode = hash * hashCode + (Numcar != null ? Numcar.GetHashCode() : 0);
             hashCode = hash * hashCode + Numper.GetHashCode();
             return hashCode;
         }

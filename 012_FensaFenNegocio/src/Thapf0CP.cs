@@ -168,13 +168,13 @@ namespace FensaFen.Negocio
         }
 
         /// <summary>
-        /// The result is 31 + Numcar's hash. Numcar must be non-null.
+        /// The result is 31 + Numcar's hash, or 31 when Numcar is null.
         /// </summary>
         public override int GetHashCode()
         {
             int hash = 31;
             int hashCode = 1;
-            hashCode = hash * hashCode + Numcar.GetHashCode();
+            hashCode = hash * hashCode + (Numcar != null ? Numcar.GetHashCode() : 0);
             return hashCode;
         }
 

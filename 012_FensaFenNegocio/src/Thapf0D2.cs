@@ -125,14 +125,14 @@ namespace FensaFen.Negocio
         }
 
         /// <summary>
-        /// Same fields as Equals, giving 29791 + 961h + 31p + t, which wraps on overflow. Numcar
-        /// must be non-null.
+        /// Same fields as Equals, giving 29791 + 961h + 31p + t, which wraps on overflow. A null
+        /// Numcar gives h = 0.
         /// </summary>
         public override int GetHashCode()
         {
             int hash = 31;
             int hashCode = 1;
-            hashCode = hash * hashCode + Numcar.GetHashCode();
+            hashCode = hash * hashCode + (Numcar != null ? Numcar.GetHashCode() : 0);
             hashCode = hash * hashCode + Numper.GetHashCode();
             hashCode = hash * hashCode + Tipo.GetHashCode();
             return hashCode;

@@ -361,9 +361,8 @@ namespace FensaFen.Negocio
             // a hashed collection breaks its lookup.
             int prime = 31;
             int hash = 1;
-            // Calling GetHashCode on a null Numcar throws NullReferenceException. String equality
-            // in Equals, in contrast, accepts null.
-            hash = prime * hash + this.Numcar.GetHashCode();
+            // A null Numcar counts as 0, as string equality in Equals accepts null.
+            hash = prime * hash + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             hash = prime * hash + this.Numdec.GetHashCode();
             return hash;
         }

@@ -263,8 +263,7 @@ namespace FensaFen.Negocio
         #region Constructors
 
         /// <summary>
-        /// A new instance has Numcar null and Numper 0; hashing it throws until Numcar is given a
-        /// value.
+        /// A new instance has Numcar null and Numper 0; a null Numcar counts as 0 in its hash.
         /// </summary>
         public Thapf0FA() { }
 
@@ -300,8 +299,8 @@ namespace FensaFen.Negocio
             // overflow.
             int prime = 31;
             int hash = 1;
-            // NullReferenceException if Numcar is null; Equals would still accept that value.
-            hash = prime * hash + this.Numcar.GetHashCode();
+            // A null Numcar counts as 0; Equals accepts that value too.
+            hash = prime * hash + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             hash = prime * hash + this.Numper.GetHashCode();
             return hash;
         }

@@ -98,7 +98,7 @@ namespace FensaFen.Negocio
 		#region Constructors
 
 		/// <summary>
-		/// Numcar starts as null and must be set before the object is hashed.
+		/// Numcar starts as null, which counts as 0 in the hash.
 		/// </summary>
 		public Thapf0GD() { }
 
@@ -134,8 +134,8 @@ namespace FensaFen.Negocio
             // loses it there.
             int prime = 31;
             int hash = 1;
-            // A null Numcar throws NullReferenceException here.
-            hash = prime * hash + this.Numcar.GetHashCode();
+            // A null Numcar counts as 0.
+            hash = prime * hash + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             hash = prime * hash + this.Numper.GetHashCode();
             hash = prime * hash + this.Numele.GetHashCode();
             hash = prime * hash + this.Numsec.GetHashCode();

@@ -235,8 +235,8 @@ namespace FensaFen.Negocio
             // a set or dictionary makes it unreachable.
             int prime = 31;
             int hash = 1;
-            // Throws NullReferenceException when Numcar is null.
-            hash = prime * hash + this.Numcar.GetHashCode();
+            // A null Numcar counts as 0.
+            hash = prime * hash + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             hash = prime * hash + this.Numper.GetHashCode();
             hash = prime * hash + this.Tipo.GetHashCode();
             hash = prime * hash + this.Numele.GetHashCode();

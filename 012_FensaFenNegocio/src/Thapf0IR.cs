@@ -83,7 +83,7 @@ namespace FensaFen.Negocio
 		#region Constructors
 
 		/// <summary>
-		/// Numcar starts as null; hashing needs it set first.
+		/// Numcar starts as null, which counts as 0 in the hash.
 		/// </summary>
 		public Thapf0IR() { }
 
@@ -118,8 +118,8 @@ namespace FensaFen.Negocio
             // hashed collection.
             int prime = 31;
             int hash = 1;
-            // A null Numcar throws NullReferenceException.
-            hash = prime * hash + this.Numcar.GetHashCode();
+            // A null Numcar counts as 0.
+            hash = prime * hash + (this.Numcar == null ? 0 : this.Numcar.GetHashCode());
             hash = prime * hash + this.Numper.GetHashCode();
             hash = prime * hash + this.Tipo.GetHashCode();
             hash = prime * hash + this.Numele.GetHashCode();

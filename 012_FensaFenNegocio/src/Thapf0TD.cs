@@ -355,8 +355,8 @@ namespace FensaFen.Negocio
 		}
 
 		/// <summary>
-		/// Must agree with Equals, so it hashes only Numcar and Numdec. Numcar must be non-null
-		/// here, since calling GetHashCode on a null string throws even though Equals accepts null.
+		/// Must agree with Equals, so it hashes only Numcar and Numdec. A null Numcar counts as 0,
+		/// as Equals accepts null.
 		/// </summary>
 		public override int GetHashCode()
 		{
@@ -365,7 +365,7 @@ namespace FensaFen.Negocio
 
 			// Worked example: result = 31*1 + h, where h is the Numcar hash. Arithmetic runs
 			// unchecked by default, so large values wrap instead of throwing.
-			result = hash*result + Numcar.GetHashCode();
+			result = hash*result + ( Numcar==null ? 0:Numcar.GetHashCode());
 			// Int32.GetHashCode returns the value itself. With h = 10 and Numdec = 5, the result
 			// is 31*(31+10) + 5 = 1276.
 			result = hash*result + Numdec.GetHashCode();

@@ -61,8 +61,7 @@ namespace FensaFen.Negocio
 		}
 
 		/// <summary>
-		/// Each key field is folded in as result = 31*result + field hash. Numcar must not be null
-		/// when this runs.
+		/// Each key field is folded in as result = 31*result + field hash. A null Numcar counts as 0.
 		/// </summary>
 		public override int GetHashCode()
 		{
@@ -71,7 +70,7 @@ namespace FensaFen.Negocio
 
 			// Changing the order of these lines changes the hash values but keeps them consistent
 			// with Equals.
-			result = hash*result + Numcar.GetHashCode();
+			result = hash*result + ( Numcar==null ? 0:Numcar.GetHashCode());
 			result = hash*result + Numdec.GetHashCode();
 			result = hash*result + Tipo.GetHashCode();
 			result = hash*result + Numsec.GetHashCode();

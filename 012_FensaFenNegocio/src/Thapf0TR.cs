@@ -141,7 +141,7 @@ namespace FensaFen.Negocio
 		}
 
 		/// <summary>
-		/// Numcar must be non-null, otherwise hashing throws. The other two key fields add their
+		/// A null Numcar counts as 0. The other two key fields add their
 		/// own int values directly.
 		/// </summary>
 		public override int GetHashCode()
@@ -151,7 +151,7 @@ namespace FensaFen.Negocio
 
 			// Example: with Numcar hash h, Numper 2 and Numsec 1, the result is 31*(31*(31+h) + 2)
 			// + 1.
-			result = hash*result + Numcar.GetHashCode();
+			result = hash*result + ( Numcar==null ? 0:Numcar.GetHashCode());
 			result = hash*result + Numper.GetHashCode();
 			result = hash*result + Numsec.GetHashCode();
 			return result;

@@ -78,7 +78,7 @@ namespace FensaFen.Negocio
 
 		/// <summary>
 		/// Hashes the same five fields as Equals, in the same order, so equal records always get
-		/// equal hashes. A null Numcar makes this throw.
+		/// equal hashes. A null Numcar counts as 0.
 		/// </summary>
 		public override int GetHashCode()
 		{
@@ -87,7 +87,7 @@ namespace FensaFen.Negocio
 
 			// Overflow from repeated multiplication by 31 wraps silently under the default
 			// unchecked context.
-			result = hash*result + Numcar.GetHashCode();
+			result = hash*result + ( Numcar==null ? 0:Numcar.GetHashCode());
 			result = hash*result + Numper.GetHashCode();
 			result = hash*result + Tipo.GetHashCode();
 			result = hash*result + Numele.GetHashCode();

@@ -70,14 +70,14 @@ namespace FensaFen.Negocio
 
 		/// <summary>
 		/// Keep the field list in step with Equals; adding a field here that Equals ignores would
-		/// split equal records across buckets. Numcar must be non-null.
+		/// split equal records across buckets. A null Numcar counts as 0.
 		/// </summary>
 		public override int GetHashCode()
 		{
 			int hash = 31;
 			int result = 1;
 
-			result = hash*result + Numcar.GetHashCode();
+			result = hash*result + ( Numcar==null ? 0:Numcar.GetHashCode());
 			result = hash*result + Numper.GetHashCode();
 			result = hash*result + Tipo.GetHashCode();
 			result = hash*result + Numele.GetHashCode();

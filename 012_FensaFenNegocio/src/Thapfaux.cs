@@ -84,14 +84,14 @@ namespace FensaFen.Negocio
 
 		/// <summary>
 		/// With Numcar hash h and Numper p, the result is 31*(31 + h) + p. For example, h = 0 and p
-		/// = 3 give 964. Numcar must be non-null.
+		/// = 3 give 964; a null Numcar gives h = 0.
 		/// </summary>
 		public override int GetHashCode()
 		{
 			int hash = 31;
 			int result = 1;
 
-			result = hash*result + Numcar.GetHashCode();
+			result = hash*result + ( Numcar==null ? 0:Numcar.GetHashCode());
 			result = hash*result + Numper.GetHashCode();
 			return result;
 		}

@@ -53,16 +53,16 @@ namespace FensaFen.Negocio
 		}
 
 		/// <summary>
-		/// Impuesto and Fecenv must both be non-null before hashing, since either would throw here.
+		/// A null Impuesto or Fecenv counts as 0.
 		/// </summary>
 		public override int GetHashCode()
 		{
 			int hash = 31;
 			int result = 1;
 
-			result = hash*result + Impuesto.GetHashCode();
+			result = hash*result + ( Impuesto==null ? 0:Impuesto.GetHashCode());
 			result = hash*result + Ejerano.GetHashCode();
-			result = hash*result + Fecenv.GetHashCode();
+			result = hash*result + ( Fecenv==null ? 0:Fecenv.GetHashCode());
 			result = hash*result + Numpue.GetHashCode();
 			result = hash*result + Codori.GetHashCode();
 			return result;

@@ -31,14 +31,14 @@ namespace FensaFen.Negocio
 		}
 
 		/// <summary>
-		/// Fecha must be non-null, otherwise GetHashCode throws.
+		/// A null Fecha counts as 0.
 		/// </summary>
 		public override int GetHashCode()
 		{
 			int hash = 31;
 			int result = 1;
 
-			result = hash*result + this.Fecha.GetHashCode();
+			result = hash*result + ( this.Fecha==null ? 0:this.Fecha.GetHashCode());
 			result = hash*result + Puesto.GetHashCode();
 			return result;
 		}

@@ -47,23 +47,22 @@ namespace FensaFen.Negocio
 		}
 
 		/// <summary>
-		/// All seven string key fields must be non-null before hashing, since any null among them
-		/// throws, although Equals treats two nulls as equal.
+		/// A null among the seven string key fields counts as 0, as Equals treats two nulls as equal.
 		/// </summary>
 		public override int GetHashCode()
 		{
 			int hash = 31;
 			int result = 1;
 
-			result = hash*result + Fecenv.GetHashCode();
+			result = hash*result + ( Fecenv==null ? 0:Fecenv.GetHashCode());
 			result = hash*result + Numpue.GetHashCode();
-			result = hash*result + Numcar.GetHashCode();
-			result = hash*result + Letfam.GetHashCode();
-			result = hash*result + Dnifam.GetHashCode();
-			result = hash*result + Ctrfam.GetHashCode();
-			result = hash*result + Letnif.GetHashCode();
-			result = hash*result + Coddni.GetHashCode();
-			result = hash*result + Codctr.GetHashCode();
+			result = hash*result + ( Numcar==null ? 0:Numcar.GetHashCode());
+			result = hash*result + ( Letfam==null ? 0:Letfam.GetHashCode());
+			result = hash*result + ( Dnifam==null ? 0:Dnifam.GetHashCode());
+			result = hash*result + ( Ctrfam==null ? 0:Ctrfam.GetHashCode());
+			result = hash*result + ( Letnif==null ? 0:Letnif.GetHashCode());
+			result = hash*result + ( Coddni==null ? 0:Coddni.GetHashCode());
+			result = hash*result + ( Codctr==null ? 0:Codctr.GetHashCode());
 			return result;
 		}
 		#endregion

@@ -68,15 +68,15 @@ namespace FensaFen.Negocio
 		}
 
 		/// <summary>
-		/// Numcar must be non-null. The result is 31*(31*(31 + h) + Numper) + Numsec, where h is
-		/// the Numcar hash.
+		/// The result is 31*(31*(31 + h) + Numper) + Numsec, where h is the Numcar hash (0 when
+		/// Numcar is null).
 		/// </summary>
 		public override int GetHashCode()
 		{
 			int hash = 31;
 			int result = 1;
 
-			result = hash*result + Numcar.GetHashCode();
+			result = hash*result + ( Numcar==null ? 0:Numcar.GetHashCode());
 			result = hash*result + Numper.GetHashCode();
 			result = hash*result + Numsec.GetHashCode();
 			return result;
