@@ -243,6 +243,7 @@ namespace FensaFen.Utilidades
                     {
                         if (pEstado.nomTabla != "THAPF0CP") // Campos Personalizados
                         {
+                            Campo = "NUMDEC";
                             if (pEstado.numDec != Convert.ToInt16(pTabla[Campo]))
                             {
                                 return false;

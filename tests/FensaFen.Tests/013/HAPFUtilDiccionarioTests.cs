@@ -8,7 +8,8 @@ using Xunit;
 namespace FensaFen.Tests.Utilidades
 {
     /// <summary>
-    /// Values typed on a screen are stored in the record with the type and decimals of the field definition.
+    /// Values typed on a screen are stored in the record with the type and decimals of the field definition; the rows of
+    /// a table are picked by the current state.
     /// </summary>
     public class HAPFUtilDiccionarioTests
     {
@@ -54,6 +55,18 @@ namespace FensaFen.Tests.Utilidades
                 HAPFUtilFunciones.ModificarCampo(Parametros(), "THAPF0AE", new Dictionary<string, object>(), "RENACT", "abc"));
 
             Assert.Contains("HAPFUtilDiccionario.FormatearValorCampo@@THAPF0AE@RENACT@abc", error.Message);
+        }
+
+        [Fact]
+        public void ComprobarEstado_Listado_CompruebaLaDeclaracionDelRegistro()
+        {
+            Generales listado = new Generales(new Carpeta(), new Dictionary<string, decimal>(), null, true, false, false, false, false, "P", 0);
+            Estado estado = new Estado(true);
+            estado.nomTabla = "THAPF0LQ";
+            estado.numDec = 2;
+
+            Assert.True(HAPFUtilDiccionario.ComprobarEstado(listado, new Dictionary<string, object> { { "NUMDEC", 2 } }, estado));
+            Assert.False(HAPFUtilDiccionario.ComprobarEstado(listado, new Dictionary<string, object> { { "NUMDEC", 1 } }, estado));
         }
     }
 }
