@@ -2527,7 +2527,7 @@ namespace FensaFen.Utilidades
             return pRetorna;
         }
         /// <summary>
-        /// se sustituye cada ' por "'' para poder insertar en los campos de texto a la BBDD
+        /// se sustituye cada ' por '' para poder insertar en los campos de texto a la BBDD
         /// </summary>
         /// <param name="pCampo"></param>
         /// <returns>string</returns>
@@ -2536,7 +2536,7 @@ namespace FensaFen.Utilidades
             try
             {
                 string retorna = string.Empty;
-                retorna = pCampo.Replace("'", "\"''");
+                retorna = pCampo.Replace("'", "''");
                 return retorna;
             }
             catch (HapfUtilidadesException)

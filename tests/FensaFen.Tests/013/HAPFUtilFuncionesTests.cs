@@ -117,6 +117,18 @@ namespace FensaFen.Tests.Utilidades
     }
 
     /// <summary>
+    /// Texts typed by the user (an e-mail, a name) prepared for a text field of the database.
+    /// </summary>
+    public class HAPFUtilFuncionesTextoTests
+    {
+        [Fact]
+        public void TratamientoCamposTextoInsert_DuplicaElApostrofoSinAnadirOtrosCaracteres()
+        {
+            Assert.Equal("o''brien@correo.es", "o'brien@correo.es".TratamientoCamposTextoInsert());
+        }
+    }
+
+    /// <summary>
     /// The day's error file (HAPF004yyyyMMdd.log) that calculation errors are appended to.
     /// </summary>
     public class HAPFUtilFuncionesFicheroErroresTests
