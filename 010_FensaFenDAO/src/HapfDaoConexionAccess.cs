@@ -172,10 +172,10 @@ namespace FensaFen.DAO
                 // uncommitted changes.
                 if (pConn != null && !mbolTransAbierta)
                 {
-                    mbolTransAbierta = true;
-                    // The flag is set before BeginTransaction. If BeginTransaction throws, the
-                    // flag stays true and later calls return null.
+                    // The flag is set only once BeginTransaction has succeeded, so a failed
+                    // start leaves later calls free to try again.
                     mdbtTransaction = pConn.BeginTransaction(IsolationLevel.ReadUncommitted);
+                    mbolTransAbierta = true;
                     return mdbtTransaction;
                 }
                 else
