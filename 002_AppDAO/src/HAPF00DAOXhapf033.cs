@@ -208,9 +208,9 @@ namespace HAPF00.DAO
                     if (error == 1)
                     {
                         comando.Transaction.Rollback();
-                        // Reads @SPROMENSAJE, which is never added to this command; if the lookup
-                        // throws, the general catch logs it and the method returns null.
-                        pTextoError = "Mensaje: " + comando.Parameters["@SPROMENSAJE"].Value.ToString().Trim();
+                        // XHAPF033 has no message parameter, so the text is built from its four
+                        // output values.
+                        pTextoError = "Error: " + error + " | Código: " + comando.Parameters["@SPROSQLCODE"].Value.ToString().Trim() + " | Tabla: " + comando.Parameters["@SPROSQLTABL"].Value.ToString().Trim() + " | Acción: " + comando.Parameters["@SPROSQLACCI"].Value.ToString().Trim();
                     }
                     else
                     {
