@@ -30,14 +30,20 @@ namespace HAPF00.Presentacion
             try
             {
                 // Every menu option starts in wealth-tax mode and with no automatic payment mode,
-                // so a previous return's settings never carry into the new option.
-                Hapf00Declaraciones.ImpuestoActual = "PT";
-                Hapf00Declaraciones.ModalidadPagoAuto = string.Empty;
-                // The option number is stored before dispatch so the screens opened below can read
-                // which menu entry launched them.
-                Hapf00Declaraciones.ParametrosGenerales.OpcionDeclaracion = opcionMenu;
+                // so a previous return's settings never carry into the new option. With a return
+                // open, every option but duplicating is refused below, and that return keeps its
+                // mode, payment mode and option.
+                if (Hapf00Declaraciones.Carpeta00.estado.numCar.Length == 0 || opcionMenu == Hapf00Constantes.OPCION_DUPLICAR)
+                {
+                    Hapf00Declaraciones.ImpuestoActual = "PT";
+                    Hapf00Declaraciones.ModalidadPagoAuto = string.Empty;
+                    // The option number is stored before dispatch so the screens opened below can
+                    // read which menu entry launched them.
+                    Hapf00Declaraciones.ParametrosGenerales.OpcionDeclaracion = opcionMenu;
+                }
 
-                // Options not listed here change only the three globals above and do nothing else.
+                // Options not listed here change only the three globals above (when no return is
+                // open) and do nothing else.
                 switch (opcionMenu)
                 {
                     case 21:

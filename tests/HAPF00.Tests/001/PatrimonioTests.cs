@@ -257,6 +257,25 @@ namespace HAPF00.Tests.Presentacion
         }
 
         [Fact]
+        public void BarraPatrimonio_AbrirRehusadoConLaLiquidacionAbiertaNoLeCambiaLaOpcionYSeGuardaEnUnaCarpetaPropia()
+        {
+            Programa.Ejecutar(programa =>
+            {
+                Patrimonio.Abrir(programa, "mnuALPPNueva");
+                Patrimonio.Boton(programa, "btnMdiAbrir");
+                Assert.Equal("Hay una declaración abierta. Ciérrela antes de usar esta opción.", programa.Mensajes.Last());
+                Assert.Equal("PT", Hapf00Declaraciones.ImpuestoActual);
+                Assert.Equal(4, Hapf00Declaraciones.ParametrosGenerales.OpcionDeclaracion);
+
+                programa.Mensajes.Clear();
+                Patrimonio.Boton(programa, "btnMdiGuardar");
+                Assert.Equal(new[] { "La declaración se ha guardado correctamente." }, programa.Mensajes);
+                Assert.NotEqual("20170001180620001", Hapf00Declaraciones.Carpeta00.estado.numCar);
+                Assert.Equal(Hapf00Declaraciones.Carpeta00.estado.numCar, Patrimonio.Local("SELECT NUMCAR FROM THFPT0DE"));
+            }, pParametros: Patrimonio.Oficina);
+        }
+
+        [Fact]
         public void BarraPatrimonio_TrasCerrarAbreLasDelPuestoEmpiezaUnaNuevaLaGuardaYSale()
         {
             Programa.Ejecutar(programa =>
