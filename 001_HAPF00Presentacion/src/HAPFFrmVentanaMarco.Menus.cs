@@ -1123,12 +1123,12 @@ namespace HAPF00.Presentacion
                     // DAO cannot compact a database in place, so it writes a new file. The same
                     // password is given for reading the source and for the new copy.
                     accessDataBase.CompactDatabase(datosBD, datosBDCompacta, ";pwd=<DB_PASSWORD>", null, ";pwd=<DB_PASSWORD>");
-                    System.IO.File.Delete(datosBD.Replace(".accdb", "") + "_CompactCopia.accdb");
                     // The original file is replaced only after compaction succeeded. An error
                     // before this point leaves it untouched, and the catch block restores it from
-                    // the backup.
+                    // the backup, which is deleted only once the compacted copy is in place.
                     System.IO.File.Delete(datosBD);
                     System.IO.File.Copy(datosBDCompacta, datosBD, true);
+                    System.IO.File.Delete(datosBD.Replace(".accdb", "") + "_CompactCopia.accdb");
                     System.IO.File.Delete(datosBDCompacta); 
                 }
             }
@@ -1137,8 +1137,9 @@ namespace HAPF00.Presentacion
                 try
                 {
                     // The restore reuses the backup file name. If the backup was never made, the
-                    // copy throws, and the inner catch still reports the original error.
-                    System.IO.File.Delete(datosBD);
+                    // database is not deleted, the copy throws, and the inner catch still reports
+                    // the original error.
+                    if (System.IO.File.Exists(datosBD.Replace(".accdb", "") + "_CompactCopia.accdb")) System.IO.File.Delete(datosBD);
                     System.IO.File.Copy(datosBD.Replace(".accdb", "") + "_CompactCopia.accdb", datosBD, true);
                     System.IO.File.Delete(datosBD.Replace(".accdb", "") + "_CompactCopia.accdb");
                     HAPF00UtilErrores.TratamientoError(ex);

@@ -6,6 +6,7 @@ using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FensaFen.DAO;
 using FensaFen.Logica;
@@ -159,6 +160,34 @@ namespace HAPF00.Tests.Presentacion
                 Assert.Equal(1, Contar("SELECT COUNT(*) as Numreg FROM Thapf0CP cp WHERE cp.Dnifam= :DNIFAM", new Dictionary<string, string> { { "DNIFAM", "44556677" } }));
                 Assert.Equal(new[] { HAPFNegocioConfig.DatosBDNameNH }, Directory.GetFiles(HAPFNegocioConfig.DirBDDatos, "*Datos*").Select(Path.GetFileName));
             }, pPreparar: BorrarMuchasDeclaraciones);
+        }
+
+        [Fact]
+        public void CompactarBaseDeDatosAccess_SinPoderHacerLaCopiaDeSeguridadConservaLaBaseDeDatos()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "HAPF00Compactar" + Guid.NewGuid().ToString("N"));
+            string datosBD = Path.Combine(carpeta, "BdDatosRentaPatrimonio17.accdb");
+            string dirBDDatos = HAPFNegocioConfig.DirBDDatos;
+            string datosBDName = HAPFNegocioConfig.DatosBDName;
+            // A folder holds the backup's name, so the backup copy fails.
+            Directory.CreateDirectory(Path.Combine(carpeta, "BdDatosRentaPatrimonio17_CompactCopia.accdb"));
+            File.WriteAllText(datosBD, "DECLARACIONES");
+            try
+            {
+                Programa.Ejecutar(programa =>
+                {
+                    HAPFNegocioConfig.DirBDDatos = carpeta;
+                    HAPFNegocioConfig.DatosBDName = Path.GetFileName(datosBD);
+                    typeof(HAPFFrmVentanaMarco).GetMethod("CompactarBDAccess", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(programa.Marco, null);
+                });
+                Assert.Equal("DECLARACIONES", File.ReadAllText(datosBD));
+            }
+            finally
+            {
+                HAPFNegocioConfig.DirBDDatos = dirBDDatos;
+                HAPFNegocioConfig.DatosBDName = datosBDName;
+                Directory.Delete(carpeta, true);
+            }
         }
 
         [Fact]
