@@ -457,15 +457,14 @@ namespace HAPF00.Presentacion
                             case DialogResult.Yes: //Hapf Si
                                 if (Hapf00Declaraciones.ImpuestoActual == "PF")
                                 {
-                                    // An income-tax save that fails cancels the close. A
-                                    // wealth-tax save has no result here, so closing continues
-                                    // whatever happens.
+                                    // A save that fails, of either tax, cancels the close.
                                     if (!this.BotonGuardarRenta())
                                         return;
                                 }
                                 else
                                 {
-                                    this.BotonGuardar();
+                                    if (!this.BotonGuardar())
+                                        return;
                                 }
                                 Hapf00Declaraciones.DeclaracionModificada = false;
                                 break;
@@ -528,7 +527,7 @@ namespace HAPF00.Presentacion
         /// <summary>
         /// Evento Click del botón Guardar declaración
         /// </summary> 
-        private void BotonGuardar()
+        private bool BotonGuardar()
         {
             try
             {
@@ -545,12 +544,14 @@ namespace HAPF00.Presentacion
                     // return is treated as already stored from here on.
                     Hapf00Declaraciones.ParametrosGenerales.OpcionDeclaracion = 22;
                     Hapf00UtilFunciones.MsgError(177);
+                    return true;
                 }
             }
             catch (Exception ex)
             {
                 HAPF00UtilErrores.TratamientoError(ex);
             }
+            return false;
         }
 
         /// <summary>

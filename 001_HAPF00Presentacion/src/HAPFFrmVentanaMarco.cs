@@ -636,10 +636,8 @@ namespace HAPF00.Presentacion
                             MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
                         {
                             case DialogResult.Yes:
-                                // Only the income path ("PF") checks whether saving worked. If
-                                // saving fails, closing is cancelled so the open return is kept.
-                                // The other tax path saves and unmarks without checking the
-                                // result.
+                                // If saving fails, of either tax, closing is cancelled so the
+                                // open return is kept.
                                 if (Hapf00Declaraciones.ImpuestoActual == "PF")
                                 {
                                     if (BotonGuardarRenta())
@@ -649,8 +647,10 @@ namespace HAPF00.Presentacion
                                 }
                                 else
                                 {
-                                    BotonGuardar();
-                                    Hapf00UtilFunciones.DesmarcarBorrar();
+                                    if (BotonGuardar())
+                                        Hapf00UtilFunciones.DesmarcarBorrar();
+                                    else
+                                        e.Cancel = true;
                                 }
                                 break;
                             case DialogResult.No:

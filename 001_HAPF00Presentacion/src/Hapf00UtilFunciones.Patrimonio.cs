@@ -215,9 +215,9 @@ namespace HAPF00.Presentacion
                             }
                         }
                     }
-                    // Process 3 (ESC) returns true after the dump and DB2 step, skipping the draft
+                    // Process 3 (ESC) returns whether the dump worked, after the DB2 step, skipping the draft
                     // reset, listings and numCar clearing.
-                    if (pProceso == 3) { result = true; CursorDefecto(); return result; }//Se ha salido con ESC - Salir
+                    if (pProceso == 3) { result = resultado == 1; CursorDefecto(); return result; }//Se ha salido con ESC - Salir
                     if (resultado == 1)
                     {
                         // numCar is saved and put back because DesmarcarBorrar may change estado,

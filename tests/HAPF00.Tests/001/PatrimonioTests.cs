@@ -276,6 +276,25 @@ namespace HAPF00.Tests.Presentacion
         }
 
         [Fact]
+        public void BarraPatrimonio_SalirGuardandoConUnBienSinAceptarNoSeGuardaYLaDeclaracionSigueAbierta()
+        {
+            Programa.Ejecutar(programa =>
+            {
+                Patrimonio.Abrir(programa, "mnuALPPNueva");
+                Patrimonio.Detalle(programa, "2");
+                programa.Pulsar("btnAlta");
+                Patrimonio.Escribir(programa, "txt1DESCRIP", "LOCAL COMERCIAL", "txt1FECCON", "01/02/2015", "txt0VALTOT", "400000", "txt1PORTIT", "50");
+                programa.Mensajes.Clear();
+                programa.Respuestas.Enqueue(DialogResult.Yes);
+                Patrimonio.Boton(programa, "btnMdiSalirDeclaracion");
+                Assert.DoesNotContain("La declaración se ha guardado correctamente.", programa.Mensajes);
+                Assert.IsType<HapfFrm06Detalle>(programa.Pantalla);
+                Assert.Equal("LOCAL COMERCIAL", Texto(programa, "txt1DESCRIP"));
+                Assert.Equal("20170001180620001", Hapf00Declaraciones.Carpeta00.estado.numCar);
+            }, pParametros: Patrimonio.Oficina);
+        }
+
+        [Fact]
         public void BarraPatrimonio_TrasCerrarAbreLasDelPuestoEmpiezaUnaNuevaLaGuardaYSale()
         {
             Programa.Ejecutar(programa =>
