@@ -17,6 +17,17 @@ namespace HAPF00.Presentacion {
         private System.ComponentModel.IContainer components;
 
         /// <summary>
+        /// Limpiar los recursos que se estén usando, el temporizador entre ellos.
+        /// </summary>
+        /// <param name="disposing">true si los recursos administrados se deben desechar; false en caso contrario.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// Inicializa los componentes de la pantalla
         /// </summary>
         private void InitializeComponent() {
