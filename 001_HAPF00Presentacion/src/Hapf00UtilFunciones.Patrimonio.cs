@@ -215,8 +215,8 @@ namespace HAPF00.Presentacion
                             }
                         }
                     }
-                    // Process 3 (ESC) returns whether the dump worked, after the DB2 step, skipping the draft
-                    // reset, listings and numCar clearing.
+                    // Process 3 (ESC) returns whether the dump worked, after the DB2 step, skipping
+                    // the draft reset, listings and numCar clearing.
                     if (pProceso == 3) { result = resultado == 1; CursorDefecto(); return result; }//Se ha salido con ESC - Salir
                     if (resultado == 1)
                     {

@@ -203,19 +203,19 @@ namespace HAPF00.DAO
                 if (error != 0)
                 {
                     pError = true;
+                    // XHAPF033 has no message parameter, so every code's text is built from its
+                    // four output values.
+                    string textoExcepcion = "Error: " + error + " | Código: " + comando.Parameters["@SPROSQLCODE"].Value.ToString().Trim() + " | Tabla: " + comando.Parameters["@SPROSQLTABL"].Value.ToString().Trim() + " | Acción: " + comando.Parameters["@SPROSQLACCI"].Value.ToString().Trim();
                     // Code 1 is treated as a business message: rollback, text handed back in
                     // pTextoError, no exception, and the table is still returned.
                     if (error == 1)
                     {
                         comando.Transaction.Rollback();
-                        // XHAPF033 has no message parameter, so the text is built from its four
-                        // output values.
-                        pTextoError = "Error: " + error + " | Código: " + comando.Parameters["@SPROSQLCODE"].Value.ToString().Trim() + " | Tabla: " + comando.Parameters["@SPROSQLTABL"].Value.ToString().Trim() + " | Acción: " + comando.Parameters["@SPROSQLACCI"].Value.ToString().Trim();
+                        pTextoError = textoExcepcion;
                     }
                     else
                     {
                         comando.Transaction.Rollback();
-                        string textoExcepcion = "Error: " + error + " | Código: " + comando.Parameters["@SPROSQLCODE"].Value.ToString().Trim() + " | Tabla: " + comando.Parameters["@SPROSQLTABL"].Value.ToString().Trim() + " | Acción: " + comando.Parameters["@SPROSQLACCI"].Value.ToString().Trim();
                         // Thrown only to reach the catch below, which turns it into a logged error
                         // and a null return.
                         throw new Exception(textoExcepcion);
